@@ -1,0 +1,10 @@
+namespace GARRIVAN.DeviceTypes;
+
+/// <summary>
+/// Zero means vacant.
+/// </summary>
+public enum OccSensorStatusEnum : byte
+{
+    Vacant = 0,
+    Occupied = 1
+};

@@ -1,0 +1,40 @@
+using GARRIVAN.DeviceTypes.Enums;
+
+namespace GARRIVAN.LMBRAPI
+{
+  public class CloudV2Device
+  {
+    public string id { get; set; }
+    public string ip_address { get; set; }
+    public string type { get; set; }
+    public string version { get; set; }
+    public string name { get; set; }
+    public string notes { get; set; }
+    public string role { get; set; }
+    public string location_id { get; set; }
+    public string network_id { get; set; }
+
+    /// <summary>
+    /// Equality compares every field, so any edit makes the device unequal to its earlier copy.
+    /// </summary>
+    public override bool Equals(object obj)
+    {
+      return obj is CloudV2Device device &&
+             device.id == id &&
+             device.ip_address == ip_address &&
+             device.type == type &&
+             device.version == version &&
+             device.name == name &&
+             device.notes == notes &&
+             device.role == role &&
+             device.location_id == location_id &&
+             device.network_id == network_id;
+    }
+
+    public override int GetHashCode()
+    {
+      // Every field here is a string, so a null in any of them makes GetHashCode throw.
+      return ((((((((13 * 7 + id.GetHashCode()) * 7 + ip_address.GetHashCode()) * 7 + type.GetHashCode()) * 7 + version.GetHashCode()) * 7 + name.GetHashCode()) * 7 + notes.GetHashCode()) * 7 + role.GetHashCode()) * 7 + location_id.GetHashCode()) * 7 + network_id.GetHashCode();
+    }
+  }
+}
