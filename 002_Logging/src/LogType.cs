@@ -9,7 +9,9 @@ namespace Logging
         INFO,
         WARN,
         ERROR,
-        FATAL
+        FATAL,
+        Warning = WARN,
+        Error = ERROR
     }
 
     /// <summary>

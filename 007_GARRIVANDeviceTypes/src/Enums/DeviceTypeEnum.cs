@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using DLM.Annotations;
 
 namespace GARRIVAN.DeviceTypes.Enums
 {
@@ -96,6 +95,7 @@ namespace GARRIVAN.DeviceTypes.Enums
         [Description("LMPW-101")] LMPW_101 = 0x0034,
         [Description("LMPW-102")] LMPW_102 = 0x0035,
         [Description("LMPC-600")] [PTPDeviceType(PTP_DEVICE_TYPE.PTP_DEV_LMPC_600_E)] W_LMPC_600 = 0x0036,
+        [Description("LMPD-101")] LMPD_101 = 0x0039,
         [Description("LMPD-102")] LMPD_102 = 0x003A,
         [Description("LMIN-104")] LMIN_104 = 0x003C,
         [Description("LMDW-211")] LMDW_211 = 0x00AD,
@@ -232,6 +232,12 @@ namespace GARRIVAN.DeviceTypes.Enums
         [Description("Enclosure")] LM_Enclosure_9 = 0x404F,
         [Description("Building")] LM_Building = 0x4050,
         [Description("Enclosure")] LM_Enclosure_MT = 0x4051,
+        [Description("Enclosure 4")] LM_Enclosure_04 = 0x4072,
+        [Description("Enclosure 8")] LM_Enclosure_08 = 0x4073,
+        [Description("Enclosure 12")] LM_Enclosure_12 = 0x4074,
+        [Description("Enclosure 20")] LM_Enclosure_20 = 0x4075,
+        [Description("Enclosure 24")] LM_Enclosure_24 = 0x4076,
+        [Description("Enclosure 48")] LM_Enclosure_48 = 0x4077,
 
         [Description("NB-Switch-16")] LM_NetworkSwitch_16 = 0x4052,
         [Description("NB-Switch-8")] LM_NetworkSwitch_8 = 0x4053,
@@ -260,6 +266,17 @@ namespace GARRIVAN.DeviceTypes.Enums
 
         // ZigBee Bridging device
         [Description("ZigBee Hub")] ZigBee_Hub = 0x4066,
+        [Description("ZigBee Reed Enable Passive IR")] Z_LM_ReedEnablePassiveIR = 0x4078,
+        [Description("ZigBee Reed Enable Relay 24V")] Z_LM_ReedEnable_Relay24v = 0x4079,
+        [Description("Power Switch")] General_PowerSwitch = 0x407A,
+        [Description("Dimmer Switch")] General_DimmerSwitch = 0x407B,
+        [Description("Ceiling Switch")] General_CeilingSwitch = 0x407C,
+        [Description("WYE")] WYE = 0x407D,
+        [Description("IZITHUB 4G ATT")] IZITHUB_4G_ATT = 0x407E,
+        [Description("Meter Pulse")] METERPULSE = 0x407F,
+        [Description("DALLAVIK-100")] DALLAVIK100 = 0x4080,
+        [Description("Lamp Node")] GARRIVAN_LAMP_NODE = 0x4081,
+        [Description("Line Voltage Sensor")] LINE_VOLTAGE_SENSOR = 0x4082,
 
         /// <summary>
         /// Generic at 0x4100 lies above every other code in this enum.

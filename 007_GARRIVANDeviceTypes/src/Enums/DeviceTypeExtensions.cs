@@ -154,14 +154,14 @@ namespace GARRIVAN.DeviceTypes.Enums
                 case DeviceTypeEnum.LMDI_100:
                     return DeviceClassEnum.BasModule;
 
-                // ELCU, WRC and LMBR types are all reported as NonGARRIVANDevice, which keeps them
+                // ELCU, WRC and LMBR types are all reported as NonDLMDevice, which keeps them
                 // out of every class-based check such as IsDeviceTypeReed and
                 // IsButtonEventCompatibleDevice.
                 case DeviceTypeEnum.ELCU_100:
                 case DeviceTypeEnum.WRC_TX_LM:
                 case DeviceTypeEnum.ELCU_200:
                 case DeviceTypeEnum.WRC_20_1:
-                    return DeviceClassEnum.NonGARRIVANDevice;
+                    return DeviceClassEnum.NonDLMDevice;
 
                 case DeviceTypeEnum.LMLP_600:
                     return DeviceClassEnum.WirelessRepeater;
@@ -171,7 +171,7 @@ namespace GARRIVAN.DeviceTypes.Enums
 
                 case DeviceTypeEnum.LMBR_600:
                 case DeviceTypeEnum.LMBR_650:
-                    return DeviceClassEnum.NonGARRIVANDevice;
+                    return DeviceClassEnum.NonDLMDevice;
 
                 default:
                     return DeviceClassEnum.Unknown;
