@@ -53,7 +53,7 @@ namespace GARRIVAN.Security
 		/// <summary>
 		/// Passes if the extension matches any entry in the array; an empty array always fails.
 		/// </summary>
-		public static bool ValidateFilePath(string path, string[] extensions)
+		public static bool ValidateFilePath(string path, params string[] extensions)
 		{
 			try
 			{

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using DLM.DeviceVersionManifest;
+using GARRIVAN.DeviceFirmware;
 using GARRIVAN.DeviceTypes;
 using GARRIVAN.Domain.Repository.DLMdb;
 using System.ComponentModel;
