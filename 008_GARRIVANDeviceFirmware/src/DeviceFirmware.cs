@@ -743,7 +743,7 @@ namespace GARRIVAN.DeviceFirmware
             using (var encrypted = Security.FirmwareEncryption.EncryptStream(stream))
             {
                 var newFilename = filename.Contains(Security.FirmwareEncryption.EXTENSION) ? filename : filename + Security.FirmwareEncryption.EXTENSION;
-                using (FileStream fs = new FileStream(Path.Combine(DeviceVersionManifest.DefaultFirmwareDirectory, newFilename), FileMode.OpenOrCreate, FileAccess.Write))
+                using (FileStream fs = new FileStream(Path.Combine(DeviceVersionManifest.DefaultFirmwareDirectory, newFilename), FileMode.Create, FileAccess.Write))
                 {
 
                     var data = encrypted.ToArray();

@@ -6,7 +6,8 @@ using Xunit;
 
 namespace GARRIVAN.Tests.Firmware;
 
-// One class: the manifest instance and the firmware directory are static.
+// The manifest instance and the firmware directory are static: tests using them share this collection.
+[Collection("DeviceFirmware")]
 public class DeviceFirmwareTests : IDisposable
 {
     readonly string defaultDir = NewDir();
@@ -100,7 +101,8 @@ public class DeviceFirmwareTests : IDisposable
     public void LocalStoreSavesReadsAndClears()
     {
         var firmware = new byte[] { 0x3A, 0x30, 0x00, 0xFF, 0x42 };
-        FirmwareManagerLocal.SaveEncryptedFile("dl.bin", new MemoryStream(firmware));
+        FirmwareManagerLocal.SaveEncryptedFile("dl.bin", new MemoryStream(new byte[500]));
+        FirmwareManagerLocal.SaveEncryptedFile("dl.bin.lfw", new MemoryStream(firmware)); // replaces the longer file
         var stored = Path.Combine(defaultDir, "dl.bin" + GARRIVAN.Security.FirmwareEncryption.EXTENSION);
         Assert.NotEqual(firmware, File.ReadAllBytes(stored));
         var read = new MemoryStream();
