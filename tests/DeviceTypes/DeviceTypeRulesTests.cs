@@ -1,0 +1,96 @@
+using GARRIVAN.DeviceTypes;
+using GARRIVAN.DeviceTypes.ActionFunctions;
+using GARRIVAN.DeviceTypes.Enums;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace GARRIVAN.Tests.DeviceTypes;
+
+public class DeviceTypeRulesTests
+{
+    [Fact]
+    public void DeviceTypeExtensionsClassifyTypes()
+    {
+        Assert.True(DeviceTypeEnum.W_LMSW_605.IsWireless());
+        Assert.False(DeviceTypeEnum.LMSW_101.IsWireless());
+        Assert.True(DeviceTypeEnum.LMCP24.IsPanel());
+        Assert.Equal(DeviceClassEnum.NonDLMDevice, DeviceTypeEnum.LMBR_600.GetDeviceClass());
+        Assert.Equal(PTP_DEVICE_TYPE.PTP_DEV_LMSW_605_E, DeviceTypeEnum.W_LMSW_605.GetPTPDeviceType());
+        Assert.Equal(PTP_DEVICE_TYPE.PTP_DEV_UNDEFINED_E, ((DeviceTypeEnum)0x7777).GetPTPDeviceType());
+        Assert.True(DeviceTypeEnum.LM_Enclosure_24.IsEnclosure());
+        Assert.True(DeviceTypeEnum.Z_LM_ReedEnablePassiveIR.IsZigBee());
+    }
+
+    [Fact]
+    public void SkillAddressesConvertBothWays()
+    {
+        foreach (var skill in new[] { WirelessDeviceSkill.Toggle_Dim, WirelessDeviceSkill.Set_Manual_IRB })
+        {
+            Assert.Equal(skill, skill.GetAddress().GetSkill());
+        }
+        Assert.Equal(WirelessDeviceSkill.None, 12345ul.GetSkill());
+        Assert.IsType<SetManualIRB>(WirelessDeviceSkill.Set_Manual_IRB.GetFunctionalDefinitionForSkill());
+    }
+
+    public class Holder
+    {
+        [JsonConverter(typeof(EnumDescriptionJsonConverter))]
+        public DeviceTypeEnum Type { get; set; } = DeviceTypeEnum.Unknown;
+    }
+
+    [Fact]
+    public void DescriptionsMapEnumsToTextAndBack()
+    {
+        Assert.Equal("LMPD-102", DeviceTypeEnum.LMPD_102.ToDescription());
+        Assert.Equal("", ((DeviceTypeEnum)0x7777).ToDescription());
+        Assert.Equal(DeviceTypeEnum.LMPD_102, DeviceTypeEnum.Unknown.FromDescription("LMPD-102"));
+        Assert.Equal(DeviceTypeEnum.Unknown, DeviceTypeEnum.Unknown.FromDescription("no such"));
+
+        var json = JsonConvert.SerializeObject(new Holder { Type = DeviceTypeEnum.W_LMSW_605 });
+        Assert.Equal("{\"Type\":\"LMSW-605\"}", json);
+        Assert.Equal(DeviceTypeEnum.W_LMSW_605, JsonConvert.DeserializeObject<Holder>(json).Type);
+    }
+
+    class Row : ActionRowAdapter
+    {
+        public string DeviceName => "Switch 1";
+        public string DeviceRoute => "1.2";
+        public string LoadDescription => "Load";
+        public string RowModifiedSavedValue => "modified";
+        public ulong var_1 { get; set; }
+        public string saved { get; set; }
+        public uint FlagMask { get; set; }
+        public uint Flag { get; set; }
+        public IEnumerable<object> GetAvailableLoads(LoadMaskDefinition definition) => [];
+        public void Delete() { }
+    }
+
+    [Fact]
+    public void ActionDefinitionReadsAndWritesItsBits()
+    {
+        var row = new Row { var_1 = 0xFFFF_0000_0000_0000 };
+        var definition = (SetManualIRB)new SetManualIRB().SetFunctionRow(row);
+
+        definition.Level = 0x64;
+        definition.Fade = 0x05;
+
+        Assert.Equal(0xFFFF_0000_0000_0564ul, row.var_1);
+        Assert.Equal(0x64ul, definition.Level);
+        Assert.Equal(5ul, definition.Fade);
+        Assert.Equal("modified", row.saved);
+        Assert.Equal("Switch 1", definition.Name);
+    }
+
+    [Fact]
+    public void ClosestShippedLocationIsFound()
+    {
+        var places = GeoLocation.Load();
+        Assert.True(places.Count >= 10);
+
+        var closest = GeoLocation.GetClosestLocation(places, 30.5, -97.9);
+        Assert.Equal("Austin, TX ", closest.CityStateToString());
+        Assert.Equal(-6, closest.UTCOffset);
+        Assert.True(closest.IsUSA);
+        Assert.False(GeoLocation.GetClosestLocation(43.7, -79.4).IsUSA);
+    }
+}
