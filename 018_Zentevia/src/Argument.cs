@@ -99,6 +99,17 @@ namespace Zentevia
             return result;
         }
 
+        /// <summary>
+        /// Copies the bytes of a byte-array argument into a new array (empty for other types);
+        /// changing the copy leaves the native argument as it is.
+        /// </summary>
+        public unsafe byte[] ToByteArray()
+        {
+            byte[] result = (byte[])Module1.ByteArray(m_nativeArgument).Clone();
+            GC.KeepAlive(this);
+            return result;
+        }
+
         public override unsafe string ToString()
         {
             string result;

@@ -34,6 +34,35 @@ namespace Zentevia
                 GC.KeepAlive(this);
             }
 
+            /// <summary>
+            /// Keeps the handler, and with it the delegate native code calls, alive as long as
+            /// the interface.
+            /// </summary>
+            private ManagedCommandHandler m_commandHandler;
+
+            /// <summary>
+            /// Registers the interface on the bus under interfaceId: commands and alerts sent to
+            /// that interface reach commandDelegate until the interface is disposed.
+            /// </summary>
+            public unsafe Interface(uint interfaceId, CommandDelegate commandDelegate) : this()
+            {
+                m_commandHandler = new ManagedCommandHandler(commandDelegate);
+                Module1.RegisterInterface(m_nativeInterface, interfaceId, m_commandHandler.NativeHandler());
+                GC.KeepAlive(this);
+            }
+
+            private unsafe void DestroyNativeInterface()
+            {
+                leaf.EthernetBus.Interface* nativeInterface = m_nativeInterface;
+                if (nativeInterface != null)
+                {
+                    // Unregistered by the native destructor before the 16-byte block is freed.
+                    Module1.DestroyInterface(nativeInterface);
+                    Module1.delete(nativeInterface, 16u);
+                }
+                GC.KeepAlive(this);
+            }
+
             public unsafe leaf.EthernetBus.Interface* NativeInterface()
             {
                 return m_nativeInterface;
