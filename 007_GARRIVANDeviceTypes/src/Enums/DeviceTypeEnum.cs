@@ -281,7 +281,16 @@ namespace GARRIVAN.DeviceTypes.Enums
         /// <summary>
         /// Generic at 0x4100 lies above every other code in this enum.
         /// </summary>
-        [Description("Generic Device")] Generic = 0x4100
+        [Description("Generic Device")] Generic = 0x4100,
+
+        #region SoO report (issue 11)
+        [Description("LMPBC")] LMPBC = 0x40E0,
+        [Description("LMRC-611")] LMRC611 = 0x40E1,
+        [Description("LMRC-612")] LMRC612 = 0x40E2,
+        [Description("LMSE-12")] LMSE12 = 0x40E3,
+        [Description("Remote Multi Channel RC")] RemoteMultiChannelRC = 0x40E4,
+        [Description("Remote Single Channel RC")] RemoteSingleChannelRC = 0x40E5,
+        #endregion SoO report (issue 11)
 
         #endregion Axon Products
 

@@ -1,9 +1,8 @@
 using CADImport;
-using CADImport.FaceModule;
-using CADImport.OptionsModule;
 using GARRIVAN.SoOReport.Helpers;
 using GARRIVAN.SoOReport.Helpers.Draw;
 using GARRIVAN.SoOReport.Models;
+using System.Windows.Forms;
 
 namespace GARRIVAN.SoOReport.Services
 {

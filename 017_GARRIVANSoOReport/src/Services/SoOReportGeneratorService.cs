@@ -1,5 +1,4 @@
 using CADImport;
-using CADImport.OptionsModule;
 using GARRIVAN.SoOReport.Helpers;
 using GARRIVAN.SoOReport.Helpers.Dto;
 using GARRIVAN.SoOReport.Helpers.Draw;

@@ -1,6 +1,4 @@
 using CADImport;
-using CADImport.FaceModule;
-using CADImport.OptionsModule;
 using GARRIVAN.SoOReport.Helpers;
 using GARRIVAN.SoOReport.Helpers.Draw;
 using GARRIVAN.SoOReport.Models;

@@ -1,5 +1,4 @@
 using CADImport;
-using CADImport.FaceModule;
 using System.Drawing;
 
 namespace GARRIVAN.SoOReport.Helpers.Draw
@@ -10,7 +9,7 @@ namespace GARRIVAN.SoOReport.Helpers.Draw
         /// Both the image and the block are kept; the "ToBlock" methods add to the block, and the
         /// others add to the image's sections or layouts.
         /// </summary>
-        public CadImageDrawingHelper(CADImage _cadImage, CADBlock _cadBlock)
+        public CadImageDrawingHelper(CADImage _cadImage, CADBlock _cadBlock = null)
         {
             cadImage = _cadImage;
             cadBlock = _cadBlock;

@@ -1,5 +1,4 @@
 using CADImport;
-using CADImport.FaceModule;
 using GARRIVAN.SoOReport.Models.Enum;
 using System;
 using System.Collections.Generic;

@@ -218,7 +218,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
             var label = "";
             switch (deviceType)
             {
-                case DeviceTypeEnum.LMCP8:
+                case DeviceTypeEnum.LMCP08:
                     label = "LMCP8" + (dimBanks > 0 ? "10v" : "Relay");
                     break;
                 case DeviceTypeEnum.LMCP24:
@@ -244,19 +244,19 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         {
             switch (device.ClassType)
             {
-                case DeviceClassEnum.Listed:
+                case DeviceClassEnum.BasModule:
                     return(device.DeviceType == DeviceTypeEnum.LMPBC) ? 5 : 0;
-                case DeviceClassEnum.Panel:
+                case DeviceClassEnum.RelayPanel:
                     return (device.DeviceType != DeviceTypeEnum.RemoteSingleChannelRC) ? 2 : 4;
-                case DeviceClassEnum.Controller:
-                case DeviceClassEnum.Relay:
-                case DeviceClassEnum.Recnetworks:
+                case DeviceClassEnum.RoomController:
+                case DeviceClassEnum.PlugLoadController:
+                case DeviceClassEnum.PartitionModule:
                     return 3;
-                case DeviceClassEnum.Occupancy:
-                case DeviceClassEnum.Daylight:
-                case DeviceClassEnum.Junction:
+                case DeviceClassEnum.OccupancySensor:
+                case DeviceClassEnum.Daylighting:
+                case DeviceClassEnum.WallMountedSensor:
                     return 6;
-                case DeviceClassEnum.DO:
+                case DeviceClassEnum.Switch:
                     return Int32.MaxValue;
                 default:
                     {
@@ -283,7 +283,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                 // parent, so a lone root with no open ports would fail here.
                 var lastLeafNode = room.LeafNodes().OrderByDescending(x => x.Depth()).First();
                 var dwgPath = baseDir + Constants.Common.DrawingsFolder + "LMRJ-S8 RJ45.dwg";
-                var newNode = new SoONode(new SoODevice("LMRJ-S8 RJ45", new List<String>(), string.Empty, 0, DeviceTypeEnum.RJ45SurfaceMountNoFrame, dwgPath), lastLeafNode.parent);
+                var newNode = new SoONode(new SoODevice("LMRJ-S8 RJ45", new List<String>(), string.Empty, 0, DeviceTypeEnum.LMRJ_S8, dwgPath), lastLeafNode.parent);
                 newNode.nodes.Add(lastLeafNode);
                 lastLeafNode.parent.nodes.Remove(lastLeafNode);
                 lastLeafNode.parent.nodes.Add(newNode);
@@ -309,7 +309,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
 
             switch (device.ClassType)
             {
-                case DeviceClassEnum.Listed:
+                case DeviceClassEnum.BasModule:
                     {
                         if (device.DeviceType == DeviceTypeEnum.LMPBC)
                         {
@@ -319,19 +319,19 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                         PlaceNodeInRoom(soODevice, openPorts, BasModuleParentPreference);
                         break;
                     }
-                case DeviceClassEnum.Controller:
-                case DeviceClassEnum.Relay:
+                case DeviceClassEnum.RoomController:
+                case DeviceClassEnum.PlugLoadController:
                     {
                         PlaceNodeInRoom(soODevice, openPorts, ControllerParentPreference);
                         break;
                     }
-                case DeviceClassEnum.Daylight:
-                case DeviceClassEnum.Junction:
+                case DeviceClassEnum.Daylighting:
+                case DeviceClassEnum.WallMountedSensor:
                     {
                         PlaceNodeInRoom(soODevice, openPorts, OccupancyParentPreference);
                         break;
                     }
-                case DeviceClassEnum.Occupancy:
+                case DeviceClassEnum.OccupancySensor:
                     {
                         PlaceNodeInRoom(soODevice, openPorts, SwitchParentPreference);
                         break;
@@ -363,11 +363,11 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         {
             switch (device.DeviceClass)
             {
-                case DeviceClassEnum.Controller:
-                case DeviceClassEnum.Relay:
-                case DeviceClassEnum.Recnetworks:
+                case DeviceClassEnum.RoomController:
+                case DeviceClassEnum.PlugLoadController:
+                case DeviceClassEnum.PartitionModule:
                     return 1;
-                case DeviceClassEnum.Listed:
+                case DeviceClassEnum.BasModule:
                     return 0;
                 default:
                     return Int32.MaxValue;
@@ -380,7 +380,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         /// </summary>
         private Int32 LMDIParentPreference(SoODevice device)
         {
-            if (device.DeviceClass == DeviceClassEnum.Listed)
+            if (device.DeviceClass == DeviceClassEnum.BasModule)
             {
                 return device.DeviceType == DeviceTypeEnum.LMPBC ? 0 : Int32.MaxValue;
             }
@@ -396,11 +396,11 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         {
             switch (device.DeviceClass)
             {
-                case DeviceClassEnum.Controller:
-                case DeviceClassEnum.Relay:
-                case DeviceClassEnum.Recnetworks:
+                case DeviceClassEnum.RoomController:
+                case DeviceClassEnum.PlugLoadController:
+                case DeviceClassEnum.PartitionModule:
                     return 0;
-                case DeviceClassEnum.Listed:
+                case DeviceClassEnum.BasModule:
                     {
                         return device.DeviceType == DeviceTypeEnum.LMPBC ? Int32.MaxValue - 1 : Int32.MaxValue;
                     }
@@ -416,14 +416,14 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         {
             switch (device.DeviceClass)
             {
-                case DeviceClassEnum.Controller:
-                case DeviceClassEnum.Relay:
-                case DeviceClassEnum.Recnetworks:
+                case DeviceClassEnum.RoomController:
+                case DeviceClassEnum.PlugLoadController:
+                case DeviceClassEnum.PartitionModule:
                     return 1;
-                case DeviceClassEnum.Daylight:
-                case DeviceClassEnum.Panel:
+                case DeviceClassEnum.Daylighting:
+                case DeviceClassEnum.RelayPanel:
                     return 0;
-                case DeviceClassEnum.Listed:
+                case DeviceClassEnum.BasModule:
                     {
                         return device.DeviceType == DeviceTypeEnum.LMPBC ? Int32.MaxValue - 1 : Int32.MaxValue;
                     }
@@ -439,14 +439,14 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         {
             switch (device.DeviceClass)
             {
-                case DeviceClassEnum.Controller:
-                case DeviceClassEnum.Relay:
-                case DeviceClassEnum.Recnetworks:
+                case DeviceClassEnum.RoomController:
+                case DeviceClassEnum.PlugLoadController:
+                case DeviceClassEnum.PartitionModule:
                     return 1;
-                case DeviceClassEnum.Occupancy:
-                case DeviceClassEnum.Junction:
+                case DeviceClassEnum.OccupancySensor:
+                case DeviceClassEnum.WallMountedSensor:
                     return 0;
-                case DeviceClassEnum.Listed:
+                case DeviceClassEnum.BasModule:
                     {
                         return device.DeviceType == DeviceTypeEnum.LMPBC ? Int32.MaxValue - 1 : Int32.MaxValue;
                     }
@@ -462,12 +462,12 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         {
             switch (device.DeviceClass)
             {
-                case DeviceClassEnum.Daylight:
-                case DeviceClassEnum.Panel:
+                case DeviceClassEnum.Daylighting:
+                case DeviceClassEnum.RelayPanel:
                     return 1;
-                case DeviceClassEnum.DO:
+                case DeviceClassEnum.Switch:
                     return 0;
-                case DeviceClassEnum.Listed:
+                case DeviceClassEnum.BasModule:
                     {
                         return device.DeviceType == DeviceTypeEnum.LMPBC ? Int32.MaxValue - 1 : Int32.MaxValue;
                     }
