@@ -24,7 +24,9 @@ namespace SoOLibrary.Applicators
 		public bool IsCompliant(Template template, Room room)
 		{
 			List<Device> devices = room.ChildDevices.ToList();
-			Type[] classTypes = Assembly.GetAssembly(typeof(Project)).GetTypes();
+			// The domain shares its assembly with other parts (the SoO report has its own Device
+			// and Room), so names are matched among the domain's types only.
+			Type[] classTypes = Assembly.GetAssembly(typeof(Project)).GetTypes().Where(x => x.Namespace?.StartsWith(typeof(Project).Namespace) == true).ToArray();
 			RoomType roomType = template.RoomTypes.FirstOrDefault(x => x.Name == room.RoomType);
 			// A room whose type is not in the template has no rules to break, so it counts as
 			// compliant.
@@ -65,7 +67,7 @@ namespace SoOLibrary.Applicators
             RoomType roomType = template.RoomTypes.FirstOrDefault(x => x.Name == room.RoomType);
             if (roomType == null) { return; }
             AddDefaultDevices(room, roomType);
-            Type[] classTypes = Assembly.GetAssembly(typeof(Project)).GetTypes();
+            Type[] classTypes = Assembly.GetAssembly(typeof(Project)).GetTypes().Where(x => x.Namespace?.StartsWith(typeof(Project).Namespace) == true).ToArray();
             // Taken after the default devices are added so their settings receive the defaults
             // too.
             List<Device> devices = room.ChildDevices.ToList();
