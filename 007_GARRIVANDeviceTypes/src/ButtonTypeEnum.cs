@@ -54,5 +54,26 @@ public enum ButtonTypeEnum : byte
     /// Hex Value = 0xFF
     /// </summary>
     [Description("Load")]
-    Load = 255
+    Load = 255,
+
+    [Description("Disable")]
+    Disable = 0,
+
+    [Description("Momentary")]
+    Momentary = 3,
+
+    [Description("Momentary Ramp")]
+    MomentaryRamp = 4,
+
+    [Description("Atomic Toggle Request")]
+    Atomic_Toggle_Request = 5,
+
+    [Description("Group Button")]
+    GroupButton = 6,
+
+    [Description("Virtual")]
+    Virtual = 7,
+
+    [Description("Not Visible")]
+    NOT_VISIBLE = 254
 };

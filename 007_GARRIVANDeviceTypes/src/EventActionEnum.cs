@@ -35,5 +35,11 @@ public enum EventActionEnum : byte
     SceneOff = 253,
 
     [Description("Relinquish")]
-    Relinquish = 255
+    Relinquish = 255,
+
+    [Description("Unused")]
+    Unused = 100,
+
+    [Description("Scheduled Scene")]
+    ScheduledScene = 250
 };

@@ -24,5 +24,17 @@ public enum EventTimeEnum : byte
 
 
     [Description("Sunset")]
-    Sunset = 30
+    Sunset = 30,
+
+    [Description("30 Minutes Before Sunset")]
+    _30minsBeforeSunset = 31,
+
+    [Description("30 Minutes After Sunset")]
+    Plus30minsAfterSunset = 32,
+
+    [Description("1 Hour After Sunset")]
+    Plus1hrAfterSunset = 33,
+
+    [Description("2 Hours After Sunset")]
+    Plus2hrsAfterSunset = 34
 };

@@ -17,5 +17,8 @@ public enum InputModeEnum : byte
     OnOnly = 2,
 
     [Description("On and Off")]
-    OnAndOff = 3
+    OnAndOff = 3,
+
+    [Description("Programming Mode")]
+    ProgrammingMode = 4
 }; 

@@ -281,7 +281,18 @@ namespace GARRIVAN.DeviceTypes.Enums
         /// <summary>
         /// Generic at 0x4100 lies above every other code in this enum.
         /// </summary>
-        [Description("Generic Device")] Generic = 0x4100
+        [Description("Generic Device")] Generic = 0x4100,
+
+        #region Domain core (issue 9)
+        [Description("LMBR-S06")] LMBRS06 = 0x40A0,
+        [Description("LMBR-S08")] LMBRS08 = 0x40A1,
+        [Description("LMBR-S09")] LMBRS09 = 0x40A2,
+        [Description("LMBR-S10")] LMBRS10 = 0x40A3,
+        [Description("LMSW-4")] LMSW4 = 0x40A4,
+        [Description("LMWSS-4")] LMWSS4 = 0x40A5,
+        [Description("Wall Station")] WallStation = 0x40A6,
+        [Description("LMAW-1")] LMAW1 = 0x40A7,
+        #endregion Domain core (issue 9)
 
         #endregion Axon Products
 

@@ -7,161 +7,161 @@ namespace GARRIVAN.Domain.Repository {
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
     public partial class DLMdb : global::System.Data.DataSet {
-        public AreaDataTable Area { get; }
+        public AreaDataTable Area => this.tableArea;
 
-        public RoomDataTable Room { get; }
+        public RoomDataTable Room => this.tableRoom;
 
-        public DeviceDataTable Device { get; }
+        public DeviceDataTable Device => this.tableDevice;
 
-        public ControllerDataTable Controller { get; }
+        public ControllerDataTable Controller => this.tableController;
 
-        public LoadsDataTable Loads { get; }
+        public LoadsDataTable Loads => this.tableLoads;
 
-        public InputLoadDataTable InputLoad { get; }
+        public InputLoadDataTable InputLoad => this.tableInputLoad;
 
-        public LoadOperatingModeDataTable LoadOperatingMode { get; }
+        public LoadOperatingModeDataTable LoadOperatingMode => this.tableLoadOperatingMode;
 
-        public LoadSceneDataTable LoadScene { get; }
+        public LoadSceneDataTable LoadScene => this.tableLoadScene;
 
-        public SwitchDataTable Switch { get; }
+        public SwitchDataTable Switch => this.tableSwitch;
 
-        public ButtonDataTable Button { get; }
+        public ButtonDataTable Button => this.tableButton;
 
-        public GroupButtonDataTable GroupButton { get; }
+        public GroupButtonDataTable GroupButton => this.tableGroupButton;
 
-        public SceneButtonDataTable SceneButton { get; }
+        public SceneButtonDataTable SceneButton => this.tableSceneButton;
 
-        public InputProfileDataTable InputProfile { get; }
+        public InputProfileDataTable InputProfile => this.tableInputProfile;
 
-        public LMINDataTable LMIN { get; }
+        public LMINDataTable LMIN => this.tableLMIN;
 
-        public InputDataTable Input { get; }
+        public InputDataTable Input => this.tableInput;
 
-        public LMEQDataTable LMEQ { get; }
+        public LMEQDataTable LMEQ => this.tableLMEQ;
 
-        public LMEQLoadsDataTable LMEQLoads { get; }
+        public LMEQLoadsDataTable LMEQLoads => this.tableLMEQLoads;
 
-        public LMEQSceneDataTable LMEQScene { get; }
+        public LMEQSceneDataTable LMEQScene => this.tableLMEQScene;
 
-        public LMEQGroupDataTable LMEQGroup { get; }
+        public LMEQGroupDataTable LMEQGroup => this.tableLMEQGroup;
 
-        public DaylightingDataTable Daylighting { get; }
+        public DaylightingDataTable Daylighting => this.tableDaylighting;
 
-        public DaylightingZoneDataTable DaylightingZone { get; }
+        public DaylightingZoneDataTable DaylightingZone => this.tableDaylightingZone;
 
-        public LMLS600DataTable LMLS600 { get; }
+        public LMLS600DataTable LMLS600 => this.tableLMLS600;
 
-        public SensorDataTable Sensor { get; }
+        public SensorDataTable Sensor => this.tableSensor;
 
-        public SensorInputDataTable SensorInput { get; }
+        public SensorInputDataTable SensorInput => this.tableSensorInput;
 
-        public SensorProfileDataTable SensorProfile { get; }
+        public SensorProfileDataTable SensorProfile => this.tableSensorProfile;
 
-        public SensorOperatingModeDataTable SensorOperatingMode { get; }
+        public SensorOperatingModeDataTable SensorOperatingMode => this.tableSensorOperatingMode;
 
-        public SceneSensorDataTable SceneSensor { get; }
+        public SceneSensorDataTable SceneSensor => this.tableSceneSensor;
 
-        public BridgeDataTable Bridge { get; }
+        public BridgeDataTable Bridge => this.tableBridge;
 
-        public DeviceSlotDataTable DeviceSlot { get; }
+        public DeviceSlotDataTable DeviceSlot => this.tableDeviceSlot;
 
-        public EventDataTable Event { get; }
+        public EventDataTable Event => this.tableEvent;
 
-        public AstroDataTable Astro { get; }
+        public AstroDataTable Astro => this.tableAstro;
 
-        public ClockDataTable Clock { get; }
+        public ClockDataTable Clock => this.tableClock;
 
-        public OccupyDataTable Occupy { get; }
+        public OccupyDataTable Occupy => this.tableOccupy;
 
-        public CCTScheduleDataTable CCTSchedule { get; }
+        public CCTScheduleDataTable CCTSchedule => this.tableCCTSchedule;
 
-        public CCTEventDataTable CCTEvent { get; }
+        public CCTEventDataTable CCTEvent => this.tableCCTEvent;
 
-        public ButtonEventDataTable ButtonEvent { get; }
+        public ButtonEventDataTable ButtonEvent => this.tableButtonEvent;
 
-        public LmgsDataTable Lmgs { get; }
+        public LmgsDataTable Lmgs => this.tableLmgs;
 
-        public LmgsScreenDataTable LmgsScreen { get; }
+        public LmgsScreenDataTable LmgsScreen => this.tableLmgsScreen;
 
-        public ProfileDataTable Profile { get; }
+        public ProfileDataTable Profile => this.tableProfile;
 
-        public SceneDataTable Scene { get; }
+        public SceneDataTable Scene => this.tableScene;
 
-        public RoomTagDataTable RoomTag { get; }
+        public RoomTagDataTable RoomTag => this.tableRoomTag;
 
-        public BuildingDataTable Building { get; }
+        public BuildingDataTable Building => this.tableBuilding;
 
-        public NetworkDeviceDataTable NetworkDevice { get; }
+        public NetworkDeviceDataTable NetworkDevice => this.tableNetworkDevice;
 
-        public NetworkEnclosureDataTable NetworkEnclosure { get; }
+        public NetworkEnclosureDataTable NetworkEnclosure => this.tableNetworkEnclosure;
 
-        public ModemDataTable Modem { get; }
+        public ModemDataTable Modem => this.tableModem;
 
-        public NetworkSwitchDataTable NetworkSwitch { get; }
+        public NetworkSwitchDataTable NetworkSwitch => this.tableNetworkSwitch;
 
-        public LMTIDataTable LMTI { get; }
+        public LMTIDataTable LMTI => this.tableLMTI;
 
-        public SegmanDataTable Segman { get; }
+        public SegmanDataTable Segman => this.tableSegman;
 
-        public BridgeHarnessDataTable BridgeHarness { get; }
+        public BridgeHarnessDataTable BridgeHarness => this.tableBridgeHarness;
 
-        public RouterDataTable Router { get; }
+        public RouterDataTable Router => this.tableRouter;
 
-        public FoldersDataTable Folders { get; }
+        public FoldersDataTable Folders => this.tableFolders;
 
-        public FolderScheduleDataTable FolderSchedule { get; }
+        public FolderScheduleDataTable FolderSchedule => this.tableFolderSchedule;
 
-        public VersionDataTable Version { get; }
+        public VersionDataTable Version => this.tableVersion;
 
-        public ParameterVersionDataTable ParameterVersion { get; }
+        public ParameterVersionDataTable ParameterVersion => this.tableParameterVersion;
 
-        public GroupDataTable Group { get; }
+        public GroupDataTable Group => this.tableGroup;
 
-        public GroupLoadDataTable GroupLoad { get; }
+        public GroupLoadDataTable GroupLoad => this.tableGroupLoad;
 
-        public ProjectDataTable Project { get; }
+        public ProjectDataTable Project => this.tableProject;
 
-        public TypWiringDataTable TypWiring { get; }
+        public TypWiringDataTable TypWiring => this.tableTypWiring;
 
-        public FirmwareDataTable Firmware { get; }
+        public FirmwareDataTable Firmware => this.tableFirmware;
 
-        public HolidayDataTable Holiday { get; }
+        public HolidayDataTable Holiday => this.tableHoliday;
 
-        public TagDataTable Tag { get; }
+        public TagDataTable Tag => this.tableTag;
 
-        public ELCUDataTable ELCU { get; }
+        public ELCUDataTable ELCU => this.tableELCU;
 
-        public NetworkDataTable Network { get; }
+        public NetworkDataTable Network => this.tableNetwork;
 
-        public WirelessDataTable Wireless { get; }
+        public WirelessDataTable Wireless => this.tableWireless;
 
-        public ConnectionObjectDataTable ConnectionObject { get; }
+        public ConnectionObjectDataTable ConnectionObject => this.tableConnectionObject;
 
-        public ActionFunctionDataTable ActionFunction { get; }
+        public ActionFunctionDataTable ActionFunction => this.tableActionFunction;
 
-        public WirelessSceneDataTable WirelessScene { get; }
+        public WirelessSceneDataTable WirelessScene => this.tableWirelessScene;
 
-        public WirelessEventDataTable WirelessEvent { get; }
+        public WirelessEventDataTable WirelessEvent => this.tableWirelessEvent;
 
-        public WirelessHolidayDataTable WirelessHoliday { get; }
+        public WirelessHolidayDataTable WirelessHoliday => this.tableWirelessHoliday;
 
-        public WirelessScheduleDataTable WirelessSchedule { get; }
+        public WirelessScheduleDataTable WirelessSchedule => this.tableWirelessSchedule;
 
-        public DeletedUUIDsDataTable DeletedUUIDs { get; }
+        public DeletedUUIDsDataTable DeletedUUIDs => this.tableDeletedUUIDs;
 
-        public ActionFunctionTriggerDataTable ActionFunctionTrigger { get; }
+        public ActionFunctionTriggerDataTable ActionFunctionTrigger => this.tableActionFunctionTrigger;
 
-        public BacnetPointsDataTable BacnetPoints { get; }
+        public BacnetPointsDataTable BacnetPoints => this.tableBacnetPoints;
 
-        public HubDataTable Hub { get; }
+        public HubDataTable Hub => this.tableHub;
 
-        public LoadBankDataTable LoadBank { get; }
+        public LoadBankDataTable LoadBank => this.tableLoadBank;
 
-        public MCADataTable MCA { get; }
+        public MCADataTable MCA => this.tableMCA;
 
-        public GroupTagDataTable GroupTag { get; }
+        public GroupTagDataTable GroupTag => this.tableGroupTag;
 
-        public GroupTagDeviceDataTable GroupTagDevice { get; }
+        public GroupTagDeviceDataTable GroupTagDevice => this.tableGroupTagDevice;
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]

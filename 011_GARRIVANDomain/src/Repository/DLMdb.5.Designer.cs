@@ -84,17 +84,17 @@ namespace GARRIVAN.Domain.Repository {
             /// </summary>
             public bool UseLoadFadeRateForRamp {
                 get {
-                    if (RampRateMode == GARRIVAN.DeviceTypes.RampRateEnum.NoChange) {
+                    if (RampRateMode == GARRIVAN.DeviceTypes.RampRateEnum.Immediate) {
                         RampRate = 0;
-                        RampRateMode = GARRIVAN.DeviceTypes.RampRateEnum.Up;
+                        RampRateMode = GARRIVAN.DeviceTypes.RampRateEnum.UseRampRate;
                     }
-                    return RampRateMode == GARRIVAN.DeviceTypes.RampRateEnum.USES_FADE_TIME;
+                    return RampRateMode == GARRIVAN.DeviceTypes.RampRateEnum.UseLoadFadeRate;
                 }
                 set {
                     if (value)
-                        RampRateMode = GARRIVAN.DeviceTypes.RampRateEnum.USES_FADE_TIME;
+                        RampRateMode = GARRIVAN.DeviceTypes.RampRateEnum.UseLoadFadeRate;
                     else
-                        RampRateMode = GARRIVAN.DeviceTypes.RampRateEnum.Up;
+                        RampRateMode = GARRIVAN.DeviceTypes.RampRateEnum.UseRampRate;
                 }
             }
 
@@ -137,7 +137,7 @@ namespace GARRIVAN.Domain.Repository {
                     var buttonType = GetButtonType(button, 1);
                     if (buttonType != DeviceTypes.ButtonTypeEnum.Disable &&
                         buttonType != DeviceTypes.ButtonTypeEnum.Momentary &&
-                        buttonType != DeviceTypes.ButtonTypeEnum.LoadGroup_Control)
+                        buttonType != DeviceTypes.ButtonTypeEnum.Load)
                         return buttonType;
                 }
 
@@ -179,7 +179,7 @@ namespace GARRIVAN.Domain.Repository {
                     var buttonType = GetButtonType(button, 1);
                     if (buttonType != DeviceTypes.ButtonTypeEnum.Disable &&
                         buttonType != DeviceTypes.ButtonTypeEnum.Momentary &&
-                        buttonType != DeviceTypes.ButtonTypeEnum.LoadGroup_Control)
+                        buttonType != DeviceTypes.ButtonTypeEnum.Load)
                         return false;
                 }
 
@@ -208,18 +208,18 @@ namespace GARRIVAN.Domain.Repository {
                     case DeviceTypes.Enums.DeviceTypeEnum.LMBRS06:
                     case DeviceTypes.Enums.DeviceTypeEnum.LMBRS09:
                     case DeviceTypes.Enums.DeviceTypeEnum.LMBRS10:
-                        return buttonId == 1 ? GARRIVAN.DeviceTypes.ButtonTypeEnum.LoadGroup_Control : GARRIVAN.DeviceTypes.ButtonTypeEnum.Momentary;
+                        return buttonId == 1 ? GARRIVAN.DeviceTypes.ButtonTypeEnum.Load : GARRIVAN.DeviceTypes.ButtonTypeEnum.Momentary;
 
                     case DeviceTypes.Enums.DeviceTypeEnum.LMSW4:
                     case DeviceTypes.Enums.DeviceTypeEnum.LMWSS4:
-                        return (buttonId == 1 || buttonId == 2) ? GARRIVAN.DeviceTypes.ButtonTypeEnum.LoadGroup_Control : GARRIVAN.DeviceTypes.ButtonTypeEnum.Momentary;
+                        return (buttonId == 1 || buttonId == 2) ? GARRIVAN.DeviceTypes.ButtonTypeEnum.Load : GARRIVAN.DeviceTypes.ButtonTypeEnum.Momentary;
 
                     case DeviceTypes.Enums.DeviceTypeEnum.WallStation:
                     case DeviceTypes.Enums.DeviceTypeEnum.LMAW1:
                         return GARRIVAN.DeviceTypes.ButtonTypeEnum.Atomic_Toggle_Request;
 
                     default:
-                        return GARRIVAN.DeviceTypes.ButtonTypeEnum.LoadGroup_Control;
+                        return GARRIVAN.DeviceTypes.ButtonTypeEnum.Load;
                 }
 
             }

@@ -258,14 +258,14 @@ namespace GARRIVAN.Domain.Repository
                 else if (EventType == EventTypeEnum.Astro)
                 {
                     newCCTEvent.StartTime = DEFAULT_START_ASTRO;
-                    newCCTEvent.StartHour = (byte)EventTimeEnum.SunsetZeroHour;
+                    newCCTEvent.StartHour = (byte)EventTimeEnum.Sunset;
                     newCCTEvent.StartMinute = 0;
                     newCCTEvent.StartOffset = 0;
                     newCCTEvent.EndTime = DEFAULT_END_ASTRO;
                     newCCTEvent.EndHour = (byte)EventTimeEnum.Plus1hrAfterSunset;
                     newCCTEvent.EndMinute = 0;
                     newCCTEvent.EndOffset = 0;
-                    newCCTEvent.CCTLevelType = CCTLevelTypeEnum.K;
+                    newCCTEvent.CCTLevelType = CCTLevelTypeEnum.Kelvin;
                     newCCTEvent.TargetCCT = CCTEventDataTable.DEFAULT_CCT;
                     newCCTEvent.TargetDLM = 100;
                 }
@@ -325,7 +325,7 @@ namespace GARRIVAN.Domain.Repository
             {
                 EventTimeEnum._30minsBeforeSunset,
                 EventTimeEnum._30minsBeforeSunset,
-                EventTimeEnum.SunsetZeroHour,
+                EventTimeEnum.Sunset,
                 EventTimeEnum.Plus1hrAfterSunset,
                 EventTimeEnum.Plus2hrsAfterSunset,
                 EventTimeEnum.Plus2hrsAfterSunset
@@ -334,14 +334,14 @@ namespace GARRIVAN.Domain.Repository
             public EventTimeEnum[] AstroDefaultEndHours = new[] 
             {
                 EventTimeEnum._30minsBeforeSunset,
-                EventTimeEnum.SunsetZeroHour,
+                EventTimeEnum.Sunset,
                 EventTimeEnum.Plus30minsAfterSunset,
                 EventTimeEnum.Plus2hrsAfterSunset,
                 EventTimeEnum.Plus2hrsAfterSunset,
                 EventTimeEnum.Plus2hrsAfterSunset
             };
             public int[] AstroDefaultEndOffset = new[] { 30, 0, 0, -30, 30, 90 };
-            public int AstroDefaultCCTLevelType = (int)CCTLevelTypeEnum.K;
+            public int AstroDefaultCCTLevelType = (int)CCTLevelTypeEnum.Kelvin;
             public uint[] AstroDefaultKelvinLevel = new[] { 3750u, 5500u, 8000u, 5500u, 3750u, 2000u };
             public uint[] AstroDefaultDLMLevel = new[] { 35u, 65u, 100u, 65u, 35u, 10u };
 
@@ -536,7 +536,7 @@ namespace GARRIVAN.Domain.Repository
 
             [DebuggerNonUserCode]
             [GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-            [Obsolete("This API supports obsolete formatter-based serialization. It should not be called or extended by application code.", DiagnosticId = "SYSLIB0051")]
+            [Obsolete("This API supports obsolete formatter-based serialization. It should not be called or extended by application code.")]
             protected CCTScheduleDataTable(SerializationInfo info, StreamingContext context) : base(info, context)
             {
                 InitVars();

@@ -127,7 +127,7 @@ namespace GARRIVAN.Domain.Repository {
         {
             // Enforce default value for LS105Mode if it's not set
             GARRIVAN.Domain.Repository.DLMdb.LoadOperatingModeRow lomRow = (GARRIVAN.Domain.Repository.DLMdb.LoadOperatingModeRow)e.Row;
-            lomRow.LS105Mode = GARRIVAN.DeviceTypes.LS105ModeEnum.Disabled;
+            lomRow.LS105Mode = GARRIVAN.DeviceTypes.LS105ModeEnum.Ignore;
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace GARRIVAN.Domain.Repository {
             }
             else
             {
-                return GARRIVAN.DeviceTypes.GroupTimeDelayEnum.DefinedByInput.ToDescription();
+                return GARRIVAN.DeviceTypes.GroupTimeDelayEnum.UseLoadTime.ToDescription();
             }
         }
 
@@ -434,10 +434,10 @@ namespace GARRIVAN.Domain.Repository {
                 .Select (l => l.l)
              )
             {
-                var lom = NewLoadOperatingModeRow(l, GARRIVAN.DeviceTypes.OperatingModeEnum.Manual);
+                var lom = NewLoadOperatingModeRow(l, GARRIVAN.DeviceTypes.OperatingModeEnum.AfterHours);
                 if (l.DeviceRow.DeviceType.IsPlugLoad())
                 {
-                    lom.SensorMode = GARRIVAN.DeviceTypes.SensorModeEnum.SensorOff;
+                    lom.SensorMode = GARRIVAN.DeviceTypes.SensorModeEnum.Nothing;
                 }
                 LoadOperatingMode.Rows.Add(lom);
             }
@@ -457,7 +457,7 @@ namespace GARRIVAN.Domain.Repository {
                 .Select(s => s.s)
              )
             {
-                    var som = NewSensorOperatingModeRow(s, GARRIVAN.DeviceTypes.OperatingModeEnum.Manual);
+                    var som = NewSensorOperatingModeRow(s, GARRIVAN.DeviceTypes.OperatingModeEnum.AfterHours);
                     SensorOperatingMode.AddSensorOperatingModeRow(som);
             }
             SensorOperatingMode.AcceptChanges();
@@ -475,25 +475,25 @@ namespace GARRIVAN.Domain.Repository {
             lomRow.LoadsRow = parentLoad;
             lomRow.OperatingMode = mode;
             lomRow.ButtonAutoMode = GARRIVAN.DeviceTypes.InputModeEnum.ProgrammingMode;
-            lomRow.PowerUpMode = GARRIVAN.DeviceTypes.PowerUpModeEnum.ManualOff;
-            lomRow.LS105Mode = GARRIVAN.DeviceTypes.LS105ModeEnum.Disabled;
+            lomRow.PowerUpMode = GARRIVAN.DeviceTypes.PowerUpModeEnum.Off;
+            lomRow.LS105Mode = GARRIVAN.DeviceTypes.LS105ModeEnum.Ignore;
 
-            if (mode == OperatingModeEnum.ModeZero)
+            if (mode == OperatingModeEnum.NormalHours)
             {
-                lomRow.SensorMode = SensorModeEnum.SensorAuto;
-                lomRow.TransitionMode = TransitionModeEnum.Switch;
+                lomRow.SensorMode = SensorModeEnum.OnAndOff;
+                lomRow.TransitionMode = TransitionModeEnum.GoToLevel;
             }
             else
             {
-                lomRow.SensorMode = SensorModeEnum.SensorAuto;
+                lomRow.SensorMode = SensorModeEnum.OnAndOff;
                 if (parentLoad.DeviceRow.DeviceType.IsWireless())
                 {
-                    lomRow.TransitionMode = TransitionModeEnum.Time;
+                    lomRow.TransitionMode = TransitionModeEnum.KeepTimer;
                     lomRow.TransitionLevel = 0;
                 }
                 else
                 {
-                    lomRow.TransitionMode = TransitionModeEnum.NoChange;
+                    lomRow.TransitionMode = TransitionModeEnum.Nothing;
                 }
 
                 lomRow.TimeDelay = 120;
@@ -512,10 +512,10 @@ namespace GARRIVAN.Domain.Repository {
             GARRIVAN.Domain.Repository.DLMdb.SensorOperatingModeRow somRow = SensorOperatingMode.NewSensorOperatingModeRow();
             somRow.SensorInputRow = sensor;
             somRow.DetectionTrigger = GARRIVAN.DeviceTypes.DetectionSchemeEnum.Both;
-            somRow.DetectionRetrigger = GARRIVAN.DeviceTypes.DetectionSchemeEnum.Ultrasonic;
+            somRow.DetectionRetrigger = GARRIVAN.DeviceTypes.DetectionSchemeEnum.UltraSonic;
             somRow.OperatingMode = mode;
 
-            if (mode == OperatingModeEnum.ModeOne)
+            if (mode == OperatingModeEnum.AfterHours)
             {
                 somRow.TimeDelay = 5;
                 somRow.PirSensitivity = 80;

@@ -70,7 +70,7 @@ partial class DLMdb
         }
 
         [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
-        [Obsolete("This API supports obsolete formatter-based serialization. It should not be called or extended by application code.", DiagnosticId = "SYSLIB0051")]
+        [Obsolete("This API supports obsolete formatter-based serialization. It should not be called or extended by application code.")]
         protected HolidayDataTable(SerializationInfo info, StreamingContext context) : base(info, context)
         {
             InitVars();

@@ -5,6 +5,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Linq;
 using System.Xml.Schema;
+using GARRIVAN.DeviceTypes;
 
 namespace GARRIVAN.Domain.Repository
 {

@@ -440,7 +440,7 @@ namespace GARRIVAN.Domain.Repository {
 
             public override string ToString()
             {
-                if((ActionEnum == DeviceTypes.EventActionEnum.Scene) || (ActionEnum == DeviceTypes.EventActionEnum.ScheduledScene))
+                if((ActionEnum == DeviceTypes.EventActionEnum.SceneOn) || (ActionEnum == DeviceTypes.EventActionEnum.ScheduledScene))
                     return $"Action={this.ActionEnum} at {this.Hour:D02}:{this.Min:D02} on scene={this.SceneRow?.Id} {this.Descr}";
                 return $"Action={this.ActionEnum} at {this.Hour:D02}:{this.Min:D02} on grp={this.GroupRow?.Id} {this.Descr}";
             }

@@ -1,0 +1,11986 @@
+// Typed tables of the project database: the columns that InitClass, the relations and the callers use.
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Data;
+using System.Diagnostics;
+
+namespace GARRIVAN.Domain.Repository;
+
+partial class DLMdb
+{
+    private AreaDataTable tableArea;
+    private RoomDataTable tableRoom;
+    private DeviceDataTable tableDevice;
+    private ControllerDataTable tableController;
+    private LoadsDataTable tableLoads;
+    private InputLoadDataTable tableInputLoad;
+    private LoadOperatingModeDataTable tableLoadOperatingMode;
+    private LoadSceneDataTable tableLoadScene;
+    private SwitchDataTable tableSwitch;
+    private ButtonDataTable tableButton;
+    private GroupButtonDataTable tableGroupButton;
+    private SceneButtonDataTable tableSceneButton;
+    private InputProfileDataTable tableInputProfile;
+    private LMINDataTable tableLMIN;
+    private InputDataTable tableInput;
+    private LMEQDataTable tableLMEQ;
+    private LMEQLoadsDataTable tableLMEQLoads;
+    private LMEQSceneDataTable tableLMEQScene;
+    private LMEQGroupDataTable tableLMEQGroup;
+    private DaylightingDataTable tableDaylighting;
+    private DaylightingZoneDataTable tableDaylightingZone;
+    private LMLS600DataTable tableLMLS600;
+    private SensorDataTable tableSensor;
+    private SensorInputDataTable tableSensorInput;
+    private SensorProfileDataTable tableSensorProfile;
+    private SensorOperatingModeDataTable tableSensorOperatingMode;
+    private SceneSensorDataTable tableSceneSensor;
+    private BridgeDataTable tableBridge;
+    private DeviceSlotDataTable tableDeviceSlot;
+    private EventDataTable tableEvent;
+    private AstroDataTable tableAstro;
+    private ClockDataTable tableClock;
+    private OccupyDataTable tableOccupy;
+    private CCTScheduleDataTable tableCCTSchedule;
+    private CCTEventDataTable tableCCTEvent;
+    private ButtonEventDataTable tableButtonEvent;
+    private LmgsDataTable tableLmgs;
+    private LmgsScreenDataTable tableLmgsScreen;
+    private ProfileDataTable tableProfile;
+    private SceneDataTable tableScene;
+    private RoomTagDataTable tableRoomTag;
+    private BuildingDataTable tableBuilding;
+    private NetworkDeviceDataTable tableNetworkDevice;
+    private NetworkEnclosureDataTable tableNetworkEnclosure;
+    private ModemDataTable tableModem;
+    private NetworkSwitchDataTable tableNetworkSwitch;
+    private LMTIDataTable tableLMTI;
+    private SegmanDataTable tableSegman;
+    private BridgeHarnessDataTable tableBridgeHarness;
+    private RouterDataTable tableRouter;
+    private FoldersDataTable tableFolders;
+    private FolderScheduleDataTable tableFolderSchedule;
+    private VersionDataTable tableVersion;
+    private ParameterVersionDataTable tableParameterVersion;
+    private GroupDataTable tableGroup;
+    private GroupLoadDataTable tableGroupLoad;
+    private ProjectDataTable tableProject;
+    private TypWiringDataTable tableTypWiring;
+    private FirmwareDataTable tableFirmware;
+    private HolidayDataTable tableHoliday;
+    private TagDataTable tableTag;
+    private ELCUDataTable tableELCU;
+    private NetworkDataTable tableNetwork;
+    private WirelessDataTable tableWireless;
+    private ConnectionObjectDataTable tableConnectionObject;
+    private ActionFunctionDataTable tableActionFunction;
+    private WirelessSceneDataTable tableWirelessScene;
+    private WirelessEventDataTable tableWirelessEvent;
+    private WirelessHolidayDataTable tableWirelessHoliday;
+    private WirelessScheduleDataTable tableWirelessSchedule;
+    private DeletedUUIDsDataTable tableDeletedUUIDs;
+    private ActionFunctionTriggerDataTable tableActionFunctionTrigger;
+    private BacnetPointsDataTable tableBacnetPoints;
+    private HubDataTable tableHub;
+    private LoadBankDataTable tableLoadBank;
+    private MCADataTable tableMCA;
+    private GroupTagDataTable tableGroupTag;
+    private GroupTagDeviceDataTable tableGroupTagDevice;
+    private DataRelation relationFK_Area_Area;
+    private DataRelation relationFK_Area_Room;
+    private DataRelation relationFK_Room_Device;
+    private DataRelation relationFK_Device_Device;
+    private DataRelation relationDevices_Controllers;
+    private DataRelation relationControllers_Loads;
+    private DataRelation relationFK_Loads_InputLoad;
+    private DataRelation relationFK_Profile_InputLoad;
+    private DataRelation relationFK_Button_InputLoad;
+    private DataRelation relationFK_Loads_LoadOperatingMode;
+    private DataRelation relationFK_Loads_SceneProfiles;
+    private DataRelation relationFK_Scene_LoadScene;
+    private DataRelation relationDevices_Switches;
+    private DataRelation relationSwitch_Buttons;
+    private DataRelation relationFK_Button_GroupButton;
+    private DataRelation relationFK_Profile_GroupButton;
+    private DataRelation relationFK_Group_GroupButton;
+    private DataRelation relationFK_Button_SceneButton;
+    private DataRelation relationFK_Scene_SceneButton;
+    private DataRelation relationFK_Button_ButtonProfile;
+    private DataRelation relationFK_Profile_ButtonProfile;
+    private DataRelation relationFK_Switch_LMIN;
+    private DataRelation relationFK_Sensor_LMIN;
+    private DataRelation relationFK_LMIN_Input;
+    private DataRelation relationFK_Device_LMEQ;
+    private DataRelation relationFK_LMEQ_LMEQLoads;
+    private DataRelation relationFK_Loads_LMEQLoads;
+    private DataRelation relationFK_LMEQ_LMEQScene;
+    private DataRelation relationFK_Scene_LMEQScene;
+    private DataRelation relationFK_LMEQ_LMEQGroup;
+    private DataRelation relationFK_Group_LMEQGroup;
+    private DataRelation relationDevices_Daylighting;
+    private DataRelation relationFK_Daylighting_Zone;
+    private DataRelation relationDaylighting_LMLS600;
+    private DataRelation relationDevices_Sensors;
+    private DataRelation relationFK_Sensor_SensorInput;
+    private DataRelation relationFK_SensorInput_SensorProfile;
+    private DataRelation relationFK_Profile_SensorProfile;
+    private DataRelation relationFK_SensorInput_SensorOperatingMode;
+    private DataRelation relationFK_SensorInput_SceneSensor;
+    private DataRelation relationFK_Scene_SceneSensor;
+    private DataRelation relationFK_Device_Bridge;
+    private DataRelation relationFK_NetworkDevice_Bridge;
+    private DataRelation relationFK_Device_DeviceSlot;
+    private DataRelation relationGroup_DeviceSlot;
+    private DataRelation relationFK_Device_Event;
+    private DataRelation relationFK_Device_Astro;
+    private DataRelation relationDevice_Clock;
+    private DataRelation relationFK_Device_Occupy;
+    private DataRelation relationFK_Device_CCTSchedule;
+    private DataRelation relationFK_CCTSchedule_CCTEvent;
+    private DataRelation relationFK_Device_ButtonEvent;
+    private DataRelation relationFK_Button_ButtonEvent;
+    private DataRelation relationDevice_Lmgs;
+    private DataRelation relationFK_Device_LmgsScreen;
+    private DataRelation relationFK_Room_Profile;
+    private DataRelation relationFK_Profile_Scene;
+    private DataRelation relationFK_Room_RoomTag;
+    private DataRelation relationFK_Tag_RoomTag;
+    private DataRelation relationFK_Building_Building;
+    private DataRelation relationFK_Building_NetworkDevice;
+    private DataRelation relationFK_NetworkDevice_NetworkEnclosure;
+    private DataRelation relationFK_NetworkDevice_Modem;
+    private DataRelation relationFK_NetworkDevice_NetworkSwitch;
+    private DataRelation relationNetworkEnclosure_NetworkSwitch;
+    private DataRelation relationFK_NetworkDevice_Segman;
+    private DataRelation relationFK_NetworkDevice_BridgeHarness;
+    private DataRelation relationFK_NetworkDevice_Router;
+    private DataRelation relationFolders_FolderSchedule;
+    private DataRelation relationWirelessSchedule_FolderSchedule;
+    private DataRelation relationFK_Group_GroupLoad;
+    private DataRelation relationFK_Loads_GroupLoad;
+    private DataRelation relationFK_Device_ELCU;
+    private DataRelation relationFK_ConnectionObject_Network;
+    private DataRelation relationFK_Device_Wireless;
+    private DataRelation relationFK_Network_Wireless;
+    private DataRelation relationDevice_ActionFunction;
+    private DataRelation relationFK_WirelessScene_ActionFunction;
+    private DataRelation relationFK_Folders_WirelessScene;
+    private DataRelation relationFK_WirelessScene_WirelessEvent;
+    private DataRelation relationFK_WirelessSchedule_WirelessEvent;
+    private DataRelation relationDataTable1_ActionFunction;
+    private DataRelation relationFK_Device_ActionFunctionTrigger;
+    private DataRelation relationFK_WirelessScene_ActionFunctionTrigger;
+    private DataRelation relationDevice_BacnetPoints;
+    private DataRelation relationDevice_LoadBank;
+    private DataRelation relationFK_Controller_MCA;
+    private DataRelation relationNetworkSwitch_LMTI;
+    private DataRelation relationFolders_Folders;
+    private DataRelation relationGroup_Daylighting;
+    private DataRelation relationRouter_Bridge;
+    private DataRelation relationLMLS600_ParamFail_Loads;
+    private DataRelation relationLMLS600_SensorFail_Loads;
+    private DataRelation relationDaylightingZone_Loads_CircuitA;
+    private DataRelation relationDaylightingZone_Loads_CircuitB;
+    private DataRelation relationGroup_Event;
+    private DataRelation relationScene_Event;
+    private DataRelation relationGroup_Astro;
+    private DataRelation relationScene_Astro;
+    private DataRelation relationDevice_Holiday;
+    private DataRelation relationGroup_Occupy;
+    private DataRelation relationScene_Occupy;
+    private DataRelation relationNetworkSwitch_Segman;
+    private DataRelation relationNetworkEnclosure_Segman;
+    private DataRelation relationSegman_Router;
+    private DataRelation relationBridgeHarness_Bridge;
+    private DataRelation relationNetworkEnclosure_Router;
+    private DataRelation relationNetworkSwitch_Router;
+    private DataRelation relationNetworkSwitch_Modem;
+    private DataRelation relationSegman_Modem;
+    private DataRelation relationNetworkSwitch_NetworkSwitch;
+    private DataRelation relationNetworkEnclosure_Modem;
+    private DataRelation relationRouter_Modem;
+    private DataRelation relationNetwork_Bridge;
+    private DataRelation relationNetwork_BridgeHarness;
+    private DataRelation relationSensorInput_InputLoad;
+    private DataRelation relationBridge_Device;
+    private DataRelation relationDevice_LMTI;
+    private DataRelation relationNetworkDevice_LMTI;
+    private DataRelation relationLMTI_LMEQ;
+    private DataRelation relationRoom_Hub;
+    private DataRelation relationNetworkDevice_Hub;
+    private DataRelation relationRoom_GroupTag;
+    private DataRelation relationGroupTag_PrimaryGroupTagDevices;
+    private DataRelation relationDevice_PrimaryGroupTagDevices;
+    private DataRelation relationGroup_ButtonEvent;
+    private DataRelation relationScene_ButtonEvent;
+    private SchemaSerializationMode _schemaSerializationMode = SchemaSerializationMode.IncludeSchema;
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public DLMdb()
+    {
+        BeginInit();
+        InitClass();
+        CollectionChangeEventHandler schemaChangedHandler = SchemaChanged;
+        base.Tables.CollectionChanged += schemaChangedHandler;
+        base.Relations.CollectionChanged += schemaChangedHandler;
+        EndInit();
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public override DataSet Clone()
+    {
+        var cln = (DLMdb)base.Clone();
+        cln.InitVars();
+        cln.SchemaSerializationMode = SchemaSerializationMode;
+        return cln;
+    }
+
+    public delegate void AreaRowChangeEventHandler(object sender, AreaRowChangeEvent e);
+
+    public class AreaRowChangeEvent : EventArgs
+    {
+        public AreaRowChangeEvent(AreaRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public AreaRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class AreaDataTable : TypedTableBase<AreaRow>
+    {
+        private DataColumn columnKey;
+        private DataColumn columnAreaKey;
+
+        public AreaDataTable()
+        {
+            TableName = "Area";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal AreaDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn AreaKeyColumn => columnAreaKey;
+
+        public int Count => Rows.Count;
+
+        public AreaRow this[int index] => (AreaRow)Rows[index];
+
+        public event AreaRowChangeEventHandler AreaRowChanging;
+
+        public event AreaRowChangeEventHandler AreaRowChanged;
+
+        public event AreaRowChangeEventHandler AreaRowDeleting;
+
+        public event AreaRowChangeEventHandler AreaRowDeleted;
+
+        public void AddAreaRow(AreaRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public AreaRow FindByKey(int Key)
+        {
+            return (AreaRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (AreaDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new AreaDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+            columnAreaKey = Columns["AreaKey"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnAreaKey = new DataColumn("AreaKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnAreaKey);
+            Constraints.Add(new UniqueConstraint("AreaKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+        }
+
+        public AreaRow NewAreaRow()
+        {
+            return (AreaRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new AreaRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(AreaRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            AreaRowChanged?.Invoke(this, new AreaRowChangeEvent((AreaRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            AreaRowChanging?.Invoke(this, new AreaRowChangeEvent((AreaRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            AreaRowDeleted?.Invoke(this, new AreaRowChangeEvent((AreaRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            AreaRowDeleting?.Invoke(this, new AreaRowChangeEvent((AreaRow)e.Row, e.Action));
+        }
+
+        public void RemoveAreaRow(AreaRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void RoomRowChangeEventHandler(object sender, RoomRowChangeEvent e);
+
+    public class RoomRowChangeEvent : EventArgs
+    {
+        public RoomRowChangeEvent(RoomRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public RoomRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class RoomDataTable : TypedTableBase<RoomRow>
+    {
+        private DataColumn columnAreaKey;
+        private DataColumn columnKey;
+        private DataColumn columnActiveProfileId;
+        private DataColumn columnIsAfterHoursEnabled;
+
+        public RoomDataTable()
+        {
+            TableName = "Room";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal RoomDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn AreaKeyColumn => columnAreaKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn ActiveProfileIdColumn => columnActiveProfileId;
+
+        public DataColumn IsAfterHoursEnabledColumn => columnIsAfterHoursEnabled;
+
+        public int Count => Rows.Count;
+
+        public RoomRow this[int index] => (RoomRow)Rows[index];
+
+        public event RoomRowChangeEventHandler RoomRowChanging;
+
+        public event RoomRowChangeEventHandler RoomRowChanged;
+
+        public event RoomRowChangeEventHandler RoomRowDeleting;
+
+        public event RoomRowChangeEventHandler RoomRowDeleted;
+
+        public void AddRoomRow(RoomRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public RoomRow FindByKey(int Key)
+        {
+            return (RoomRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (RoomDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new RoomDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnAreaKey = Columns["AreaKey"];
+            columnKey = Columns["Key"];
+            columnActiveProfileId = Columns["ActiveProfileId"];
+            columnIsAfterHoursEnabled = Columns["IsAfterHoursEnabled"];
+        }
+
+        private void InitClass()
+        {
+            columnAreaKey = new DataColumn("AreaKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnAreaKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnActiveProfileId = new DataColumn("ActiveProfileId", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnActiveProfileId);
+            columnIsAfterHoursEnabled = new DataColumn("IsAfterHoursEnabled", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsAfterHoursEnabled);
+            Constraints.Add(new UniqueConstraint("RoomKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnActiveProfileId.DefaultValue = (byte)0;
+            columnIsAfterHoursEnabled.DefaultValue = false;
+        }
+
+        public RoomRow NewRoomRow()
+        {
+            return (RoomRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new RoomRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(RoomRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            RoomRowChanged?.Invoke(this, new RoomRowChangeEvent((RoomRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            RoomRowChanging?.Invoke(this, new RoomRowChangeEvent((RoomRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            RoomRowDeleted?.Invoke(this, new RoomRowChangeEvent((RoomRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            RoomRowDeleting?.Invoke(this, new RoomRowChangeEvent((RoomRow)e.Row, e.Action));
+        }
+
+        public void RemoveRoomRow(RoomRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void DeviceRowChangeEventHandler(object sender, DeviceRowChangeEvent e);
+
+    public class DeviceRowChangeEvent : EventArgs
+    {
+        public DeviceRowChangeEvent(DeviceRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public DeviceRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class DeviceDataTable : TypedTableBase<DeviceRow>
+    {
+        private DataColumn columnRoomKey;
+        private DataColumn columnKey;
+        private DataColumn columnParentDevice;
+        private DataColumn columnDeviceType;
+
+        public DeviceDataTable()
+        {
+            TableName = "Device";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal DeviceDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn RoomKeyColumn => columnRoomKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn ParentDeviceColumn => columnParentDevice;
+
+        public DataColumn DeviceTypeColumn => columnDeviceType;
+
+        public int Count => Rows.Count;
+
+        public DeviceRow this[int index] => (DeviceRow)Rows[index];
+
+        public event DeviceRowChangeEventHandler DeviceRowChanging;
+
+        public event DeviceRowChangeEventHandler DeviceRowChanged;
+
+        public event DeviceRowChangeEventHandler DeviceRowDeleting;
+
+        public event DeviceRowChangeEventHandler DeviceRowDeleted;
+
+        public void AddDeviceRow(DeviceRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public DeviceRow FindByKey(int Key)
+        {
+            return (DeviceRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (DeviceDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new DeviceDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnRoomKey = Columns["RoomKey"];
+            columnKey = Columns["Key"];
+            columnParentDevice = Columns["ParentDevice"];
+            columnDeviceType = Columns["DeviceType"];
+        }
+
+        private void InitClass()
+        {
+            columnRoomKey = new DataColumn("RoomKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRoomKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnParentDevice = new DataColumn("ParentDevice", typeof(int), null, MappingType.Element);
+            Columns.Add(columnParentDevice);
+            columnDeviceType = new DataColumn("DeviceType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceType);
+            Constraints.Add(new UniqueConstraint("DeviceKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnDeviceType.DefaultValue = (int)0;
+        }
+
+        public DeviceRow NewDeviceRow()
+        {
+            return (DeviceRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new DeviceRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(DeviceRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            DeviceRowChanged?.Invoke(this, new DeviceRowChangeEvent((DeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            DeviceRowChanging?.Invoke(this, new DeviceRowChangeEvent((DeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            DeviceRowDeleted?.Invoke(this, new DeviceRowChangeEvent((DeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            DeviceRowDeleting?.Invoke(this, new DeviceRowChangeEvent((DeviceRow)e.Row, e.Action));
+        }
+
+        public void RemoveDeviceRow(DeviceRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ControllerRowChangeEventHandler(object sender, ControllerRowChangeEvent e);
+
+    public class ControllerRowChangeEvent : EventArgs
+    {
+        public ControllerRowChangeEvent(ControllerRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ControllerRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ControllerDataTable : TypedTableBase<ControllerRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnRawMilliAmps;
+        private DataColumn columnLineVoltage;
+        private DataColumn columnPowerFactor;
+        private DataColumn columnWattIncrementCOV;
+        private DataColumn columnCircuit;
+        private DataColumn columnLumenetixFirmwareVersion;
+
+        public ControllerDataTable()
+        {
+            TableName = "Controller";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ControllerDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn RawMilliAmpsColumn => columnRawMilliAmps;
+
+        public DataColumn LineVoltageColumn => columnLineVoltage;
+
+        public DataColumn PowerFactorColumn => columnPowerFactor;
+
+        public DataColumn WattIncrementCOVColumn => columnWattIncrementCOV;
+
+        public DataColumn CircuitColumn => columnCircuit;
+
+        public DataColumn LumenetixFirmwareVersionColumn => columnLumenetixFirmwareVersion;
+
+        public int Count => Rows.Count;
+
+        public ControllerRow this[int index] => (ControllerRow)Rows[index];
+
+        public event ControllerRowChangeEventHandler ControllerRowChanging;
+
+        public event ControllerRowChangeEventHandler ControllerRowChanged;
+
+        public event ControllerRowChangeEventHandler ControllerRowDeleting;
+
+        public event ControllerRowChangeEventHandler ControllerRowDeleted;
+
+        public void AddControllerRow(ControllerRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ControllerDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ControllerDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnRawMilliAmps = Columns["RawMilliAmps"];
+            columnLineVoltage = Columns["LineVoltage"];
+            columnPowerFactor = Columns["PowerFactor"];
+            columnWattIncrementCOV = Columns["WattIncrementCOV"];
+            columnCircuit = Columns["Circuit"];
+            columnLumenetixFirmwareVersion = Columns["LumenetixFirmwareVersion"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnRawMilliAmps = new DataColumn("RawMilliAmps", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRawMilliAmps);
+            columnLineVoltage = new DataColumn("LineVoltage", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLineVoltage);
+            columnPowerFactor = new DataColumn("PowerFactor", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPowerFactor);
+            columnWattIncrementCOV = new DataColumn("WattIncrementCOV", typeof(int), null, MappingType.Element);
+            Columns.Add(columnWattIncrementCOV);
+            columnCircuit = new DataColumn("Circuit", typeof(int), null, MappingType.Element);
+            Columns.Add(columnCircuit);
+            columnLumenetixFirmwareVersion = new DataColumn("LumenetixFirmwareVersion", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLumenetixFirmwareVersion);
+            Constraints.Add(new UniqueConstraint("ControllerKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+            columnRawMilliAmps.DefaultValue = (int)0;
+            columnLineVoltage.DefaultValue = (int)0;
+            columnPowerFactor.DefaultValue = (int)0;
+            columnWattIncrementCOV.DefaultValue = (int)0;
+            columnCircuit.DefaultValue = (int)0;
+            columnLumenetixFirmwareVersion.DefaultValue = (int)0;
+        }
+
+        public ControllerRow NewControllerRow()
+        {
+            return (ControllerRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ControllerRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ControllerRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ControllerRowChanged?.Invoke(this, new ControllerRowChangeEvent((ControllerRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ControllerRowChanging?.Invoke(this, new ControllerRowChangeEvent((ControllerRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ControllerRowDeleted?.Invoke(this, new ControllerRowChangeEvent((ControllerRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ControllerRowDeleting?.Invoke(this, new ControllerRowChangeEvent((ControllerRow)e.Row, e.Action));
+        }
+
+        public void RemoveControllerRow(ControllerRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LoadsRowChangeEventHandler(object sender, LoadsRowChangeEvent e);
+
+    public class LoadsRowChangeEvent : EventArgs
+    {
+        public LoadsRowChangeEvent(LoadsRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LoadsRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LoadsDataTable : TypedTableBase<LoadsRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnKey;
+        private DataColumn columnDLCircuitAKey;
+        private DataColumn columnDLCircuitBKey;
+        private DataColumn columnLoadId;
+
+        public LoadsDataTable()
+        {
+            TableName = "Loads";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LoadsDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn DLCircuitAKeyColumn => columnDLCircuitAKey;
+
+        public DataColumn DLCircuitBKeyColumn => columnDLCircuitBKey;
+
+        public DataColumn LoadIdColumn => columnLoadId;
+
+        public int Count => Rows.Count;
+
+        public LoadsRow this[int index] => (LoadsRow)Rows[index];
+
+        public event LoadsRowChangeEventHandler LoadsRowChanging;
+
+        public event LoadsRowChangeEventHandler LoadsRowChanged;
+
+        public event LoadsRowChangeEventHandler LoadsRowDeleting;
+
+        public event LoadsRowChangeEventHandler LoadsRowDeleted;
+
+        public void AddLoadsRow(LoadsRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public LoadsRow FindByKey(int Key)
+        {
+            return (LoadsRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LoadsDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LoadsDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnKey = Columns["Key"];
+            columnDLCircuitAKey = Columns["DLCircuitAKey"];
+            columnDLCircuitBKey = Columns["DLCircuitBKey"];
+            columnLoadId = Columns["LoadId"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnDLCircuitAKey = new DataColumn("DLCircuitAKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDLCircuitAKey);
+            columnDLCircuitBKey = new DataColumn("DLCircuitBKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDLCircuitBKey);
+            columnLoadId = new DataColumn("LoadId", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnLoadId);
+            Constraints.Add(new UniqueConstraint("LoadsKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnLoadId.DefaultValue = (byte)0;
+        }
+
+        public LoadsRow NewLoadsRow()
+        {
+            return (LoadsRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LoadsRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LoadsRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LoadsRowChanged?.Invoke(this, new LoadsRowChangeEvent((LoadsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LoadsRowChanging?.Invoke(this, new LoadsRowChangeEvent((LoadsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LoadsRowDeleted?.Invoke(this, new LoadsRowChangeEvent((LoadsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LoadsRowDeleting?.Invoke(this, new LoadsRowChangeEvent((LoadsRow)e.Row, e.Action));
+        }
+
+        public void RemoveLoadsRow(LoadsRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void InputLoadRowChangeEventHandler(object sender, InputLoadRowChangeEvent e);
+
+    public class InputLoadRowChangeEvent : EventArgs
+    {
+        public InputLoadRowChangeEvent(InputLoadRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public InputLoadRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class InputLoadDataTable : TypedTableBase<InputLoadRow>
+    {
+        private DataColumn columnLoadKey;
+        private DataColumn columnProfileKey;
+        private DataColumn columnButtonKey;
+        private DataColumn columnSensorKey;
+
+        public InputLoadDataTable()
+        {
+            TableName = "InputLoad";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal InputLoadDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn LoadKeyColumn => columnLoadKey;
+
+        public DataColumn ProfileKeyColumn => columnProfileKey;
+
+        public DataColumn ButtonKeyColumn => columnButtonKey;
+
+        public DataColumn SensorKeyColumn => columnSensorKey;
+
+        public int Count => Rows.Count;
+
+        public InputLoadRow this[int index] => (InputLoadRow)Rows[index];
+
+        public event InputLoadRowChangeEventHandler InputLoadRowChanging;
+
+        public event InputLoadRowChangeEventHandler InputLoadRowChanged;
+
+        public event InputLoadRowChangeEventHandler InputLoadRowDeleting;
+
+        public event InputLoadRowChangeEventHandler InputLoadRowDeleted;
+
+        public void AddInputLoadRow(InputLoadRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (InputLoadDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new InputLoadDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnLoadKey = Columns["LoadKey"];
+            columnProfileKey = Columns["ProfileKey"];
+            columnButtonKey = Columns["ButtonKey"];
+            columnSensorKey = Columns["SensorKey"];
+        }
+
+        private void InitClass()
+        {
+            columnLoadKey = new DataColumn("LoadKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLoadKey);
+            columnProfileKey = new DataColumn("ProfileKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnProfileKey);
+            columnButtonKey = new DataColumn("ButtonKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnButtonKey);
+            columnSensorKey = new DataColumn("SensorKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSensorKey);
+        }
+
+        public InputLoadRow NewInputLoadRow()
+        {
+            return (InputLoadRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new InputLoadRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(InputLoadRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            InputLoadRowChanged?.Invoke(this, new InputLoadRowChangeEvent((InputLoadRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            InputLoadRowChanging?.Invoke(this, new InputLoadRowChangeEvent((InputLoadRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            InputLoadRowDeleted?.Invoke(this, new InputLoadRowChangeEvent((InputLoadRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            InputLoadRowDeleting?.Invoke(this, new InputLoadRowChangeEvent((InputLoadRow)e.Row, e.Action));
+        }
+
+        public void RemoveInputLoadRow(InputLoadRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LoadOperatingModeRowChangeEventHandler(object sender, LoadOperatingModeRowChangeEvent e);
+
+    public class LoadOperatingModeRowChangeEvent : EventArgs
+    {
+        public LoadOperatingModeRowChangeEvent(LoadOperatingModeRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LoadOperatingModeRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LoadOperatingModeDataTable : TypedTableBase<LoadOperatingModeRow>
+    {
+        private DataColumn columnLoadKey;
+        private DataColumn columnCCTFadeTime;
+        private DataColumn columnUseCCTFadeTime;
+        private DataColumn columnCCTFadeRate;
+        private DataColumn columnSensorMode;
+        private DataColumn columnTransitionMode;
+        private DataColumn columnLS105Mode;
+        private DataColumn columnOperatingMode;
+        private DataColumn columnButtonAutoMode;
+        private DataColumn columnPowerUpMode;
+        private DataColumn columnTransitionLevel;
+        private DataColumn columnTimeDelay;
+        private DataColumn columnUseFadeTime;
+
+        public LoadOperatingModeDataTable()
+        {
+            TableName = "LoadOperatingMode";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LoadOperatingModeDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn LoadKeyColumn => columnLoadKey;
+
+        public DataColumn CCTFadeTimeColumn => columnCCTFadeTime;
+
+        public DataColumn UseCCTFadeTimeColumn => columnUseCCTFadeTime;
+
+        public DataColumn CCTFadeRateColumn => columnCCTFadeRate;
+
+        public DataColumn SensorModeColumn => columnSensorMode;
+
+        public DataColumn TransitionModeColumn => columnTransitionMode;
+
+        public DataColumn LS105ModeColumn => columnLS105Mode;
+
+        public DataColumn OperatingModeColumn => columnOperatingMode;
+
+        public DataColumn ButtonAutoModeColumn => columnButtonAutoMode;
+
+        public DataColumn PowerUpModeColumn => columnPowerUpMode;
+
+        public DataColumn TransitionLevelColumn => columnTransitionLevel;
+
+        public DataColumn TimeDelayColumn => columnTimeDelay;
+
+        public DataColumn UseFadeTimeColumn => columnUseFadeTime;
+
+        public int Count => Rows.Count;
+
+        public LoadOperatingModeRow this[int index] => (LoadOperatingModeRow)Rows[index];
+
+        public event LoadOperatingModeRowChangeEventHandler LoadOperatingModeRowChanging;
+
+        public event LoadOperatingModeRowChangeEventHandler LoadOperatingModeRowChanged;
+
+        public event LoadOperatingModeRowChangeEventHandler LoadOperatingModeRowDeleting;
+
+        public event LoadOperatingModeRowChangeEventHandler LoadOperatingModeRowDeleted;
+
+        public void AddLoadOperatingModeRow(LoadOperatingModeRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LoadOperatingModeDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LoadOperatingModeDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnLoadKey = Columns["LoadKey"];
+            columnCCTFadeTime = Columns["CCTFadeTime"];
+            columnUseCCTFadeTime = Columns["UseCCTFadeTime"];
+            columnCCTFadeRate = Columns["CCTFadeRate"];
+            columnSensorMode = Columns["SensorMode"];
+            columnTransitionMode = Columns["TransitionMode"];
+            columnLS105Mode = Columns["LS105Mode"];
+            columnOperatingMode = Columns["OperatingMode"];
+            columnButtonAutoMode = Columns["ButtonAutoMode"];
+            columnPowerUpMode = Columns["PowerUpMode"];
+            columnTransitionLevel = Columns["TransitionLevel"];
+            columnTimeDelay = Columns["TimeDelay"];
+            columnUseFadeTime = Columns["UseFadeTime"];
+        }
+
+        private void InitClass()
+        {
+            columnLoadKey = new DataColumn("LoadKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLoadKey);
+            columnCCTFadeTime = new DataColumn("CCTFadeTime", typeof(int), null, MappingType.Element);
+            Columns.Add(columnCCTFadeTime);
+            columnUseCCTFadeTime = new DataColumn("UseCCTFadeTime", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnUseCCTFadeTime);
+            columnCCTFadeRate = new DataColumn("CCTFadeRate", typeof(int), null, MappingType.Element);
+            Columns.Add(columnCCTFadeRate);
+            columnSensorMode = new DataColumn("SensorMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSensorMode);
+            columnTransitionMode = new DataColumn("TransitionMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTransitionMode);
+            columnLS105Mode = new DataColumn("LS105Mode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLS105Mode);
+            columnOperatingMode = new DataColumn("OperatingMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOperatingMode);
+            columnButtonAutoMode = new DataColumn("ButtonAutoMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnButtonAutoMode);
+            columnPowerUpMode = new DataColumn("PowerUpMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPowerUpMode);
+            columnTransitionLevel = new DataColumn("TransitionLevel", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnTransitionLevel);
+            columnTimeDelay = new DataColumn("TimeDelay", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTimeDelay);
+            columnUseFadeTime = new DataColumn("UseFadeTime", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnUseFadeTime);
+            columnCCTFadeTime.DefaultValue = (int)0;
+            columnUseCCTFadeTime.DefaultValue = false;
+            columnCCTFadeRate.DefaultValue = (int)0;
+            columnSensorMode.DefaultValue = (int)0;
+            columnTransitionMode.DefaultValue = (int)0;
+            columnLS105Mode.DefaultValue = (int)0;
+            columnOperatingMode.DefaultValue = (int)0;
+            columnButtonAutoMode.DefaultValue = (int)0;
+            columnPowerUpMode.DefaultValue = (int)0;
+            columnTransitionLevel.DefaultValue = (byte)0;
+            columnTimeDelay.DefaultValue = (int)0;
+            columnUseFadeTime.DefaultValue = false;
+        }
+
+        public LoadOperatingModeRow NewLoadOperatingModeRow()
+        {
+            return (LoadOperatingModeRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LoadOperatingModeRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LoadOperatingModeRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LoadOperatingModeRowChanged?.Invoke(this, new LoadOperatingModeRowChangeEvent((LoadOperatingModeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LoadOperatingModeRowChanging?.Invoke(this, new LoadOperatingModeRowChangeEvent((LoadOperatingModeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LoadOperatingModeRowDeleted?.Invoke(this, new LoadOperatingModeRowChangeEvent((LoadOperatingModeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LoadOperatingModeRowDeleting?.Invoke(this, new LoadOperatingModeRowChangeEvent((LoadOperatingModeRow)e.Row, e.Action));
+        }
+
+        public void RemoveLoadOperatingModeRow(LoadOperatingModeRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LoadSceneRowChangeEventHandler(object sender, LoadSceneRowChangeEvent e);
+
+    public class LoadSceneRowChangeEvent : EventArgs
+    {
+        public LoadSceneRowChangeEvent(LoadSceneRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LoadSceneRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LoadSceneDataTable : TypedTableBase<LoadSceneRow>
+    {
+        private DataColumn columnLoadKey;
+        private DataColumn columnSceneKey;
+
+        public LoadSceneDataTable()
+        {
+            TableName = "LoadScene";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LoadSceneDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn LoadKeyColumn => columnLoadKey;
+
+        public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public int Count => Rows.Count;
+
+        public LoadSceneRow this[int index] => (LoadSceneRow)Rows[index];
+
+        public event LoadSceneRowChangeEventHandler LoadSceneRowChanging;
+
+        public event LoadSceneRowChangeEventHandler LoadSceneRowChanged;
+
+        public event LoadSceneRowChangeEventHandler LoadSceneRowDeleting;
+
+        public event LoadSceneRowChangeEventHandler LoadSceneRowDeleted;
+
+        public void AddLoadSceneRow(LoadSceneRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LoadSceneDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LoadSceneDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnLoadKey = Columns["LoadKey"];
+            columnSceneKey = Columns["SceneKey"];
+        }
+
+        private void InitClass()
+        {
+            columnLoadKey = new DataColumn("LoadKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLoadKey);
+            columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSceneKey);
+        }
+
+        public LoadSceneRow NewLoadSceneRow()
+        {
+            return (LoadSceneRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LoadSceneRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LoadSceneRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LoadSceneRowChanged?.Invoke(this, new LoadSceneRowChangeEvent((LoadSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LoadSceneRowChanging?.Invoke(this, new LoadSceneRowChangeEvent((LoadSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LoadSceneRowDeleted?.Invoke(this, new LoadSceneRowChangeEvent((LoadSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LoadSceneRowDeleting?.Invoke(this, new LoadSceneRowChangeEvent((LoadSceneRow)e.Row, e.Action));
+        }
+
+        public void RemoveLoadSceneRow(LoadSceneRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SwitchRowChangeEventHandler(object sender, SwitchRowChangeEvent e);
+
+    public class SwitchRowChangeEvent : EventArgs
+    {
+        public SwitchRowChangeEvent(SwitchRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SwitchRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SwitchDataTable : TypedTableBase<SwitchRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnIsActive;
+        private DataColumn columnIsFollowKeyLock;
+        private DataColumn columnIsLocalLockEnabled;
+        private DataColumn columnIsOffLEDLit;
+        private DataColumn columnOLEDBrightnessLevel;
+        private DataColumn columnOnLEDLevel;
+        private DataColumn columnOLEDTimeout;
+        private DataColumn columnOverrideDuration;
+
+        public SwitchDataTable()
+        {
+            TableName = "Switch";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SwitchDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn IsActiveColumn => columnIsActive;
+
+        public DataColumn IsFollowKeyLockColumn => columnIsFollowKeyLock;
+
+        public DataColumn IsLocalLockEnabledColumn => columnIsLocalLockEnabled;
+
+        public DataColumn IsOffLEDLitColumn => columnIsOffLEDLit;
+
+        public DataColumn OLEDBrightnessLevelColumn => columnOLEDBrightnessLevel;
+
+        public DataColumn OnLEDLevelColumn => columnOnLEDLevel;
+
+        public DataColumn OLEDTimeoutColumn => columnOLEDTimeout;
+
+        public DataColumn OverrideDurationColumn => columnOverrideDuration;
+
+        public int Count => Rows.Count;
+
+        public SwitchRow this[int index] => (SwitchRow)Rows[index];
+
+        public event SwitchRowChangeEventHandler SwitchRowChanging;
+
+        public event SwitchRowChangeEventHandler SwitchRowChanged;
+
+        public event SwitchRowChangeEventHandler SwitchRowDeleting;
+
+        public event SwitchRowChangeEventHandler SwitchRowDeleted;
+
+        public void AddSwitchRow(SwitchRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SwitchDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SwitchDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnIsActive = Columns["IsActive"];
+            columnIsFollowKeyLock = Columns["IsFollowKeyLock"];
+            columnIsLocalLockEnabled = Columns["IsLocalLockEnabled"];
+            columnIsOffLEDLit = Columns["IsOffLEDLit"];
+            columnOLEDBrightnessLevel = Columns["OLEDBrightnessLevel"];
+            columnOnLEDLevel = Columns["OnLEDLevel"];
+            columnOLEDTimeout = Columns["OLEDTimeout"];
+            columnOverrideDuration = Columns["OverrideDuration"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnIsActive = new DataColumn("IsActive", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsActive);
+            columnIsFollowKeyLock = new DataColumn("IsFollowKeyLock", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsFollowKeyLock);
+            columnIsLocalLockEnabled = new DataColumn("IsLocalLockEnabled", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsLocalLockEnabled);
+            columnIsOffLEDLit = new DataColumn("IsOffLEDLit", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsOffLEDLit);
+            columnOLEDBrightnessLevel = new DataColumn("OLEDBrightnessLevel", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOLEDBrightnessLevel);
+            columnOnLEDLevel = new DataColumn("OnLEDLevel", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOnLEDLevel);
+            columnOLEDTimeout = new DataColumn("OLEDTimeout", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOLEDTimeout);
+            columnOverrideDuration = new DataColumn("OverrideDuration", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOverrideDuration);
+            Constraints.Add(new UniqueConstraint("SwitchKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+            columnIsActive.DefaultValue = false;
+            columnIsFollowKeyLock.DefaultValue = false;
+            columnIsLocalLockEnabled.DefaultValue = false;
+            columnIsOffLEDLit.DefaultValue = false;
+            columnOLEDBrightnessLevel.DefaultValue = (int)0;
+            columnOnLEDLevel.DefaultValue = (int)0;
+        }
+
+        public SwitchRow NewSwitchRow()
+        {
+            return (SwitchRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SwitchRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SwitchRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SwitchRowChanged?.Invoke(this, new SwitchRowChangeEvent((SwitchRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SwitchRowChanging?.Invoke(this, new SwitchRowChangeEvent((SwitchRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SwitchRowDeleted?.Invoke(this, new SwitchRowChangeEvent((SwitchRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SwitchRowDeleting?.Invoke(this, new SwitchRowChangeEvent((SwitchRow)e.Row, e.Action));
+        }
+
+        public void RemoveSwitchRow(SwitchRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ButtonRowChangeEventHandler(object sender, ButtonRowChangeEvent e);
+
+    public class ButtonRowChangeEvent : EventArgs
+    {
+        public ButtonRowChangeEvent(ButtonRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ButtonRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ButtonDataTable : TypedTableBase<ButtonRow>
+    {
+        private DataColumn columnKey;
+        private DataColumn columnDeviceKey;
+        private DataColumn columnInputId;
+        private DataColumn columnDescription;
+        private DataColumn columnIsRocker;
+        private DataColumn columnFadeRateMode;
+        private DataColumn columnFadeRate;
+        private DataColumn columnRampRateMode;
+        private DataColumn columnRampRate;
+        private DataColumn columnUseLoadFTOn;
+        private DataColumn columnFadeTimeOn;
+        private DataColumn columnUseLoadFTOff;
+        private DataColumn columnFadeTimeOff;
+        private DataColumn columnIsPresetOnLNZ;
+        private DataColumn columnPresetOn;
+        private DataColumn columnIsPresetOffRel;
+        private DataColumn columnPresetOff;
+        private DataColumn columnButtonMode;
+        private DataColumn columnEventPriority;
+        private DataColumn columnCCTLevelType;
+
+        public ButtonDataTable()
+        {
+            TableName = "Button";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ButtonDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn InputIdColumn => columnInputId;
+
+        public DataColumn DescriptionColumn => columnDescription;
+
+        public DataColumn IsRockerColumn => columnIsRocker;
+
+        public DataColumn FadeRateModeColumn => columnFadeRateMode;
+
+        public DataColumn FadeRateColumn => columnFadeRate;
+
+        public DataColumn RampRateModeColumn => columnRampRateMode;
+
+        public DataColumn RampRateColumn => columnRampRate;
+
+        public DataColumn UseLoadFTOnColumn => columnUseLoadFTOn;
+
+        public DataColumn FadeTimeOnColumn => columnFadeTimeOn;
+
+        public DataColumn UseLoadFTOffColumn => columnUseLoadFTOff;
+
+        public DataColumn FadeTimeOffColumn => columnFadeTimeOff;
+
+        public DataColumn IsPresetOnLNZColumn => columnIsPresetOnLNZ;
+
+        public DataColumn PresetOnColumn => columnPresetOn;
+
+        public DataColumn IsPresetOffRelColumn => columnIsPresetOffRel;
+
+        public DataColumn PresetOffColumn => columnPresetOff;
+
+        public DataColumn ButtonModeColumn => columnButtonMode;
+
+        public DataColumn EventPriorityColumn => columnEventPriority;
+
+        public DataColumn CCTLevelTypeColumn => columnCCTLevelType;
+
+        public int Count => Rows.Count;
+
+        public ButtonRow this[int index] => (ButtonRow)Rows[index];
+
+        public event ButtonRowChangeEventHandler ButtonRowChanging;
+
+        public event ButtonRowChangeEventHandler ButtonRowChanged;
+
+        public event ButtonRowChangeEventHandler ButtonRowDeleting;
+
+        public event ButtonRowChangeEventHandler ButtonRowDeleted;
+
+        public void AddButtonRow(ButtonRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public ButtonRow FindByKey(int Key)
+        {
+            return (ButtonRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ButtonDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ButtonDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+            columnDeviceKey = Columns["DeviceKey"];
+            columnInputId = Columns["InputId"];
+            columnDescription = Columns["Description"];
+            columnIsRocker = Columns["IsRocker"];
+            columnFadeRateMode = Columns["FadeRateMode"];
+            columnFadeRate = Columns["FadeRate"];
+            columnRampRateMode = Columns["RampRateMode"];
+            columnRampRate = Columns["RampRate"];
+            columnUseLoadFTOn = Columns["UseLoadFTOn"];
+            columnFadeTimeOn = Columns["FadeTimeOn"];
+            columnUseLoadFTOff = Columns["UseLoadFTOff"];
+            columnFadeTimeOff = Columns["FadeTimeOff"];
+            columnIsPresetOnLNZ = Columns["IsPresetOnLNZ"];
+            columnPresetOn = Columns["PresetOn"];
+            columnIsPresetOffRel = Columns["IsPresetOffRel"];
+            columnPresetOff = Columns["PresetOff"];
+            columnButtonMode = Columns["ButtonMode"];
+            columnEventPriority = Columns["EventPriority"];
+            columnCCTLevelType = Columns["CCTLevelType"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnInputId = new DataColumn("InputId", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnInputId);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
+            columnIsRocker = new DataColumn("IsRocker", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsRocker);
+            columnFadeRateMode = new DataColumn("FadeRateMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnFadeRateMode);
+            columnFadeRate = new DataColumn("FadeRate", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnFadeRate);
+            columnRampRateMode = new DataColumn("RampRateMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRampRateMode);
+            columnRampRate = new DataColumn("RampRate", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRampRate);
+            columnUseLoadFTOn = new DataColumn("UseLoadFTOn", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnUseLoadFTOn);
+            columnFadeTimeOn = new DataColumn("FadeTimeOn", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnFadeTimeOn);
+            columnUseLoadFTOff = new DataColumn("UseLoadFTOff", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnUseLoadFTOff);
+            columnFadeTimeOff = new DataColumn("FadeTimeOff", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnFadeTimeOff);
+            columnIsPresetOnLNZ = new DataColumn("IsPresetOnLNZ", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsPresetOnLNZ);
+            columnPresetOn = new DataColumn("PresetOn", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnPresetOn);
+            columnIsPresetOffRel = new DataColumn("IsPresetOffRel", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsPresetOffRel);
+            columnPresetOff = new DataColumn("PresetOff", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnPresetOff);
+            columnButtonMode = new DataColumn("ButtonMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnButtonMode);
+            columnEventPriority = new DataColumn("EventPriority", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEventPriority);
+            columnCCTLevelType = new DataColumn("CCTLevelType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnCCTLevelType);
+            Constraints.Add(new UniqueConstraint("ButtonKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnInputId.DefaultValue = (byte)0;
+            columnFadeRateMode.DefaultValue = (int)0;
+            columnRampRateMode.DefaultValue = (int)0;
+            columnButtonMode.DefaultValue = (int)0;
+            columnEventPriority.DefaultValue = (int)0;
+        }
+
+        public ButtonRow NewButtonRow()
+        {
+            return (ButtonRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ButtonRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ButtonRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ButtonRowChanged?.Invoke(this, new ButtonRowChangeEvent((ButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ButtonRowChanging?.Invoke(this, new ButtonRowChangeEvent((ButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ButtonRowDeleted?.Invoke(this, new ButtonRowChangeEvent((ButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ButtonRowDeleting?.Invoke(this, new ButtonRowChangeEvent((ButtonRow)e.Row, e.Action));
+        }
+
+        public void RemoveButtonRow(ButtonRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void GroupButtonRowChangeEventHandler(object sender, GroupButtonRowChangeEvent e);
+
+    public class GroupButtonRowChangeEvent : EventArgs
+    {
+        public GroupButtonRowChangeEvent(GroupButtonRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public GroupButtonRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class GroupButtonDataTable : TypedTableBase<GroupButtonRow>
+    {
+        private DataColumn columnButtonKey;
+        private DataColumn columnProfileKey;
+        private DataColumn columnGroupKey;
+        private DataColumn columnKey;
+
+        public GroupButtonDataTable()
+        {
+            TableName = "GroupButton";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal GroupButtonDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn ButtonKeyColumn => columnButtonKey;
+
+        public DataColumn ProfileKeyColumn => columnProfileKey;
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public int Count => Rows.Count;
+
+        public GroupButtonRow this[int index] => (GroupButtonRow)Rows[index];
+
+        public event GroupButtonRowChangeEventHandler GroupButtonRowChanging;
+
+        public event GroupButtonRowChangeEventHandler GroupButtonRowChanged;
+
+        public event GroupButtonRowChangeEventHandler GroupButtonRowDeleting;
+
+        public event GroupButtonRowChangeEventHandler GroupButtonRowDeleted;
+
+        public void AddGroupButtonRow(GroupButtonRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public GroupButtonRow FindByKey(int Key)
+        {
+            return (GroupButtonRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (GroupButtonDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new GroupButtonDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnButtonKey = Columns["ButtonKey"];
+            columnProfileKey = Columns["ProfileKey"];
+            columnGroupKey = Columns["GroupKey"];
+            columnKey = Columns["Key"];
+        }
+
+        private void InitClass()
+        {
+            columnButtonKey = new DataColumn("ButtonKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnButtonKey);
+            columnProfileKey = new DataColumn("ProfileKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnProfileKey);
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            Constraints.Add(new UniqueConstraint("GroupButtonKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+        }
+
+        public GroupButtonRow NewGroupButtonRow()
+        {
+            return (GroupButtonRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new GroupButtonRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(GroupButtonRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            GroupButtonRowChanged?.Invoke(this, new GroupButtonRowChangeEvent((GroupButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            GroupButtonRowChanging?.Invoke(this, new GroupButtonRowChangeEvent((GroupButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            GroupButtonRowDeleted?.Invoke(this, new GroupButtonRowChangeEvent((GroupButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            GroupButtonRowDeleting?.Invoke(this, new GroupButtonRowChangeEvent((GroupButtonRow)e.Row, e.Action));
+        }
+
+        public void RemoveGroupButtonRow(GroupButtonRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SceneButtonRowChangeEventHandler(object sender, SceneButtonRowChangeEvent e);
+
+    public class SceneButtonRowChangeEvent : EventArgs
+    {
+        public SceneButtonRowChangeEvent(SceneButtonRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SceneButtonRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SceneButtonDataTable : TypedTableBase<SceneButtonRow>
+    {
+        private DataColumn columnButtonKey;
+        private DataColumn columnSceneKey;
+
+        public SceneButtonDataTable()
+        {
+            TableName = "SceneButton";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SceneButtonDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn ButtonKeyColumn => columnButtonKey;
+
+        public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public int Count => Rows.Count;
+
+        public SceneButtonRow this[int index] => (SceneButtonRow)Rows[index];
+
+        public event SceneButtonRowChangeEventHandler SceneButtonRowChanging;
+
+        public event SceneButtonRowChangeEventHandler SceneButtonRowChanged;
+
+        public event SceneButtonRowChangeEventHandler SceneButtonRowDeleting;
+
+        public event SceneButtonRowChangeEventHandler SceneButtonRowDeleted;
+
+        public void AddSceneButtonRow(SceneButtonRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SceneButtonDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SceneButtonDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnButtonKey = Columns["ButtonKey"];
+            columnSceneKey = Columns["SceneKey"];
+        }
+
+        private void InitClass()
+        {
+            columnButtonKey = new DataColumn("ButtonKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnButtonKey);
+            columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSceneKey);
+        }
+
+        public SceneButtonRow NewSceneButtonRow()
+        {
+            return (SceneButtonRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SceneButtonRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SceneButtonRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SceneButtonRowChanged?.Invoke(this, new SceneButtonRowChangeEvent((SceneButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SceneButtonRowChanging?.Invoke(this, new SceneButtonRowChangeEvent((SceneButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SceneButtonRowDeleted?.Invoke(this, new SceneButtonRowChangeEvent((SceneButtonRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SceneButtonRowDeleting?.Invoke(this, new SceneButtonRowChangeEvent((SceneButtonRow)e.Row, e.Action));
+        }
+
+        public void RemoveSceneButtonRow(SceneButtonRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void InputProfileRowChangeEventHandler(object sender, InputProfileRowChangeEvent e);
+
+    public class InputProfileRowChangeEvent : EventArgs
+    {
+        public InputProfileRowChangeEvent(InputProfileRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public InputProfileRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class InputProfileDataTable : TypedTableBase<InputProfileRow>
+    {
+        private DataColumn columnButtonKey;
+        private DataColumn columnProfileKey;
+        private DataColumn columnInputType;
+
+        public InputProfileDataTable()
+        {
+            TableName = "InputProfile";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal InputProfileDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn ButtonKeyColumn => columnButtonKey;
+
+        public DataColumn ProfileKeyColumn => columnProfileKey;
+
+        public DataColumn InputTypeColumn => columnInputType;
+
+        public int Count => Rows.Count;
+
+        public InputProfileRow this[int index] => (InputProfileRow)Rows[index];
+
+        public event InputProfileRowChangeEventHandler InputProfileRowChanging;
+
+        public event InputProfileRowChangeEventHandler InputProfileRowChanged;
+
+        public event InputProfileRowChangeEventHandler InputProfileRowDeleting;
+
+        public event InputProfileRowChangeEventHandler InputProfileRowDeleted;
+
+        public void AddInputProfileRow(InputProfileRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (InputProfileDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new InputProfileDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnButtonKey = Columns["ButtonKey"];
+            columnProfileKey = Columns["ProfileKey"];
+            columnInputType = Columns["InputType"];
+        }
+
+        private void InitClass()
+        {
+            columnButtonKey = new DataColumn("ButtonKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnButtonKey);
+            columnProfileKey = new DataColumn("ProfileKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnProfileKey);
+            columnInputType = new DataColumn("InputType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnInputType);
+            columnInputType.DefaultValue = (int)0;
+        }
+
+        public InputProfileRow NewInputProfileRow()
+        {
+            return (InputProfileRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new InputProfileRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(InputProfileRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            InputProfileRowChanged?.Invoke(this, new InputProfileRowChangeEvent((InputProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            InputProfileRowChanging?.Invoke(this, new InputProfileRowChangeEvent((InputProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            InputProfileRowDeleted?.Invoke(this, new InputProfileRowChangeEvent((InputProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            InputProfileRowDeleting?.Invoke(this, new InputProfileRowChangeEvent((InputProfileRow)e.Row, e.Action));
+        }
+
+        public void RemoveInputProfileRow(InputProfileRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LMINRowChangeEventHandler(object sender, LMINRowChangeEvent e);
+
+    public class LMINRowChangeEvent : EventArgs
+    {
+        public LMINRowChangeEvent(LMINRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LMINRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LMINDataTable : TypedTableBase<LMINRow>
+    {
+        private DataColumn columnDeviceKey;
+
+        public LMINDataTable()
+        {
+            TableName = "LMIN";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LMINDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public LMINRow this[int index] => (LMINRow)Rows[index];
+
+        public event LMINRowChangeEventHandler LMINRowChanging;
+
+        public event LMINRowChangeEventHandler LMINRowChanged;
+
+        public event LMINRowChangeEventHandler LMINRowDeleting;
+
+        public event LMINRowChangeEventHandler LMINRowDeleted;
+
+        public void AddLMINRow(LMINRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LMINDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LMINDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            Constraints.Add(new UniqueConstraint("LMINKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+        }
+
+        public LMINRow NewLMINRow()
+        {
+            return (LMINRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LMINRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LMINRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LMINRowChanged?.Invoke(this, new LMINRowChangeEvent((LMINRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LMINRowChanging?.Invoke(this, new LMINRowChangeEvent((LMINRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LMINRowDeleted?.Invoke(this, new LMINRowChangeEvent((LMINRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LMINRowDeleting?.Invoke(this, new LMINRowChangeEvent((LMINRow)e.Row, e.Action));
+        }
+
+        public void RemoveLMINRow(LMINRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void InputRowChangeEventHandler(object sender, InputRowChangeEvent e);
+
+    public class InputRowChangeEvent : EventArgs
+    {
+        public InputRowChangeEvent(InputRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public InputRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class InputDataTable : TypedTableBase<InputRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnSensorKey;
+        private DataColumn columnSwitchMode;
+        private DataColumn columnSwitchWiring;
+        private DataColumn columnButtonKey;
+        private DataColumn columnId;
+        private DataColumn columnIsActive;
+        private DataColumn columnNormalInputType;
+
+        public InputDataTable()
+        {
+            TableName = "Input";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal InputDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn SensorKeyColumn => columnSensorKey;
+
+        public DataColumn SwitchModeColumn => columnSwitchMode;
+
+        public DataColumn SwitchWiringColumn => columnSwitchWiring;
+
+        public DataColumn ButtonKeyColumn => columnButtonKey;
+
+        public DataColumn IdColumn => columnId;
+
+        public DataColumn IsActiveColumn => columnIsActive;
+
+        public DataColumn NormalInputTypeColumn => columnNormalInputType;
+
+        public int Count => Rows.Count;
+
+        public InputRow this[int index] => (InputRow)Rows[index];
+
+        public event InputRowChangeEventHandler InputRowChanging;
+
+        public event InputRowChangeEventHandler InputRowChanged;
+
+        public event InputRowChangeEventHandler InputRowDeleting;
+
+        public event InputRowChangeEventHandler InputRowDeleted;
+
+        public void AddInputRow(InputRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (InputDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new InputDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnSensorKey = Columns["SensorKey"];
+            columnSwitchMode = Columns["SwitchMode"];
+            columnSwitchWiring = Columns["SwitchWiring"];
+            columnButtonKey = Columns["ButtonKey"];
+            columnId = Columns["Id"];
+            columnIsActive = Columns["IsActive"];
+            columnNormalInputType = Columns["NormalInputType"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnSensorKey = new DataColumn("SensorKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSensorKey);
+            columnSwitchMode = new DataColumn("SwitchMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSwitchMode);
+            columnSwitchWiring = new DataColumn("SwitchWiring", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSwitchWiring);
+            columnButtonKey = new DataColumn("ButtonKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnButtonKey);
+            columnId = new DataColumn("Id", typeof(int), null, MappingType.Element);
+            Columns.Add(columnId);
+            columnIsActive = new DataColumn("IsActive", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsActive);
+            columnNormalInputType = new DataColumn("NormalInputType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNormalInputType);
+            columnSwitchMode.DefaultValue = (int)0;
+            columnSwitchWiring.DefaultValue = (int)0;
+            columnId.DefaultValue = (int)0;
+            columnIsActive.DefaultValue = false;
+            columnNormalInputType.DefaultValue = (int)0;
+        }
+
+        public InputRow NewInputRow()
+        {
+            return (InputRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new InputRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(InputRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            InputRowChanged?.Invoke(this, new InputRowChangeEvent((InputRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            InputRowChanging?.Invoke(this, new InputRowChangeEvent((InputRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            InputRowDeleted?.Invoke(this, new InputRowChangeEvent((InputRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            InputRowDeleting?.Invoke(this, new InputRowChangeEvent((InputRow)e.Row, e.Action));
+        }
+
+        public void RemoveInputRow(InputRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LMEQRowChangeEventHandler(object sender, LMEQRowChangeEvent e);
+
+    public class LMEQRowChangeEvent : EventArgs
+    {
+        public LMEQRowChangeEvent(LMEQRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LMEQRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LMEQDataTable : TypedTableBase<LMEQRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnLMTIKey;
+
+        public LMEQDataTable()
+        {
+            TableName = "LMEQ";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LMEQDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn LMTIKeyColumn => columnLMTIKey;
+
+        public int Count => Rows.Count;
+
+        public LMEQRow this[int index] => (LMEQRow)Rows[index];
+
+        public event LMEQRowChangeEventHandler LMEQRowChanging;
+
+        public event LMEQRowChangeEventHandler LMEQRowChanged;
+
+        public event LMEQRowChangeEventHandler LMEQRowDeleting;
+
+        public event LMEQRowChangeEventHandler LMEQRowDeleted;
+
+        public void AddLMEQRow(LMEQRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LMEQDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LMEQDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnLMTIKey = Columns["LMTIKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnLMTIKey = new DataColumn("LMTIKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLMTIKey);
+            Constraints.Add(new UniqueConstraint("LMEQKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+        }
+
+        public LMEQRow NewLMEQRow()
+        {
+            return (LMEQRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LMEQRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LMEQRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LMEQRowChanged?.Invoke(this, new LMEQRowChangeEvent((LMEQRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LMEQRowChanging?.Invoke(this, new LMEQRowChangeEvent((LMEQRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LMEQRowDeleted?.Invoke(this, new LMEQRowChangeEvent((LMEQRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LMEQRowDeleting?.Invoke(this, new LMEQRowChangeEvent((LMEQRow)e.Row, e.Action));
+        }
+
+        public void RemoveLMEQRow(LMEQRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LMEQLoadsRowChangeEventHandler(object sender, LMEQLoadsRowChangeEvent e);
+
+    public class LMEQLoadsRowChangeEvent : EventArgs
+    {
+        public LMEQLoadsRowChangeEvent(LMEQLoadsRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LMEQLoadsRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LMEQLoadsDataTable : TypedTableBase<LMEQLoadsRow>
+    {
+        private DataColumn columnLMEQKey;
+        private DataColumn columnLoadsKey;
+        private DataColumn columnFavoritesPosition;
+        private DataColumn columnPagePosition;
+
+        public LMEQLoadsDataTable()
+        {
+            TableName = "LMEQLoads";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LMEQLoadsDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn LMEQKeyColumn => columnLMEQKey;
+
+        public DataColumn LoadsKeyColumn => columnLoadsKey;
+
+        public DataColumn FavoritesPositionColumn => columnFavoritesPosition;
+
+        public DataColumn PagePositionColumn => columnPagePosition;
+
+        public int Count => Rows.Count;
+
+        public LMEQLoadsRow this[int index] => (LMEQLoadsRow)Rows[index];
+
+        public event LMEQLoadsRowChangeEventHandler LMEQLoadsRowChanging;
+
+        public event LMEQLoadsRowChangeEventHandler LMEQLoadsRowChanged;
+
+        public event LMEQLoadsRowChangeEventHandler LMEQLoadsRowDeleting;
+
+        public event LMEQLoadsRowChangeEventHandler LMEQLoadsRowDeleted;
+
+        public void AddLMEQLoadsRow(LMEQLoadsRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LMEQLoadsDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LMEQLoadsDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnLMEQKey = Columns["LMEQKey"];
+            columnLoadsKey = Columns["LoadsKey"];
+            columnFavoritesPosition = Columns["FavoritesPosition"];
+            columnPagePosition = Columns["PagePosition"];
+        }
+
+        private void InitClass()
+        {
+            columnLMEQKey = new DataColumn("LMEQKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLMEQKey);
+            columnLoadsKey = new DataColumn("LoadsKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLoadsKey);
+            columnFavoritesPosition = new DataColumn("FavoritesPosition", typeof(int), null, MappingType.Element);
+            Columns.Add(columnFavoritesPosition);
+            columnPagePosition = new DataColumn("PagePosition", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPagePosition);
+            columnFavoritesPosition.DefaultValue = (int)0;
+            columnPagePosition.DefaultValue = (int)0;
+        }
+
+        public LMEQLoadsRow NewLMEQLoadsRow()
+        {
+            return (LMEQLoadsRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LMEQLoadsRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LMEQLoadsRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LMEQLoadsRowChanged?.Invoke(this, new LMEQLoadsRowChangeEvent((LMEQLoadsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LMEQLoadsRowChanging?.Invoke(this, new LMEQLoadsRowChangeEvent((LMEQLoadsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LMEQLoadsRowDeleted?.Invoke(this, new LMEQLoadsRowChangeEvent((LMEQLoadsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LMEQLoadsRowDeleting?.Invoke(this, new LMEQLoadsRowChangeEvent((LMEQLoadsRow)e.Row, e.Action));
+        }
+
+        public void RemoveLMEQLoadsRow(LMEQLoadsRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LMEQSceneRowChangeEventHandler(object sender, LMEQSceneRowChangeEvent e);
+
+    public class LMEQSceneRowChangeEvent : EventArgs
+    {
+        public LMEQSceneRowChangeEvent(LMEQSceneRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LMEQSceneRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LMEQSceneDataTable : TypedTableBase<LMEQSceneRow>
+    {
+        private DataColumn columnLMEQKey;
+        private DataColumn columnSceneKey;
+
+        public LMEQSceneDataTable()
+        {
+            TableName = "LMEQScene";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LMEQSceneDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn LMEQKeyColumn => columnLMEQKey;
+
+        public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public int Count => Rows.Count;
+
+        public LMEQSceneRow this[int index] => (LMEQSceneRow)Rows[index];
+
+        public event LMEQSceneRowChangeEventHandler LMEQSceneRowChanging;
+
+        public event LMEQSceneRowChangeEventHandler LMEQSceneRowChanged;
+
+        public event LMEQSceneRowChangeEventHandler LMEQSceneRowDeleting;
+
+        public event LMEQSceneRowChangeEventHandler LMEQSceneRowDeleted;
+
+        public void AddLMEQSceneRow(LMEQSceneRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LMEQSceneDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LMEQSceneDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnLMEQKey = Columns["LMEQKey"];
+            columnSceneKey = Columns["SceneKey"];
+        }
+
+        private void InitClass()
+        {
+            columnLMEQKey = new DataColumn("LMEQKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLMEQKey);
+            columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSceneKey);
+        }
+
+        public LMEQSceneRow NewLMEQSceneRow()
+        {
+            return (LMEQSceneRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LMEQSceneRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LMEQSceneRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LMEQSceneRowChanged?.Invoke(this, new LMEQSceneRowChangeEvent((LMEQSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LMEQSceneRowChanging?.Invoke(this, new LMEQSceneRowChangeEvent((LMEQSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LMEQSceneRowDeleted?.Invoke(this, new LMEQSceneRowChangeEvent((LMEQSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LMEQSceneRowDeleting?.Invoke(this, new LMEQSceneRowChangeEvent((LMEQSceneRow)e.Row, e.Action));
+        }
+
+        public void RemoveLMEQSceneRow(LMEQSceneRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LMEQGroupRowChangeEventHandler(object sender, LMEQGroupRowChangeEvent e);
+
+    public class LMEQGroupRowChangeEvent : EventArgs
+    {
+        public LMEQGroupRowChangeEvent(LMEQGroupRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LMEQGroupRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LMEQGroupDataTable : TypedTableBase<LMEQGroupRow>
+    {
+        private DataColumn columnLMEQKey;
+        private DataColumn columnGroupKey;
+        private DataColumn columnFavoritesPosition;
+        private DataColumn columnPagePosition;
+
+        public LMEQGroupDataTable()
+        {
+            TableName = "LMEQGroup";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LMEQGroupDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn LMEQKeyColumn => columnLMEQKey;
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public DataColumn FavoritesPositionColumn => columnFavoritesPosition;
+
+        public DataColumn PagePositionColumn => columnPagePosition;
+
+        public int Count => Rows.Count;
+
+        public LMEQGroupRow this[int index] => (LMEQGroupRow)Rows[index];
+
+        public event LMEQGroupRowChangeEventHandler LMEQGroupRowChanging;
+
+        public event LMEQGroupRowChangeEventHandler LMEQGroupRowChanged;
+
+        public event LMEQGroupRowChangeEventHandler LMEQGroupRowDeleting;
+
+        public event LMEQGroupRowChangeEventHandler LMEQGroupRowDeleted;
+
+        public void AddLMEQGroupRow(LMEQGroupRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LMEQGroupDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LMEQGroupDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnLMEQKey = Columns["LMEQKey"];
+            columnGroupKey = Columns["GroupKey"];
+            columnFavoritesPosition = Columns["FavoritesPosition"];
+            columnPagePosition = Columns["PagePosition"];
+        }
+
+        private void InitClass()
+        {
+            columnLMEQKey = new DataColumn("LMEQKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLMEQKey);
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+            columnFavoritesPosition = new DataColumn("FavoritesPosition", typeof(int), null, MappingType.Element);
+            Columns.Add(columnFavoritesPosition);
+            columnPagePosition = new DataColumn("PagePosition", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPagePosition);
+            columnFavoritesPosition.DefaultValue = (int)0;
+            columnPagePosition.DefaultValue = (int)0;
+        }
+
+        public LMEQGroupRow NewLMEQGroupRow()
+        {
+            return (LMEQGroupRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LMEQGroupRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LMEQGroupRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LMEQGroupRowChanged?.Invoke(this, new LMEQGroupRowChangeEvent((LMEQGroupRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LMEQGroupRowChanging?.Invoke(this, new LMEQGroupRowChangeEvent((LMEQGroupRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LMEQGroupRowDeleted?.Invoke(this, new LMEQGroupRowChangeEvent((LMEQGroupRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LMEQGroupRowDeleting?.Invoke(this, new LMEQGroupRowChangeEvent((LMEQGroupRow)e.Row, e.Action));
+        }
+
+        public void RemoveLMEQGroupRow(LMEQGroupRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void DaylightingRowChangeEventHandler(object sender, DaylightingRowChangeEvent e);
+
+    public class DaylightingRowChangeEvent : EventArgs
+    {
+        public DaylightingRowChangeEvent(DaylightingRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public DaylightingRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class DaylightingDataTable : TypedTableBase<DaylightingRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnGroupKey;
+        private DataColumn columnMinimumCOVUpdateX10;
+        private DataColumn columnMinimumTimeUpdate;
+        private DataColumn columnLminFootCandleRange;
+        private DataColumn columnControlMode;
+        private DataColumn columnIsHoldOff;
+        private DataColumn columnIsOverrideAllowed;
+        private DataColumn columnOverrideTimeout;
+        private DataColumn columnZoneCount;
+        private DataColumn columnCanSceneDisable;
+        private DataColumn columnIsFollowAfterHours;
+        private DataColumn columnMinimumCOVUpdate;
+        private DataColumn columnIsActive;
+
+        public DaylightingDataTable()
+        {
+            TableName = "Daylighting";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal DaylightingDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public DataColumn MinimumCOVUpdateX10Column => columnMinimumCOVUpdateX10;
+
+        public DataColumn MinimumTimeUpdateColumn => columnMinimumTimeUpdate;
+
+        public DataColumn LminFootCandleRangeColumn => columnLminFootCandleRange;
+
+        public DataColumn ControlModeColumn => columnControlMode;
+
+        public DataColumn IsHoldOffColumn => columnIsHoldOff;
+
+        public DataColumn IsOverrideAllowedColumn => columnIsOverrideAllowed;
+
+        public DataColumn OverrideTimeoutColumn => columnOverrideTimeout;
+
+        public DataColumn ZoneCountColumn => columnZoneCount;
+
+        public DataColumn CanSceneDisableColumn => columnCanSceneDisable;
+
+        public DataColumn IsFollowAfterHoursColumn => columnIsFollowAfterHours;
+
+        public DataColumn MinimumCOVUpdateColumn => columnMinimumCOVUpdate;
+
+        public DataColumn IsActiveColumn => columnIsActive;
+
+        public int Count => Rows.Count;
+
+        public DaylightingRow this[int index] => (DaylightingRow)Rows[index];
+
+        public event DaylightingRowChangeEventHandler DaylightingRowChanging;
+
+        public event DaylightingRowChangeEventHandler DaylightingRowChanged;
+
+        public event DaylightingRowChangeEventHandler DaylightingRowDeleting;
+
+        public event DaylightingRowChangeEventHandler DaylightingRowDeleted;
+
+        public void AddDaylightingRow(DaylightingRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (DaylightingDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new DaylightingDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnGroupKey = Columns["GroupKey"];
+            columnMinimumCOVUpdateX10 = Columns["MinimumCOVUpdateX10"];
+            columnMinimumTimeUpdate = Columns["MinimumTimeUpdate"];
+            columnLminFootCandleRange = Columns["LminFootCandleRange"];
+            columnControlMode = Columns["ControlMode"];
+            columnIsHoldOff = Columns["IsHoldOff"];
+            columnIsOverrideAllowed = Columns["IsOverrideAllowed"];
+            columnOverrideTimeout = Columns["OverrideTimeout"];
+            columnZoneCount = Columns["ZoneCount"];
+            columnCanSceneDisable = Columns["CanSceneDisable"];
+            columnIsFollowAfterHours = Columns["IsFollowAfterHours"];
+            columnMinimumCOVUpdate = Columns["MinimumCOVUpdate"];
+            columnIsActive = Columns["IsActive"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+            columnMinimumCOVUpdateX10 = new DataColumn("MinimumCOVUpdateX10", typeof(int), null, MappingType.Element);
+            Columns.Add(columnMinimumCOVUpdateX10);
+            columnMinimumTimeUpdate = new DataColumn("MinimumTimeUpdate", typeof(int), null, MappingType.Element);
+            Columns.Add(columnMinimumTimeUpdate);
+            columnLminFootCandleRange = new DataColumn("LminFootCandleRange", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLminFootCandleRange);
+            columnControlMode = new DataColumn("ControlMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnControlMode);
+            columnIsHoldOff = new DataColumn("IsHoldOff", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsHoldOff);
+            columnIsOverrideAllowed = new DataColumn("IsOverrideAllowed", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsOverrideAllowed);
+            columnOverrideTimeout = new DataColumn("OverrideTimeout", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOverrideTimeout);
+            columnZoneCount = new DataColumn("ZoneCount", typeof(int), null, MappingType.Element);
+            Columns.Add(columnZoneCount);
+            columnCanSceneDisable = new DataColumn("CanSceneDisable", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnCanSceneDisable);
+            columnIsFollowAfterHours = new DataColumn("IsFollowAfterHours", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsFollowAfterHours);
+            columnMinimumCOVUpdate = new DataColumn("MinimumCOVUpdate", typeof(int), null, MappingType.Element);
+            Columns.Add(columnMinimumCOVUpdate);
+            columnIsActive = new DataColumn("IsActive", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsActive);
+            Constraints.Add(new UniqueConstraint("DaylightingKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+            columnLminFootCandleRange.DefaultValue = (int)0;
+            columnControlMode.DefaultValue = (int)0;
+            columnCanSceneDisable.DefaultValue = false;
+            columnIsFollowAfterHours.DefaultValue = false;
+            columnMinimumCOVUpdate.DefaultValue = (int)0;
+            columnIsActive.DefaultValue = false;
+        }
+
+        public DaylightingRow NewDaylightingRow()
+        {
+            return (DaylightingRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new DaylightingRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(DaylightingRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            DaylightingRowChanged?.Invoke(this, new DaylightingRowChangeEvent((DaylightingRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            DaylightingRowChanging?.Invoke(this, new DaylightingRowChangeEvent((DaylightingRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            DaylightingRowDeleted?.Invoke(this, new DaylightingRowChangeEvent((DaylightingRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            DaylightingRowDeleting?.Invoke(this, new DaylightingRowChangeEvent((DaylightingRow)e.Row, e.Action));
+        }
+
+        public void RemoveDaylightingRow(DaylightingRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void DaylightingZoneRowChangeEventHandler(object sender, DaylightingZoneRowChangeEvent e);
+
+    public class DaylightingZoneRowChangeEvent : EventArgs
+    {
+        public DaylightingZoneRowChangeEvent(DaylightingZoneRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public DaylightingZoneRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class DaylightingZoneDataTable : TypedTableBase<DaylightingZoneRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnKey;
+
+        public DaylightingZoneDataTable()
+        {
+            TableName = "DaylightingZone";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal DaylightingZoneDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public int Count => Rows.Count;
+
+        public DaylightingZoneRow this[int index] => (DaylightingZoneRow)Rows[index];
+
+        public event DaylightingZoneRowChangeEventHandler DaylightingZoneRowChanging;
+
+        public event DaylightingZoneRowChangeEventHandler DaylightingZoneRowChanged;
+
+        public event DaylightingZoneRowChangeEventHandler DaylightingZoneRowDeleting;
+
+        public event DaylightingZoneRowChangeEventHandler DaylightingZoneRowDeleted;
+
+        public void AddDaylightingZoneRow(DaylightingZoneRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public DaylightingZoneRow FindByKey(int Key)
+        {
+            return (DaylightingZoneRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (DaylightingZoneDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new DaylightingZoneDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnKey = Columns["Key"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            Constraints.Add(new UniqueConstraint("DaylightingZoneKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+        }
+
+        public DaylightingZoneRow NewDaylightingZoneRow()
+        {
+            return (DaylightingZoneRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new DaylightingZoneRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(DaylightingZoneRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            DaylightingZoneRowChanged?.Invoke(this, new DaylightingZoneRowChangeEvent((DaylightingZoneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            DaylightingZoneRowChanging?.Invoke(this, new DaylightingZoneRowChangeEvent((DaylightingZoneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            DaylightingZoneRowDeleted?.Invoke(this, new DaylightingZoneRowChangeEvent((DaylightingZoneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            DaylightingZoneRowDeleting?.Invoke(this, new DaylightingZoneRowChangeEvent((DaylightingZoneRow)e.Row, e.Action));
+        }
+
+        public void RemoveDaylightingZoneRow(DaylightingZoneRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LMLS600RowChangeEventHandler(object sender, LMLS600RowChangeEvent e);
+
+    public class LMLS600RowChangeEvent : EventArgs
+    {
+        public LMLS600RowChangeEvent(LMLS600Row row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LMLS600Row Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LMLS600DataTable : TypedTableBase<LMLS600Row>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnParamFailLoadKey;
+        private DataColumn columnSensorFailLoadKey;
+
+        public LMLS600DataTable()
+        {
+            TableName = "LMLS600";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LMLS600DataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn ParamFailLoadKeyColumn => columnParamFailLoadKey;
+
+        public DataColumn SensorFailLoadKeyColumn => columnSensorFailLoadKey;
+
+        public int Count => Rows.Count;
+
+        public LMLS600Row this[int index] => (LMLS600Row)Rows[index];
+
+        public event LMLS600RowChangeEventHandler LMLS600RowChanging;
+
+        public event LMLS600RowChangeEventHandler LMLS600RowChanged;
+
+        public event LMLS600RowChangeEventHandler LMLS600RowDeleting;
+
+        public event LMLS600RowChangeEventHandler LMLS600RowDeleted;
+
+        public void AddLMLS600Row(LMLS600Row row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LMLS600DataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LMLS600DataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnParamFailLoadKey = Columns["ParamFailLoadKey"];
+            columnSensorFailLoadKey = Columns["SensorFailLoadKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnParamFailLoadKey = new DataColumn("ParamFailLoadKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnParamFailLoadKey);
+            columnSensorFailLoadKey = new DataColumn("SensorFailLoadKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSensorFailLoadKey);
+        }
+
+        public LMLS600Row NewLMLS600Row()
+        {
+            return (LMLS600Row)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LMLS600Row(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LMLS600Row);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LMLS600RowChanged?.Invoke(this, new LMLS600RowChangeEvent((LMLS600Row)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LMLS600RowChanging?.Invoke(this, new LMLS600RowChangeEvent((LMLS600Row)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LMLS600RowDeleted?.Invoke(this, new LMLS600RowChangeEvent((LMLS600Row)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LMLS600RowDeleting?.Invoke(this, new LMLS600RowChangeEvent((LMLS600Row)e.Row, e.Action));
+        }
+
+        public void RemoveLMLS600Row(LMLS600Row row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SensorRowChangeEventHandler(object sender, SensorRowChangeEvent e);
+
+    public class SensorRowChangeEvent : EventArgs
+    {
+        public SensorRowChangeEvent(SensorRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SensorRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SensorDataTable : TypedTableBase<SensorRow>
+    {
+        private DataColumn columnDeviceKey;
+
+        public SensorDataTable()
+        {
+            TableName = "Sensor";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SensorDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public SensorRow this[int index] => (SensorRow)Rows[index];
+
+        public event SensorRowChangeEventHandler SensorRowChanging;
+
+        public event SensorRowChangeEventHandler SensorRowChanged;
+
+        public event SensorRowChangeEventHandler SensorRowDeleting;
+
+        public event SensorRowChangeEventHandler SensorRowDeleted;
+
+        public void AddSensorRow(SensorRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SensorDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SensorDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            Constraints.Add(new UniqueConstraint("SensorKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+        }
+
+        public SensorRow NewSensorRow()
+        {
+            return (SensorRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SensorRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SensorRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SensorRowChanged?.Invoke(this, new SensorRowChangeEvent((SensorRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SensorRowChanging?.Invoke(this, new SensorRowChangeEvent((SensorRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SensorRowDeleted?.Invoke(this, new SensorRowChangeEvent((SensorRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SensorRowDeleting?.Invoke(this, new SensorRowChangeEvent((SensorRow)e.Row, e.Action));
+        }
+
+        public void RemoveSensorRow(SensorRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SensorInputRowChangeEventHandler(object sender, SensorInputRowChangeEvent e);
+
+    public class SensorInputRowChangeEvent : EventArgs
+    {
+        public SensorInputRowChangeEvent(SensorInputRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SensorInputRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SensorInputDataTable : TypedTableBase<SensorInputRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnKey;
+        private DataColumn columnInputType;
+        private DataColumn columnIsFollowAfterHours;
+        private DataColumn columnDetectionLEDs;
+        private DataColumn columnIsLoadTracking;
+        private DataColumn columnIsPresetOnLNZ;
+        private DataColumn columnIsPresetOffRelinquish;
+        private DataColumn columnPresetValueOff;
+        private DataColumn columnPresetValueOn;
+
+        public SensorInputDataTable()
+        {
+            TableName = "SensorInput";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SensorInputDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn InputTypeColumn => columnInputType;
+
+        public DataColumn IsFollowAfterHoursColumn => columnIsFollowAfterHours;
+
+        public DataColumn DetectionLEDsColumn => columnDetectionLEDs;
+
+        public DataColumn IsLoadTrackingColumn => columnIsLoadTracking;
+
+        public DataColumn IsPresetOnLNZColumn => columnIsPresetOnLNZ;
+
+        public DataColumn IsPresetOffRelinquishColumn => columnIsPresetOffRelinquish;
+
+        public DataColumn PresetValueOffColumn => columnPresetValueOff;
+
+        public DataColumn PresetValueOnColumn => columnPresetValueOn;
+
+        public int Count => Rows.Count;
+
+        public SensorInputRow this[int index] => (SensorInputRow)Rows[index];
+
+        public event SensorInputRowChangeEventHandler SensorInputRowChanging;
+
+        public event SensorInputRowChangeEventHandler SensorInputRowChanged;
+
+        public event SensorInputRowChangeEventHandler SensorInputRowDeleting;
+
+        public event SensorInputRowChangeEventHandler SensorInputRowDeleted;
+
+        public void AddSensorInputRow(SensorInputRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public SensorInputRow FindByKey(int Key)
+        {
+            return (SensorInputRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SensorInputDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SensorInputDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnKey = Columns["Key"];
+            columnInputType = Columns["InputType"];
+            columnIsFollowAfterHours = Columns["IsFollowAfterHours"];
+            columnDetectionLEDs = Columns["DetectionLEDs"];
+            columnIsLoadTracking = Columns["IsLoadTracking"];
+            columnIsPresetOnLNZ = Columns["IsPresetOnLNZ"];
+            columnIsPresetOffRelinquish = Columns["IsPresetOffRelinquish"];
+            columnPresetValueOff = Columns["PresetValueOff"];
+            columnPresetValueOn = Columns["PresetValueOn"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnInputType = new DataColumn("InputType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnInputType);
+            columnIsFollowAfterHours = new DataColumn("IsFollowAfterHours", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsFollowAfterHours);
+            columnDetectionLEDs = new DataColumn("DetectionLEDs", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDetectionLEDs);
+            columnIsLoadTracking = new DataColumn("IsLoadTracking", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsLoadTracking);
+            columnIsPresetOnLNZ = new DataColumn("IsPresetOnLNZ", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsPresetOnLNZ);
+            columnIsPresetOffRelinquish = new DataColumn("IsPresetOffRelinquish", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsPresetOffRelinquish);
+            columnPresetValueOff = new DataColumn("PresetValueOff", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPresetValueOff);
+            columnPresetValueOn = new DataColumn("PresetValueOn", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPresetValueOn);
+            Constraints.Add(new UniqueConstraint("SensorInputKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnInputType.DefaultValue = (int)0;
+            columnIsFollowAfterHours.DefaultValue = false;
+            columnDetectionLEDs.DefaultValue = (int)0;
+            columnIsLoadTracking.DefaultValue = false;
+            columnIsPresetOffRelinquish.DefaultValue = false;
+            columnPresetValueOff.DefaultValue = (int)0;
+            columnPresetValueOn.DefaultValue = (int)0;
+        }
+
+        public SensorInputRow NewSensorInputRow()
+        {
+            return (SensorInputRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SensorInputRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SensorInputRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SensorInputRowChanged?.Invoke(this, new SensorInputRowChangeEvent((SensorInputRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SensorInputRowChanging?.Invoke(this, new SensorInputRowChangeEvent((SensorInputRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SensorInputRowDeleted?.Invoke(this, new SensorInputRowChangeEvent((SensorInputRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SensorInputRowDeleting?.Invoke(this, new SensorInputRowChangeEvent((SensorInputRow)e.Row, e.Action));
+        }
+
+        public void RemoveSensorInputRow(SensorInputRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SensorProfileRowChangeEventHandler(object sender, SensorProfileRowChangeEvent e);
+
+    public class SensorProfileRowChangeEvent : EventArgs
+    {
+        public SensorProfileRowChangeEvent(SensorProfileRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SensorProfileRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SensorProfileDataTable : TypedTableBase<SensorProfileRow>
+    {
+        private DataColumn columnSensorKey;
+        private DataColumn columnProfileKey;
+
+        public SensorProfileDataTable()
+        {
+            TableName = "SensorProfile";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SensorProfileDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn SensorKeyColumn => columnSensorKey;
+
+        public DataColumn ProfileKeyColumn => columnProfileKey;
+
+        public int Count => Rows.Count;
+
+        public SensorProfileRow this[int index] => (SensorProfileRow)Rows[index];
+
+        public event SensorProfileRowChangeEventHandler SensorProfileRowChanging;
+
+        public event SensorProfileRowChangeEventHandler SensorProfileRowChanged;
+
+        public event SensorProfileRowChangeEventHandler SensorProfileRowDeleting;
+
+        public event SensorProfileRowChangeEventHandler SensorProfileRowDeleted;
+
+        public void AddSensorProfileRow(SensorProfileRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SensorProfileDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SensorProfileDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnSensorKey = Columns["SensorKey"];
+            columnProfileKey = Columns["ProfileKey"];
+        }
+
+        private void InitClass()
+        {
+            columnSensorKey = new DataColumn("SensorKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSensorKey);
+            columnProfileKey = new DataColumn("ProfileKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnProfileKey);
+        }
+
+        public SensorProfileRow NewSensorProfileRow()
+        {
+            return (SensorProfileRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SensorProfileRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SensorProfileRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SensorProfileRowChanged?.Invoke(this, new SensorProfileRowChangeEvent((SensorProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SensorProfileRowChanging?.Invoke(this, new SensorProfileRowChangeEvent((SensorProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SensorProfileRowDeleted?.Invoke(this, new SensorProfileRowChangeEvent((SensorProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SensorProfileRowDeleting?.Invoke(this, new SensorProfileRowChangeEvent((SensorProfileRow)e.Row, e.Action));
+        }
+
+        public void RemoveSensorProfileRow(SensorProfileRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SensorOperatingModeRowChangeEventHandler(object sender, SensorOperatingModeRowChangeEvent e);
+
+    public class SensorOperatingModeRowChangeEvent : EventArgs
+    {
+        public SensorOperatingModeRowChangeEvent(SensorOperatingModeRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SensorOperatingModeRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SensorOperatingModeDataTable : TypedTableBase<SensorOperatingModeRow>
+    {
+        private DataColumn columnSensorKey;
+        private DataColumn columnTimeDelay;
+        private DataColumn columnOperatingMode;
+        private DataColumn columnDetectionTrigger;
+        private DataColumn columnDetectionRetrigger;
+        private DataColumn columnIsWalkThruMode;
+        private DataColumn columnIsNormalHour;
+        private DataColumn columnIsOverridden;
+        private DataColumn columnUsSensitivity;
+        private DataColumn columnPirSensitivity;
+
+        public SensorOperatingModeDataTable()
+        {
+            TableName = "SensorOperatingMode";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SensorOperatingModeDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn SensorKeyColumn => columnSensorKey;
+
+        public DataColumn TimeDelayColumn => columnTimeDelay;
+
+        public DataColumn OperatingModeColumn => columnOperatingMode;
+
+        public DataColumn DetectionTriggerColumn => columnDetectionTrigger;
+
+        public DataColumn DetectionRetriggerColumn => columnDetectionRetrigger;
+
+        public DataColumn IsWalkThruModeColumn => columnIsWalkThruMode;
+
+        public DataColumn IsNormalHourColumn => columnIsNormalHour;
+
+        public DataColumn IsOverriddenColumn => columnIsOverridden;
+
+        public DataColumn UsSensitivityColumn => columnUsSensitivity;
+
+        public DataColumn PirSensitivityColumn => columnPirSensitivity;
+
+        public int Count => Rows.Count;
+
+        public SensorOperatingModeRow this[int index] => (SensorOperatingModeRow)Rows[index];
+
+        public event SensorOperatingModeRowChangeEventHandler SensorOperatingModeRowChanging;
+
+        public event SensorOperatingModeRowChangeEventHandler SensorOperatingModeRowChanged;
+
+        public event SensorOperatingModeRowChangeEventHandler SensorOperatingModeRowDeleting;
+
+        public event SensorOperatingModeRowChangeEventHandler SensorOperatingModeRowDeleted;
+
+        public void AddSensorOperatingModeRow(SensorOperatingModeRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SensorOperatingModeDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SensorOperatingModeDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnSensorKey = Columns["SensorKey"];
+            columnTimeDelay = Columns["TimeDelay"];
+            columnOperatingMode = Columns["OperatingMode"];
+            columnDetectionTrigger = Columns["DetectionTrigger"];
+            columnDetectionRetrigger = Columns["DetectionRetrigger"];
+            columnIsWalkThruMode = Columns["IsWalkThruMode"];
+            columnIsNormalHour = Columns["IsNormalHour"];
+            columnIsOverridden = Columns["IsOverridden"];
+            columnUsSensitivity = Columns["UsSensitivity"];
+            columnPirSensitivity = Columns["PirSensitivity"];
+        }
+
+        private void InitClass()
+        {
+            columnSensorKey = new DataColumn("SensorKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSensorKey);
+            columnTimeDelay = new DataColumn("TimeDelay", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTimeDelay);
+            columnOperatingMode = new DataColumn("OperatingMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOperatingMode);
+            columnDetectionTrigger = new DataColumn("DetectionTrigger", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDetectionTrigger);
+            columnDetectionRetrigger = new DataColumn("DetectionRetrigger", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDetectionRetrigger);
+            columnIsWalkThruMode = new DataColumn("IsWalkThruMode", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsWalkThruMode);
+            columnIsNormalHour = new DataColumn("IsNormalHour", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsNormalHour);
+            columnIsOverridden = new DataColumn("IsOverridden", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsOverridden);
+            columnUsSensitivity = new DataColumn("UsSensitivity", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnUsSensitivity);
+            columnPirSensitivity = new DataColumn("PirSensitivity", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnPirSensitivity);
+            columnTimeDelay.DefaultValue = (int)0;
+            columnOperatingMode.DefaultValue = (int)0;
+            columnDetectionTrigger.DefaultValue = (int)0;
+            columnDetectionRetrigger.DefaultValue = (int)0;
+            columnIsNormalHour.DefaultValue = false;
+        }
+
+        public SensorOperatingModeRow NewSensorOperatingModeRow()
+        {
+            return (SensorOperatingModeRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SensorOperatingModeRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SensorOperatingModeRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SensorOperatingModeRowChanged?.Invoke(this, new SensorOperatingModeRowChangeEvent((SensorOperatingModeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SensorOperatingModeRowChanging?.Invoke(this, new SensorOperatingModeRowChangeEvent((SensorOperatingModeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SensorOperatingModeRowDeleted?.Invoke(this, new SensorOperatingModeRowChangeEvent((SensorOperatingModeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SensorOperatingModeRowDeleting?.Invoke(this, new SensorOperatingModeRowChangeEvent((SensorOperatingModeRow)e.Row, e.Action));
+        }
+
+        public void RemoveSensorOperatingModeRow(SensorOperatingModeRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SceneSensorRowChangeEventHandler(object sender, SceneSensorRowChangeEvent e);
+
+    public class SceneSensorRowChangeEvent : EventArgs
+    {
+        public SceneSensorRowChangeEvent(SceneSensorRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SceneSensorRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SceneSensorDataTable : TypedTableBase<SceneSensorRow>
+    {
+        private DataColumn columnSensorKey;
+        private DataColumn columnSceneKey;
+
+        public SceneSensorDataTable()
+        {
+            TableName = "SceneSensor";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SceneSensorDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn SensorKeyColumn => columnSensorKey;
+
+        public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public int Count => Rows.Count;
+
+        public SceneSensorRow this[int index] => (SceneSensorRow)Rows[index];
+
+        public event SceneSensorRowChangeEventHandler SceneSensorRowChanging;
+
+        public event SceneSensorRowChangeEventHandler SceneSensorRowChanged;
+
+        public event SceneSensorRowChangeEventHandler SceneSensorRowDeleting;
+
+        public event SceneSensorRowChangeEventHandler SceneSensorRowDeleted;
+
+        public void AddSceneSensorRow(SceneSensorRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SceneSensorDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SceneSensorDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnSensorKey = Columns["SensorKey"];
+            columnSceneKey = Columns["SceneKey"];
+        }
+
+        private void InitClass()
+        {
+            columnSensorKey = new DataColumn("SensorKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSensorKey);
+            columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSceneKey);
+        }
+
+        public SceneSensorRow NewSceneSensorRow()
+        {
+            return (SceneSensorRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SceneSensorRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SceneSensorRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SceneSensorRowChanged?.Invoke(this, new SceneSensorRowChangeEvent((SceneSensorRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SceneSensorRowChanging?.Invoke(this, new SceneSensorRowChangeEvent((SceneSensorRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SceneSensorRowDeleted?.Invoke(this, new SceneSensorRowChangeEvent((SceneSensorRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SceneSensorRowDeleting?.Invoke(this, new SceneSensorRowChangeEvent((SceneSensorRow)e.Row, e.Action));
+        }
+
+        public void RemoveSceneSensorRow(SceneSensorRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void BridgeRowChangeEventHandler(object sender, BridgeRowChangeEvent e);
+
+    public class BridgeRowChangeEvent : EventArgs
+    {
+        public BridgeRowChangeEvent(BridgeRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public BridgeRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class BridgeDataTable : TypedTableBase<BridgeRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnNetworkDeviceKey;
+        private DataColumn columnRouterKey;
+        private DataColumn columnHarnessKey;
+        private DataColumn columnNetworkKey;
+        private DataColumn columnNetworkPosition;
+
+        public BridgeDataTable()
+        {
+            TableName = "Bridge";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal BridgeDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn NetworkDeviceKeyColumn => columnNetworkDeviceKey;
+
+        public DataColumn RouterKeyColumn => columnRouterKey;
+
+        public DataColumn HarnessKeyColumn => columnHarnessKey;
+
+        public DataColumn NetworkKeyColumn => columnNetworkKey;
+
+        public DataColumn NetworkPositionColumn => columnNetworkPosition;
+
+        public int Count => Rows.Count;
+
+        public BridgeRow this[int index] => (BridgeRow)Rows[index];
+
+        public event BridgeRowChangeEventHandler BridgeRowChanging;
+
+        public event BridgeRowChangeEventHandler BridgeRowChanged;
+
+        public event BridgeRowChangeEventHandler BridgeRowDeleting;
+
+        public event BridgeRowChangeEventHandler BridgeRowDeleted;
+
+        public void AddBridgeRow(BridgeRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (BridgeDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new BridgeDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnNetworkDeviceKey = Columns["NetworkDeviceKey"];
+            columnRouterKey = Columns["RouterKey"];
+            columnHarnessKey = Columns["HarnessKey"];
+            columnNetworkKey = Columns["NetworkKey"];
+            columnNetworkPosition = Columns["NetworkPosition"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnNetworkDeviceKey = new DataColumn("NetworkDeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkDeviceKey);
+            columnRouterKey = new DataColumn("RouterKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRouterKey);
+            columnHarnessKey = new DataColumn("HarnessKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnHarnessKey);
+            columnNetworkKey = new DataColumn("NetworkKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkKey);
+            columnNetworkPosition = new DataColumn("NetworkPosition", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkPosition);
+            Constraints.Add(new UniqueConstraint("BridgeKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+            columnNetworkPosition.DefaultValue = (int)0;
+        }
+
+        public BridgeRow NewBridgeRow()
+        {
+            return (BridgeRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new BridgeRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(BridgeRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            BridgeRowChanged?.Invoke(this, new BridgeRowChangeEvent((BridgeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            BridgeRowChanging?.Invoke(this, new BridgeRowChangeEvent((BridgeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            BridgeRowDeleted?.Invoke(this, new BridgeRowChangeEvent((BridgeRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            BridgeRowDeleting?.Invoke(this, new BridgeRowChangeEvent((BridgeRow)e.Row, e.Action));
+        }
+
+        public void RemoveBridgeRow(BridgeRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void DeviceSlotRowChangeEventHandler(object sender, DeviceSlotRowChangeEvent e);
+
+    public class DeviceSlotRowChangeEvent : EventArgs
+    {
+        public DeviceSlotRowChangeEvent(DeviceSlotRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public DeviceSlotRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class DeviceSlotDataTable : TypedTableBase<DeviceSlotRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnGroupKey;
+
+        public DeviceSlotDataTable()
+        {
+            TableName = "DeviceSlot";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal DeviceSlotDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public int Count => Rows.Count;
+
+        public DeviceSlotRow this[int index] => (DeviceSlotRow)Rows[index];
+
+        public event DeviceSlotRowChangeEventHandler DeviceSlotRowChanging;
+
+        public event DeviceSlotRowChangeEventHandler DeviceSlotRowChanged;
+
+        public event DeviceSlotRowChangeEventHandler DeviceSlotRowDeleting;
+
+        public event DeviceSlotRowChangeEventHandler DeviceSlotRowDeleted;
+
+        public void AddDeviceSlotRow(DeviceSlotRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (DeviceSlotDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new DeviceSlotDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnGroupKey = Columns["GroupKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+        }
+
+        public DeviceSlotRow NewDeviceSlotRow()
+        {
+            return (DeviceSlotRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new DeviceSlotRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(DeviceSlotRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            DeviceSlotRowChanged?.Invoke(this, new DeviceSlotRowChangeEvent((DeviceSlotRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            DeviceSlotRowChanging?.Invoke(this, new DeviceSlotRowChangeEvent((DeviceSlotRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            DeviceSlotRowDeleted?.Invoke(this, new DeviceSlotRowChangeEvent((DeviceSlotRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            DeviceSlotRowDeleting?.Invoke(this, new DeviceSlotRowChangeEvent((DeviceSlotRow)e.Row, e.Action));
+        }
+
+        public void RemoveDeviceSlotRow(DeviceSlotRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void EventRowChangeEventHandler(object sender, EventRowChangeEvent e);
+
+    public class EventRowChangeEvent : EventArgs
+    {
+        public EventRowChangeEvent(EventRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public EventRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class EventDataTable : TypedTableBase<EventRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnGroupKey;
+        private DataColumn columnSceneKey;
+        private DataColumn columnKey;
+        private DataColumn columnDescr;
+        private DataColumn columnSlot;
+        private DataColumn columnAct;
+        private DataColumn columnPri;
+        private DataColumn columnHour;
+        private DataColumn columnMin;
+        private DataColumn columnHo1;
+        private DataColumn columnMo2;
+        private DataColumn columnTu3;
+        private DataColumn columnWe4;
+        private DataColumn columnTh5;
+        private DataColumn columnFr6;
+        private DataColumn columnSa7;
+        private DataColumn columnSu8;
+
+        public EventDataTable()
+        {
+            TableName = "Event";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal EventDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn DescrColumn => columnDescr;
+
+        public DataColumn SlotColumn => columnSlot;
+
+        public DataColumn ActColumn => columnAct;
+
+        public DataColumn PriColumn => columnPri;
+
+        public DataColumn HourColumn => columnHour;
+
+        public DataColumn MinColumn => columnMin;
+
+        public DataColumn Ho1Column => columnHo1;
+
+        public DataColumn Mo2Column => columnMo2;
+
+        public DataColumn Tu3Column => columnTu3;
+
+        public DataColumn We4Column => columnWe4;
+
+        public DataColumn Th5Column => columnTh5;
+
+        public DataColumn Fr6Column => columnFr6;
+
+        public DataColumn Sa7Column => columnSa7;
+
+        public DataColumn Su8Column => columnSu8;
+
+        public int Count => Rows.Count;
+
+        public EventRow this[int index] => (EventRow)Rows[index];
+
+        public event EventRowChangeEventHandler EventRowChanging;
+
+        public event EventRowChangeEventHandler EventRowChanged;
+
+        public event EventRowChangeEventHandler EventRowDeleting;
+
+        public event EventRowChangeEventHandler EventRowDeleted;
+
+        public void AddEventRow(EventRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public EventRow FindByKey(int Key)
+        {
+            return (EventRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (EventDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new EventDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnGroupKey = Columns["GroupKey"];
+            columnSceneKey = Columns["SceneKey"];
+            columnKey = Columns["Key"];
+            columnDescr = Columns["Descr"];
+            columnSlot = Columns["Slot"];
+            columnAct = Columns["Act"];
+            columnPri = Columns["Pri"];
+            columnHour = Columns["Hour"];
+            columnMin = Columns["Min"];
+            columnHo1 = Columns["Ho1"];
+            columnMo2 = Columns["Mo2"];
+            columnTu3 = Columns["Tu3"];
+            columnWe4 = Columns["We4"];
+            columnTh5 = Columns["Th5"];
+            columnFr6 = Columns["Fr6"];
+            columnSa7 = Columns["Sa7"];
+            columnSu8 = Columns["Su8"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+            columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSceneKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnDescr = new DataColumn("Descr", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescr);
+            columnSlot = new DataColumn("Slot", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnSlot);
+            columnAct = new DataColumn("Act", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnAct);
+            columnPri = new DataColumn("Pri", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnPri);
+            columnHour = new DataColumn("Hour", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnHour);
+            columnMin = new DataColumn("Min", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnMin);
+            columnHo1 = new DataColumn("Ho1", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnHo1);
+            columnMo2 = new DataColumn("Mo2", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnMo2);
+            columnTu3 = new DataColumn("Tu3", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnTu3);
+            columnWe4 = new DataColumn("We4", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnWe4);
+            columnTh5 = new DataColumn("Th5", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnTh5);
+            columnFr6 = new DataColumn("Fr6", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnFr6);
+            columnSa7 = new DataColumn("Sa7", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnSa7);
+            columnSu8 = new DataColumn("Su8", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnSu8);
+            Constraints.Add(new UniqueConstraint("EventKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnSlot.DefaultValue = (byte)0;
+            columnAct.DefaultValue = (byte)0;
+        }
+
+        public EventRow NewEventRow()
+        {
+            return (EventRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new EventRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(EventRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            EventRowChanged?.Invoke(this, new EventRowChangeEvent((EventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            EventRowChanging?.Invoke(this, new EventRowChangeEvent((EventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            EventRowDeleted?.Invoke(this, new EventRowChangeEvent((EventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            EventRowDeleting?.Invoke(this, new EventRowChangeEvent((EventRow)e.Row, e.Action));
+        }
+
+        public void RemoveEventRow(EventRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void AstroRowChangeEventHandler(object sender, AstroRowChangeEvent e);
+
+    public class AstroRowChangeEvent : EventArgs
+    {
+        public AstroRowChangeEvent(AstroRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public AstroRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class AstroDataTable : TypedTableBase<AstroRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnGroupKey;
+        private DataColumn columnSceneKey;
+
+        public AstroDataTable()
+        {
+            TableName = "Astro";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal AstroDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public int Count => Rows.Count;
+
+        public AstroRow this[int index] => (AstroRow)Rows[index];
+
+        public event AstroRowChangeEventHandler AstroRowChanging;
+
+        public event AstroRowChangeEventHandler AstroRowChanged;
+
+        public event AstroRowChangeEventHandler AstroRowDeleting;
+
+        public event AstroRowChangeEventHandler AstroRowDeleted;
+
+        public void AddAstroRow(AstroRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (AstroDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new AstroDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnGroupKey = Columns["GroupKey"];
+            columnSceneKey = Columns["SceneKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+            columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSceneKey);
+        }
+
+        public AstroRow NewAstroRow()
+        {
+            return (AstroRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new AstroRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(AstroRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            AstroRowChanged?.Invoke(this, new AstroRowChangeEvent((AstroRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            AstroRowChanging?.Invoke(this, new AstroRowChangeEvent((AstroRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            AstroRowDeleted?.Invoke(this, new AstroRowChangeEvent((AstroRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            AstroRowDeleting?.Invoke(this, new AstroRowChangeEvent((AstroRow)e.Row, e.Action));
+        }
+
+        public void RemoveAstroRow(AstroRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ClockRowChangeEventHandler(object sender, ClockRowChangeEvent e);
+
+    public class ClockRowChangeEvent : EventArgs
+    {
+        public ClockRowChangeEvent(ClockRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ClockRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ClockDataTable : TypedTableBase<ClockRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnDSTIsAuto;
+        private DataColumn columnTimeZoneId;
+        private DataColumn columnSyncInter;
+        private DataColumn columnAlignInter;
+        private DataColumn columnInterOffset;
+        private DataColumn columnLat;
+        private DataColumn columnLong;
+        private DataColumn columnLocOffset;
+        private DataColumn columnDateFormat;
+        private DataColumn columnTimeFormat;
+        private DataColumn columnDSTEnabled;
+        private DataColumn columnBegMonth;
+        private DataColumn columnBegWeek;
+        private DataColumn columnBegDay;
+        private DataColumn columnBegDayOfWk;
+        private DataColumn columnEndMonth;
+        private DataColumn columnEndWeek;
+        private DataColumn columnEndDay;
+        private DataColumn columnEndDayOfWk;
+
+        public ClockDataTable()
+        {
+            TableName = "Clock";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ClockDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn DSTIsAutoColumn => columnDSTIsAuto;
+
+        public DataColumn TimeZoneIdColumn => columnTimeZoneId;
+
+        public DataColumn SyncInterColumn => columnSyncInter;
+
+        public DataColumn AlignInterColumn => columnAlignInter;
+
+        public DataColumn InterOffsetColumn => columnInterOffset;
+
+        public DataColumn LatColumn => columnLat;
+
+        public DataColumn LongColumn => columnLong;
+
+        public DataColumn LocOffsetColumn => columnLocOffset;
+
+        public DataColumn DateFormatColumn => columnDateFormat;
+
+        public DataColumn TimeFormatColumn => columnTimeFormat;
+
+        public DataColumn DSTEnabledColumn => columnDSTEnabled;
+
+        public DataColumn BegMonthColumn => columnBegMonth;
+
+        public DataColumn BegWeekColumn => columnBegWeek;
+
+        public DataColumn BegDayColumn => columnBegDay;
+
+        public DataColumn BegDayOfWkColumn => columnBegDayOfWk;
+
+        public DataColumn EndMonthColumn => columnEndMonth;
+
+        public DataColumn EndWeekColumn => columnEndWeek;
+
+        public DataColumn EndDayColumn => columnEndDay;
+
+        public DataColumn EndDayOfWkColumn => columnEndDayOfWk;
+
+        public int Count => Rows.Count;
+
+        public ClockRow this[int index] => (ClockRow)Rows[index];
+
+        public event ClockRowChangeEventHandler ClockRowChanging;
+
+        public event ClockRowChangeEventHandler ClockRowChanged;
+
+        public event ClockRowChangeEventHandler ClockRowDeleting;
+
+        public event ClockRowChangeEventHandler ClockRowDeleted;
+
+        public void AddClockRow(ClockRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ClockDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ClockDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnDSTIsAuto = Columns["DSTIsAuto"];
+            columnTimeZoneId = Columns["TimeZoneId"];
+            columnSyncInter = Columns["SyncInter"];
+            columnAlignInter = Columns["AlignInter"];
+            columnInterOffset = Columns["InterOffset"];
+            columnLat = Columns["Lat"];
+            columnLong = Columns["Long"];
+            columnLocOffset = Columns["LocOffset"];
+            columnDateFormat = Columns["DateFormat"];
+            columnTimeFormat = Columns["TimeFormat"];
+            columnDSTEnabled = Columns["DSTEnabled"];
+            columnBegMonth = Columns["BegMonth"];
+            columnBegWeek = Columns["BegWeek"];
+            columnBegDay = Columns["BegDay"];
+            columnBegDayOfWk = Columns["BegDayOfWk"];
+            columnEndMonth = Columns["EndMonth"];
+            columnEndWeek = Columns["EndWeek"];
+            columnEndDay = Columns["EndDay"];
+            columnEndDayOfWk = Columns["EndDayOfWk"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnDSTIsAuto = new DataColumn("DSTIsAuto", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDSTIsAuto);
+            columnTimeZoneId = new DataColumn("TimeZoneId", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTimeZoneId);
+            columnSyncInter = new DataColumn("SyncInter", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSyncInter);
+            columnAlignInter = new DataColumn("AlignInter", typeof(int), null, MappingType.Element);
+            Columns.Add(columnAlignInter);
+            columnInterOffset = new DataColumn("InterOffset", typeof(int), null, MappingType.Element);
+            Columns.Add(columnInterOffset);
+            columnLat = new DataColumn("Lat", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLat);
+            columnLong = new DataColumn("Long", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLong);
+            columnLocOffset = new DataColumn("LocOffset", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLocOffset);
+            columnDateFormat = new DataColumn("DateFormat", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDateFormat);
+            columnTimeFormat = new DataColumn("TimeFormat", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTimeFormat);
+            columnDSTEnabled = new DataColumn("DSTEnabled", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnDSTEnabled);
+            columnBegMonth = new DataColumn("BegMonth", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBegMonth);
+            columnBegWeek = new DataColumn("BegWeek", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBegWeek);
+            columnBegDay = new DataColumn("BegDay", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBegDay);
+            columnBegDayOfWk = new DataColumn("BegDayOfWk", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBegDayOfWk);
+            columnEndMonth = new DataColumn("EndMonth", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEndMonth);
+            columnEndWeek = new DataColumn("EndWeek", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEndWeek);
+            columnEndDay = new DataColumn("EndDay", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEndDay);
+            columnEndDayOfWk = new DataColumn("EndDayOfWk", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEndDayOfWk);
+            columnDSTIsAuto.DefaultValue = (int)0;
+            columnSyncInter.DefaultValue = (int)0;
+            columnAlignInter.DefaultValue = (int)0;
+            columnInterOffset.DefaultValue = (int)0;
+            columnLat.DefaultValue = (int)0;
+            columnLong.DefaultValue = (int)0;
+            columnDateFormat.DefaultValue = (int)0;
+            columnTimeFormat.DefaultValue = (int)0;
+            columnDSTEnabled.DefaultValue = false;
+            columnBegMonth.DefaultValue = (int)0;
+            columnBegWeek.DefaultValue = (int)0;
+            columnBegDay.DefaultValue = (int)0;
+            columnBegDayOfWk.DefaultValue = (int)0;
+            columnEndMonth.DefaultValue = (int)0;
+            columnEndWeek.DefaultValue = (int)0;
+            columnEndDay.DefaultValue = (int)0;
+            columnEndDayOfWk.DefaultValue = (int)0;
+        }
+
+        public ClockRow NewClockRow()
+        {
+            return (ClockRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ClockRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ClockRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ClockRowChanged?.Invoke(this, new ClockRowChangeEvent((ClockRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ClockRowChanging?.Invoke(this, new ClockRowChangeEvent((ClockRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ClockRowDeleted?.Invoke(this, new ClockRowChangeEvent((ClockRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ClockRowDeleting?.Invoke(this, new ClockRowChangeEvent((ClockRow)e.Row, e.Action));
+        }
+
+        public void RemoveClockRow(ClockRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void OccupyRowChangeEventHandler(object sender, OccupyRowChangeEvent e);
+
+    public class OccupyRowChangeEvent : EventArgs
+    {
+        public OccupyRowChangeEvent(OccupyRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public OccupyRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class OccupyDataTable : TypedTableBase<OccupyRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnGroupKey;
+        private DataColumn columnSceneKey;
+        private DataColumn columnOccuActLevel;
+        private DataColumn columnVacantActLevel;
+        private DataColumn columnActiveDays;
+        private DataColumn columnSlot;
+
+        public OccupyDataTable()
+        {
+            TableName = "Occupy";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal OccupyDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public DataColumn OccuActLevelColumn => columnOccuActLevel;
+
+        public DataColumn VacantActLevelColumn => columnVacantActLevel;
+
+        public DataColumn ActiveDaysColumn => columnActiveDays;
+
+        public DataColumn SlotColumn => columnSlot;
+
+        public int Count => Rows.Count;
+
+        public OccupyRow this[int index] => (OccupyRow)Rows[index];
+
+        public event OccupyRowChangeEventHandler OccupyRowChanging;
+
+        public event OccupyRowChangeEventHandler OccupyRowChanged;
+
+        public event OccupyRowChangeEventHandler OccupyRowDeleting;
+
+        public event OccupyRowChangeEventHandler OccupyRowDeleted;
+
+        public void AddOccupyRow(OccupyRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (OccupyDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new OccupyDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnGroupKey = Columns["GroupKey"];
+            columnSceneKey = Columns["SceneKey"];
+            columnOccuActLevel = Columns["OccuActLevel"];
+            columnVacantActLevel = Columns["VacantActLevel"];
+            columnActiveDays = Columns["ActiveDays"];
+            columnSlot = Columns["Slot"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+            columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSceneKey);
+            columnOccuActLevel = new DataColumn("OccuActLevel", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOccuActLevel);
+            columnVacantActLevel = new DataColumn("VacantActLevel", typeof(int), null, MappingType.Element);
+            Columns.Add(columnVacantActLevel);
+            columnActiveDays = new DataColumn("ActiveDays", typeof(int), null, MappingType.Element);
+            Columns.Add(columnActiveDays);
+            columnSlot = new DataColumn("Slot", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSlot);
+            columnOccuActLevel.DefaultValue = (int)0;
+            columnVacantActLevel.DefaultValue = (int)0;
+            columnSlot.DefaultValue = (int)0;
+        }
+
+        public OccupyRow NewOccupyRow()
+        {
+            return (OccupyRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new OccupyRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(OccupyRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            OccupyRowChanged?.Invoke(this, new OccupyRowChangeEvent((OccupyRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            OccupyRowChanging?.Invoke(this, new OccupyRowChangeEvent((OccupyRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            OccupyRowDeleted?.Invoke(this, new OccupyRowChangeEvent((OccupyRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            OccupyRowDeleting?.Invoke(this, new OccupyRowChangeEvent((OccupyRow)e.Row, e.Action));
+        }
+
+        public void RemoveOccupyRow(OccupyRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void CCTScheduleRowChangeEventHandler(object sender, CCTScheduleRowChangeEvent e);
+
+    public class CCTScheduleRowChangeEvent : EventArgs
+    {
+        public CCTScheduleRowChangeEvent(CCTScheduleRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public CCTScheduleRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    public delegate void CCTEventRowChangeEventHandler(object sender, CCTEventRowChangeEvent e);
+
+    public class CCTEventRowChangeEvent : EventArgs
+    {
+        public CCTEventRowChangeEvent(CCTEventRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public CCTEventRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class CCTEventDataTable : TypedTableBase<CCTEventRow>
+    {
+        private DataColumn columnScheduleKey;
+        private DataColumn columnDescription;
+        private DataColumn columnStartHour;
+        private DataColumn columnStartMinute;
+        private DataColumn columnStartOffset;
+        private DataColumn columnEndHour;
+        private DataColumn columnEndMinute;
+        private DataColumn columnEndOffset;
+        private DataColumn columnCCTLevelType;
+        private DataColumn columnTargetCCT;
+        private DataColumn columnTargetDLM;
+        private DataColumn columnEventNumber;
+        private DataColumn columnDeviceKey;
+        private DataColumn columnStartTime;
+        private DataColumn columnEndTime;
+
+        public CCTEventDataTable()
+        {
+            TableName = "CCTEvent";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal CCTEventDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn ScheduleKeyColumn => columnScheduleKey;
+
+        public DataColumn DescriptionColumn => columnDescription;
+
+        public DataColumn StartHourColumn => columnStartHour;
+
+        public DataColumn StartMinuteColumn => columnStartMinute;
+
+        public DataColumn StartOffsetColumn => columnStartOffset;
+
+        public DataColumn EndHourColumn => columnEndHour;
+
+        public DataColumn EndMinuteColumn => columnEndMinute;
+
+        public DataColumn EndOffsetColumn => columnEndOffset;
+
+        public DataColumn CCTLevelTypeColumn => columnCCTLevelType;
+
+        public DataColumn TargetCCTColumn => columnTargetCCT;
+
+        public DataColumn TargetDLMColumn => columnTargetDLM;
+
+        public DataColumn EventNumberColumn => columnEventNumber;
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn StartTimeColumn => columnStartTime;
+
+        public DataColumn EndTimeColumn => columnEndTime;
+
+        public int Count => Rows.Count;
+
+        public CCTEventRow this[int index] => (CCTEventRow)Rows[index];
+
+        public event CCTEventRowChangeEventHandler CCTEventRowChanging;
+
+        public event CCTEventRowChangeEventHandler CCTEventRowChanged;
+
+        public event CCTEventRowChangeEventHandler CCTEventRowDeleting;
+
+        public event CCTEventRowChangeEventHandler CCTEventRowDeleted;
+
+        public void AddCCTEventRow(CCTEventRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (CCTEventDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new CCTEventDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnScheduleKey = Columns["ScheduleKey"];
+            columnDescription = Columns["Description"];
+            columnStartHour = Columns["StartHour"];
+            columnStartMinute = Columns["StartMinute"];
+            columnStartOffset = Columns["StartOffset"];
+            columnEndHour = Columns["EndHour"];
+            columnEndMinute = Columns["EndMinute"];
+            columnEndOffset = Columns["EndOffset"];
+            columnCCTLevelType = Columns["CCTLevelType"];
+            columnTargetCCT = Columns["TargetCCT"];
+            columnTargetDLM = Columns["TargetDLM"];
+            columnEventNumber = Columns["EventNumber"];
+            columnDeviceKey = Columns["DeviceKey"];
+            columnStartTime = Columns["StartTime"];
+            columnEndTime = Columns["EndTime"];
+        }
+
+        private void InitClass()
+        {
+            columnScheduleKey = new DataColumn("ScheduleKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnScheduleKey);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
+            columnStartHour = new DataColumn("StartHour", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnStartHour);
+            columnStartMinute = new DataColumn("StartMinute", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnStartMinute);
+            columnStartOffset = new DataColumn("StartOffset", typeof(int), null, MappingType.Element);
+            Columns.Add(columnStartOffset);
+            columnEndHour = new DataColumn("EndHour", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnEndHour);
+            columnEndMinute = new DataColumn("EndMinute", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnEndMinute);
+            columnEndOffset = new DataColumn("EndOffset", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEndOffset);
+            columnCCTLevelType = new DataColumn("CCTLevelType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnCCTLevelType);
+            columnTargetCCT = new DataColumn("TargetCCT", typeof(uint), null, MappingType.Element);
+            Columns.Add(columnTargetCCT);
+            columnTargetDLM = new DataColumn("TargetDLM", typeof(uint), null, MappingType.Element);
+            Columns.Add(columnTargetDLM);
+            columnEventNumber = new DataColumn("EventNumber", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEventNumber);
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnStartTime = new DataColumn("StartTime", typeof(DateTime), null, MappingType.Element);
+            Columns.Add(columnStartTime);
+            columnEndTime = new DataColumn("EndTime", typeof(DateTime), null, MappingType.Element);
+            Columns.Add(columnEndTime);
+            columnStartHour.DefaultValue = (byte)0;
+            columnStartMinute.DefaultValue = (byte)0;
+            columnStartOffset.DefaultValue = (int)0;
+            columnEndHour.DefaultValue = (byte)0;
+            columnEndMinute.DefaultValue = (byte)0;
+            columnEndOffset.DefaultValue = (int)0;
+            columnTargetCCT.DefaultValue = (uint)0;
+            columnTargetDLM.DefaultValue = (uint)0;
+            columnEventNumber.DefaultValue = (int)0;
+        }
+
+        public CCTEventRow NewCCTEventRow()
+        {
+            return (CCTEventRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new CCTEventRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(CCTEventRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            CCTEventRowChanged?.Invoke(this, new CCTEventRowChangeEvent((CCTEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            CCTEventRowChanging?.Invoke(this, new CCTEventRowChangeEvent((CCTEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            CCTEventRowDeleted?.Invoke(this, new CCTEventRowChangeEvent((CCTEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            CCTEventRowDeleting?.Invoke(this, new CCTEventRowChangeEvent((CCTEventRow)e.Row, e.Action));
+        }
+
+        public void RemoveCCTEventRow(CCTEventRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ButtonEventRowChangeEventHandler(object sender, ButtonEventRowChangeEvent e);
+
+    public class ButtonEventRowChangeEvent : EventArgs
+    {
+        public ButtonEventRowChangeEvent(ButtonEventRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ButtonEventRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ButtonEventDataTable : TypedTableBase<ButtonEventRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnButtonKey;
+        private DataColumn columnGroupKey;
+        private DataColumn columnSceneKey;
+
+        public ButtonEventDataTable()
+        {
+            TableName = "ButtonEvent";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ButtonEventDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn ButtonKeyColumn => columnButtonKey;
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public int Count => Rows.Count;
+
+        public ButtonEventRow this[int index] => (ButtonEventRow)Rows[index];
+
+        public event ButtonEventRowChangeEventHandler ButtonEventRowChanging;
+
+        public event ButtonEventRowChangeEventHandler ButtonEventRowChanged;
+
+        public event ButtonEventRowChangeEventHandler ButtonEventRowDeleting;
+
+        public event ButtonEventRowChangeEventHandler ButtonEventRowDeleted;
+
+        public void AddButtonEventRow(ButtonEventRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ButtonEventDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ButtonEventDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnButtonKey = Columns["ButtonKey"];
+            columnGroupKey = Columns["GroupKey"];
+            columnSceneKey = Columns["SceneKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnButtonKey = new DataColumn("ButtonKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnButtonKey);
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+            columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSceneKey);
+        }
+
+        public ButtonEventRow NewButtonEventRow()
+        {
+            return (ButtonEventRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ButtonEventRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ButtonEventRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ButtonEventRowChanged?.Invoke(this, new ButtonEventRowChangeEvent((ButtonEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ButtonEventRowChanging?.Invoke(this, new ButtonEventRowChangeEvent((ButtonEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ButtonEventRowDeleted?.Invoke(this, new ButtonEventRowChangeEvent((ButtonEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ButtonEventRowDeleting?.Invoke(this, new ButtonEventRowChangeEvent((ButtonEventRow)e.Row, e.Action));
+        }
+
+        public void RemoveButtonEventRow(ButtonEventRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LmgsRowChangeEventHandler(object sender, LmgsRowChangeEvent e);
+
+    public class LmgsRowChangeEvent : EventArgs
+    {
+        public LmgsRowChangeEvent(LmgsRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LmgsRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LmgsDataTable : TypedTableBase<LmgsRow>
+    {
+        private DataColumn columnDeviceKey;
+
+        public LmgsDataTable()
+        {
+            TableName = "Lmgs";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LmgsDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public LmgsRow this[int index] => (LmgsRow)Rows[index];
+
+        public event LmgsRowChangeEventHandler LmgsRowChanging;
+
+        public event LmgsRowChangeEventHandler LmgsRowChanged;
+
+        public event LmgsRowChangeEventHandler LmgsRowDeleting;
+
+        public event LmgsRowChangeEventHandler LmgsRowDeleted;
+
+        public void AddLmgsRow(LmgsRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LmgsDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LmgsDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+        }
+
+        public LmgsRow NewLmgsRow()
+        {
+            return (LmgsRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LmgsRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LmgsRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LmgsRowChanged?.Invoke(this, new LmgsRowChangeEvent((LmgsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LmgsRowChanging?.Invoke(this, new LmgsRowChangeEvent((LmgsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LmgsRowDeleted?.Invoke(this, new LmgsRowChangeEvent((LmgsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LmgsRowDeleting?.Invoke(this, new LmgsRowChangeEvent((LmgsRow)e.Row, e.Action));
+        }
+
+        public void RemoveLmgsRow(LmgsRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LmgsScreenRowChangeEventHandler(object sender, LmgsScreenRowChangeEvent e);
+
+    public class LmgsScreenRowChangeEvent : EventArgs
+    {
+        public LmgsScreenRowChangeEvent(LmgsScreenRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LmgsScreenRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LmgsScreenDataTable : TypedTableBase<LmgsScreenRow>
+    {
+        private DataColumn columnDeviceKey;
+
+        public LmgsScreenDataTable()
+        {
+            TableName = "LmgsScreen";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LmgsScreenDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public LmgsScreenRow this[int index] => (LmgsScreenRow)Rows[index];
+
+        public event LmgsScreenRowChangeEventHandler LmgsScreenRowChanging;
+
+        public event LmgsScreenRowChangeEventHandler LmgsScreenRowChanged;
+
+        public event LmgsScreenRowChangeEventHandler LmgsScreenRowDeleting;
+
+        public event LmgsScreenRowChangeEventHandler LmgsScreenRowDeleted;
+
+        public void AddLmgsScreenRow(LmgsScreenRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LmgsScreenDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LmgsScreenDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+        }
+
+        public LmgsScreenRow NewLmgsScreenRow()
+        {
+            return (LmgsScreenRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LmgsScreenRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LmgsScreenRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LmgsScreenRowChanged?.Invoke(this, new LmgsScreenRowChangeEvent((LmgsScreenRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LmgsScreenRowChanging?.Invoke(this, new LmgsScreenRowChangeEvent((LmgsScreenRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LmgsScreenRowDeleted?.Invoke(this, new LmgsScreenRowChangeEvent((LmgsScreenRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LmgsScreenRowDeleting?.Invoke(this, new LmgsScreenRowChangeEvent((LmgsScreenRow)e.Row, e.Action));
+        }
+
+        public void RemoveLmgsScreenRow(LmgsScreenRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ProfileRowChangeEventHandler(object sender, ProfileRowChangeEvent e);
+
+    public class ProfileRowChangeEvent : EventArgs
+    {
+        public ProfileRowChangeEvent(ProfileRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ProfileRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ProfileDataTable : TypedTableBase<ProfileRow>
+    {
+        private DataColumn columnKey;
+        private DataColumn columnRoomKey;
+        private DataColumn columnId;
+
+        public ProfileDataTable()
+        {
+            TableName = "Profile";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ProfileDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn RoomKeyColumn => columnRoomKey;
+
+        public DataColumn IdColumn => columnId;
+
+        public int Count => Rows.Count;
+
+        public ProfileRow this[int index] => (ProfileRow)Rows[index];
+
+        public event ProfileRowChangeEventHandler ProfileRowChanging;
+
+        public event ProfileRowChangeEventHandler ProfileRowChanged;
+
+        public event ProfileRowChangeEventHandler ProfileRowDeleting;
+
+        public event ProfileRowChangeEventHandler ProfileRowDeleted;
+
+        public void AddProfileRow(ProfileRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public ProfileRow FindByKey(int Key)
+        {
+            return (ProfileRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ProfileDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ProfileDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+            columnRoomKey = Columns["RoomKey"];
+            columnId = Columns["Id"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnRoomKey = new DataColumn("RoomKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRoomKey);
+            columnId = new DataColumn("Id", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnId);
+            Constraints.Add(new UniqueConstraint("ProfileKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnId.DefaultValue = (byte)0;
+        }
+
+        public ProfileRow NewProfileRow()
+        {
+            return (ProfileRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ProfileRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ProfileRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ProfileRowChanged?.Invoke(this, new ProfileRowChangeEvent((ProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ProfileRowChanging?.Invoke(this, new ProfileRowChangeEvent((ProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ProfileRowDeleted?.Invoke(this, new ProfileRowChangeEvent((ProfileRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ProfileRowDeleting?.Invoke(this, new ProfileRowChangeEvent((ProfileRow)e.Row, e.Action));
+        }
+
+        public void RemoveProfileRow(ProfileRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SceneRowChangeEventHandler(object sender, SceneRowChangeEvent e);
+
+    public class SceneRowChangeEvent : EventArgs
+    {
+        public SceneRowChangeEvent(SceneRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SceneRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SceneDataTable : TypedTableBase<SceneRow>
+    {
+        private DataColumn columnKey;
+        private DataColumn columnProfileKey;
+        private DataColumn columnId;
+
+        public SceneDataTable()
+        {
+            TableName = "Scene";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SceneDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn ProfileKeyColumn => columnProfileKey;
+
+        public DataColumn IdColumn => columnId;
+
+        public int Count => Rows.Count;
+
+        public SceneRow this[int index] => (SceneRow)Rows[index];
+
+        public event SceneRowChangeEventHandler SceneRowChanging;
+
+        public event SceneRowChangeEventHandler SceneRowChanged;
+
+        public event SceneRowChangeEventHandler SceneRowDeleting;
+
+        public event SceneRowChangeEventHandler SceneRowDeleted;
+
+        public void AddSceneRow(SceneRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public SceneRow FindByKey(int Key)
+        {
+            return (SceneRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SceneDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SceneDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+            columnProfileKey = Columns["ProfileKey"];
+            columnId = Columns["Id"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnProfileKey = new DataColumn("ProfileKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnProfileKey);
+            columnId = new DataColumn("Id", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnId);
+            Constraints.Add(new UniqueConstraint("SceneKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnId.DefaultValue = (byte)0;
+        }
+
+        public SceneRow NewSceneRow()
+        {
+            return (SceneRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SceneRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SceneRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SceneRowChanged?.Invoke(this, new SceneRowChangeEvent((SceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SceneRowChanging?.Invoke(this, new SceneRowChangeEvent((SceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SceneRowDeleted?.Invoke(this, new SceneRowChangeEvent((SceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SceneRowDeleting?.Invoke(this, new SceneRowChangeEvent((SceneRow)e.Row, e.Action));
+        }
+
+        public void RemoveSceneRow(SceneRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void RoomTagRowChangeEventHandler(object sender, RoomTagRowChangeEvent e);
+
+    public class RoomTagRowChangeEvent : EventArgs
+    {
+        public RoomTagRowChangeEvent(RoomTagRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public RoomTagRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class RoomTagDataTable : TypedTableBase<RoomTagRow>
+    {
+        private DataColumn columnRoomKey;
+        private DataColumn columnTagKey;
+
+        public RoomTagDataTable()
+        {
+            TableName = "RoomTag";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal RoomTagDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn RoomKeyColumn => columnRoomKey;
+
+        public DataColumn TagKeyColumn => columnTagKey;
+
+        public int Count => Rows.Count;
+
+        public RoomTagRow this[int index] => (RoomTagRow)Rows[index];
+
+        public event RoomTagRowChangeEventHandler RoomTagRowChanging;
+
+        public event RoomTagRowChangeEventHandler RoomTagRowChanged;
+
+        public event RoomTagRowChangeEventHandler RoomTagRowDeleting;
+
+        public event RoomTagRowChangeEventHandler RoomTagRowDeleted;
+
+        public void AddRoomTagRow(RoomTagRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (RoomTagDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new RoomTagDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnRoomKey = Columns["RoomKey"];
+            columnTagKey = Columns["TagKey"];
+        }
+
+        private void InitClass()
+        {
+            columnRoomKey = new DataColumn("RoomKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRoomKey);
+            columnTagKey = new DataColumn("TagKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTagKey);
+        }
+
+        public RoomTagRow NewRoomTagRow()
+        {
+            return (RoomTagRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new RoomTagRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(RoomTagRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            RoomTagRowChanged?.Invoke(this, new RoomTagRowChangeEvent((RoomTagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            RoomTagRowChanging?.Invoke(this, new RoomTagRowChangeEvent((RoomTagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            RoomTagRowDeleted?.Invoke(this, new RoomTagRowChangeEvent((RoomTagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            RoomTagRowDeleting?.Invoke(this, new RoomTagRowChangeEvent((RoomTagRow)e.Row, e.Action));
+        }
+
+        public void RemoveRoomTagRow(RoomTagRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void BuildingRowChangeEventHandler(object sender, BuildingRowChangeEvent e);
+
+    public class BuildingRowChangeEvent : EventArgs
+    {
+        public BuildingRowChangeEvent(BuildingRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public BuildingRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class BuildingDataTable : TypedTableBase<BuildingRow>
+    {
+        private DataColumn columnKey;
+        private DataColumn columnBuildingKey;
+        private DataColumn columnDescription;
+        private DataColumn columnName;
+
+        public BuildingDataTable()
+        {
+            TableName = "Building";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal BuildingDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn BuildingKeyColumn => columnBuildingKey;
+
+        public DataColumn DescriptionColumn => columnDescription;
+
+        public DataColumn NameColumn => columnName;
+
+        public int Count => Rows.Count;
+
+        public BuildingRow this[int index] => (BuildingRow)Rows[index];
+
+        public event BuildingRowChangeEventHandler BuildingRowChanging;
+
+        public event BuildingRowChangeEventHandler BuildingRowChanged;
+
+        public event BuildingRowChangeEventHandler BuildingRowDeleting;
+
+        public event BuildingRowChangeEventHandler BuildingRowDeleted;
+
+        public void AddBuildingRow(BuildingRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public BuildingRow FindByKey(int Key)
+        {
+            return (BuildingRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (BuildingDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new BuildingDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+            columnBuildingKey = Columns["BuildingKey"];
+            columnDescription = Columns["Description"];
+            columnName = Columns["Name"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnBuildingKey = new DataColumn("BuildingKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBuildingKey);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
+            columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
+            Columns.Add(columnName);
+            Constraints.Add(new UniqueConstraint("BuildingKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+        }
+
+        public BuildingRow NewBuildingRow()
+        {
+            return (BuildingRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new BuildingRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(BuildingRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            BuildingRowChanged?.Invoke(this, new BuildingRowChangeEvent((BuildingRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            BuildingRowChanging?.Invoke(this, new BuildingRowChangeEvent((BuildingRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            BuildingRowDeleted?.Invoke(this, new BuildingRowChangeEvent((BuildingRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            BuildingRowDeleting?.Invoke(this, new BuildingRowChangeEvent((BuildingRow)e.Row, e.Action));
+        }
+
+        public void RemoveBuildingRow(BuildingRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void NetworkDeviceRowChangeEventHandler(object sender, NetworkDeviceRowChangeEvent e);
+
+    public class NetworkDeviceRowChangeEvent : EventArgs
+    {
+        public NetworkDeviceRowChangeEvent(NetworkDeviceRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public NetworkDeviceRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class NetworkDeviceDataTable : TypedTableBase<NetworkDeviceRow>
+    {
+        private DataColumn columnKey;
+        private DataColumn columnBuildingKey;
+        private DataColumn columnParentDeviceType;
+
+        public NetworkDeviceDataTable()
+        {
+            TableName = "NetworkDevice";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal NetworkDeviceDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn BuildingKeyColumn => columnBuildingKey;
+
+        public DataColumn ParentDeviceTypeColumn => columnParentDeviceType;
+
+        public int Count => Rows.Count;
+
+        public NetworkDeviceRow this[int index] => (NetworkDeviceRow)Rows[index];
+
+        public event NetworkDeviceRowChangeEventHandler NetworkDeviceRowChanging;
+
+        public event NetworkDeviceRowChangeEventHandler NetworkDeviceRowChanged;
+
+        public event NetworkDeviceRowChangeEventHandler NetworkDeviceRowDeleting;
+
+        public event NetworkDeviceRowChangeEventHandler NetworkDeviceRowDeleted;
+
+        public void AddNetworkDeviceRow(NetworkDeviceRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public NetworkDeviceRow FindByKey(int Key)
+        {
+            return (NetworkDeviceRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (NetworkDeviceDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new NetworkDeviceDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+            columnBuildingKey = Columns["BuildingKey"];
+            columnParentDeviceType = Columns["ParentDeviceType"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnBuildingKey = new DataColumn("BuildingKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBuildingKey);
+            columnParentDeviceType = new DataColumn("ParentDeviceType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnParentDeviceType);
+            Constraints.Add(new UniqueConstraint("NetworkDeviceKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnParentDeviceType.DefaultValue = (int)0;
+        }
+
+        public NetworkDeviceRow NewNetworkDeviceRow()
+        {
+            return (NetworkDeviceRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new NetworkDeviceRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(NetworkDeviceRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            NetworkDeviceRowChanged?.Invoke(this, new NetworkDeviceRowChangeEvent((NetworkDeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            NetworkDeviceRowChanging?.Invoke(this, new NetworkDeviceRowChangeEvent((NetworkDeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            NetworkDeviceRowDeleted?.Invoke(this, new NetworkDeviceRowChangeEvent((NetworkDeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            NetworkDeviceRowDeleting?.Invoke(this, new NetworkDeviceRowChangeEvent((NetworkDeviceRow)e.Row, e.Action));
+        }
+
+        public void RemoveNetworkDeviceRow(NetworkDeviceRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void NetworkEnclosureRowChangeEventHandler(object sender, NetworkEnclosureRowChangeEvent e);
+
+    public class NetworkEnclosureRowChangeEvent : EventArgs
+    {
+        public NetworkEnclosureRowChangeEvent(NetworkEnclosureRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public NetworkEnclosureRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class NetworkEnclosureDataTable : TypedTableBase<NetworkEnclosureRow>
+    {
+        private DataColumn columnDeviceKey;
+
+        public NetworkEnclosureDataTable()
+        {
+            TableName = "NetworkEnclosure";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal NetworkEnclosureDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public NetworkEnclosureRow this[int index] => (NetworkEnclosureRow)Rows[index];
+
+        public event NetworkEnclosureRowChangeEventHandler NetworkEnclosureRowChanging;
+
+        public event NetworkEnclosureRowChangeEventHandler NetworkEnclosureRowChanged;
+
+        public event NetworkEnclosureRowChangeEventHandler NetworkEnclosureRowDeleting;
+
+        public event NetworkEnclosureRowChangeEventHandler NetworkEnclosureRowDeleted;
+
+        public void AddNetworkEnclosureRow(NetworkEnclosureRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (NetworkEnclosureDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new NetworkEnclosureDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            Constraints.Add(new UniqueConstraint("NetworkEnclosureKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+        }
+
+        public NetworkEnclosureRow NewNetworkEnclosureRow()
+        {
+            return (NetworkEnclosureRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new NetworkEnclosureRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(NetworkEnclosureRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            NetworkEnclosureRowChanged?.Invoke(this, new NetworkEnclosureRowChangeEvent((NetworkEnclosureRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            NetworkEnclosureRowChanging?.Invoke(this, new NetworkEnclosureRowChangeEvent((NetworkEnclosureRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            NetworkEnclosureRowDeleted?.Invoke(this, new NetworkEnclosureRowChangeEvent((NetworkEnclosureRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            NetworkEnclosureRowDeleting?.Invoke(this, new NetworkEnclosureRowChangeEvent((NetworkEnclosureRow)e.Row, e.Action));
+        }
+
+        public void RemoveNetworkEnclosureRow(NetworkEnclosureRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ModemRowChangeEventHandler(object sender, ModemRowChangeEvent e);
+
+    public class ModemRowChangeEvent : EventArgs
+    {
+        public ModemRowChangeEvent(ModemRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ModemRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ModemDataTable : TypedTableBase<ModemRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnSwitchKey;
+        private DataColumn columnSegmanKey;
+        private DataColumn columnEnclosureKey;
+        private DataColumn columnRouterKey;
+
+        public ModemDataTable()
+        {
+            TableName = "Modem";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ModemDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn SwitchKeyColumn => columnSwitchKey;
+
+        public DataColumn SegmanKeyColumn => columnSegmanKey;
+
+        public DataColumn EnclosureKeyColumn => columnEnclosureKey;
+
+        public DataColumn RouterKeyColumn => columnRouterKey;
+
+        public int Count => Rows.Count;
+
+        public ModemRow this[int index] => (ModemRow)Rows[index];
+
+        public event ModemRowChangeEventHandler ModemRowChanging;
+
+        public event ModemRowChangeEventHandler ModemRowChanged;
+
+        public event ModemRowChangeEventHandler ModemRowDeleting;
+
+        public event ModemRowChangeEventHandler ModemRowDeleted;
+
+        public void AddModemRow(ModemRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ModemDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ModemDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnSwitchKey = Columns["SwitchKey"];
+            columnSegmanKey = Columns["SegmanKey"];
+            columnEnclosureKey = Columns["EnclosureKey"];
+            columnRouterKey = Columns["RouterKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnSwitchKey = new DataColumn("SwitchKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSwitchKey);
+            columnSegmanKey = new DataColumn("SegmanKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSegmanKey);
+            columnEnclosureKey = new DataColumn("EnclosureKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEnclosureKey);
+            columnRouterKey = new DataColumn("RouterKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRouterKey);
+        }
+
+        public ModemRow NewModemRow()
+        {
+            return (ModemRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ModemRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ModemRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ModemRowChanged?.Invoke(this, new ModemRowChangeEvent((ModemRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ModemRowChanging?.Invoke(this, new ModemRowChangeEvent((ModemRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ModemRowDeleted?.Invoke(this, new ModemRowChangeEvent((ModemRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ModemRowDeleting?.Invoke(this, new ModemRowChangeEvent((ModemRow)e.Row, e.Action));
+        }
+
+        public void RemoveModemRow(ModemRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void NetworkSwitchRowChangeEventHandler(object sender, NetworkSwitchRowChangeEvent e);
+
+    public class NetworkSwitchRowChangeEvent : EventArgs
+    {
+        public NetworkSwitchRowChangeEvent(NetworkSwitchRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public NetworkSwitchRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class NetworkSwitchDataTable : TypedTableBase<NetworkSwitchRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnEnclosureKey;
+        private DataColumn columnSwitchKey;
+
+        public NetworkSwitchDataTable()
+        {
+            TableName = "NetworkSwitch";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal NetworkSwitchDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn EnclosureKeyColumn => columnEnclosureKey;
+
+        public DataColumn SwitchKeyColumn => columnSwitchKey;
+
+        public int Count => Rows.Count;
+
+        public NetworkSwitchRow this[int index] => (NetworkSwitchRow)Rows[index];
+
+        public event NetworkSwitchRowChangeEventHandler NetworkSwitchRowChanging;
+
+        public event NetworkSwitchRowChangeEventHandler NetworkSwitchRowChanged;
+
+        public event NetworkSwitchRowChangeEventHandler NetworkSwitchRowDeleting;
+
+        public event NetworkSwitchRowChangeEventHandler NetworkSwitchRowDeleted;
+
+        public void AddNetworkSwitchRow(NetworkSwitchRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (NetworkSwitchDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new NetworkSwitchDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnEnclosureKey = Columns["EnclosureKey"];
+            columnSwitchKey = Columns["SwitchKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnEnclosureKey = new DataColumn("EnclosureKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEnclosureKey);
+            columnSwitchKey = new DataColumn("SwitchKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSwitchKey);
+            Constraints.Add(new UniqueConstraint("NetworkSwitchKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+        }
+
+        public NetworkSwitchRow NewNetworkSwitchRow()
+        {
+            return (NetworkSwitchRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new NetworkSwitchRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(NetworkSwitchRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            NetworkSwitchRowChanged?.Invoke(this, new NetworkSwitchRowChangeEvent((NetworkSwitchRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            NetworkSwitchRowChanging?.Invoke(this, new NetworkSwitchRowChangeEvent((NetworkSwitchRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            NetworkSwitchRowDeleted?.Invoke(this, new NetworkSwitchRowChangeEvent((NetworkSwitchRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            NetworkSwitchRowDeleting?.Invoke(this, new NetworkSwitchRowChangeEvent((NetworkSwitchRow)e.Row, e.Action));
+        }
+
+        public void RemoveNetworkSwitchRow(NetworkSwitchRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LMTIRowChangeEventHandler(object sender, LMTIRowChangeEvent e);
+
+    public class LMTIRowChangeEvent : EventArgs
+    {
+        public LMTIRowChangeEvent(LMTIRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LMTIRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LMTIDataTable : TypedTableBase<LMTIRow>
+    {
+        private DataColumn columnSwitchKey;
+        private DataColumn columnDeviceKey;
+        private DataColumn columnNetworkDeviceKey;
+
+        public LMTIDataTable()
+        {
+            TableName = "LMTI";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LMTIDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn SwitchKeyColumn => columnSwitchKey;
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn NetworkDeviceKeyColumn => columnNetworkDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public LMTIRow this[int index] => (LMTIRow)Rows[index];
+
+        public event LMTIRowChangeEventHandler LMTIRowChanging;
+
+        public event LMTIRowChangeEventHandler LMTIRowChanged;
+
+        public event LMTIRowChangeEventHandler LMTIRowDeleting;
+
+        public event LMTIRowChangeEventHandler LMTIRowDeleted;
+
+        public void AddLMTIRow(LMTIRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LMTIDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LMTIDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnSwitchKey = Columns["SwitchKey"];
+            columnDeviceKey = Columns["DeviceKey"];
+            columnNetworkDeviceKey = Columns["NetworkDeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnSwitchKey = new DataColumn("SwitchKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSwitchKey);
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnNetworkDeviceKey = new DataColumn("NetworkDeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkDeviceKey);
+            Constraints.Add(new UniqueConstraint("LMTIKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+        }
+
+        public LMTIRow NewLMTIRow()
+        {
+            return (LMTIRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LMTIRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LMTIRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LMTIRowChanged?.Invoke(this, new LMTIRowChangeEvent((LMTIRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LMTIRowChanging?.Invoke(this, new LMTIRowChangeEvent((LMTIRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LMTIRowDeleted?.Invoke(this, new LMTIRowChangeEvent((LMTIRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LMTIRowDeleting?.Invoke(this, new LMTIRowChangeEvent((LMTIRow)e.Row, e.Action));
+        }
+
+        public void RemoveLMTIRow(LMTIRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void SegmanRowChangeEventHandler(object sender, SegmanRowChangeEvent e);
+
+    public class SegmanRowChangeEvent : EventArgs
+    {
+        public SegmanRowChangeEvent(SegmanRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public SegmanRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class SegmanDataTable : TypedTableBase<SegmanRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnSwitchKey;
+        private DataColumn columnEnclosureKey;
+
+        public SegmanDataTable()
+        {
+            TableName = "Segman";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal SegmanDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn SwitchKeyColumn => columnSwitchKey;
+
+        public DataColumn EnclosureKeyColumn => columnEnclosureKey;
+
+        public int Count => Rows.Count;
+
+        public SegmanRow this[int index] => (SegmanRow)Rows[index];
+
+        public event SegmanRowChangeEventHandler SegmanRowChanging;
+
+        public event SegmanRowChangeEventHandler SegmanRowChanged;
+
+        public event SegmanRowChangeEventHandler SegmanRowDeleting;
+
+        public event SegmanRowChangeEventHandler SegmanRowDeleted;
+
+        public void AddSegmanRow(SegmanRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (SegmanDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new SegmanDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnSwitchKey = Columns["SwitchKey"];
+            columnEnclosureKey = Columns["EnclosureKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnSwitchKey = new DataColumn("SwitchKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSwitchKey);
+            columnEnclosureKey = new DataColumn("EnclosureKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEnclosureKey);
+            Constraints.Add(new UniqueConstraint("SegmanKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+        }
+
+        public SegmanRow NewSegmanRow()
+        {
+            return (SegmanRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new SegmanRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(SegmanRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            SegmanRowChanged?.Invoke(this, new SegmanRowChangeEvent((SegmanRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            SegmanRowChanging?.Invoke(this, new SegmanRowChangeEvent((SegmanRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            SegmanRowDeleted?.Invoke(this, new SegmanRowChangeEvent((SegmanRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            SegmanRowDeleting?.Invoke(this, new SegmanRowChangeEvent((SegmanRow)e.Row, e.Action));
+        }
+
+        public void RemoveSegmanRow(SegmanRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void BridgeHarnessRowChangeEventHandler(object sender, BridgeHarnessRowChangeEvent e);
+
+    public class BridgeHarnessRowChangeEvent : EventArgs
+    {
+        public BridgeHarnessRowChangeEvent(BridgeHarnessRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public BridgeHarnessRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class BridgeHarnessDataTable : TypedTableBase<BridgeHarnessRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnNetworkKey;
+
+        public BridgeHarnessDataTable()
+        {
+            TableName = "BridgeHarness";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal BridgeHarnessDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn NetworkKeyColumn => columnNetworkKey;
+
+        public int Count => Rows.Count;
+
+        public BridgeHarnessRow this[int index] => (BridgeHarnessRow)Rows[index];
+
+        public event BridgeHarnessRowChangeEventHandler BridgeHarnessRowChanging;
+
+        public event BridgeHarnessRowChangeEventHandler BridgeHarnessRowChanged;
+
+        public event BridgeHarnessRowChangeEventHandler BridgeHarnessRowDeleting;
+
+        public event BridgeHarnessRowChangeEventHandler BridgeHarnessRowDeleted;
+
+        public void AddBridgeHarnessRow(BridgeHarnessRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (BridgeHarnessDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new BridgeHarnessDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnNetworkKey = Columns["NetworkKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnNetworkKey = new DataColumn("NetworkKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkKey);
+            Constraints.Add(new UniqueConstraint("BridgeHarnessKey1", new DataColumn[] { columnDeviceKey }, true));
+            columnDeviceKey.AllowDBNull = false;
+            columnDeviceKey.Unique = true;
+        }
+
+        public BridgeHarnessRow NewBridgeHarnessRow()
+        {
+            return (BridgeHarnessRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new BridgeHarnessRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(BridgeHarnessRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            BridgeHarnessRowChanged?.Invoke(this, new BridgeHarnessRowChangeEvent((BridgeHarnessRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            BridgeHarnessRowChanging?.Invoke(this, new BridgeHarnessRowChangeEvent((BridgeHarnessRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            BridgeHarnessRowDeleted?.Invoke(this, new BridgeHarnessRowChangeEvent((BridgeHarnessRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            BridgeHarnessRowDeleting?.Invoke(this, new BridgeHarnessRowChangeEvent((BridgeHarnessRow)e.Row, e.Action));
+        }
+
+        public void RemoveBridgeHarnessRow(BridgeHarnessRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void RouterRowChangeEventHandler(object sender, RouterRowChangeEvent e);
+
+    public class RouterRowChangeEvent : EventArgs
+    {
+        public RouterRowChangeEvent(RouterRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public RouterRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class RouterDataTable : TypedTableBase<RouterRow>
+    {
+        private DataColumn columnNetworkDeviceKey;
+        private DataColumn columnKey;
+        private DataColumn columnSegmanKey;
+        private DataColumn columnEnclosureKey;
+        private DataColumn columnSwitchKey;
+        private DataColumn columnModel;
+        private DataColumn columnNetDeviceId;
+
+        public RouterDataTable()
+        {
+            TableName = "Router";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal RouterDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn NetworkDeviceKeyColumn => columnNetworkDeviceKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn SegmanKeyColumn => columnSegmanKey;
+
+        public DataColumn EnclosureKeyColumn => columnEnclosureKey;
+
+        public DataColumn SwitchKeyColumn => columnSwitchKey;
+
+        public DataColumn ModelColumn => columnModel;
+
+        public DataColumn NetDeviceIdColumn => columnNetDeviceId;
+
+        public int Count => Rows.Count;
+
+        public RouterRow this[int index] => (RouterRow)Rows[index];
+
+        public event RouterRowChangeEventHandler RouterRowChanging;
+
+        public event RouterRowChangeEventHandler RouterRowChanged;
+
+        public event RouterRowChangeEventHandler RouterRowDeleting;
+
+        public event RouterRowChangeEventHandler RouterRowDeleted;
+
+        public void AddRouterRow(RouterRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public RouterRow FindByKey(int Key)
+        {
+            return (RouterRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (RouterDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new RouterDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnNetworkDeviceKey = Columns["NetworkDeviceKey"];
+            columnKey = Columns["Key"];
+            columnSegmanKey = Columns["SegmanKey"];
+            columnEnclosureKey = Columns["EnclosureKey"];
+            columnSwitchKey = Columns["SwitchKey"];
+            columnModel = Columns["Model"];
+            columnNetDeviceId = Columns["NetDeviceId"];
+        }
+
+        private void InitClass()
+        {
+            columnNetworkDeviceKey = new DataColumn("NetworkDeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkDeviceKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnSegmanKey = new DataColumn("SegmanKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSegmanKey);
+            columnEnclosureKey = new DataColumn("EnclosureKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEnclosureKey);
+            columnSwitchKey = new DataColumn("SwitchKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSwitchKey);
+            columnModel = new DataColumn("Model", typeof(string), null, MappingType.Element);
+            Columns.Add(columnModel);
+            columnNetDeviceId = new DataColumn("NetDeviceId", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetDeviceId);
+            Constraints.Add(new UniqueConstraint("RouterKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnNetDeviceId.DefaultValue = (int)0;
+        }
+
+        public RouterRow NewRouterRow()
+        {
+            return (RouterRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new RouterRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(RouterRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            RouterRowChanged?.Invoke(this, new RouterRowChangeEvent((RouterRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            RouterRowChanging?.Invoke(this, new RouterRowChangeEvent((RouterRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            RouterRowDeleted?.Invoke(this, new RouterRowChangeEvent((RouterRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            RouterRowDeleting?.Invoke(this, new RouterRowChangeEvent((RouterRow)e.Row, e.Action));
+        }
+
+        public void RemoveRouterRow(RouterRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void FoldersRowChangeEventHandler(object sender, FoldersRowChangeEvent e);
+
+    public class FoldersRowChangeEvent : EventArgs
+    {
+        public FoldersRowChangeEvent(FoldersRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public FoldersRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class FoldersDataTable : TypedTableBase<FoldersRow>
+    {
+        private DataColumn columnID;
+        private DataColumn columnParent;
+        private DataColumn columnName;
+
+        public FoldersDataTable()
+        {
+            TableName = "Folders";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal FoldersDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn IDColumn => columnID;
+
+        public DataColumn ParentColumn => columnParent;
+
+        public DataColumn NameColumn => columnName;
+
+        public int Count => Rows.Count;
+
+        public FoldersRow this[int index] => (FoldersRow)Rows[index];
+
+        public event FoldersRowChangeEventHandler FoldersRowChanging;
+
+        public event FoldersRowChangeEventHandler FoldersRowChanged;
+
+        public event FoldersRowChangeEventHandler FoldersRowDeleting;
+
+        public event FoldersRowChangeEventHandler FoldersRowDeleted;
+
+        public void AddFoldersRow(FoldersRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (FoldersDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new FoldersDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnID = Columns["ID"];
+            columnParent = Columns["Parent"];
+            columnName = Columns["Name"];
+        }
+
+        private void InitClass()
+        {
+            columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
+            Columns.Add(columnID);
+            columnParent = new DataColumn("Parent", typeof(int), null, MappingType.Element);
+            Columns.Add(columnParent);
+            columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
+            Columns.Add(columnName);
+            Constraints.Add(new UniqueConstraint("FoldersKey1", new DataColumn[] { columnID }, true));
+            columnID.AllowDBNull = false;
+            columnID.Unique = true;
+        }
+
+        public FoldersRow NewFoldersRow()
+        {
+            return (FoldersRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new FoldersRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(FoldersRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            FoldersRowChanged?.Invoke(this, new FoldersRowChangeEvent((FoldersRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            FoldersRowChanging?.Invoke(this, new FoldersRowChangeEvent((FoldersRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            FoldersRowDeleted?.Invoke(this, new FoldersRowChangeEvent((FoldersRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            FoldersRowDeleting?.Invoke(this, new FoldersRowChangeEvent((FoldersRow)e.Row, e.Action));
+        }
+
+        public void RemoveFoldersRow(FoldersRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void FolderScheduleRowChangeEventHandler(object sender, FolderScheduleRowChangeEvent e);
+
+    public class FolderScheduleRowChangeEvent : EventArgs
+    {
+        public FolderScheduleRowChangeEvent(FolderScheduleRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public FolderScheduleRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class FolderScheduleDataTable : TypedTableBase<FolderScheduleRow>
+    {
+        private DataColumn columnFolder;
+        private DataColumn columnSchedule;
+
+        public FolderScheduleDataTable()
+        {
+            TableName = "FolderSchedule";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal FolderScheduleDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn FolderColumn => columnFolder;
+
+        public DataColumn ScheduleColumn => columnSchedule;
+
+        public int Count => Rows.Count;
+
+        public FolderScheduleRow this[int index] => (FolderScheduleRow)Rows[index];
+
+        public event FolderScheduleRowChangeEventHandler FolderScheduleRowChanging;
+
+        public event FolderScheduleRowChangeEventHandler FolderScheduleRowChanged;
+
+        public event FolderScheduleRowChangeEventHandler FolderScheduleRowDeleting;
+
+        public event FolderScheduleRowChangeEventHandler FolderScheduleRowDeleted;
+
+        public void AddFolderScheduleRow(FolderScheduleRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (FolderScheduleDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new FolderScheduleDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnFolder = Columns["Folder"];
+            columnSchedule = Columns["Schedule"];
+        }
+
+        private void InitClass()
+        {
+            columnFolder = new DataColumn("Folder", typeof(int), null, MappingType.Element);
+            Columns.Add(columnFolder);
+            columnSchedule = new DataColumn("Schedule", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSchedule);
+        }
+
+        public FolderScheduleRow NewFolderScheduleRow()
+        {
+            return (FolderScheduleRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new FolderScheduleRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(FolderScheduleRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            FolderScheduleRowChanged?.Invoke(this, new FolderScheduleRowChangeEvent((FolderScheduleRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            FolderScheduleRowChanging?.Invoke(this, new FolderScheduleRowChangeEvent((FolderScheduleRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            FolderScheduleRowDeleted?.Invoke(this, new FolderScheduleRowChangeEvent((FolderScheduleRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            FolderScheduleRowDeleting?.Invoke(this, new FolderScheduleRowChangeEvent((FolderScheduleRow)e.Row, e.Action));
+        }
+
+        public void RemoveFolderScheduleRow(FolderScheduleRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void VersionRowChangeEventHandler(object sender, VersionRowChangeEvent e);
+
+    public class VersionRowChangeEvent : EventArgs
+    {
+        public VersionRowChangeEvent(VersionRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public VersionRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class VersionDataTable : TypedTableBase<VersionRow>
+    {
+        private DataColumn columnMajor;
+        private DataColumn columnMinor;
+        private DataColumn columnBuild;
+        private DataColumn columnRevision;
+
+        public VersionDataTable()
+        {
+            TableName = "Version";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal VersionDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn MajorColumn => columnMajor;
+
+        public DataColumn MinorColumn => columnMinor;
+
+        public DataColumn BuildColumn => columnBuild;
+
+        public DataColumn RevisionColumn => columnRevision;
+
+        public int Count => Rows.Count;
+
+        public VersionRow this[int index] => (VersionRow)Rows[index];
+
+        public event VersionRowChangeEventHandler VersionRowChanging;
+
+        public event VersionRowChangeEventHandler VersionRowChanged;
+
+        public event VersionRowChangeEventHandler VersionRowDeleting;
+
+        public event VersionRowChangeEventHandler VersionRowDeleted;
+
+        public void AddVersionRow(VersionRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (VersionDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new VersionDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnMajor = Columns["Major"];
+            columnMinor = Columns["Minor"];
+            columnBuild = Columns["Build"];
+            columnRevision = Columns["Revision"];
+        }
+
+        private void InitClass()
+        {
+            columnMajor = new DataColumn("Major", typeof(int), null, MappingType.Element);
+            Columns.Add(columnMajor);
+            columnMinor = new DataColumn("Minor", typeof(int), null, MappingType.Element);
+            Columns.Add(columnMinor);
+            columnBuild = new DataColumn("Build", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBuild);
+            columnRevision = new DataColumn("Revision", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRevision);
+            columnMajor.DefaultValue = (int)0;
+            columnMinor.DefaultValue = (int)0;
+            columnBuild.DefaultValue = (int)0;
+            columnRevision.DefaultValue = (int)0;
+        }
+
+        public VersionRow NewVersionRow()
+        {
+            return (VersionRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new VersionRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(VersionRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            VersionRowChanged?.Invoke(this, new VersionRowChangeEvent((VersionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            VersionRowChanging?.Invoke(this, new VersionRowChangeEvent((VersionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            VersionRowDeleted?.Invoke(this, new VersionRowChangeEvent((VersionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            VersionRowDeleting?.Invoke(this, new VersionRowChangeEvent((VersionRow)e.Row, e.Action));
+        }
+
+        public void RemoveVersionRow(VersionRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ParameterVersionRowChangeEventHandler(object sender, ParameterVersionRowChangeEvent e);
+
+    public class ParameterVersionRowChangeEvent : EventArgs
+    {
+        public ParameterVersionRowChangeEvent(ParameterVersionRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ParameterVersionRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ParameterVersionDataTable : TypedTableBase<ParameterVersionRow>
+    {
+
+        public ParameterVersionDataTable()
+        {
+            TableName = "ParameterVersion";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ParameterVersionDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public int Count => Rows.Count;
+
+        public ParameterVersionRow this[int index] => (ParameterVersionRow)Rows[index];
+
+        public event ParameterVersionRowChangeEventHandler ParameterVersionRowChanging;
+
+        public event ParameterVersionRowChangeEventHandler ParameterVersionRowChanged;
+
+        public event ParameterVersionRowChangeEventHandler ParameterVersionRowDeleting;
+
+        public event ParameterVersionRowChangeEventHandler ParameterVersionRowDeleted;
+
+        public void AddParameterVersionRow(ParameterVersionRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ParameterVersionDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ParameterVersionDataTable();
+        }
+
+        internal void InitVars()
+        {
+        }
+
+        private void InitClass()
+        {
+        }
+
+        public ParameterVersionRow NewParameterVersionRow()
+        {
+            return (ParameterVersionRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ParameterVersionRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ParameterVersionRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ParameterVersionRowChanged?.Invoke(this, new ParameterVersionRowChangeEvent((ParameterVersionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ParameterVersionRowChanging?.Invoke(this, new ParameterVersionRowChangeEvent((ParameterVersionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ParameterVersionRowDeleted?.Invoke(this, new ParameterVersionRowChangeEvent((ParameterVersionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ParameterVersionRowDeleting?.Invoke(this, new ParameterVersionRowChangeEvent((ParameterVersionRow)e.Row, e.Action));
+        }
+
+        public void RemoveParameterVersionRow(ParameterVersionRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void GroupRowChangeEventHandler(object sender, GroupRowChangeEvent e);
+
+    public class GroupRowChangeEvent : EventArgs
+    {
+        public GroupRowChangeEvent(GroupRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public GroupRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class GroupDataTable : TypedTableBase<GroupRow>
+    {
+        private DataColumn columnKey;
+        private DataColumn columnId;
+
+        public GroupDataTable()
+        {
+            TableName = "Group";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal GroupDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn IdColumn => columnId;
+
+        public int Count => Rows.Count;
+
+        public GroupRow this[int index] => (GroupRow)Rows[index];
+
+        public event GroupRowChangeEventHandler GroupRowChanging;
+
+        public event GroupRowChangeEventHandler GroupRowChanged;
+
+        public event GroupRowChangeEventHandler GroupRowDeleting;
+
+        public event GroupRowChangeEventHandler GroupRowDeleted;
+
+        public void AddGroupRow(GroupRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public GroupRow FindByKey(int Key)
+        {
+            return (GroupRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (GroupDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new GroupDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+            columnId = Columns["Id"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnId = new DataColumn("Id", typeof(int), null, MappingType.Element);
+            Columns.Add(columnId);
+            Constraints.Add(new UniqueConstraint("GroupKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnId.DefaultValue = (int)0;
+        }
+
+        public GroupRow NewGroupRow()
+        {
+            return (GroupRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new GroupRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(GroupRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            GroupRowChanged?.Invoke(this, new GroupRowChangeEvent((GroupRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            GroupRowChanging?.Invoke(this, new GroupRowChangeEvent((GroupRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            GroupRowDeleted?.Invoke(this, new GroupRowChangeEvent((GroupRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            GroupRowDeleting?.Invoke(this, new GroupRowChangeEvent((GroupRow)e.Row, e.Action));
+        }
+
+        public void RemoveGroupRow(GroupRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void GroupLoadRowChangeEventHandler(object sender, GroupLoadRowChangeEvent e);
+
+    public class GroupLoadRowChangeEvent : EventArgs
+    {
+        public GroupLoadRowChangeEvent(GroupLoadRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public GroupLoadRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class GroupLoadDataTable : TypedTableBase<GroupLoadRow>
+    {
+        private DataColumn columnGroupKey;
+        private DataColumn columnLoadKey;
+
+        public GroupLoadDataTable()
+        {
+            TableName = "GroupLoad";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal GroupLoadDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn GroupKeyColumn => columnGroupKey;
+
+        public DataColumn LoadKeyColumn => columnLoadKey;
+
+        public int Count => Rows.Count;
+
+        public GroupLoadRow this[int index] => (GroupLoadRow)Rows[index];
+
+        public event GroupLoadRowChangeEventHandler GroupLoadRowChanging;
+
+        public event GroupLoadRowChangeEventHandler GroupLoadRowChanged;
+
+        public event GroupLoadRowChangeEventHandler GroupLoadRowDeleting;
+
+        public event GroupLoadRowChangeEventHandler GroupLoadRowDeleted;
+
+        public void AddGroupLoadRow(GroupLoadRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (GroupLoadDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new GroupLoadDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnGroupKey = Columns["GroupKey"];
+            columnLoadKey = Columns["LoadKey"];
+        }
+
+        private void InitClass()
+        {
+            columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupKey);
+            columnLoadKey = new DataColumn("LoadKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLoadKey);
+        }
+
+        public GroupLoadRow NewGroupLoadRow()
+        {
+            return (GroupLoadRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new GroupLoadRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(GroupLoadRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            GroupLoadRowChanged?.Invoke(this, new GroupLoadRowChangeEvent((GroupLoadRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            GroupLoadRowChanging?.Invoke(this, new GroupLoadRowChangeEvent((GroupLoadRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            GroupLoadRowDeleted?.Invoke(this, new GroupLoadRowChangeEvent((GroupLoadRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            GroupLoadRowDeleting?.Invoke(this, new GroupLoadRowChangeEvent((GroupLoadRow)e.Row, e.Action));
+        }
+
+        public void RemoveGroupLoadRow(GroupLoadRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ProjectRowChangeEventHandler(object sender, ProjectRowChangeEvent e);
+
+    public class ProjectRowChangeEvent : EventArgs
+    {
+        public ProjectRowChangeEvent(ProjectRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ProjectRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ProjectDataTable : TypedTableBase<ProjectRow>
+    {
+        private DataColumn columnSiteId;
+
+        public ProjectDataTable()
+        {
+            TableName = "Project";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ProjectDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn SiteIdColumn => columnSiteId;
+
+        public int Count => Rows.Count;
+
+        public ProjectRow this[int index] => (ProjectRow)Rows[index];
+
+        public event ProjectRowChangeEventHandler ProjectRowChanging;
+
+        public event ProjectRowChangeEventHandler ProjectRowChanged;
+
+        public event ProjectRowChangeEventHandler ProjectRowDeleting;
+
+        public event ProjectRowChangeEventHandler ProjectRowDeleted;
+
+        public void AddProjectRow(ProjectRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ProjectDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ProjectDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnSiteId = Columns["SiteId"];
+        }
+
+        private void InitClass()
+        {
+            columnSiteId = new DataColumn("SiteId", typeof(string), null, MappingType.Element);
+            Columns.Add(columnSiteId);
+        }
+
+        public ProjectRow NewProjectRow()
+        {
+            return (ProjectRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ProjectRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ProjectRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ProjectRowChanged?.Invoke(this, new ProjectRowChangeEvent((ProjectRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ProjectRowChanging?.Invoke(this, new ProjectRowChangeEvent((ProjectRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ProjectRowDeleted?.Invoke(this, new ProjectRowChangeEvent((ProjectRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ProjectRowDeleting?.Invoke(this, new ProjectRowChangeEvent((ProjectRow)e.Row, e.Action));
+        }
+
+        public void RemoveProjectRow(ProjectRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void TypWiringRowChangeEventHandler(object sender, TypWiringRowChangeEvent e);
+
+    public class TypWiringRowChangeEvent : EventArgs
+    {
+        public TypWiringRowChangeEvent(TypWiringRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public TypWiringRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class TypWiringDataTable : TypedTableBase<TypWiringRow>
+    {
+
+        public TypWiringDataTable()
+        {
+            TableName = "TypWiring";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal TypWiringDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public int Count => Rows.Count;
+
+        public TypWiringRow this[int index] => (TypWiringRow)Rows[index];
+
+        public event TypWiringRowChangeEventHandler TypWiringRowChanging;
+
+        public event TypWiringRowChangeEventHandler TypWiringRowChanged;
+
+        public event TypWiringRowChangeEventHandler TypWiringRowDeleting;
+
+        public event TypWiringRowChangeEventHandler TypWiringRowDeleted;
+
+        public void AddTypWiringRow(TypWiringRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (TypWiringDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new TypWiringDataTable();
+        }
+
+        internal void InitVars()
+        {
+        }
+
+        private void InitClass()
+        {
+        }
+
+        public TypWiringRow NewTypWiringRow()
+        {
+            return (TypWiringRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new TypWiringRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(TypWiringRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            TypWiringRowChanged?.Invoke(this, new TypWiringRowChangeEvent((TypWiringRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            TypWiringRowChanging?.Invoke(this, new TypWiringRowChangeEvent((TypWiringRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            TypWiringRowDeleted?.Invoke(this, new TypWiringRowChangeEvent((TypWiringRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            TypWiringRowDeleting?.Invoke(this, new TypWiringRowChangeEvent((TypWiringRow)e.Row, e.Action));
+        }
+
+        public void RemoveTypWiringRow(TypWiringRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void FirmwareRowChangeEventHandler(object sender, FirmwareRowChangeEvent e);
+
+    public class FirmwareRowChangeEvent : EventArgs
+    {
+        public FirmwareRowChangeEvent(FirmwareRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public FirmwareRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class FirmwareDataTable : TypedTableBase<FirmwareRow>
+    {
+
+        public FirmwareDataTable()
+        {
+            TableName = "Firmware";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal FirmwareDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public int Count => Rows.Count;
+
+        public FirmwareRow this[int index] => (FirmwareRow)Rows[index];
+
+        public event FirmwareRowChangeEventHandler FirmwareRowChanging;
+
+        public event FirmwareRowChangeEventHandler FirmwareRowChanged;
+
+        public event FirmwareRowChangeEventHandler FirmwareRowDeleting;
+
+        public event FirmwareRowChangeEventHandler FirmwareRowDeleted;
+
+        public void AddFirmwareRow(FirmwareRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (FirmwareDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new FirmwareDataTable();
+        }
+
+        internal void InitVars()
+        {
+        }
+
+        private void InitClass()
+        {
+        }
+
+        public FirmwareRow NewFirmwareRow()
+        {
+            return (FirmwareRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new FirmwareRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(FirmwareRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            FirmwareRowChanged?.Invoke(this, new FirmwareRowChangeEvent((FirmwareRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            FirmwareRowChanging?.Invoke(this, new FirmwareRowChangeEvent((FirmwareRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            FirmwareRowDeleted?.Invoke(this, new FirmwareRowChangeEvent((FirmwareRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            FirmwareRowDeleting?.Invoke(this, new FirmwareRowChangeEvent((FirmwareRow)e.Row, e.Action));
+        }
+
+        public void RemoveFirmwareRow(FirmwareRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void HolidayRowChangeEventHandler(object sender, HolidayRowChangeEvent e);
+
+    public class HolidayRowChangeEvent : EventArgs
+    {
+        public HolidayRowChangeEvent(HolidayRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public HolidayRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class HolidayDataTable : TypedTableBase<HolidayRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnSlot;
+        private DataColumn columnDate;
+        private DataColumn columnDur;
+        private DataColumn columnDescription;
+        private DataColumn columnEnabled;
+        private DataColumn columnKey;
+    }
+
+    public delegate void TagRowChangeEventHandler(object sender, TagRowChangeEvent e);
+
+    public class TagRowChangeEvent : EventArgs
+    {
+        public TagRowChangeEvent(TagRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public TagRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class TagDataTable : TypedTableBase<TagRow>
+    {
+        private DataColumn columnKey;
+
+        public TagDataTable()
+        {
+            TableName = "Tag";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal TagDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public int Count => Rows.Count;
+
+        public TagRow this[int index] => (TagRow)Rows[index];
+
+        public event TagRowChangeEventHandler TagRowChanging;
+
+        public event TagRowChangeEventHandler TagRowChanged;
+
+        public event TagRowChangeEventHandler TagRowDeleting;
+
+        public event TagRowChangeEventHandler TagRowDeleted;
+
+        public void AddTagRow(TagRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public TagRow FindByKey(int Key)
+        {
+            return (TagRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (TagDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new TagDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            Constraints.Add(new UniqueConstraint("TagKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+        }
+
+        public TagRow NewTagRow()
+        {
+            return (TagRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new TagRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(TagRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            TagRowChanged?.Invoke(this, new TagRowChangeEvent((TagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            TagRowChanging?.Invoke(this, new TagRowChangeEvent((TagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            TagRowDeleted?.Invoke(this, new TagRowChangeEvent((TagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            TagRowDeleting?.Invoke(this, new TagRowChangeEvent((TagRow)e.Row, e.Action));
+        }
+
+        public void RemoveTagRow(TagRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ELCURowChangeEventHandler(object sender, ELCURowChangeEvent e);
+
+    public class ELCURowChangeEvent : EventArgs
+    {
+        public ELCURowChangeEvent(ELCURow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ELCURow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ELCUDataTable : TypedTableBase<ELCURow>
+    {
+        private DataColumn columnDeviceKey;
+
+        public ELCUDataTable()
+        {
+            TableName = "ELCU";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ELCUDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public ELCURow this[int index] => (ELCURow)Rows[index];
+
+        public event ELCURowChangeEventHandler ELCURowChanging;
+
+        public event ELCURowChangeEventHandler ELCURowChanged;
+
+        public event ELCURowChangeEventHandler ELCURowDeleting;
+
+        public event ELCURowChangeEventHandler ELCURowDeleted;
+
+        public void AddELCURow(ELCURow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ELCUDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ELCUDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+        }
+
+        public ELCURow NewELCURow()
+        {
+            return (ELCURow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ELCURow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ELCURow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ELCURowChanged?.Invoke(this, new ELCURowChangeEvent((ELCURow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ELCURowChanging?.Invoke(this, new ELCURowChangeEvent((ELCURow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ELCURowDeleted?.Invoke(this, new ELCURowChangeEvent((ELCURow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ELCURowDeleting?.Invoke(this, new ELCURowChangeEvent((ELCURow)e.Row, e.Action));
+        }
+
+        public void RemoveELCURow(ELCURow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void NetworkRowChangeEventHandler(object sender, NetworkRowChangeEvent e);
+
+    public class NetworkRowChangeEvent : EventArgs
+    {
+        public NetworkRowChangeEvent(NetworkRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public NetworkRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class NetworkDataTable : TypedTableBase<NetworkRow>
+    {
+        private DataColumn columnConnectionObjectKey;
+        private DataColumn columnKey;
+        private DataColumn columnParentDeviceKey;
+        private DataColumn columnIsRouter;
+        private DataColumn columnDescription;
+        private DataColumn columnNetworkID;
+        private DataColumn columnChannel;
+        private DataColumn columnModel;
+
+        public NetworkDataTable()
+        {
+            TableName = "Network";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal NetworkDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn ConnectionObjectKeyColumn => columnConnectionObjectKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn ParentDeviceKeyColumn => columnParentDeviceKey;
+
+        public DataColumn IsRouterColumn => columnIsRouter;
+
+        public DataColumn DescriptionColumn => columnDescription;
+
+        public DataColumn NetworkIDColumn => columnNetworkID;
+
+        public DataColumn ChannelColumn => columnChannel;
+
+        public DataColumn ModelColumn => columnModel;
+
+        public int Count => Rows.Count;
+
+        public NetworkRow this[int index] => (NetworkRow)Rows[index];
+
+        public event NetworkRowChangeEventHandler NetworkRowChanging;
+
+        public event NetworkRowChangeEventHandler NetworkRowChanged;
+
+        public event NetworkRowChangeEventHandler NetworkRowDeleting;
+
+        public event NetworkRowChangeEventHandler NetworkRowDeleted;
+
+        public void AddNetworkRow(NetworkRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public NetworkRow FindByKey(int Key)
+        {
+            return (NetworkRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (NetworkDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new NetworkDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnConnectionObjectKey = Columns["ConnectionObjectKey"];
+            columnKey = Columns["Key"];
+            columnParentDeviceKey = Columns["ParentDeviceKey"];
+            columnIsRouter = Columns["IsRouter"];
+            columnDescription = Columns["Description"];
+            columnNetworkID = Columns["NetworkID"];
+            columnChannel = Columns["Channel"];
+            columnModel = Columns["Model"];
+        }
+
+        private void InitClass()
+        {
+            columnConnectionObjectKey = new DataColumn("ConnectionObjectKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnConnectionObjectKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnParentDeviceKey = new DataColumn("ParentDeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnParentDeviceKey);
+            columnIsRouter = new DataColumn("IsRouter", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsRouter);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
+            columnNetworkID = new DataColumn("NetworkID", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkID);
+            columnChannel = new DataColumn("Channel", typeof(int), null, MappingType.Element);
+            Columns.Add(columnChannel);
+            columnModel = new DataColumn("Model", typeof(string), null, MappingType.Element);
+            Columns.Add(columnModel);
+            Constraints.Add(new UniqueConstraint("NetworkKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnIsRouter.DefaultValue = false;
+            columnNetworkID.DefaultValue = (int)0;
+            columnChannel.DefaultValue = (int)0;
+        }
+
+        public NetworkRow NewNetworkRow()
+        {
+            return (NetworkRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new NetworkRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(NetworkRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            NetworkRowChanged?.Invoke(this, new NetworkRowChangeEvent((NetworkRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            NetworkRowChanging?.Invoke(this, new NetworkRowChangeEvent((NetworkRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            NetworkRowDeleted?.Invoke(this, new NetworkRowChangeEvent((NetworkRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            NetworkRowDeleting?.Invoke(this, new NetworkRowChangeEvent((NetworkRow)e.Row, e.Action));
+        }
+
+        public void RemoveNetworkRow(NetworkRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void WirelessRowChangeEventHandler(object sender, WirelessRowChangeEvent e);
+
+    public class WirelessRowChangeEvent : EventArgs
+    {
+        public WirelessRowChangeEvent(WirelessRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public WirelessRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class WirelessDataTable : TypedTableBase<WirelessRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnNetworkKey;
+        private DataColumn columnIPv6Address;
+        private DataColumn columnRSSI;
+        private DataColumn columnDiscoveredOnLMBR;
+        private DataColumn columnBattery;
+        private DataColumn columnREEDMaster;
+        private DataColumn columnConfigButtonLockMode;
+        private DataColumn columnTransmitPower;
+
+        public WirelessDataTable()
+        {
+            TableName = "Wireless";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal WirelessDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn NetworkKeyColumn => columnNetworkKey;
+
+        public DataColumn IPv6AddressColumn => columnIPv6Address;
+
+        public DataColumn RSSIColumn => columnRSSI;
+
+        public DataColumn DiscoveredOnLMBRColumn => columnDiscoveredOnLMBR;
+
+        public DataColumn BatteryColumn => columnBattery;
+
+        public DataColumn REEDMasterColumn => columnREEDMaster;
+
+        public DataColumn ConfigButtonLockModeColumn => columnConfigButtonLockMode;
+
+        public DataColumn TransmitPowerColumn => columnTransmitPower;
+
+        public int Count => Rows.Count;
+
+        public WirelessRow this[int index] => (WirelessRow)Rows[index];
+
+        public event WirelessRowChangeEventHandler WirelessRowChanging;
+
+        public event WirelessRowChangeEventHandler WirelessRowChanged;
+
+        public event WirelessRowChangeEventHandler WirelessRowDeleting;
+
+        public event WirelessRowChangeEventHandler WirelessRowDeleted;
+
+        public void AddWirelessRow(WirelessRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (WirelessDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new WirelessDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnNetworkKey = Columns["NetworkKey"];
+            columnIPv6Address = Columns["IPv6Address"];
+            columnRSSI = Columns["RSSI"];
+            columnDiscoveredOnLMBR = Columns["DiscoveredOnLMBR"];
+            columnBattery = Columns["Battery"];
+            columnREEDMaster = Columns["REEDMaster"];
+            columnConfigButtonLockMode = Columns["ConfigButtonLockMode"];
+            columnTransmitPower = Columns["TransmitPower"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnNetworkKey = new DataColumn("NetworkKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkKey);
+            columnIPv6Address = new DataColumn("IPv6Address", typeof(string), null, MappingType.Element);
+            Columns.Add(columnIPv6Address);
+            columnRSSI = new DataColumn("RSSI", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRSSI);
+            columnDiscoveredOnLMBR = new DataColumn("DiscoveredOnLMBR", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDiscoveredOnLMBR);
+            columnBattery = new DataColumn("Battery", typeof(double), null, MappingType.Element);
+            Columns.Add(columnBattery);
+            columnREEDMaster = new DataColumn("REEDMaster", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnREEDMaster);
+            columnConfigButtonLockMode = new DataColumn("ConfigButtonLockMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnConfigButtonLockMode);
+            columnTransmitPower = new DataColumn("TransmitPower", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTransmitPower);
+            columnRSSI.DefaultValue = (int)0;
+            columnREEDMaster.DefaultValue = false;
+        }
+
+        public WirelessRow NewWirelessRow()
+        {
+            return (WirelessRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new WirelessRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(WirelessRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            WirelessRowChanged?.Invoke(this, new WirelessRowChangeEvent((WirelessRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            WirelessRowChanging?.Invoke(this, new WirelessRowChangeEvent((WirelessRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            WirelessRowDeleted?.Invoke(this, new WirelessRowChangeEvent((WirelessRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            WirelessRowDeleting?.Invoke(this, new WirelessRowChangeEvent((WirelessRow)e.Row, e.Action));
+        }
+
+        public void RemoveWirelessRow(WirelessRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ConnectionObjectRowChangeEventHandler(object sender, ConnectionObjectRowChangeEvent e);
+
+    public class ConnectionObjectRowChangeEvent : EventArgs
+    {
+        public ConnectionObjectRowChangeEvent(ConnectionObjectRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ConnectionObjectRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ConnectionObjectDataTable : TypedTableBase<ConnectionObjectRow>
+    {
+        private DataColumn columnKey;
+
+        public ConnectionObjectDataTable()
+        {
+            TableName = "ConnectionObject";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ConnectionObjectDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public int Count => Rows.Count;
+
+        public ConnectionObjectRow this[int index] => (ConnectionObjectRow)Rows[index];
+
+        public event ConnectionObjectRowChangeEventHandler ConnectionObjectRowChanging;
+
+        public event ConnectionObjectRowChangeEventHandler ConnectionObjectRowChanged;
+
+        public event ConnectionObjectRowChangeEventHandler ConnectionObjectRowDeleting;
+
+        public event ConnectionObjectRowChangeEventHandler ConnectionObjectRowDeleted;
+
+        public void AddConnectionObjectRow(ConnectionObjectRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public ConnectionObjectRow FindByKey(int Key)
+        {
+            return (ConnectionObjectRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ConnectionObjectDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ConnectionObjectDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            Constraints.Add(new UniqueConstraint("ConnectionObjectKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+        }
+
+        public ConnectionObjectRow NewConnectionObjectRow()
+        {
+            return (ConnectionObjectRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ConnectionObjectRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ConnectionObjectRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ConnectionObjectRowChanged?.Invoke(this, new ConnectionObjectRowChangeEvent((ConnectionObjectRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ConnectionObjectRowChanging?.Invoke(this, new ConnectionObjectRowChangeEvent((ConnectionObjectRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ConnectionObjectRowDeleted?.Invoke(this, new ConnectionObjectRowChangeEvent((ConnectionObjectRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ConnectionObjectRowDeleting?.Invoke(this, new ConnectionObjectRowChangeEvent((ConnectionObjectRow)e.Row, e.Action));
+        }
+
+        public void RemoveConnectionObjectRow(ConnectionObjectRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ActionFunctionRowChangeEventHandler(object sender, ActionFunctionRowChangeEvent e);
+
+    public class ActionFunctionRowChangeEvent : EventArgs
+    {
+        public ActionFunctionRowChangeEvent(ActionFunctionRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ActionFunctionRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ActionFunctionDataTable : TypedTableBase<ActionFunctionRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnlink_id;
+        private DataColumn columnKey;
+        private DataColumn columnvar_1;
+
+        public ActionFunctionDataTable()
+        {
+            TableName = "ActionFunction";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ActionFunctionDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn link_idColumn => columnlink_id;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn var_1Column => columnvar_1;
+
+        public int Count => Rows.Count;
+
+        public ActionFunctionRow this[int index] => (ActionFunctionRow)Rows[index];
+
+        public event ActionFunctionRowChangeEventHandler ActionFunctionRowChanging;
+
+        public event ActionFunctionRowChangeEventHandler ActionFunctionRowChanged;
+
+        public event ActionFunctionRowChangeEventHandler ActionFunctionRowDeleting;
+
+        public event ActionFunctionRowChangeEventHandler ActionFunctionRowDeleted;
+
+        public void AddActionFunctionRow(ActionFunctionRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public ActionFunctionRow FindByKey(int Key)
+        {
+            return (ActionFunctionRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ActionFunctionDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ActionFunctionDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnlink_id = Columns["link_id"];
+            columnKey = Columns["Key"];
+            columnvar_1 = Columns["var_1"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnlink_id = new DataColumn("link_id", typeof(int), null, MappingType.Element);
+            Columns.Add(columnlink_id);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnvar_1 = new DataColumn("var_1", typeof(int), null, MappingType.Element);
+            Columns.Add(columnvar_1);
+            Constraints.Add(new UniqueConstraint("ActionFunctionKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnvar_1.DefaultValue = (int)0;
+        }
+
+        public ActionFunctionRow NewActionFunctionRow()
+        {
+            return (ActionFunctionRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ActionFunctionRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ActionFunctionRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ActionFunctionRowChanged?.Invoke(this, new ActionFunctionRowChangeEvent((ActionFunctionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ActionFunctionRowChanging?.Invoke(this, new ActionFunctionRowChangeEvent((ActionFunctionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ActionFunctionRowDeleted?.Invoke(this, new ActionFunctionRowChangeEvent((ActionFunctionRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ActionFunctionRowDeleting?.Invoke(this, new ActionFunctionRowChangeEvent((ActionFunctionRow)e.Row, e.Action));
+        }
+
+        public void RemoveActionFunctionRow(ActionFunctionRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void WirelessSceneRowChangeEventHandler(object sender, WirelessSceneRowChangeEvent e);
+
+    public class WirelessSceneRowChangeEvent : EventArgs
+    {
+        public WirelessSceneRowChangeEvent(WirelessSceneRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public WirelessSceneRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class WirelessSceneDataTable : TypedTableBase<WirelessSceneRow>
+    {
+        private DataColumn columnLinkID;
+        private DataColumn columnLocation_Id;
+        private DataColumn columnKey;
+
+        public WirelessSceneDataTable()
+        {
+            TableName = "WirelessScene";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal WirelessSceneDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn LinkIDColumn => columnLinkID;
+
+        public DataColumn Location_IdColumn => columnLocation_Id;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public int Count => Rows.Count;
+
+        public WirelessSceneRow this[int index] => (WirelessSceneRow)Rows[index];
+
+        public event WirelessSceneRowChangeEventHandler WirelessSceneRowChanging;
+
+        public event WirelessSceneRowChangeEventHandler WirelessSceneRowChanged;
+
+        public event WirelessSceneRowChangeEventHandler WirelessSceneRowDeleting;
+
+        public event WirelessSceneRowChangeEventHandler WirelessSceneRowDeleted;
+
+        public void AddWirelessSceneRow(WirelessSceneRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public WirelessSceneRow FindByKey(int Key)
+        {
+            return (WirelessSceneRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (WirelessSceneDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new WirelessSceneDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnLinkID = Columns["LinkID"];
+            columnLocation_Id = Columns["Location_Id"];
+            columnKey = Columns["Key"];
+        }
+
+        private void InitClass()
+        {
+            columnLinkID = new DataColumn("LinkID", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLinkID);
+            columnLocation_Id = new DataColumn("Location_Id", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLocation_Id);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            Constraints.Add(new UniqueConstraint("WirelessSceneKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnLinkID.DefaultValue = (int)0;
+        }
+
+        public WirelessSceneRow NewWirelessSceneRow()
+        {
+            return (WirelessSceneRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new WirelessSceneRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(WirelessSceneRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            WirelessSceneRowChanged?.Invoke(this, new WirelessSceneRowChangeEvent((WirelessSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            WirelessSceneRowChanging?.Invoke(this, new WirelessSceneRowChangeEvent((WirelessSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            WirelessSceneRowDeleted?.Invoke(this, new WirelessSceneRowChangeEvent((WirelessSceneRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            WirelessSceneRowDeleting?.Invoke(this, new WirelessSceneRowChangeEvent((WirelessSceneRow)e.Row, e.Action));
+        }
+
+        public void RemoveWirelessSceneRow(WirelessSceneRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void WirelessEventRowChangeEventHandler(object sender, WirelessEventRowChangeEvent e);
+
+    public class WirelessEventRowChangeEvent : EventArgs
+    {
+        public WirelessEventRowChangeEvent(WirelessEventRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public WirelessEventRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class WirelessEventDataTable : TypedTableBase<WirelessEventRow>
+    {
+        private DataColumn columnWirelessSceneKey;
+        private DataColumn columnWirelessScheduleKey;
+        private DataColumn columnScheduledEventID;
+        private DataColumn columnName;
+        private DataColumn columnEventType;
+        private DataColumn columnHour;
+        private DataColumn columnMinute;
+        private DataColumn columnOffset;
+        private DataColumn columnIsStart;
+        private DataColumn columnDoRetriggers;
+
+        public WirelessEventDataTable()
+        {
+            TableName = "WirelessEvent";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal WirelessEventDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn WirelessSceneKeyColumn => columnWirelessSceneKey;
+
+        public DataColumn WirelessScheduleKeyColumn => columnWirelessScheduleKey;
+
+        public DataColumn ScheduledEventIDColumn => columnScheduledEventID;
+
+        public DataColumn NameColumn => columnName;
+
+        public DataColumn EventTypeColumn => columnEventType;
+
+        public DataColumn HourColumn => columnHour;
+
+        public DataColumn MinuteColumn => columnMinute;
+
+        public DataColumn OffsetColumn => columnOffset;
+
+        public DataColumn IsStartColumn => columnIsStart;
+
+        public DataColumn DoRetriggersColumn => columnDoRetriggers;
+
+        public int Count => Rows.Count;
+
+        public WirelessEventRow this[int index] => (WirelessEventRow)Rows[index];
+
+        public event WirelessEventRowChangeEventHandler WirelessEventRowChanging;
+
+        public event WirelessEventRowChangeEventHandler WirelessEventRowChanged;
+
+        public event WirelessEventRowChangeEventHandler WirelessEventRowDeleting;
+
+        public event WirelessEventRowChangeEventHandler WirelessEventRowDeleted;
+
+        public void AddWirelessEventRow(WirelessEventRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (WirelessEventDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new WirelessEventDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnWirelessSceneKey = Columns["WirelessSceneKey"];
+            columnWirelessScheduleKey = Columns["WirelessScheduleKey"];
+            columnScheduledEventID = Columns["ScheduledEventID"];
+            columnName = Columns["Name"];
+            columnEventType = Columns["EventType"];
+            columnHour = Columns["Hour"];
+            columnMinute = Columns["Minute"];
+            columnOffset = Columns["Offset"];
+            columnIsStart = Columns["IsStart"];
+            columnDoRetriggers = Columns["DoRetriggers"];
+        }
+
+        private void InitClass()
+        {
+            columnWirelessSceneKey = new DataColumn("WirelessSceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnWirelessSceneKey);
+            columnWirelessScheduleKey = new DataColumn("WirelessScheduleKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnWirelessScheduleKey);
+            columnScheduledEventID = new DataColumn("ScheduledEventID", typeof(int), null, MappingType.Element);
+            Columns.Add(columnScheduledEventID);
+            columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
+            Columns.Add(columnName);
+            columnEventType = new DataColumn("EventType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnEventType);
+            columnHour = new DataColumn("Hour", typeof(int), null, MappingType.Element);
+            Columns.Add(columnHour);
+            columnMinute = new DataColumn("Minute", typeof(int), null, MappingType.Element);
+            Columns.Add(columnMinute);
+            columnOffset = new DataColumn("Offset", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOffset);
+            columnIsStart = new DataColumn("IsStart", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsStart);
+            columnDoRetriggers = new DataColumn("DoRetriggers", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDoRetriggers);
+        }
+
+        public WirelessEventRow NewWirelessEventRow()
+        {
+            return (WirelessEventRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new WirelessEventRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(WirelessEventRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            WirelessEventRowChanged?.Invoke(this, new WirelessEventRowChangeEvent((WirelessEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            WirelessEventRowChanging?.Invoke(this, new WirelessEventRowChangeEvent((WirelessEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            WirelessEventRowDeleted?.Invoke(this, new WirelessEventRowChangeEvent((WirelessEventRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            WirelessEventRowDeleting?.Invoke(this, new WirelessEventRowChangeEvent((WirelessEventRow)e.Row, e.Action));
+        }
+
+        public void RemoveWirelessEventRow(WirelessEventRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void WirelessHolidayRowChangeEventHandler(object sender, WirelessHolidayRowChangeEvent e);
+
+    public class WirelessHolidayRowChangeEvent : EventArgs
+    {
+        public WirelessHolidayRowChangeEvent(WirelessHolidayRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public WirelessHolidayRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class WirelessHolidayDataTable : TypedTableBase<WirelessHolidayRow>
+    {
+
+        public WirelessHolidayDataTable()
+        {
+            TableName = "WirelessHoliday";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal WirelessHolidayDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public int Count => Rows.Count;
+
+        public WirelessHolidayRow this[int index] => (WirelessHolidayRow)Rows[index];
+
+        public event WirelessHolidayRowChangeEventHandler WirelessHolidayRowChanging;
+
+        public event WirelessHolidayRowChangeEventHandler WirelessHolidayRowChanged;
+
+        public event WirelessHolidayRowChangeEventHandler WirelessHolidayRowDeleting;
+
+        public event WirelessHolidayRowChangeEventHandler WirelessHolidayRowDeleted;
+
+        public void AddWirelessHolidayRow(WirelessHolidayRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (WirelessHolidayDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new WirelessHolidayDataTable();
+        }
+
+        internal void InitVars()
+        {
+        }
+
+        private void InitClass()
+        {
+        }
+
+        public WirelessHolidayRow NewWirelessHolidayRow()
+        {
+            return (WirelessHolidayRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new WirelessHolidayRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(WirelessHolidayRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            WirelessHolidayRowChanged?.Invoke(this, new WirelessHolidayRowChangeEvent((WirelessHolidayRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            WirelessHolidayRowChanging?.Invoke(this, new WirelessHolidayRowChangeEvent((WirelessHolidayRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            WirelessHolidayRowDeleted?.Invoke(this, new WirelessHolidayRowChangeEvent((WirelessHolidayRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            WirelessHolidayRowDeleting?.Invoke(this, new WirelessHolidayRowChangeEvent((WirelessHolidayRow)e.Row, e.Action));
+        }
+
+        public void RemoveWirelessHolidayRow(WirelessHolidayRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void WirelessScheduleRowChangeEventHandler(object sender, WirelessScheduleRowChangeEvent e);
+
+    public class WirelessScheduleRowChangeEvent : EventArgs
+    {
+        public WirelessScheduleRowChangeEvent(WirelessScheduleRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public WirelessScheduleRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class WirelessScheduleDataTable : TypedTableBase<WirelessScheduleRow>
+    {
+        private DataColumn columnKey;
+        private DataColumn columnScheduleID;
+        private DataColumn columnName;
+        private DataColumn columnType;
+        private DataColumn columnActiveDays;
+
+        public WirelessScheduleDataTable()
+        {
+            TableName = "WirelessSchedule";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal WirelessScheduleDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn ScheduleIDColumn => columnScheduleID;
+
+        public DataColumn NameColumn => columnName;
+
+        public DataColumn TypeColumn => columnType;
+
+        public DataColumn ActiveDaysColumn => columnActiveDays;
+
+        public int Count => Rows.Count;
+
+        public WirelessScheduleRow this[int index] => (WirelessScheduleRow)Rows[index];
+
+        public event WirelessScheduleRowChangeEventHandler WirelessScheduleRowChanging;
+
+        public event WirelessScheduleRowChangeEventHandler WirelessScheduleRowChanged;
+
+        public event WirelessScheduleRowChangeEventHandler WirelessScheduleRowDeleting;
+
+        public event WirelessScheduleRowChangeEventHandler WirelessScheduleRowDeleted;
+
+        public void AddWirelessScheduleRow(WirelessScheduleRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public WirelessScheduleRow FindByKey(int Key)
+        {
+            return (WirelessScheduleRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (WirelessScheduleDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new WirelessScheduleDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnKey = Columns["Key"];
+            columnScheduleID = Columns["ScheduleID"];
+            columnName = Columns["Name"];
+            columnType = Columns["Type"];
+            columnActiveDays = Columns["ActiveDays"];
+        }
+
+        private void InitClass()
+        {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnScheduleID = new DataColumn("ScheduleID", typeof(string), null, MappingType.Element);
+            Columns.Add(columnScheduleID);
+            columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
+            Columns.Add(columnName);
+            columnType = new DataColumn("Type", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnType);
+            columnActiveDays = new DataColumn("ActiveDays", typeof(int), null, MappingType.Element);
+            Columns.Add(columnActiveDays);
+            Constraints.Add(new UniqueConstraint("WirelessScheduleKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+        }
+
+        public WirelessScheduleRow NewWirelessScheduleRow()
+        {
+            return (WirelessScheduleRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new WirelessScheduleRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(WirelessScheduleRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            WirelessScheduleRowChanged?.Invoke(this, new WirelessScheduleRowChangeEvent((WirelessScheduleRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            WirelessScheduleRowChanging?.Invoke(this, new WirelessScheduleRowChangeEvent((WirelessScheduleRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            WirelessScheduleRowDeleted?.Invoke(this, new WirelessScheduleRowChangeEvent((WirelessScheduleRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            WirelessScheduleRowDeleting?.Invoke(this, new WirelessScheduleRowChangeEvent((WirelessScheduleRow)e.Row, e.Action));
+        }
+
+        public void RemoveWirelessScheduleRow(WirelessScheduleRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void DeletedUUIDsRowChangeEventHandler(object sender, DeletedUUIDsRowChangeEvent e);
+
+    public class DeletedUUIDsRowChangeEvent : EventArgs
+    {
+        public DeletedUUIDsRowChangeEvent(DeletedUUIDsRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public DeletedUUIDsRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class DeletedUUIDsDataTable : TypedTableBase<DeletedUUIDsRow>
+    {
+        private DataColumn columnUUID;
+
+        public DeletedUUIDsDataTable()
+        {
+            TableName = "DeletedUUIDs";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal DeletedUUIDsDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn UUIDColumn => columnUUID;
+
+        public int Count => Rows.Count;
+
+        public DeletedUUIDsRow this[int index] => (DeletedUUIDsRow)Rows[index];
+
+        public event DeletedUUIDsRowChangeEventHandler DeletedUUIDsRowChanging;
+
+        public event DeletedUUIDsRowChangeEventHandler DeletedUUIDsRowChanged;
+
+        public event DeletedUUIDsRowChangeEventHandler DeletedUUIDsRowDeleting;
+
+        public event DeletedUUIDsRowChangeEventHandler DeletedUUIDsRowDeleted;
+
+        public void AddDeletedUUIDsRow(DeletedUUIDsRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (DeletedUUIDsDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new DeletedUUIDsDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnUUID = Columns["UUID"];
+        }
+
+        private void InitClass()
+        {
+            columnUUID = new DataColumn("UUID", typeof(string), null, MappingType.Element);
+            Columns.Add(columnUUID);
+        }
+
+        public DeletedUUIDsRow NewDeletedUUIDsRow()
+        {
+            return (DeletedUUIDsRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new DeletedUUIDsRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(DeletedUUIDsRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            DeletedUUIDsRowChanged?.Invoke(this, new DeletedUUIDsRowChangeEvent((DeletedUUIDsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            DeletedUUIDsRowChanging?.Invoke(this, new DeletedUUIDsRowChangeEvent((DeletedUUIDsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            DeletedUUIDsRowDeleted?.Invoke(this, new DeletedUUIDsRowChangeEvent((DeletedUUIDsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            DeletedUUIDsRowDeleting?.Invoke(this, new DeletedUUIDsRowChangeEvent((DeletedUUIDsRow)e.Row, e.Action));
+        }
+
+        public void RemoveDeletedUUIDsRow(DeletedUUIDsRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void ActionFunctionTriggerRowChangeEventHandler(object sender, ActionFunctionTriggerRowChangeEvent e);
+
+    public class ActionFunctionTriggerRowChangeEvent : EventArgs
+    {
+        public ActionFunctionTriggerRowChangeEvent(ActionFunctionTriggerRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public ActionFunctionTriggerRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class ActionFunctionTriggerDataTable : TypedTableBase<ActionFunctionTriggerRow>
+    {
+        private DataColumn columnActionFunctionKey;
+        private DataColumn columnDeviceKey;
+        private DataColumn columnWirelessSceneKey;
+
+        public ActionFunctionTriggerDataTable()
+        {
+            TableName = "ActionFunctionTrigger";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal ActionFunctionTriggerDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn ActionFunctionKeyColumn => columnActionFunctionKey;
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn WirelessSceneKeyColumn => columnWirelessSceneKey;
+
+        public int Count => Rows.Count;
+
+        public ActionFunctionTriggerRow this[int index] => (ActionFunctionTriggerRow)Rows[index];
+
+        public event ActionFunctionTriggerRowChangeEventHandler ActionFunctionTriggerRowChanging;
+
+        public event ActionFunctionTriggerRowChangeEventHandler ActionFunctionTriggerRowChanged;
+
+        public event ActionFunctionTriggerRowChangeEventHandler ActionFunctionTriggerRowDeleting;
+
+        public event ActionFunctionTriggerRowChangeEventHandler ActionFunctionTriggerRowDeleted;
+
+        public void AddActionFunctionTriggerRow(ActionFunctionTriggerRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (ActionFunctionTriggerDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new ActionFunctionTriggerDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnActionFunctionKey = Columns["ActionFunctionKey"];
+            columnDeviceKey = Columns["DeviceKey"];
+            columnWirelessSceneKey = Columns["WirelessSceneKey"];
+        }
+
+        private void InitClass()
+        {
+            columnActionFunctionKey = new DataColumn("ActionFunctionKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnActionFunctionKey);
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnWirelessSceneKey = new DataColumn("WirelessSceneKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnWirelessSceneKey);
+        }
+
+        public ActionFunctionTriggerRow NewActionFunctionTriggerRow()
+        {
+            return (ActionFunctionTriggerRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new ActionFunctionTriggerRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(ActionFunctionTriggerRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            ActionFunctionTriggerRowChanged?.Invoke(this, new ActionFunctionTriggerRowChangeEvent((ActionFunctionTriggerRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            ActionFunctionTriggerRowChanging?.Invoke(this, new ActionFunctionTriggerRowChangeEvent((ActionFunctionTriggerRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            ActionFunctionTriggerRowDeleted?.Invoke(this, new ActionFunctionTriggerRowChangeEvent((ActionFunctionTriggerRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            ActionFunctionTriggerRowDeleting?.Invoke(this, new ActionFunctionTriggerRowChangeEvent((ActionFunctionTriggerRow)e.Row, e.Action));
+        }
+
+        public void RemoveActionFunctionTriggerRow(ActionFunctionTriggerRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void BacnetPointsRowChangeEventHandler(object sender, BacnetPointsRowChangeEvent e);
+
+    public class BacnetPointsRowChangeEvent : EventArgs
+    {
+        public BacnetPointsRowChangeEvent(BacnetPointsRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public BacnetPointsRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class BacnetPointsDataTable : TypedTableBase<BacnetPointsRow>
+    {
+        private DataColumn columnDeviceKey;
+
+        public BacnetPointsDataTable()
+        {
+            TableName = "BacnetPoints";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal BacnetPointsDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public BacnetPointsRow this[int index] => (BacnetPointsRow)Rows[index];
+
+        public event BacnetPointsRowChangeEventHandler BacnetPointsRowChanging;
+
+        public event BacnetPointsRowChangeEventHandler BacnetPointsRowChanged;
+
+        public event BacnetPointsRowChangeEventHandler BacnetPointsRowDeleting;
+
+        public event BacnetPointsRowChangeEventHandler BacnetPointsRowDeleted;
+
+        public void AddBacnetPointsRow(BacnetPointsRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (BacnetPointsDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new BacnetPointsDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+        }
+
+        public BacnetPointsRow NewBacnetPointsRow()
+        {
+            return (BacnetPointsRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new BacnetPointsRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(BacnetPointsRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            BacnetPointsRowChanged?.Invoke(this, new BacnetPointsRowChangeEvent((BacnetPointsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            BacnetPointsRowChanging?.Invoke(this, new BacnetPointsRowChangeEvent((BacnetPointsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            BacnetPointsRowDeleted?.Invoke(this, new BacnetPointsRowChangeEvent((BacnetPointsRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            BacnetPointsRowDeleting?.Invoke(this, new BacnetPointsRowChangeEvent((BacnetPointsRow)e.Row, e.Action));
+        }
+
+        public void RemoveBacnetPointsRow(BacnetPointsRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void HubRowChangeEventHandler(object sender, HubRowChangeEvent e);
+
+    public class HubRowChangeEvent : EventArgs
+    {
+        public HubRowChangeEvent(HubRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public HubRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class HubDataTable : TypedTableBase<HubRow>
+    {
+        private DataColumn columnRoomKey;
+        private DataColumn columnNetworkDeviceKey;
+
+        public HubDataTable()
+        {
+            TableName = "Hub";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal HubDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn RoomKeyColumn => columnRoomKey;
+
+        public DataColumn NetworkDeviceKeyColumn => columnNetworkDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public HubRow this[int index] => (HubRow)Rows[index];
+
+        public event HubRowChangeEventHandler HubRowChanging;
+
+        public event HubRowChangeEventHandler HubRowChanged;
+
+        public event HubRowChangeEventHandler HubRowDeleting;
+
+        public event HubRowChangeEventHandler HubRowDeleted;
+
+        public void AddHubRow(HubRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (HubDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new HubDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnRoomKey = Columns["RoomKey"];
+            columnNetworkDeviceKey = Columns["NetworkDeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnRoomKey = new DataColumn("RoomKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRoomKey);
+            columnNetworkDeviceKey = new DataColumn("NetworkDeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkDeviceKey);
+        }
+
+        public HubRow NewHubRow()
+        {
+            return (HubRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new HubRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(HubRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            HubRowChanged?.Invoke(this, new HubRowChangeEvent((HubRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            HubRowChanging?.Invoke(this, new HubRowChangeEvent((HubRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            HubRowDeleted?.Invoke(this, new HubRowChangeEvent((HubRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            HubRowDeleting?.Invoke(this, new HubRowChangeEvent((HubRow)e.Row, e.Action));
+        }
+
+        public void RemoveHubRow(HubRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void LoadBankRowChangeEventHandler(object sender, LoadBankRowChangeEvent e);
+
+    public class LoadBankRowChangeEvent : EventArgs
+    {
+        public LoadBankRowChangeEvent(LoadBankRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public LoadBankRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class LoadBankDataTable : TypedTableBase<LoadBankRow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnIndex;
+        private DataColumn columnBankType;
+        private DataColumn columnPhase;
+
+        public LoadBankDataTable()
+        {
+            TableName = "LoadBank";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal LoadBankDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn IndexColumn => columnIndex;
+
+        public DataColumn BankTypeColumn => columnBankType;
+
+        public DataColumn PhaseColumn => columnPhase;
+
+        public int Count => Rows.Count;
+
+        public LoadBankRow this[int index] => (LoadBankRow)Rows[index];
+
+        public event LoadBankRowChangeEventHandler LoadBankRowChanging;
+
+        public event LoadBankRowChangeEventHandler LoadBankRowChanged;
+
+        public event LoadBankRowChangeEventHandler LoadBankRowDeleting;
+
+        public event LoadBankRowChangeEventHandler LoadBankRowDeleted;
+
+        public void AddLoadBankRow(LoadBankRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (LoadBankDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new LoadBankDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnIndex = Columns["Index"];
+            columnBankType = Columns["BankType"];
+            columnPhase = Columns["Phase"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnIndex = new DataColumn("Index", typeof(int), null, MappingType.Element);
+            Columns.Add(columnIndex);
+            columnBankType = new DataColumn("BankType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBankType);
+            columnPhase = new DataColumn("Phase", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPhase);
+            columnIndex.DefaultValue = (int)0;
+            columnBankType.DefaultValue = (int)0;
+            columnPhase.DefaultValue = (int)0;
+        }
+
+        public LoadBankRow NewLoadBankRow()
+        {
+            return (LoadBankRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new LoadBankRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(LoadBankRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            LoadBankRowChanged?.Invoke(this, new LoadBankRowChangeEvent((LoadBankRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            LoadBankRowChanging?.Invoke(this, new LoadBankRowChangeEvent((LoadBankRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            LoadBankRowDeleted?.Invoke(this, new LoadBankRowChangeEvent((LoadBankRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            LoadBankRowDeleting?.Invoke(this, new LoadBankRowChangeEvent((LoadBankRow)e.Row, e.Action));
+        }
+
+        public void RemoveLoadBankRow(LoadBankRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void MCARowChangeEventHandler(object sender, MCARowChangeEvent e);
+
+    public class MCARowChangeEvent : EventArgs
+    {
+        public MCARowChangeEvent(MCARow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public MCARow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class MCADataTable : TypedTableBase<MCARow>
+    {
+        private DataColumn columnDeviceKey;
+        private DataColumn columnUpperLimitTicks;
+        private DataColumn columnLowerLimitTicks;
+        private DataColumn columnSoftLanding;
+        private DataColumn columnMotorSpeed;
+        private DataColumn columnShadeOpenness;
+        private DataColumn columnTugPresetLevel1;
+        private DataColumn columnTugPresetLevel2;
+        private DataColumn columnTugPresetLevel3;
+        private DataColumn columnTugPresetLevel4;
+        private DataColumn columnPnsLockLevel;
+
+        public MCADataTable()
+        {
+            TableName = "MCA";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal MCADataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public DataColumn UpperLimitTicksColumn => columnUpperLimitTicks;
+
+        public DataColumn LowerLimitTicksColumn => columnLowerLimitTicks;
+
+        public DataColumn SoftLandingColumn => columnSoftLanding;
+
+        public DataColumn MotorSpeedColumn => columnMotorSpeed;
+
+        public DataColumn ShadeOpennessColumn => columnShadeOpenness;
+
+        public DataColumn TugPresetLevel1Column => columnTugPresetLevel1;
+
+        public DataColumn TugPresetLevel2Column => columnTugPresetLevel2;
+
+        public DataColumn TugPresetLevel3Column => columnTugPresetLevel3;
+
+        public DataColumn TugPresetLevel4Column => columnTugPresetLevel4;
+
+        public DataColumn PnsLockLevelColumn => columnPnsLockLevel;
+
+        public int Count => Rows.Count;
+
+        public MCARow this[int index] => (MCARow)Rows[index];
+
+        public event MCARowChangeEventHandler MCARowChanging;
+
+        public event MCARowChangeEventHandler MCARowChanged;
+
+        public event MCARowChangeEventHandler MCARowDeleting;
+
+        public event MCARowChangeEventHandler MCARowDeleted;
+
+        public void AddMCARow(MCARow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (MCADataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new MCADataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnDeviceKey = Columns["DeviceKey"];
+            columnUpperLimitTicks = Columns["UpperLimitTicks"];
+            columnLowerLimitTicks = Columns["LowerLimitTicks"];
+            columnSoftLanding = Columns["SoftLanding"];
+            columnMotorSpeed = Columns["MotorSpeed"];
+            columnShadeOpenness = Columns["ShadeOpenness"];
+            columnTugPresetLevel1 = Columns["TugPresetLevel1"];
+            columnTugPresetLevel2 = Columns["TugPresetLevel2"];
+            columnTugPresetLevel3 = Columns["TugPresetLevel3"];
+            columnTugPresetLevel4 = Columns["TugPresetLevel4"];
+            columnPnsLockLevel = Columns["PnsLockLevel"];
+        }
+
+        private void InitClass()
+        {
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+            columnUpperLimitTicks = new DataColumn("UpperLimitTicks", typeof(int), null, MappingType.Element);
+            Columns.Add(columnUpperLimitTicks);
+            columnLowerLimitTicks = new DataColumn("LowerLimitTicks", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLowerLimitTicks);
+            columnSoftLanding = new DataColumn("SoftLanding", typeof(int), null, MappingType.Element);
+            Columns.Add(columnSoftLanding);
+            columnMotorSpeed = new DataColumn("MotorSpeed", typeof(int), null, MappingType.Element);
+            Columns.Add(columnMotorSpeed);
+            columnShadeOpenness = new DataColumn("ShadeOpenness", typeof(int), null, MappingType.Element);
+            Columns.Add(columnShadeOpenness);
+            columnTugPresetLevel1 = new DataColumn("TugPresetLevel1", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTugPresetLevel1);
+            columnTugPresetLevel2 = new DataColumn("TugPresetLevel2", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTugPresetLevel2);
+            columnTugPresetLevel3 = new DataColumn("TugPresetLevel3", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTugPresetLevel3);
+            columnTugPresetLevel4 = new DataColumn("TugPresetLevel4", typeof(int), null, MappingType.Element);
+            Columns.Add(columnTugPresetLevel4);
+            columnPnsLockLevel = new DataColumn("PnsLockLevel", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPnsLockLevel);
+            columnUpperLimitTicks.DefaultValue = (int)0;
+            columnLowerLimitTicks.DefaultValue = (int)0;
+            columnSoftLanding.DefaultValue = (int)0;
+            columnMotorSpeed.DefaultValue = (int)0;
+            columnShadeOpenness.DefaultValue = (int)0;
+            columnTugPresetLevel1.DefaultValue = (int)0;
+            columnTugPresetLevel2.DefaultValue = (int)0;
+            columnTugPresetLevel3.DefaultValue = (int)0;
+            columnTugPresetLevel4.DefaultValue = (int)0;
+            columnPnsLockLevel.DefaultValue = (int)0;
+        }
+
+        public MCARow NewMCARow()
+        {
+            return (MCARow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new MCARow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(MCARow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            MCARowChanged?.Invoke(this, new MCARowChangeEvent((MCARow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            MCARowChanging?.Invoke(this, new MCARowChangeEvent((MCARow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            MCARowDeleted?.Invoke(this, new MCARowChangeEvent((MCARow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            MCARowDeleting?.Invoke(this, new MCARowChangeEvent((MCARow)e.Row, e.Action));
+        }
+
+        public void RemoveMCARow(MCARow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void GroupTagRowChangeEventHandler(object sender, GroupTagRowChangeEvent e);
+
+    public class GroupTagRowChangeEvent : EventArgs
+    {
+        public GroupTagRowChangeEvent(GroupTagRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public GroupTagRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class GroupTagDataTable : TypedTableBase<GroupTagRow>
+    {
+        private DataColumn columnRoomKey;
+        private DataColumn columnKey;
+
+        public GroupTagDataTable()
+        {
+            TableName = "GroupTag";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal GroupTagDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn RoomKeyColumn => columnRoomKey;
+
+        public DataColumn KeyColumn => columnKey;
+
+        public int Count => Rows.Count;
+
+        public GroupTagRow this[int index] => (GroupTagRow)Rows[index];
+
+        public event GroupTagRowChangeEventHandler GroupTagRowChanging;
+
+        public event GroupTagRowChangeEventHandler GroupTagRowChanged;
+
+        public event GroupTagRowChangeEventHandler GroupTagRowDeleting;
+
+        public event GroupTagRowChangeEventHandler GroupTagRowDeleted;
+
+        public void AddGroupTagRow(GroupTagRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public GroupTagRow FindByKey(int Key)
+        {
+            return (GroupTagRow)Rows.Find(new object[] { Key });
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (GroupTagDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new GroupTagDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnRoomKey = Columns["RoomKey"];
+            columnKey = Columns["Key"];
+        }
+
+        private void InitClass()
+        {
+            columnRoomKey = new DataColumn("RoomKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnRoomKey);
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            Constraints.Add(new UniqueConstraint("GroupTagKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+        }
+
+        public GroupTagRow NewGroupTagRow()
+        {
+            return (GroupTagRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new GroupTagRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(GroupTagRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            GroupTagRowChanged?.Invoke(this, new GroupTagRowChangeEvent((GroupTagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            GroupTagRowChanging?.Invoke(this, new GroupTagRowChangeEvent((GroupTagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            GroupTagRowDeleted?.Invoke(this, new GroupTagRowChangeEvent((GroupTagRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            GroupTagRowDeleting?.Invoke(this, new GroupTagRowChangeEvent((GroupTagRow)e.Row, e.Action));
+        }
+
+        public void RemoveGroupTagRow(GroupTagRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+    public delegate void GroupTagDeviceRowChangeEventHandler(object sender, GroupTagDeviceRowChangeEvent e);
+
+    public class GroupTagDeviceRowChangeEvent : EventArgs
+    {
+        public GroupTagDeviceRowChangeEvent(GroupTagDeviceRow row, DataRowAction action)
+        {
+            Row = row;
+            Action = action;
+        }
+
+        public GroupTagDeviceRow Row { get; }
+
+        public DataRowAction Action { get; }
+    }
+
+    [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+    public partial class GroupTagDeviceDataTable : TypedTableBase<GroupTagDeviceRow>
+    {
+        private DataColumn columnGroupTagKey;
+        private DataColumn columnDeviceKey;
+
+        public GroupTagDeviceDataTable()
+        {
+            TableName = "GroupTagDevice";
+            BeginInit();
+            InitClass();
+            EndInit();
+        }
+
+        internal GroupTagDeviceDataTable(DataTable table)
+        {
+            TableName = table.TableName;
+            if (table.CaseSensitive != table.DataSet.CaseSensitive)
+                CaseSensitive = table.CaseSensitive;
+            if (table.Locale.ToString() != table.DataSet.Locale.ToString())
+                Locale = table.Locale;
+            if (table.Namespace != table.DataSet.Namespace)
+                Namespace = table.Namespace;
+            Prefix = table.Prefix;
+            MinimumCapacity = table.MinimumCapacity;
+        }
+
+        public DataColumn GroupTagKeyColumn => columnGroupTagKey;
+
+        public DataColumn DeviceKeyColumn => columnDeviceKey;
+
+        public int Count => Rows.Count;
+
+        public GroupTagDeviceRow this[int index] => (GroupTagDeviceRow)Rows[index];
+
+        public event GroupTagDeviceRowChangeEventHandler GroupTagDeviceRowChanging;
+
+        public event GroupTagDeviceRowChangeEventHandler GroupTagDeviceRowChanged;
+
+        public event GroupTagDeviceRowChangeEventHandler GroupTagDeviceRowDeleting;
+
+        public event GroupTagDeviceRowChangeEventHandler GroupTagDeviceRowDeleted;
+
+        public void AddGroupTagDeviceRow(GroupTagDeviceRow row)
+        {
+            Rows.Add(row);
+        }
+
+        public override DataTable Clone()
+        {
+            var clone = (GroupTagDeviceDataTable)base.Clone();
+            clone.InitVars();
+            return clone;
+        }
+
+        protected override DataTable CreateInstance()
+        {
+            return new GroupTagDeviceDataTable();
+        }
+
+        internal void InitVars()
+        {
+            columnGroupTagKey = Columns["GroupTagKey"];
+            columnDeviceKey = Columns["DeviceKey"];
+        }
+
+        private void InitClass()
+        {
+            columnGroupTagKey = new DataColumn("GroupTagKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnGroupTagKey);
+            columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceKey);
+        }
+
+        public GroupTagDeviceRow NewGroupTagDeviceRow()
+        {
+            return (GroupTagDeviceRow)NewRow();
+        }
+
+        protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
+        {
+            return new GroupTagDeviceRow(builder);
+        }
+
+        protected override Type GetRowType()
+        {
+            return typeof(GroupTagDeviceRow);
+        }
+
+        protected override void OnRowChanged(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanged(e);
+            GroupTagDeviceRowChanged?.Invoke(this, new GroupTagDeviceRowChangeEvent((GroupTagDeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowChanging(DataRowChangeEventArgs e)
+        {
+            base.OnRowChanging(e);
+            GroupTagDeviceRowChanging?.Invoke(this, new GroupTagDeviceRowChangeEvent((GroupTagDeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleted(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleted(e);
+            GroupTagDeviceRowDeleted?.Invoke(this, new GroupTagDeviceRowChangeEvent((GroupTagDeviceRow)e.Row, e.Action));
+        }
+
+        protected override void OnRowDeleting(DataRowChangeEventArgs e)
+        {
+            base.OnRowDeleting(e);
+            GroupTagDeviceRowDeleting?.Invoke(this, new GroupTagDeviceRowChangeEvent((GroupTagDeviceRow)e.Row, e.Action));
+        }
+
+        public void RemoveGroupTagDeviceRow(GroupTagDeviceRow row)
+        {
+            Rows.Remove(row);
+        }
+    }
+
+}
