@@ -27,12 +27,12 @@ namespace GARRIVAN.Adb
             {
                 throw new ArgumentNullException(nameof(deviceVersionManifest));
             }
-            daughterBoardPd = deviceVersionManifest.GetLatestDefinition(hardwareVersion, DeviceTypeEnum.DaughterBoardApp);
+            daughterBoardPd = deviceVersionManifest.GetLatestDefinition(hardwareVersion, DeviceTypeEnum.LMGS_150);
             if (daughterBoardPd == null)
             {
                 throw new DeviceVersionManifestException("deviceVersionManifest does not contain LMGS daughter board firmware");
             }
-            androidPd = deviceVersionManifest.GetLatestDefinition(hardwareVersion, DeviceTypeEnum.AndroidApp);
+            androidPd = deviceVersionManifest.GetLatestDefinition(hardwareVersion, DeviceTypeEnum.LMGS_150_UI);
             if (androidPd == null)
             {
                 throw new DeviceVersionManifestException("deviceVersionManifest does not contain LMGS UI App file");
@@ -321,7 +321,7 @@ namespace GARRIVAN.Adb
         private async Task<Stream> ConstructDVM()
         {
             // A GUID folder name prevents clashes between concurrent or earlier runs.
-            string tempFolderPath = UnixPath.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string tempFolderPath = UnixPath.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString());
 
             Directory.CreateDirectory(tempFolderPath);
             string tempDvmFilepath = UnixPath.Combine(tempFolderPath, DeviceVersionManifest.MANIFEST_FILE);
@@ -338,8 +338,8 @@ namespace GARRIVAN.Adb
             // The manifest is opened on the temp folder, so the update goes to the copied template
             // and not to the local manifest.
             if (!DeviceVersionManifest.getInstance(tempFolderPath, true).UpdateDeviceDefinition(
-                DeviceTypeEnum.DaughterBoardApp.GetDeviceClass(),
-                DeviceTypeEnum.DaughterBoardApp,
+                DeviceTypeEnum.LMGS_150.GetDeviceClass(),
+                DeviceTypeEnum.LMGS_150,
                 daughterBoardPd.HardwareVersion,
                 daughterBoardPd.InterfaceVersion,
                 daughterBoardPd.FeatureVersion,
