@@ -7,6 +7,7 @@ using Xunit;
 namespace GARRIVAN.Tests.Firmware;
 
 // One class: the manifest instance and the firmware directory are static.
+[Collection("Firmware directory")]
 public class DeviceFirmwareTests : IDisposable
 {
     readonly string defaultDir = NewDir();
