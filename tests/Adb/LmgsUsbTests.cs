@@ -9,7 +9,7 @@ using Xunit;
 namespace GARRIVAN.Tests.Adb;
 
 // The adb host, the manifest instance and the firmware directory are static.
-[Collection("Firmware directory")]
+[Collection("DeviceFirmware")]
 public class LmgsUsbTests : IDisposable
 {
     const string Folder = "/storage/emulated/0/FirmwareUpdates/";
