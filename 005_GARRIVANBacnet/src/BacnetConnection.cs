@@ -36,6 +36,7 @@ public class BacnetConnection : IBacnetConnection
     { 
         this.client = client;
         this.deviceInstance = deviceInstance;
+        client.OnIam += Client_OnIam;
     }
 
     public void Dispose()
