@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using GARRIVAN.DeviceFirmware;
 using GARRIVAN.DeviceTypes;
-using GARRIVAN.Domain.Repository.DLMdb;
+using static GARRIVAN.Domain.Repository.DLMdb;
 using System.ComponentModel;
 using GARRIVAN.Schedules;
 using GARRIVAN.Domain.Helpers;

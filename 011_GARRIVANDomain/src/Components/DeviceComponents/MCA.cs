@@ -1,4 +1,4 @@
-using GARRIVAN.Domain.Repository.DLMdb;
+using static GARRIVAN.Domain.Repository.DLMdb;
 using GARRIVAN.DeviceTypes;
 using System;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 using GARRIVAN.Domain.Components.RoomComponents;
-using GARRIVAN.Domain.Repository.DLMdb;
+using static GARRIVAN.Domain.Repository.DLMdb;
 using GARRIVAN.DeviceTypes;
 #pragma warning disable 1591
 

@@ -1,7 +1,7 @@
 using System;
 
 using System.ComponentModel;
-using GARRIVAN.Domain.Repository.DLMdb;
+using static GARRIVAN.Domain.Repository.DLMdb;
 using GARRIVAN.DeviceTypes;
 using GARRIVAN.Bacnet;
 

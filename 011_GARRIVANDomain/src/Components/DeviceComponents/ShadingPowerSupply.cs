@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using GARRIVAN.Domain.Repository.DLMdb;
+using static GARRIVAN.Domain.Repository.DLMdb;
 using GARRIVAN.DeviceTypes;
 using GARRIVAN.Bacnet;
 

@@ -1,5 +1,5 @@
 using System;
-using GARRIVAN.Domain.Repository.DLMdb;
+using static GARRIVAN.Domain.Repository.DLMdb;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 

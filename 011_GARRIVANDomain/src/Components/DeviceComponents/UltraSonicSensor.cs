@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
-using GARRIVAN.Domain.Repository.DLMdb;
+using static GARRIVAN.Domain.Repository.DLMdb;
 using GARRIVAN.DeviceTypes;
 using GARRIVAN.Bacnet;
 
