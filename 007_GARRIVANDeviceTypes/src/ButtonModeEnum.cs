@@ -47,5 +47,8 @@ public enum ButtonModeEnum : byte
     /// Override / Resume
     /// </summary>
     [Description("Override/Resume")]
-    OverrideResume = 7
+    OverrideResume = 7,
+
+    [Description("Unassigned")]
+    UNASSIGNED = 255
 };

@@ -36,5 +36,8 @@ public enum ButtonModeShadeEnum : byte
     /// Open Preset
     /// </summary>
     [Description("Open Preset")]
-    OpenPreset = 10
+    OpenPreset = 10,
+
+    [Description("Stop")]
+    Stop = 3
 };

@@ -41,5 +41,8 @@ public enum EventActionEnum : byte
     Unused = 100,
 
     [Description("Scheduled Scene")]
-    ScheduledScene = 250
+    ScheduledScene = 250,
+
+    [Description("Universal Scene")]
+    SCENE_Universal = 251
 };

@@ -15,4 +15,7 @@ public enum EventTypeEnum : byte
 
     [Description("Custom")]
     Custom = 1,
+
+    [Description("CCT")]
+    CCT = 2,
 };

@@ -292,6 +292,20 @@ namespace GARRIVAN.DeviceTypes.Enums
         [Description("LMWSS-4")] LMWSS4 = 0x40A5,
         [Description("Wall Station")] WallStation = 0x40A6,
         [Description("LMAW-1")] LMAW1 = 0x40A7,
+        [Description("Network Enclosure")] NetworkEnclosure = 0x40A8,
+        [Description("Segment Manager RS-232")] Segman232 = 0x40A9,
+        [Description("Segment Manager RS-422")] Segman422 = 0x40AA,
+        [Description("Segment Manager RS-485")] Segman485 = 0x40AB,
+        [Description("Segment Manager Power")] SegmanPower = 0x40AC,
+        [Description("Mercury DB101")] MercuryDB101 = 0x40AD,
+        [Description("Outdoor Switch")] SwitchOutdoor = 0x40AE,
+        [Description("Outdoor Switch PoE")] SwitchOutdoorPoE = 0x40AF,
+        [Description("Wireless Transceiver")] Wireless_Transceiver = 0x40B0,
+        [Description("Wireless Transceiver PoE")] Wireless_Transceiver_PoE = 0x40B1,
+        [Description("Virtual Router")] VirtualRouter = 0x40B2,
+        [Description("Bridge IP")] BridgeIP = 0x40B3,
+        [Description("Bridge MS/TP")] BridgeMSTP = 0x40B4,
+        [Description("Alert UC")] AlertUC = 0x40B5,
         #endregion Domain core (issue 9)
 
         #endregion Axon Products

@@ -29,7 +29,7 @@ namespace GARRIVAN.Domain.Factories
         {
             if (networkRow.Table.DataSet is DLMdb)
             {
-                return this.CreateNetworkDevice(project, parentBuildingRow, null, null, null, null, networkRow, null, null, description, deviceType, DeviceTypeEnum.Network);
+                return this.CreateNetworkDevice(project, parentBuildingRow, null, null, null, null, networkRow, null, null, description, deviceType, DeviceTypeEnum.LM_Network);
             }
             return null;
         }
@@ -75,7 +75,7 @@ namespace GARRIVAN.Domain.Factories
             switch (deviceType)
             {
                 
-                case DeviceTypeEnum.Modem:
+                case DeviceTypeEnum.LM_Modem:
                     db?.Modem.AddModemRow(networkDeviceRow, parentNetworkEnclosureRow, parentNetworkSwitchRow, parentSegmanRow, "192.168.5.0", parentRouterRow);
                     break;
 
@@ -112,13 +112,13 @@ namespace GARRIVAN.Domain.Factories
 
                     break;
 
-                case DeviceTypeEnum.NetworkSwitch:
+                case DeviceTypeEnum.LM_NetworkSwitch:
                 case DeviceTypeEnum.SwitchOutdoor:
                 case DeviceTypeEnum.SwitchOutdoorPoE:
                     db?.NetworkSwitch.AddNetworkSwitchRow(networkDeviceRow, parentNetworkEnclosureRow, parentNetworkSwitchRow, null);
                     break;
 
-                case DeviceTypeEnum.Router:
+                case DeviceTypeEnum.LM_Router:
                     // Routers and wireless transceivers get one child network marked as a router
                     // network. That network takes the next network ID and PAN channel from the
                     // project.
@@ -136,7 +136,7 @@ namespace GARRIVAN.Domain.Factories
                     this.CreateChildNetwork(networkDeviceRow);  
                     break;
 
-                case DeviceTypeEnum.Wireless_Bridge:                    
+                case DeviceTypeEnum.LM_Wireless_Bridge:                    
                     // This case reads db without a null check.
                     DLMdb.BridgeHarnessRow bridgeHarnessRow = db.BridgeHarness.NewBridgeHarnessRow();
                     bridgeHarnessRow.NetworkRow = parentNetworkRow;
@@ -151,12 +151,12 @@ namespace GARRIVAN.Domain.Factories
                     bridgeRow.NetworkDeviceRow = networkDeviceRow;
                     break;
 
-                case DeviceTypeEnum.LMTI:
+                case DeviceTypeEnum.LMTI_100:
                     lmtiRow.NetworkDeviceRow = networkDeviceRow;
                     break;
 
                 // Network and AlertUC need no rows beyond the NetworkDeviceRow.
-                case DeviceTypeEnum.Network:
+                case DeviceTypeEnum.LM_Network:
                     break;
 
                 case DeviceTypeEnum.AlertUC:

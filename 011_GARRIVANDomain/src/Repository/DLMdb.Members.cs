@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using GARRIVAN.DeviceTypes;
+using GARRIVAN.DeviceTypes.Enums;
 
 namespace GARRIVAN.Domain.Repository;
 
@@ -81,6 +82,99 @@ partial class DLMdb
             }
         }
         return false;
+    }
+
+    public partial class NetworkDeviceDataTable
+    {
+        public NetworkDeviceRow AddNetworkDeviceRow(BuildingRow parentBuildingRowByFK_Building_NetworkDevice, string Description, int DeviceType, int ParentDeviceType)
+        {
+            var row = NewNetworkDeviceRow();
+            row.BuildingKey = parentBuildingRowByFK_Building_NetworkDevice.Key;
+            row.Description = Description;
+            row.DeviceType = DeviceType;
+            row.ParentDeviceType = ParentDeviceType;
+            Rows.Add(row);
+            return row;
+        }
+    }
+
+    public partial class NetworkEnclosureDataTable
+    {
+        public NetworkEnclosureRow AddNetworkEnclosureRow(NetworkDeviceRow parentNetworkDeviceRowByFK_NetworkDevice_NetworkEnclosure)
+        {
+            var row = NewNetworkEnclosureRow();
+            row.DeviceKey = parentNetworkDeviceRowByFK_NetworkDevice_NetworkEnclosure.Key;
+            Rows.Add(row);
+            return row;
+        }
+    }
+
+    public partial class ModemDataTable
+    {
+        public ModemRow AddModemRow(NetworkDeviceRow networkDevice, NetworkEnclosureRow enclosure, NetworkSwitchRow networkSwitch, SegmanRow segman, string IPAddress, RouterRow router)
+        {
+            var row = NewModemRow();
+            row.DeviceKey = networkDevice.Key;
+            if (enclosure != null) row.EnclosureKey = enclosure.DeviceKey;
+            if (networkSwitch != null) row.SwitchKey = networkSwitch.DeviceKey;
+            if (segman != null) row.SegmanKey = segman.DeviceKey;
+            if (router != null) row.RouterKey = router.NetworkDeviceKey;
+            row.IPAddress = IPAddress;
+            Rows.Add(row);
+            return row;
+        }
+    }
+
+    public partial class SegmanDataTable
+    {
+        public SegmanRow AddSegmanRow(NetworkDeviceRow networkDevice, NetworkEnclosureRow enclosure, NetworkSwitchRow networkSwitch, string IPAddress)
+        {
+            var row = NewSegmanRow();
+            row.DeviceKey = networkDevice.Key;
+            if (enclosure != null) row.EnclosureKey = enclosure.DeviceKey;
+            if (networkSwitch != null) row.SwitchKey = networkSwitch.DeviceKey;
+            row.IPAddress = IPAddress;
+            Rows.Add(row);
+            return row;
+        }
+    }
+
+    public partial class NetworkSwitchDataTable
+    {
+        public NetworkSwitchRow AddNetworkSwitchRow(NetworkDeviceRow networkDevice, NetworkEnclosureRow enclosure, NetworkSwitchRow parentSwitch, string IPAddress)
+        {
+            var row = NewNetworkSwitchRow();
+            row.DeviceKey = networkDevice.Key;
+            if (enclosure != null) row.EnclosureKey = enclosure.DeviceKey;
+            if (parentSwitch != null) row.SwitchKey = parentSwitch.DeviceKey;
+            row.IPAddress = IPAddress;
+            Rows.Add(row);
+            return row;
+        }
+    }
+
+    public partial class RouterDataTable
+    {
+        public RouterRow AddRouterRow(int NetDeviceId, string MACAddress, int NetworkNumber, string IPAddress, string SubnetMask, string Gateway, string Model, bool IsBBMD, int Port,
+            NetworkDeviceRow networkDevice, NetworkEnclosureRow enclosure, NetworkSwitchRow networkSwitch, SegmanRow segman, RouterRow parentRouter)
+        {
+            var row = NewRouterRow();
+            row.NetDeviceId = NetDeviceId;
+            row.MACAddress = MACAddress;
+            row.NetworkNumber = NetworkNumber;
+            row.IPAddress = IPAddress;
+            row.SubnetMask = SubnetMask;
+            row.Gateway = Gateway;
+            row.Model = Model;
+            row.IsBBMD = IsBBMD;
+            row.Port = Port;
+            row.NetworkDeviceKey = networkDevice.Key;
+            if (enclosure != null) row.EnclosureKey = enclosure.DeviceKey;
+            if (networkSwitch != null) row.SwitchKey = networkSwitch.DeviceKey;
+            if (segman != null) row.SegmanKey = segman.DeviceKey;
+            Rows.Add(row);
+            return row;
+        }
     }
 
     public partial class VersionDataTable
@@ -202,6 +296,221 @@ partial class DLMdb
             get => (EventTypeEnum)EventTypeInt;
             set => EventTypeInt = (int)value;
         }
+    }
+
+    public partial class LoadsRow
+    {
+        /// <summary>
+        /// The load number as stored in the row.
+        /// </summary>
+        public byte RawLoadId => LoadId;
+    }
+
+    public partial class ClockRow
+    {
+        /// <summary>
+        /// Latitude in degrees; the row keeps hundredths of a degree.
+        /// </summary>
+        public double LatAsDouble
+        {
+            get => Lat / 100.0;
+            set => Lat = (short)Math.Round(value * 100);
+        }
+
+        /// <summary>
+        /// Longitude in degrees; the row keeps hundredths of a degree.
+        /// </summary>
+        public double LongAsDouble
+        {
+            get => Long / 100.0;
+            set => Long = (short)Math.Round(value * 100);
+        }
+
+        /// <summary>
+        /// The local offset from UTC; the row keeps it as hours * 100 + minutes (-530 is -5:30).
+        /// </summary>
+        public TimeSpan UTCTimeSpan => IsLocOffsetNull() ? TimeSpan.Zero : new TimeSpan(LocOffset / 100, LocOffset % 100, 0);
+
+        public string DST => DSTToString(DSTEnabled, DSTIsAuto, BegMonth, BegDay, BegWeek, BegDayOfWk, EndMonth, EndDay, EndWeek, EndDayOfWk);
+
+        /// <summary>
+        /// The daylight saving rule in words, e.g. "2nd Sunday of March to 1st Sunday of November".
+        /// </summary>
+        public static string DSTToString(bool DSTEnabled, bool DSTIsAuto, byte BegMonth, byte BegDay, byte BegWeek, byte BegDayOfWk, byte EndMonth, byte EndDay, byte EndWeek, byte EndDayOfWk)
+        {
+            if (!DSTEnabled)
+                return "Disabled";
+            if (DSTIsAuto)
+                return "Automatic";
+            return $"{Part(BegMonth, BegDay, BegWeek, BegDayOfWk)} to {Part(EndMonth, EndDay, EndWeek, EndDayOfWk)}";
+        }
+
+        private static string Part(byte month, byte day, byte week, byte dayOfWeek)
+        {
+            string monthName = month >= 1 && month <= 12 ? System.Globalization.DateTimeFormatInfo.CurrentInfo.GetMonthName(month) : month.ToString();
+            if (week == 0)
+                return $"{monthName} {day}";
+            return $"{AddOrdinal(week)} {GetDayOfWeek(dayOfWeek)} of {monthName}";
+        }
+    }
+
+    public partial class ClockDataTable
+    {
+        public void CopyClockSettingsToSwitches(ClockRow source) => CopyClockSettings(source, d => d.IsSwitch());
+
+        public void CopyClockSettingsToPanels(ClockRow source) => CopyClockSettings(source, d => d.IsPanel());
+
+        /// <summary>
+        /// Copies location, time zone, formats and daylight saving rule to the clocks of the
+        /// devices of the chosen kind.
+        /// </summary>
+        private void CopyClockSettings(ClockRow source, Func<GARRIVAN.DeviceTypes.Enums.DeviceTypeEnum, bool> kind)
+        {
+            var names = new[] { "Lat", "Long", "LocOffset", "TimeZoneId", "DateFormat", "TimeFormat", "DSTEnabled", "DSTIsAuto",
+                "BegMonth", "BegWeek", "BegDay", "BegDayOfWk", "EndMonth", "EndWeek", "EndDay", "EndDayOfWk" };
+            foreach (var clock in this.Where(c => c != source && c.RowState != DataRowState.Deleted && c.DeviceRow != null && kind(c.DeviceRow.DeviceType)))
+            {
+                foreach (var name in names)
+                    clock[name] = source[name];
+            }
+        }
+    }
+
+    public partial class OccupyRow
+    {
+        public EventActionEnum OccupiedActionEnum
+        {
+            get => (EventActionEnum)OccupiedAction;
+            set => OccupiedAction = (byte)value;
+        }
+
+        public EventActionEnum VacantActionEnum
+        {
+            get => (EventActionEnum)VacantAction;
+            set => VacantAction = (byte)value;
+        }
+
+        public PriorityLevelEnum PriorityEnum
+        {
+            get => (PriorityLevelEnum)Priority;
+            set => Priority = (byte)value;
+        }
+
+        public string ActiveDaysAbbreviatedString => DLMdb.ActiveDaysAbbreviatedString(ActiveDays);
+
+        /// <summary>
+        /// The sensor device that drives the group; null when none is set.
+        /// </summary>
+        public DeviceRow OccupancySensor
+        {
+            get => IsOccupancySensorKeyNull() ? null : ((DLMdb)Table.DataSet).Device.FindByKey(OccupancySensorKey);
+            set
+            {
+                if (value == null)
+                    SetOccupancySensorKeyNull();
+                else
+                    OccupancySensorKey = value.Key;
+            }
+        }
+    }
+
+    public partial class SensorInputRow
+    {
+        /// <summary>
+        /// The scene the sensor input recalls in the profile, or null.
+        /// </summary>
+        public SceneRow GetScene(byte profileId)
+        {
+            return GetSceneSensorRows().Select(s => s.SceneRow).FirstOrDefault(s => s != null && s.ProfileRow != null && s.ProfileRow.Id == profileId);
+        }
+
+        public void SetScene(byte profileId, SceneRow scene)
+        {
+            var db = (DLMdb)Table.DataSet;
+            foreach (var old in GetSceneSensorRows().Where(s => s.SceneRow != null && s.SceneRow.ProfileRow.Id == profileId).ToList())
+                old.Delete();
+            if (scene == null)
+                return;
+            var row = db.SceneSensor.NewSceneSensorRow();
+            row.SensorKey = Key;
+            row.SceneKey = scene.Key;
+            db.SceneSensor.AddSceneSensorRow(row);
+        }
+    }
+
+    public partial class InputRow
+    {
+        private DeviceRow RoomOwner => ((DLMdb)Table.DataSet).Device.FindByKey(DeviceKey);
+
+        private IEnumerable<ProfileRow> RoomProfiles => RoomOwner?.RoomRow?.GetProfileRows() ?? new ProfileRow[0];
+
+        private bool IsSensorInput => !IsSensorKeyNull();
+
+        /// <summary>
+        /// Links the input to every load of the room in every profile.
+        /// </summary>
+        public void LinkLoads()
+        {
+            var db = (DLMdb)Table.DataSet;
+            var loads = db.Loads.Where(l => l.DeviceRow != null && l.DeviceRow.RoomRow == RoomOwner?.RoomRow).ToList();
+            foreach (var profile in RoomProfiles)
+            {
+                foreach (var load in loads)
+                {
+                    if (db.InputLoad.Any(il => il.RowState != DataRowState.Deleted && il.LoadKey == load.Key && il.ProfileKey == profile.Key && Owns(il)))
+                        continue;
+                    var row = db.InputLoad.NewInputLoadRow();
+                    row.LoadKey = load.Key;
+                    row.ProfileKey = profile.Key;
+                    if (IsSensorInput) row.SensorKey = SensorKey; else row.ButtonKey = ButtonKey;
+                    db.InputLoad.AddInputLoadRow(row);
+                }
+            }
+        }
+
+        public void UnlinkLoads()
+        {
+            var db = (DLMdb)Table.DataSet;
+            db.InputLoad.Where(il => il.RowState != DataRowState.Deleted && Owns(il)).Delete();
+        }
+
+        /// <summary>
+        /// Gives the input a profile entry in every profile of the room: a sensor profile for a
+        /// sensor input, a button profile (a load button) for a button input.
+        /// </summary>
+        public void LinkProfile(LMINOperatingModeEnum mode)
+        {
+            var db = (DLMdb)Table.DataSet;
+            foreach (var profile in RoomProfiles)
+            {
+                if (IsSensorInput)
+                {
+                    if (profile.GetSensorProfileRows().Any(sp => sp.SensorKey == SensorKey))
+                        continue;
+                    var row = db.SensorProfile.NewSensorProfileRow();
+                    row.SensorKey = SensorKey;
+                    row.ProfileKey = profile.Key;
+                    db.SensorProfile.AddSensorProfileRow(row);
+                }
+                else if (!profile.GetInputProfileRows().Any(ip => ip.ButtonKey == ButtonKey))
+                {
+                    var button = db.Button.FindByKey(ButtonKey);
+                    if (button != null)
+                        db.InputProfile.AddInputProfileRow(button, profile, (int)ButtonTypeEnum.Load);
+                }
+            }
+        }
+
+        public void UnlinkAllProfiles()
+        {
+            var db = (DLMdb)Table.DataSet;
+            if (IsSensorInput)
+                db.SensorProfile.Where(sp => sp.RowState != DataRowState.Deleted && sp.SensorKey == SensorKey).Delete();
+            else
+                db.InputProfile.Where(ip => ip.RowState != DataRowState.Deleted && ip.ButtonKey == ButtonKey).Delete();
+        }
+
+        private bool Owns(InputLoadRow row) => IsSensorInput ? !row.IsSensorKeyNull() && row.SensorKey == SensorKey : !row.IsButtonKeyNull() && row.ButtonKey == ButtonKey;
     }
 
     public partial class LoadsRow

@@ -75,11 +75,46 @@ partial class DLMdb
             set => this[tableRoom.IsAfterHoursEnabledColumn] = value;
         }
 
+        public string Name
+        {
+            get => IsNull(tableRoom.NameColumn) ? string.Empty : (string)this[tableRoom.NameColumn];
+            set => this[tableRoom.NameColumn] = value;
+        }
+
+        public bool IsNameNull()
+        {
+            return IsNull(tableRoom.NameColumn);
+        }
+
+        public void SetNameNull()
+        {
+            this[tableRoom.NameColumn] = Convert.DBNull;
+        }
+
+        public bool IsPartitionSupportEnabled
+        {
+            get => this[tableRoom.IsPartitionSupportEnabledColumn] is bool v ? v : throw new StrongTypingException("The value for column 'IsPartitionSupportEnabled' in table 'Room' is DBNull.", null);
+            set => this[tableRoom.IsPartitionSupportEnabledColumn] = value;
+        }
+
+        public AreaRow AreaRow
+        {
+            get => (AreaRow)GetParentRow(Table.ParentRelations["FK_Area_Room"]);
+            set => SetParentRow(value, Table.ParentRelations["FK_Area_Room"]);
+        }
+
         public DeviceRow[] GetDeviceRows()
         {
             if (Table.ChildRelations["FK_Room_Device"] == null)
                 return new DeviceRow[0];
             return (DeviceRow[])GetChildRows(Table.ChildRelations["FK_Room_Device"]);
+        }
+
+        public ProfileRow[] GetProfileRows()
+        {
+            if (Table.ChildRelations["FK_Room_Profile"] == null)
+                return new ProfileRow[0];
+            return (ProfileRow[])GetChildRows(Table.ChildRelations["FK_Room_Profile"]);
         }
     }
 
@@ -120,6 +155,24 @@ partial class DLMdb
             set => this[tableDevice.DeviceTypeColumn] = (int)value;
         }
 
+        public string FirmwareVersion
+        {
+            get => IsNull(tableDevice.FirmwareVersionColumn) ? string.Empty : (string)this[tableDevice.FirmwareVersionColumn];
+            set => this[tableDevice.FirmwareVersionColumn] = value;
+        }
+
+        public string HardwareVersion
+        {
+            get => IsNull(tableDevice.HardwareVersionColumn) ? string.Empty : (string)this[tableDevice.HardwareVersionColumn];
+            set => this[tableDevice.HardwareVersionColumn] = value;
+        }
+
+        public string DateCode
+        {
+            get => IsNull(tableDevice.DateCodeColumn) ? string.Empty : (string)this[tableDevice.DateCodeColumn];
+            set => this[tableDevice.DateCodeColumn] = value;
+        }
+
         public RoomRow RoomRow
         {
             get => (RoomRow)GetParentRow(Table.ParentRelations["FK_Room_Device"]);
@@ -144,6 +197,34 @@ partial class DLMdb
             if (Table.ChildRelations["Devices_Controllers"] == null)
                 return new ControllerRow[0];
             return (ControllerRow[])GetChildRows(Table.ChildRelations["Devices_Controllers"]);
+        }
+
+        public SwitchRow[] GetSwitchRows()
+        {
+            if (Table.ChildRelations["Devices_Switches"] == null)
+                return new SwitchRow[0];
+            return (SwitchRow[])GetChildRows(Table.ChildRelations["Devices_Switches"]);
+        }
+
+        public DaylightingRow[] GetDaylightingRows()
+        {
+            if (Table.ChildRelations["Devices_Daylighting"] == null)
+                return new DaylightingRow[0];
+            return (DaylightingRow[])GetChildRows(Table.ChildRelations["Devices_Daylighting"]);
+        }
+
+        public SensorRow[] GetSensorRows()
+        {
+            if (Table.ChildRelations["Devices_Sensors"] == null)
+                return new SensorRow[0];
+            return (SensorRow[])GetChildRows(Table.ChildRelations["Devices_Sensors"]);
+        }
+
+        public ClockRow[] GetClockRows()
+        {
+            if (Table.ChildRelations["Device_Clock"] == null)
+                return new ClockRow[0];
+            return (ClockRow[])GetChildRows(Table.ChildRelations["Device_Clock"]);
         }
 
         public CCTScheduleRow[] GetCCTScheduleRows()
@@ -198,9 +279,9 @@ partial class DLMdb
             this[tableController.DeviceKeyColumn] = Convert.DBNull;
         }
 
-        public int RawMilliAmps
+        public ushort RawMilliAmps
         {
-            get => this[tableController.RawMilliAmpsColumn] is int v ? v : throw new StrongTypingException("The value for column 'RawMilliAmps' in table 'Controller' is DBNull.", null);
+            get => this[tableController.RawMilliAmpsColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'RawMilliAmps' in table 'Controller' is DBNull.", null);
             set => this[tableController.RawMilliAmpsColumn] = value;
         }
 
@@ -209,9 +290,9 @@ partial class DLMdb
             this[tableController.RawMilliAmpsColumn] = Convert.DBNull;
         }
 
-        public int LineVoltage
+        public ushort LineVoltage
         {
-            get => this[tableController.LineVoltageColumn] is int v ? v : throw new StrongTypingException("The value for column 'LineVoltage' in table 'Controller' is DBNull.", null);
+            get => this[tableController.LineVoltageColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'LineVoltage' in table 'Controller' is DBNull.", null);
             set => this[tableController.LineVoltageColumn] = value;
         }
 
@@ -220,27 +301,27 @@ partial class DLMdb
             this[tableController.LineVoltageColumn] = Convert.DBNull;
         }
 
-        public int PowerFactor
+        public byte PowerFactor
         {
-            get => this[tableController.PowerFactorColumn] is int v ? v : throw new StrongTypingException("The value for column 'PowerFactor' in table 'Controller' is DBNull.", null);
+            get => this[tableController.PowerFactorColumn] is byte v ? v : throw new StrongTypingException("The value for column 'PowerFactor' in table 'Controller' is DBNull.", null);
             set => this[tableController.PowerFactorColumn] = value;
         }
 
-        public int WattIncrementCOV
+        public byte WattIncrementCOV
         {
-            get => this[tableController.WattIncrementCOVColumn] is int v ? v : throw new StrongTypingException("The value for column 'WattIncrementCOV' in table 'Controller' is DBNull.", null);
+            get => this[tableController.WattIncrementCOVColumn] is byte v ? v : throw new StrongTypingException("The value for column 'WattIncrementCOV' in table 'Controller' is DBNull.", null);
             set => this[tableController.WattIncrementCOVColumn] = value;
         }
 
-        public int Circuit
+        public string Circuit
         {
-            get => this[tableController.CircuitColumn] is int v ? v : throw new StrongTypingException("The value for column 'Circuit' in table 'Controller' is DBNull.", null);
+            get => IsNull(tableController.CircuitColumn) ? string.Empty : (string)this[tableController.CircuitColumn];
             set => this[tableController.CircuitColumn] = value;
         }
 
-        public int LumenetixFirmwareVersion
+        public string LumenetixFirmwareVersion
         {
-            get => this[tableController.LumenetixFirmwareVersionColumn] is int v ? v : throw new StrongTypingException("The value for column 'LumenetixFirmwareVersion' in table 'Controller' is DBNull.", null);
+            get => IsNull(tableController.LumenetixFirmwareVersionColumn) ? string.Empty : (string)this[tableController.LumenetixFirmwareVersionColumn];
             set => this[tableController.LumenetixFirmwareVersionColumn] = value;
         }
 
@@ -255,6 +336,13 @@ partial class DLMdb
             if (Table.ChildRelations["Controllers_Loads"] == null)
                 return new LoadsRow[0];
             return (LoadsRow[])GetChildRows(Table.ChildRelations["Controllers_Loads"]);
+        }
+
+        public MCARow[] GetMCARows()
+        {
+            if (Table.ChildRelations["FK_Controller_MCA"] == null)
+                return new MCARow[0];
+            return (MCARow[])GetChildRows(Table.ChildRelations["FK_Controller_MCA"]);
         }
     }
 
@@ -323,10 +411,105 @@ partial class DLMdb
             set => this[tableLoads.LoadIdColumn] = value;
         }
 
+        public string Description
+        {
+            get => IsNull(tableLoads.DescriptionColumn) ? string.Empty : (string)this[tableLoads.DescriptionColumn];
+            set => this[tableLoads.DescriptionColumn] = value;
+        }
+
+        public bool IsDescriptionNull()
+        {
+            return IsNull(tableLoads.DescriptionColumn);
+        }
+
+        public void SetDescriptionNull()
+        {
+            this[tableLoads.DescriptionColumn] = Convert.DBNull;
+        }
+
+        public int DLHResponsiveness
+        {
+            get => this[tableLoads.DLHResponsivenessColumn] is int v ? v : throw new StrongTypingException("The value for column 'DLHResponsiveness' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.DLHResponsivenessColumn] = value;
+        }
+
+        public bool IsOutputInverted
+        {
+            get => this[tableLoads.IsOutputInvertedColumn] is bool v ? v : throw new StrongTypingException("The value for column 'IsOutputInverted' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.IsOutputInvertedColumn] = value;
+        }
+
+        public ushort ShedMax
+        {
+            get => this[tableLoads.ShedMaxColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'ShedMax' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.ShedMaxColumn] = value;
+        }
+
+        public byte ShedLevel
+        {
+            get => this[tableLoads.ShedLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ShedLevel' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.ShedLevelColumn] = value;
+        }
+
+        public byte BurnInTime
+        {
+            get => this[tableLoads.BurnInTimeColumn] is byte v ? v : throw new StrongTypingException("The value for column 'BurnInTime' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.BurnInTimeColumn] = value;
+        }
+
+        public GARRIVAN.DeviceTypes.LoadTypeEnum LoadType
+        {
+            get => this[tableLoads.LoadTypeColumn] is int v ? (GARRIVAN.DeviceTypes.LoadTypeEnum)v : throw new StrongTypingException("The value for column 'LoadType' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.LoadTypeColumn] = (int)value;
+        }
+
+        public bool IsOutOfService
+        {
+            get => this[tableLoads.IsOutOfServiceColumn] is bool v ? v : throw new StrongTypingException("The value for column 'IsOutOfService' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.IsOutOfServiceColumn] = value;
+        }
+
+        public byte CalibrationLowLimit
+        {
+            get => this[tableLoads.CalibrationLowLimitColumn] is byte v ? v : throw new StrongTypingException("The value for column 'CalibrationLowLimit' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.CalibrationLowLimitColumn] = value;
+        }
+
+        public byte CalibrationHighLimit
+        {
+            get => this[tableLoads.CalibrationHighLimitColumn] is byte v ? v : throw new StrongTypingException("The value for column 'CalibrationHighLimit' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.CalibrationHighLimitColumn] = value;
+        }
+
+        public byte RelayContactPulseSeconds
+        {
+            get => this[tableLoads.RelayContactPulseSecondsColumn] is byte v ? v : throw new StrongTypingException("The value for column 'RelayContactPulseSeconds' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.RelayContactPulseSecondsColumn] = value;
+        }
+
+        public byte ShedMode
+        {
+            get => this[tableLoads.ShedModeColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ShedMode' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.ShedModeColumn] = value;
+        }
+
+        public GARRIVAN.DeviceTypes.BankTypeEnum BankType
+        {
+            get => this[tableLoads.BankTypeColumn] is int v ? (GARRIVAN.DeviceTypes.BankTypeEnum)v : throw new StrongTypingException("The value for column 'BankType' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.BankTypeColumn] = (int)value;
+        }
+
         public ControllerRow ControllerRow
         {
             get => (ControllerRow)GetParentRow(Table.ParentRelations["Controllers_Loads"]);
             set => SetParentRow(value, Table.ParentRelations["Controllers_Loads"]);
+        }
+
+        public LMEQLoadsRow[] GetLMEQLoadsRows()
+        {
+            if (Table.ChildRelations["FK_Loads_LMEQLoads"] == null)
+                return new LMEQLoadsRow[0];
+            return (LMEQLoadsRow[])GetChildRows(Table.ChildRelations["FK_Loads_LMEQLoads"]);
         }
     }
 
@@ -363,10 +546,20 @@ partial class DLMdb
             set => this[tableInputLoad.ButtonKeyColumn] = value;
         }
 
+        public bool IsButtonKeyNull()
+        {
+            return IsNull(tableInputLoad.ButtonKeyColumn);
+        }
+
         public int SensorKey
         {
             get => this[tableInputLoad.SensorKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'SensorKey' in table 'InputLoad' is DBNull.", null);
             set => this[tableInputLoad.SensorKeyColumn] = value;
+        }
+
+        public bool IsSensorKeyNull()
+        {
+            return IsNull(tableInputLoad.SensorKeyColumn);
         }
 
         public LoadsRow LoadsRow
@@ -415,9 +608,9 @@ partial class DLMdb
             set => this[tableLoadOperatingMode.LoadKeyColumn] = value;
         }
 
-        public int CCTFadeTime
+        public ushort CCTFadeTime
         {
-            get => this[tableLoadOperatingMode.CCTFadeTimeColumn] is int v ? v : throw new StrongTypingException("The value for column 'CCTFadeTime' in table 'LoadOperatingMode' is DBNull.", null);
+            get => this[tableLoadOperatingMode.CCTFadeTimeColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'CCTFadeTime' in table 'LoadOperatingMode' is DBNull.", null);
             set => this[tableLoadOperatingMode.CCTFadeTimeColumn] = value;
         }
 
@@ -427,9 +620,9 @@ partial class DLMdb
             set => this[tableLoadOperatingMode.UseCCTFadeTimeColumn] = value;
         }
 
-        public int CCTFadeRate
+        public byte CCTFadeRate
         {
-            get => this[tableLoadOperatingMode.CCTFadeRateColumn] is int v ? v : throw new StrongTypingException("The value for column 'CCTFadeRate' in table 'LoadOperatingMode' is DBNull.", null);
+            get => this[tableLoadOperatingMode.CCTFadeRateColumn] is byte v ? v : throw new StrongTypingException("The value for column 'CCTFadeRate' in table 'LoadOperatingMode' is DBNull.", null);
             set => this[tableLoadOperatingMode.CCTFadeRateColumn] = value;
         }
 
@@ -490,6 +683,141 @@ partial class DLMdb
         public void SetUseFadeTimeNull()
         {
             this[tableLoadOperatingMode.UseFadeTimeColumn] = Convert.DBNull;
+        }
+
+        public byte DimMax
+        {
+            get => this[tableLoadOperatingMode.DimMaxColumn] is byte v ? v : throw new StrongTypingException("The value for column 'DimMax' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.DimMaxColumn] = value;
+        }
+
+        public byte DimMin
+        {
+            get => this[tableLoadOperatingMode.DimMinColumn] is byte v ? v : throw new StrongTypingException("The value for column 'DimMin' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.DimMinColumn] = value;
+        }
+
+        public int OccupancyTimeout
+        {
+            get => this[tableLoadOperatingMode.OccupancyTimeoutColumn] is int v ? v : throw new StrongTypingException("The value for column 'OccupancyTimeout' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.OccupancyTimeoutColumn] = value;
+        }
+
+        public GARRIVAN.DeviceTypes.WirelessDaylightingMode DLHMode
+        {
+            get => this[tableLoadOperatingMode.DLHModeColumn] is int v ? (GARRIVAN.DeviceTypes.WirelessDaylightingMode)v : throw new StrongTypingException("The value for column 'DLHMode' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.DLHModeColumn] = (int)value;
+        }
+
+        public int DLHMin
+        {
+            get => this[tableLoadOperatingMode.DLHMinColumn] is int v ? v : throw new StrongTypingException("The value for column 'DLHMin' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.DLHMinColumn] = value;
+        }
+
+        public int DLHTarget
+        {
+            get => this[tableLoadOperatingMode.DLHTargetColumn] is int v ? v : throw new StrongTypingException("The value for column 'DLHTarget' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.DLHTargetColumn] = value;
+        }
+
+        public byte FadeTime
+        {
+            get => this[tableLoadOperatingMode.FadeTimeColumn] is byte v ? v : throw new StrongTypingException("The value for column 'FadeTime' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.FadeTimeColumn] = value;
+        }
+
+        public bool BlinkWarn
+        {
+            get => this[tableLoadOperatingMode.BlinkWarnColumn] is bool v ? v : throw new StrongTypingException("The value for column 'BlinkWarn' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.BlinkWarnColumn] = value;
+        }
+
+        public byte BlinkWarnGrace
+        {
+            get => this[tableLoadOperatingMode.BlinkWarnGraceColumn] is byte v ? v : throw new StrongTypingException("The value for column 'BlinkWarnGrace' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.BlinkWarnGraceColumn] = value;
+        }
+
+        public byte Restore
+        {
+            get => this[tableLoadOperatingMode.RestoreColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Restore' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.RestoreColumn] = value;
+        }
+
+        public byte PresetLevel
+        {
+            get => this[tableLoadOperatingMode.PresetLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'PresetLevel' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.PresetLevelColumn] = value;
+        }
+
+        public byte TransitionType
+        {
+            get => this[tableLoadOperatingMode.TransitionTypeColumn] is byte v ? v : throw new StrongTypingException("The value for column 'TransitionType' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.TransitionTypeColumn] = value;
+        }
+
+        public GARRIVAN.DeviceTypes.DaylightingOverrideModeEnum DLHOverrideMode
+        {
+            get => this[tableLoadOperatingMode.DLHOverrideModeColumn] is int v ? (GARRIVAN.DeviceTypes.DaylightingOverrideModeEnum)v : throw new StrongTypingException("The value for column 'DLHOverrideMode' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.DLHOverrideModeColumn] = (int)value;
+        }
+
+        public int DLHOverrideDuration
+        {
+            get => this[tableLoadOperatingMode.DLHOverrideDurationColumn] is int v ? v : throw new StrongTypingException("The value for column 'DLHOverrideDuration' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.DLHOverrideDurationColumn] = value;
+        }
+
+        public byte RelayLevelActive
+        {
+            get => this[tableLoadOperatingMode.RelayLevelActiveColumn] is byte v ? v : throw new StrongTypingException("The value for column 'RelayLevelActive' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.RelayLevelActiveColumn] = value;
+        }
+
+        public byte RelayLevelInactive
+        {
+            get => this[tableLoadOperatingMode.RelayLevelInactiveColumn] is byte v ? v : throw new StrongTypingException("The value for column 'RelayLevelInactive' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.RelayLevelInactiveColumn] = value;
+        }
+
+        public byte OverrideTimeout
+        {
+            get => this[tableLoadOperatingMode.OverrideTimeoutColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OverrideTimeout' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.OverrideTimeoutColumn] = value;
+        }
+
+        public bool IsOverrideTimeoutNull()
+        {
+            return IsNull(tableLoadOperatingMode.OverrideTimeoutColumn);
+        }
+
+        public void SetOverrideTimeoutNull()
+        {
+            this[tableLoadOperatingMode.OverrideTimeoutColumn] = Convert.DBNull;
+        }
+
+        public byte TempAutoOnSec
+        {
+            get => this[tableLoadOperatingMode.TempAutoOnSecColumn] is byte v ? v : throw new StrongTypingException("The value for column 'TempAutoOnSec' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.TempAutoOnSecColumn] = value;
+        }
+
+        public byte RelinquishLevel
+        {
+            get => this[tableLoadOperatingMode.RelinquishLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'RelinquishLevel' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.RelinquishLevelColumn] = value;
+        }
+
+        public byte FadeRate
+        {
+            get => this[tableLoadOperatingMode.FadeRateColumn] is byte v ? v : throw new StrongTypingException("The value for column 'FadeRate' in table 'LoadOperatingMode' is DBNull.", null);
+            set => this[tableLoadOperatingMode.FadeRateColumn] = value;
+        }
+
+        public bool IsFadeRateNull()
+        {
+            return IsNull(tableLoadOperatingMode.FadeRateColumn);
         }
 
         public LoadsRow LoadsRow
@@ -604,22 +932,22 @@ partial class DLMdb
             set => this[tableSwitch.IsOffLEDLitColumn] = value;
         }
 
-        public int OLEDBrightnessLevel
+        public byte OLEDBrightnessLevel
         {
-            get => this[tableSwitch.OLEDBrightnessLevelColumn] is int v ? v : throw new StrongTypingException("The value for column 'OLEDBrightnessLevel' in table 'Switch' is DBNull.", null);
+            get => this[tableSwitch.OLEDBrightnessLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OLEDBrightnessLevel' in table 'Switch' is DBNull.", null);
             set => this[tableSwitch.OLEDBrightnessLevelColumn] = value;
         }
 
-        public int OnLEDLevel
+        public GARRIVAN.DeviceTypes.OnLEDLevelEnum OnLEDLevel
         {
-            get => this[tableSwitch.OnLEDLevelColumn] is int v ? v : throw new StrongTypingException("The value for column 'OnLEDLevel' in table 'Switch' is DBNull.", null);
-            set => this[tableSwitch.OnLEDLevelColumn] = value;
+            get => this[tableSwitch.OnLEDLevelColumn] is int v ? (GARRIVAN.DeviceTypes.OnLEDLevelEnum)v : throw new StrongTypingException("The value for column 'OnLEDLevel' in table 'Switch' is DBNull.", null);
+            set => this[tableSwitch.OnLEDLevelColumn] = (int)value;
         }
 
-        public int OLEDTimeout
+        public GARRIVAN.DeviceTypes.OLEDTimeoutEnum OLEDTimeout
         {
-            get => this[tableSwitch.OLEDTimeoutColumn] is int v ? v : throw new StrongTypingException("The value for column 'OLEDTimeout' in table 'Switch' is DBNull.", null);
-            set => this[tableSwitch.OLEDTimeoutColumn] = value;
+            get => this[tableSwitch.OLEDTimeoutColumn] is int v ? (GARRIVAN.DeviceTypes.OLEDTimeoutEnum)v : throw new StrongTypingException("The value for column 'OLEDTimeout' in table 'Switch' is DBNull.", null);
+            set => this[tableSwitch.OLEDTimeoutColumn] = (int)value;
         }
 
         public bool IsOLEDTimeoutNull()
@@ -627,10 +955,10 @@ partial class DLMdb
             return IsNull(tableSwitch.OLEDTimeoutColumn);
         }
 
-        public int OverrideDuration
+        public GARRIVAN.DeviceTypes.ScheduleOverrideEnum OverrideDuration
         {
-            get => this[tableSwitch.OverrideDurationColumn] is int v ? v : throw new StrongTypingException("The value for column 'OverrideDuration' in table 'Switch' is DBNull.", null);
-            set => this[tableSwitch.OverrideDurationColumn] = value;
+            get => this[tableSwitch.OverrideDurationColumn] is int v ? (GARRIVAN.DeviceTypes.ScheduleOverrideEnum)v : throw new StrongTypingException("The value for column 'OverrideDuration' in table 'Switch' is DBNull.", null);
+            set => this[tableSwitch.OverrideDurationColumn] = (int)value;
         }
 
         public bool IsOverrideDurationNull()
@@ -642,6 +970,27 @@ partial class DLMdb
         {
             get => (DeviceRow)GetParentRow(Table.ParentRelations["Devices_Switches"]);
             set => SetParentRow(value, Table.ParentRelations["Devices_Switches"]);
+        }
+
+        public ButtonRow[] GetButtonRows()
+        {
+            if (Table.ChildRelations["Switch_Buttons"] == null)
+                return new ButtonRow[0];
+            return (ButtonRow[])GetChildRows(Table.ChildRelations["Switch_Buttons"]);
+        }
+
+        public LMINRow[] GetLMINRows()
+        {
+            if (Table.ChildRelations["FK_Switch_LMIN"] == null)
+                return new LMINRow[0];
+            return (LMINRow[])GetChildRows(Table.ChildRelations["FK_Switch_LMIN"]);
+        }
+
+        public LMEQRow[] GetLMEQRows()
+        {
+            if (Table.ChildRelations["FK_Device_LMEQ"] == null)
+                return new LMEQRow[0];
+            return (LMEQRow[])GetChildRows(Table.ChildRelations["FK_Device_LMEQ"]);
         }
     }
 
@@ -734,6 +1083,12 @@ partial class DLMdb
             return IsNull(tableButton.PresetOffColumn);
         }
 
+        public bool ActiveDimEnabled
+        {
+            get => this[tableButton.ActiveDimEnabledColumn] is bool v ? v : throw new StrongTypingException("The value for column 'ActiveDimEnabled' in table 'Button' is DBNull.", null);
+            set => this[tableButton.ActiveDimEnabledColumn] = value;
+        }
+
         public int ButtonModeInt
         {
             get => this[tableButton.ButtonModeColumn] is int v ? v : throw new StrongTypingException("The value for column 'ButtonMode' in table 'Button' is DBNull.", null);
@@ -792,6 +1147,11 @@ partial class DLMdb
             set => this[tableSceneButton.ButtonKeyColumn] = value;
         }
 
+        public bool IsButtonKeyNull()
+        {
+            return IsNull(tableSceneButton.ButtonKeyColumn);
+        }
+
         public int SceneKey
         {
             get => this[tableSceneButton.SceneKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'SceneKey' in table 'SceneButton' is DBNull.", null);
@@ -840,6 +1200,11 @@ partial class DLMdb
         {
             get => this[tableInputProfile.ButtonKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'ButtonKey' in table 'InputProfile' is DBNull.", null);
             set => this[tableInputProfile.ButtonKeyColumn] = value;
+        }
+
+        public bool IsButtonKeyNull()
+        {
+            return IsNull(tableInputProfile.ButtonKeyColumn);
         }
 
         public int ProfileKey
@@ -909,6 +1274,13 @@ partial class DLMdb
             get => (SensorRow)GetParentRow(Table.ParentRelations["FK_Sensor_LMIN"]);
             set => SetParentRow(value, Table.ParentRelations["FK_Sensor_LMIN"]);
         }
+
+        public InputRow[] GetInputRows()
+        {
+            if (Table.ChildRelations["FK_LMIN_Input"] == null)
+                return new InputRow[0];
+            return (InputRow[])GetChildRows(Table.ChildRelations["FK_LMIN_Input"]);
+        }
     }
 
     public partial class InputRow : DataRow
@@ -948,22 +1320,32 @@ partial class DLMdb
             set => this[tableInput.SensorKeyColumn] = value;
         }
 
-        public int SwitchMode
+        public bool IsSensorKeyNull()
         {
-            get => this[tableInput.SwitchModeColumn] is int v ? v : throw new StrongTypingException("The value for column 'SwitchMode' in table 'Input' is DBNull.", null);
-            set => this[tableInput.SwitchModeColumn] = value;
+            return IsNull(tableInput.SensorKeyColumn);
         }
 
-        public int SwitchWiring
+        public GARRIVAN.DeviceTypes.SwitchModeEnum SwitchMode
         {
-            get => this[tableInput.SwitchWiringColumn] is int v ? v : throw new StrongTypingException("The value for column 'SwitchWiring' in table 'Input' is DBNull.", null);
-            set => this[tableInput.SwitchWiringColumn] = value;
+            get => this[tableInput.SwitchModeColumn] is int v ? (GARRIVAN.DeviceTypes.SwitchModeEnum)v : throw new StrongTypingException("The value for column 'SwitchMode' in table 'Input' is DBNull.", null);
+            set => this[tableInput.SwitchModeColumn] = (int)value;
+        }
+
+        public GARRIVAN.DeviceTypes.SwitchWiringEnum SwitchWiring
+        {
+            get => this[tableInput.SwitchWiringColumn] is int v ? (GARRIVAN.DeviceTypes.SwitchWiringEnum)v : throw new StrongTypingException("The value for column 'SwitchWiring' in table 'Input' is DBNull.", null);
+            set => this[tableInput.SwitchWiringColumn] = (int)value;
         }
 
         public int ButtonKey
         {
             get => this[tableInput.ButtonKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'ButtonKey' in table 'Input' is DBNull.", null);
             set => this[tableInput.ButtonKeyColumn] = value;
+        }
+
+        public bool IsButtonKeyNull()
+        {
+            return IsNull(tableInput.ButtonKeyColumn);
         }
 
         public int Id
@@ -978,10 +1360,10 @@ partial class DLMdb
             set => this[tableInput.IsActiveColumn] = value;
         }
 
-        public int NormalInputType
+        public GARRIVAN.DeviceTypes.NormalInputTypeEnum NormalInputType
         {
-            get => this[tableInput.NormalInputTypeColumn] is int v ? v : throw new StrongTypingException("The value for column 'NormalInputType' in table 'Input' is DBNull.", null);
-            set => this[tableInput.NormalInputTypeColumn] = value;
+            get => this[tableInput.NormalInputTypeColumn] is int v ? (GARRIVAN.DeviceTypes.NormalInputTypeEnum)v : throw new StrongTypingException("The value for column 'NormalInputType' in table 'Input' is DBNull.", null);
+            set => this[tableInput.NormalInputTypeColumn] = (int)value;
         }
     }
 
@@ -1026,6 +1408,20 @@ partial class DLMdb
         {
             get => (SwitchRow)GetParentRow(Table.ParentRelations["FK_Device_LMEQ"]);
             set => SetParentRow(value, Table.ParentRelations["FK_Device_LMEQ"]);
+        }
+
+        public LMEQLoadsRow[] GetLMEQLoadsRows()
+        {
+            if (Table.ChildRelations["FK_LMEQ_LMEQLoads"] == null)
+                return new LMEQLoadsRow[0];
+            return (LMEQLoadsRow[])GetChildRows(Table.ChildRelations["FK_LMEQ_LMEQLoads"]);
+        }
+
+        public LMEQGroupRow[] GetLMEQGroupRows()
+        {
+            if (Table.ChildRelations["FK_LMEQ_LMEQGroup"] == null)
+                return new LMEQGroupRow[0];
+            return (LMEQGroupRow[])GetChildRows(Table.ChildRelations["FK_LMEQ_LMEQGroup"]);
         }
 
         public LMTIRow LMTIRow
@@ -1074,6 +1470,12 @@ partial class DLMdb
             set => this[tableLMEQLoads.PagePositionColumn] = value;
         }
 
+        public LMEQRow LMEQRow
+        {
+            get => (LMEQRow)GetParentRow(Table.ParentRelations["FK_LMEQ_LMEQLoads"]);
+            set => SetParentRow(value, Table.ParentRelations["FK_LMEQ_LMEQLoads"]);
+        }
+
         public LoadsRow LoadsRow
         {
             get => (LoadsRow)GetParentRow(Table.ParentRelations["FK_Loads_LMEQLoads"]);
@@ -1116,6 +1518,12 @@ partial class DLMdb
         public void SetSceneKeyNull()
         {
             this[tableLMEQScene.SceneKeyColumn] = Convert.DBNull;
+        }
+
+        public LMEQRow LMEQRow
+        {
+            get => (LMEQRow)GetParentRow(Table.ParentRelations["FK_LMEQ_LMEQScene"]);
+            set => SetParentRow(value, Table.ParentRelations["FK_LMEQ_LMEQScene"]);
         }
 
         public SceneRow SceneRow
@@ -1174,6 +1582,12 @@ partial class DLMdb
             set => this[tableLMEQGroup.PagePositionColumn] = value;
         }
 
+        public LMEQRow LMEQRow
+        {
+            get => (LMEQRow)GetParentRow(Table.ParentRelations["FK_LMEQ_LMEQGroup"]);
+            set => SetParentRow(value, Table.ParentRelations["FK_LMEQ_LMEQGroup"]);
+        }
+
         public GroupRow GroupRow
         {
             get => (GroupRow)GetParentRow(Table.ParentRelations["FK_Group_LMEQGroup"]);
@@ -1228,9 +1642,9 @@ partial class DLMdb
             this[tableDaylighting.GroupKeyColumn] = Convert.DBNull;
         }
 
-        public int MinimumCOVUpdateX10
+        public ushort MinimumCOVUpdateX10
         {
-            get => this[tableDaylighting.MinimumCOVUpdateX10Column] is int v ? v : throw new StrongTypingException("The value for column 'MinimumCOVUpdateX10' in table 'Daylighting' is DBNull.", null);
+            get => this[tableDaylighting.MinimumCOVUpdateX10Column] is ushort v ? v : throw new StrongTypingException("The value for column 'MinimumCOVUpdateX10' in table 'Daylighting' is DBNull.", null);
             set => this[tableDaylighting.MinimumCOVUpdateX10Column] = value;
         }
 
@@ -1244,9 +1658,9 @@ partial class DLMdb
             this[tableDaylighting.MinimumCOVUpdateX10Column] = Convert.DBNull;
         }
 
-        public int MinimumTimeUpdate
+        public byte MinimumTimeUpdate
         {
-            get => this[tableDaylighting.MinimumTimeUpdateColumn] is int v ? v : throw new StrongTypingException("The value for column 'MinimumTimeUpdate' in table 'Daylighting' is DBNull.", null);
+            get => this[tableDaylighting.MinimumTimeUpdateColumn] is byte v ? v : throw new StrongTypingException("The value for column 'MinimumTimeUpdate' in table 'Daylighting' is DBNull.", null);
             set => this[tableDaylighting.MinimumTimeUpdateColumn] = value;
         }
 
@@ -1266,10 +1680,10 @@ partial class DLMdb
             set => this[tableDaylighting.LminFootCandleRangeColumn] = value;
         }
 
-        public int ControlMode
+        public GARRIVAN.DeviceTypes.ControlModeEnum ControlMode
         {
-            get => this[tableDaylighting.ControlModeColumn] is int v ? v : throw new StrongTypingException("The value for column 'ControlMode' in table 'Daylighting' is DBNull.", null);
-            set => this[tableDaylighting.ControlModeColumn] = value;
+            get => this[tableDaylighting.ControlModeColumn] is int v ? (GARRIVAN.DeviceTypes.ControlModeEnum)v : throw new StrongTypingException("The value for column 'ControlMode' in table 'Daylighting' is DBNull.", null);
+            set => this[tableDaylighting.ControlModeColumn] = (int)value;
         }
 
         public bool IsHoldOff
@@ -1304,9 +1718,9 @@ partial class DLMdb
             this[tableDaylighting.IsOverrideAllowedColumn] = Convert.DBNull;
         }
 
-        public int OverrideTimeout
+        public byte OverrideTimeout
         {
-            get => this[tableDaylighting.OverrideTimeoutColumn] is int v ? v : throw new StrongTypingException("The value for column 'OverrideTimeout' in table 'Daylighting' is DBNull.", null);
+            get => this[tableDaylighting.OverrideTimeoutColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OverrideTimeout' in table 'Daylighting' is DBNull.", null);
             set => this[tableDaylighting.OverrideTimeoutColumn] = value;
         }
 
@@ -1320,9 +1734,9 @@ partial class DLMdb
             this[tableDaylighting.OverrideTimeoutColumn] = Convert.DBNull;
         }
 
-        public int ZoneCount
+        public byte ZoneCount
         {
-            get => this[tableDaylighting.ZoneCountColumn] is int v ? v : throw new StrongTypingException("The value for column 'ZoneCount' in table 'Daylighting' is DBNull.", null);
+            get => this[tableDaylighting.ZoneCountColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ZoneCount' in table 'Daylighting' is DBNull.", null);
             set => this[tableDaylighting.ZoneCountColumn] = value;
         }
 
@@ -1358,9 +1772,9 @@ partial class DLMdb
             this[tableDaylighting.IsFollowAfterHoursColumn] = Convert.DBNull;
         }
 
-        public int MinimumCOVUpdate
+        public double MinimumCOVUpdate
         {
-            get => this[tableDaylighting.MinimumCOVUpdateColumn] is int v ? v : throw new StrongTypingException("The value for column 'MinimumCOVUpdate' in table 'Daylighting' is DBNull.", null);
+            get => this[tableDaylighting.MinimumCOVUpdateColumn] is double v ? v : throw new StrongTypingException("The value for column 'MinimumCOVUpdate' in table 'Daylighting' is DBNull.", null);
             set => this[tableDaylighting.MinimumCOVUpdateColumn] = value;
         }
 
@@ -1530,10 +1944,24 @@ partial class DLMdb
             this[tableSensor.DeviceKeyColumn] = Convert.DBNull;
         }
 
+        public LMINRow[] GetLMINRows()
+        {
+            if (Table.ChildRelations["FK_Sensor_LMIN"] == null)
+                return new LMINRow[0];
+            return (LMINRow[])GetChildRows(Table.ChildRelations["FK_Sensor_LMIN"]);
+        }
+
         public DeviceRow DeviceRow
         {
             get => (DeviceRow)GetParentRow(Table.ParentRelations["Devices_Sensors"]);
             set => SetParentRow(value, Table.ParentRelations["Devices_Sensors"]);
+        }
+
+        public SensorInputRow[] GetSensorInputRows()
+        {
+            if (Table.ChildRelations["FK_Sensor_SensorInput"] == null)
+                return new SensorInputRow[0];
+            return (SensorInputRow[])GetChildRows(Table.ChildRelations["FK_Sensor_SensorInput"]);
         }
     }
 
@@ -1574,10 +2002,10 @@ partial class DLMdb
             set => this[tableSensorInput.KeyColumn] = value;
         }
 
-        public int InputType
+        public GARRIVAN.DeviceTypes.SensorInputTypeEnum InputType
         {
-            get => this[tableSensorInput.InputTypeColumn] is int v ? v : throw new StrongTypingException("The value for column 'InputType' in table 'SensorInput' is DBNull.", null);
-            set => this[tableSensorInput.InputTypeColumn] = value;
+            get => this[tableSensorInput.InputTypeColumn] is int v ? (GARRIVAN.DeviceTypes.SensorInputTypeEnum)v : throw new StrongTypingException("The value for column 'InputType' in table 'SensorInput' is DBNull.", null);
+            set => this[tableSensorInput.InputTypeColumn] = (int)value;
         }
 
         public bool IsFollowAfterHours
@@ -1591,9 +2019,9 @@ partial class DLMdb
             this[tableSensorInput.IsFollowAfterHoursColumn] = Convert.DBNull;
         }
 
-        public int DetectionLEDs
+        public bool DetectionLEDs
         {
-            get => this[tableSensorInput.DetectionLEDsColumn] is int v ? v : throw new StrongTypingException("The value for column 'DetectionLEDs' in table 'SensorInput' is DBNull.", null);
+            get => this[tableSensorInput.DetectionLEDsColumn] is bool v ? v : throw new StrongTypingException("The value for column 'DetectionLEDs' in table 'SensorInput' is DBNull.", null);
             set => this[tableSensorInput.DetectionLEDsColumn] = value;
         }
 
@@ -1620,15 +2048,15 @@ partial class DLMdb
             set => this[tableSensorInput.IsPresetOffRelinquishColumn] = value;
         }
 
-        public int PresetValueOff
+        public byte PresetValueOff
         {
-            get => this[tableSensorInput.PresetValueOffColumn] is int v ? v : throw new StrongTypingException("The value for column 'PresetValueOff' in table 'SensorInput' is DBNull.", null);
+            get => this[tableSensorInput.PresetValueOffColumn] is byte v ? v : throw new StrongTypingException("The value for column 'PresetValueOff' in table 'SensorInput' is DBNull.", null);
             set => this[tableSensorInput.PresetValueOffColumn] = value;
         }
 
-        public int PresetValueOn
+        public byte PresetValueOn
         {
-            get => this[tableSensorInput.PresetValueOnColumn] is int v ? v : throw new StrongTypingException("The value for column 'PresetValueOn' in table 'SensorInput' is DBNull.", null);
+            get => this[tableSensorInput.PresetValueOnColumn] is byte v ? v : throw new StrongTypingException("The value for column 'PresetValueOn' in table 'SensorInput' is DBNull.", null);
             set => this[tableSensorInput.PresetValueOnColumn] = value;
         }
 
@@ -1643,6 +2071,20 @@ partial class DLMdb
             if (Table.ChildRelations["FK_SensorInput_SensorProfile"] == null)
                 return new SensorProfileRow[0];
             return (SensorProfileRow[])GetChildRows(Table.ChildRelations["FK_SensorInput_SensorProfile"]);
+        }
+
+        public SensorOperatingModeRow[] GetSensorOperatingModeRows()
+        {
+            if (Table.ChildRelations["FK_SensorInput_SensorOperatingMode"] == null)
+                return new SensorOperatingModeRow[0];
+            return (SensorOperatingModeRow[])GetChildRows(Table.ChildRelations["FK_SensorInput_SensorOperatingMode"]);
+        }
+
+        public SceneSensorRow[] GetSceneSensorRows()
+        {
+            if (Table.ChildRelations["FK_SensorInput_SceneSensor"] == null)
+                return new SceneSensorRow[0];
+            return (SceneSensorRow[])GetChildRows(Table.ChildRelations["FK_SensorInput_SceneSensor"]);
         }
     }
 
@@ -1667,10 +2109,21 @@ partial class DLMdb
             set => this[tableSensorProfile.SensorKeyColumn] = value;
         }
 
+        public bool IsSensorKeyNull()
+        {
+            return IsNull(tableSensorProfile.SensorKeyColumn);
+        }
+
         public int ProfileKey
         {
             get => this[tableSensorProfile.ProfileKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'ProfileKey' in table 'SensorProfile' is DBNull.", null);
             set => this[tableSensorProfile.ProfileKeyColumn] = value;
+        }
+
+        public GARRIVAN.DeviceTypes.SensorInputTypeEnum InputType
+        {
+            get => this[tableSensorProfile.InputTypeColumn] is int v ? (GARRIVAN.DeviceTypes.SensorInputTypeEnum)v : throw new StrongTypingException("The value for column 'InputType' in table 'SensorProfile' is DBNull.", null);
+            set => this[tableSensorProfile.InputTypeColumn] = (int)value;
         }
 
         public SensorInputRow SensorInputRow
@@ -1707,9 +2160,14 @@ partial class DLMdb
             set => this[tableSensorOperatingMode.SensorKeyColumn] = value;
         }
 
-        public int TimeDelay
+        public bool IsSensorKeyNull()
         {
-            get => this[tableSensorOperatingMode.TimeDelayColumn] is int v ? v : throw new StrongTypingException("The value for column 'TimeDelay' in table 'SensorOperatingMode' is DBNull.", null);
+            return IsNull(tableSensorOperatingMode.SensorKeyColumn);
+        }
+
+        public byte TimeDelay
+        {
+            get => this[tableSensorOperatingMode.TimeDelayColumn] is byte v ? v : throw new StrongTypingException("The value for column 'TimeDelay' in table 'SensorOperatingMode' is DBNull.", null);
             set => this[tableSensorOperatingMode.TimeDelayColumn] = value;
         }
 
@@ -1827,6 +2285,11 @@ partial class DLMdb
         {
             get => this[tableSceneSensor.SensorKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'SensorKey' in table 'SceneSensor' is DBNull.", null);
             set => this[tableSceneSensor.SensorKeyColumn] = value;
+        }
+
+        public bool IsSensorKeyNull()
+        {
+            return IsNull(tableSceneSensor.SensorKeyColumn);
         }
 
         public int SceneKey
@@ -2218,15 +2681,15 @@ partial class DLMdb
             this[tableClock.DeviceKeyColumn] = Convert.DBNull;
         }
 
-        public int DSTIsAuto
+        public bool DSTIsAuto
         {
-            get => this[tableClock.DSTIsAutoColumn] is int v ? v : throw new StrongTypingException("The value for column 'DSTIsAuto' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.DSTIsAutoColumn] is bool v ? v : throw new StrongTypingException("The value for column 'DSTIsAuto' in table 'Clock' is DBNull.", null);
             set => this[tableClock.DSTIsAutoColumn] = value;
         }
 
-        public int TimeZoneId
+        public string TimeZoneId
         {
-            get => this[tableClock.TimeZoneIdColumn] is int v ? v : throw new StrongTypingException("The value for column 'TimeZoneId' in table 'Clock' is DBNull.", null);
+            get => IsNull(tableClock.TimeZoneIdColumn) ? string.Empty : (string)this[tableClock.TimeZoneIdColumn];
             set => this[tableClock.TimeZoneIdColumn] = value;
         }
 
@@ -2235,9 +2698,27 @@ partial class DLMdb
             return IsNull(tableClock.TimeZoneIdColumn);
         }
 
-        public int SyncInter
+        public byte WeekDayByte
         {
-            get => this[tableClock.SyncInterColumn] is int v ? v : throw new StrongTypingException("The value for column 'SyncInter' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.WeekDayByteColumn] is byte v ? v : throw new StrongTypingException("The value for column 'WeekDayByte' in table 'Clock' is DBNull.", null);
+            set => this[tableClock.WeekDayByteColumn] = value;
+        }
+
+        public byte DSTByte
+        {
+            get => this[tableClock.DSTByteColumn] is byte v ? v : throw new StrongTypingException("The value for column 'DSTByte' in table 'Clock' is DBNull.", null);
+            set => this[tableClock.DSTByteColumn] = value;
+        }
+
+        public byte HolidayByte
+        {
+            get => this[tableClock.HolidayByteColumn] is byte v ? v : throw new StrongTypingException("The value for column 'HolidayByte' in table 'Clock' is DBNull.", null);
+            set => this[tableClock.HolidayByteColumn] = value;
+        }
+
+        public ushort SyncInter
+        {
+            get => this[tableClock.SyncInterColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'SyncInter' in table 'Clock' is DBNull.", null);
             set => this[tableClock.SyncInterColumn] = value;
         }
 
@@ -2246,33 +2727,33 @@ partial class DLMdb
             this[tableClock.SyncInterColumn] = Convert.DBNull;
         }
 
-        public int AlignInter
+        public byte AlignInter
         {
-            get => this[tableClock.AlignInterColumn] is int v ? v : throw new StrongTypingException("The value for column 'AlignInter' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.AlignInterColumn] is byte v ? v : throw new StrongTypingException("The value for column 'AlignInter' in table 'Clock' is DBNull.", null);
             set => this[tableClock.AlignInterColumn] = value;
         }
 
-        public int InterOffset
+        public ushort InterOffset
         {
-            get => this[tableClock.InterOffsetColumn] is int v ? v : throw new StrongTypingException("The value for column 'InterOffset' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.InterOffsetColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'InterOffset' in table 'Clock' is DBNull.", null);
             set => this[tableClock.InterOffsetColumn] = value;
         }
 
-        public int Lat
+        public short Lat
         {
-            get => this[tableClock.LatColumn] is int v ? v : throw new StrongTypingException("The value for column 'Lat' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.LatColumn] is short v ? v : throw new StrongTypingException("The value for column 'Lat' in table 'Clock' is DBNull.", null);
             set => this[tableClock.LatColumn] = value;
         }
 
-        public int Long
+        public short Long
         {
-            get => this[tableClock.LongColumn] is int v ? v : throw new StrongTypingException("The value for column 'Long' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.LongColumn] is short v ? v : throw new StrongTypingException("The value for column 'Long' in table 'Clock' is DBNull.", null);
             set => this[tableClock.LongColumn] = value;
         }
 
-        public int LocOffset
+        public short LocOffset
         {
-            get => this[tableClock.LocOffsetColumn] is int v ? v : throw new StrongTypingException("The value for column 'LocOffset' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.LocOffsetColumn] is short v ? v : throw new StrongTypingException("The value for column 'LocOffset' in table 'Clock' is DBNull.", null);
             set => this[tableClock.LocOffsetColumn] = value;
         }
 
@@ -2286,16 +2767,16 @@ partial class DLMdb
             this[tableClock.LocOffsetColumn] = Convert.DBNull;
         }
 
-        public int DateFormat
+        public GARRIVAN.DeviceTypes.DateFormatEnum DateFormat
         {
-            get => this[tableClock.DateFormatColumn] is int v ? v : throw new StrongTypingException("The value for column 'DateFormat' in table 'Clock' is DBNull.", null);
-            set => this[tableClock.DateFormatColumn] = value;
+            get => this[tableClock.DateFormatColumn] is int v ? (GARRIVAN.DeviceTypes.DateFormatEnum)v : throw new StrongTypingException("The value for column 'DateFormat' in table 'Clock' is DBNull.", null);
+            set => this[tableClock.DateFormatColumn] = (int)value;
         }
 
-        public int TimeFormat
+        public GARRIVAN.DeviceTypes.TimeFormatEnum TimeFormat
         {
-            get => this[tableClock.TimeFormatColumn] is int v ? v : throw new StrongTypingException("The value for column 'TimeFormat' in table 'Clock' is DBNull.", null);
-            set => this[tableClock.TimeFormatColumn] = value;
+            get => this[tableClock.TimeFormatColumn] is int v ? (GARRIVAN.DeviceTypes.TimeFormatEnum)v : throw new StrongTypingException("The value for column 'TimeFormat' in table 'Clock' is DBNull.", null);
+            set => this[tableClock.TimeFormatColumn] = (int)value;
         }
 
         public bool DSTEnabled
@@ -2304,51 +2785,51 @@ partial class DLMdb
             set => this[tableClock.DSTEnabledColumn] = value;
         }
 
-        public int BegMonth
+        public byte BegMonth
         {
-            get => this[tableClock.BegMonthColumn] is int v ? v : throw new StrongTypingException("The value for column 'BegMonth' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.BegMonthColumn] is byte v ? v : throw new StrongTypingException("The value for column 'BegMonth' in table 'Clock' is DBNull.", null);
             set => this[tableClock.BegMonthColumn] = value;
         }
 
-        public int BegWeek
+        public byte BegWeek
         {
-            get => this[tableClock.BegWeekColumn] is int v ? v : throw new StrongTypingException("The value for column 'BegWeek' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.BegWeekColumn] is byte v ? v : throw new StrongTypingException("The value for column 'BegWeek' in table 'Clock' is DBNull.", null);
             set => this[tableClock.BegWeekColumn] = value;
         }
 
-        public int BegDay
+        public byte BegDay
         {
-            get => this[tableClock.BegDayColumn] is int v ? v : throw new StrongTypingException("The value for column 'BegDay' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.BegDayColumn] is byte v ? v : throw new StrongTypingException("The value for column 'BegDay' in table 'Clock' is DBNull.", null);
             set => this[tableClock.BegDayColumn] = value;
         }
 
-        public int BegDayOfWk
+        public byte BegDayOfWk
         {
-            get => this[tableClock.BegDayOfWkColumn] is int v ? v : throw new StrongTypingException("The value for column 'BegDayOfWk' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.BegDayOfWkColumn] is byte v ? v : throw new StrongTypingException("The value for column 'BegDayOfWk' in table 'Clock' is DBNull.", null);
             set => this[tableClock.BegDayOfWkColumn] = value;
         }
 
-        public int EndMonth
+        public byte EndMonth
         {
-            get => this[tableClock.EndMonthColumn] is int v ? v : throw new StrongTypingException("The value for column 'EndMonth' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.EndMonthColumn] is byte v ? v : throw new StrongTypingException("The value for column 'EndMonth' in table 'Clock' is DBNull.", null);
             set => this[tableClock.EndMonthColumn] = value;
         }
 
-        public int EndWeek
+        public byte EndWeek
         {
-            get => this[tableClock.EndWeekColumn] is int v ? v : throw new StrongTypingException("The value for column 'EndWeek' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.EndWeekColumn] is byte v ? v : throw new StrongTypingException("The value for column 'EndWeek' in table 'Clock' is DBNull.", null);
             set => this[tableClock.EndWeekColumn] = value;
         }
 
-        public int EndDay
+        public byte EndDay
         {
-            get => this[tableClock.EndDayColumn] is int v ? v : throw new StrongTypingException("The value for column 'EndDay' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.EndDayColumn] is byte v ? v : throw new StrongTypingException("The value for column 'EndDay' in table 'Clock' is DBNull.", null);
             set => this[tableClock.EndDayColumn] = value;
         }
 
-        public int EndDayOfWk
+        public byte EndDayOfWk
         {
-            get => this[tableClock.EndDayOfWkColumn] is int v ? v : throw new StrongTypingException("The value for column 'EndDayOfWk' in table 'Clock' is DBNull.", null);
+            get => this[tableClock.EndDayOfWkColumn] is byte v ? v : throw new StrongTypingException("The value for column 'EndDayOfWk' in table 'Clock' is DBNull.", null);
             set => this[tableClock.EndDayOfWkColumn] = value;
         }
 
@@ -2422,9 +2903,9 @@ partial class DLMdb
             this[tableOccupy.SceneKeyColumn] = Convert.DBNull;
         }
 
-        public int OccuActLevel
+        public byte OccuActLevel
         {
-            get => this[tableOccupy.OccuActLevelColumn] is int v ? v : throw new StrongTypingException("The value for column 'OccuActLevel' in table 'Occupy' is DBNull.", null);
+            get => this[tableOccupy.OccuActLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OccuActLevel' in table 'Occupy' is DBNull.", null);
             set => this[tableOccupy.OccuActLevelColumn] = value;
         }
 
@@ -2433,9 +2914,9 @@ partial class DLMdb
             this[tableOccupy.OccuActLevelColumn] = Convert.DBNull;
         }
 
-        public int VacantActLevel
+        public byte VacantActLevel
         {
-            get => this[tableOccupy.VacantActLevelColumn] is int v ? v : throw new StrongTypingException("The value for column 'VacantActLevel' in table 'Occupy' is DBNull.", null);
+            get => this[tableOccupy.VacantActLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'VacantActLevel' in table 'Occupy' is DBNull.", null);
             set => this[tableOccupy.VacantActLevelColumn] = value;
         }
 
@@ -2444,9 +2925,9 @@ partial class DLMdb
             this[tableOccupy.VacantActLevelColumn] = Convert.DBNull;
         }
 
-        public int ActiveDays
+        public byte ActiveDays
         {
-            get => this[tableOccupy.ActiveDaysColumn] is int v ? v : throw new StrongTypingException("The value for column 'ActiveDays' in table 'Occupy' is DBNull.", null);
+            get => this[tableOccupy.ActiveDaysColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ActiveDays' in table 'Occupy' is DBNull.", null);
             set => this[tableOccupy.ActiveDaysColumn] = value;
         }
 
@@ -2460,10 +2941,50 @@ partial class DLMdb
             this[tableOccupy.ActiveDaysColumn] = Convert.DBNull;
         }
 
-        public int Slot
+        public byte Input
         {
-            get => this[tableOccupy.SlotColumn] is int v ? v : throw new StrongTypingException("The value for column 'Slot' in table 'Occupy' is DBNull.", null);
+            get => this[tableOccupy.InputColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Input' in table 'Occupy' is DBNull.", null);
+            set => this[tableOccupy.InputColumn] = value;
+        }
+
+        public byte Slot
+        {
+            get => this[tableOccupy.SlotColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Slot' in table 'Occupy' is DBNull.", null);
             set => this[tableOccupy.SlotColumn] = value;
+        }
+
+        public byte OccupiedAction
+        {
+            get => this[tableOccupy.OccupiedActionColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OccupiedAction' in table 'Occupy' is DBNull.", null);
+            set => this[tableOccupy.OccupiedActionColumn] = value;
+        }
+
+        public byte VacantAction
+        {
+            get => this[tableOccupy.VacantActionColumn] is byte v ? v : throw new StrongTypingException("The value for column 'VacantAction' in table 'Occupy' is DBNull.", null);
+            set => this[tableOccupy.VacantActionColumn] = value;
+        }
+
+        public byte Priority
+        {
+            get => this[tableOccupy.PriorityColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Priority' in table 'Occupy' is DBNull.", null);
+            set => this[tableOccupy.PriorityColumn] = value;
+        }
+
+        public int OccupancySensorKey
+        {
+            get => this[tableOccupy.OccupancySensorKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'OccupancySensorKey' in table 'Occupy' is DBNull.", null);
+            set => this[tableOccupy.OccupancySensorKeyColumn] = value;
+        }
+
+        public bool IsOccupancySensorKeyNull()
+        {
+            return IsNull(tableOccupy.OccupancySensorKeyColumn);
+        }
+
+        public void SetOccupancySensorKeyNull()
+        {
+            this[tableOccupy.OccupancySensorKeyColumn] = Convert.DBNull;
         }
 
         public DeviceRow DeviceRow
@@ -2669,6 +3190,11 @@ partial class DLMdb
             set => this[tableButtonEvent.ButtonKeyColumn] = value;
         }
 
+        public bool IsButtonKeyNull()
+        {
+            return IsNull(tableButtonEvent.ButtonKeyColumn);
+        }
+
         public int GroupKey
         {
             get => this[tableButtonEvent.GroupKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'GroupKey' in table 'ButtonEvent' is DBNull.", null);
@@ -2854,6 +3380,13 @@ partial class DLMdb
             get => (RoomRow)GetParentRow(Table.ParentRelations["FK_Room_Profile"]);
             set => SetParentRow(value, Table.ParentRelations["FK_Room_Profile"]);
         }
+
+        public SceneRow[] GetSceneRows()
+        {
+            if (Table.ChildRelations["FK_Profile_Scene"] == null)
+                return new SceneRow[0];
+            return (SceneRow[])GetChildRows(Table.ChildRelations["FK_Profile_Scene"]);
+        }
     }
 
     public partial class SceneRow : DataRow
@@ -2887,6 +3420,13 @@ partial class DLMdb
         {
             get => this[tableScene.IdColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Id' in table 'Scene' is DBNull.", null);
             set => this[tableScene.IdColumn] = value;
+        }
+
+        public SceneSensorRow[] GetSceneSensorRows()
+        {
+            if (Table.ChildRelations["FK_Scene_SceneSensor"] == null)
+                return new SceneSensorRow[0];
+            return (SceneSensorRow[])GetChildRows(Table.ChildRelations["FK_Scene_SceneSensor"]);
         }
 
         public ProfileRow ProfileRow
@@ -2971,6 +3511,28 @@ partial class DLMdb
         {
             get => this[tableNetworkDevice.ParentDeviceTypeColumn] is int v ? v : throw new StrongTypingException("The value for column 'ParentDeviceType' in table 'NetworkDevice' is DBNull.", null);
             set => this[tableNetworkDevice.ParentDeviceTypeColumn] = value;
+        }
+
+        public string Description
+        {
+            get => IsNull(tableNetworkDevice.DescriptionColumn) ? string.Empty : (string)this[tableNetworkDevice.DescriptionColumn];
+            set => this[tableNetworkDevice.DescriptionColumn] = value;
+        }
+
+        public bool IsDescriptionNull()
+        {
+            return IsNull(tableNetworkDevice.DescriptionColumn);
+        }
+
+        public void SetDescriptionNull()
+        {
+            this[tableNetworkDevice.DescriptionColumn] = Convert.DBNull;
+        }
+
+        public int DeviceType
+        {
+            get => this[tableNetworkDevice.DeviceTypeColumn] is int v ? v : throw new StrongTypingException("The value for column 'DeviceType' in table 'NetworkDevice' is DBNull.", null);
+            set => this[tableNetworkDevice.DeviceTypeColumn] = value;
         }
 
         public BuildingRow BuildingRow
@@ -3122,6 +3684,12 @@ partial class DLMdb
             set => this[tableModem.RouterKeyColumn] = value;
         }
 
+        public string IPAddress
+        {
+            get => IsNull(tableModem.IPAddressColumn) ? string.Empty : (string)this[tableModem.IPAddressColumn];
+            set => this[tableModem.IPAddressColumn] = value;
+        }
+
         public NetworkDeviceRow NetworkDeviceRow
         {
             get => (NetworkDeviceRow)GetParentRow(Table.ParentRelations["FK_NetworkDevice_Modem"]);
@@ -3194,6 +3762,12 @@ partial class DLMdb
         {
             get => this[tableNetworkSwitch.SwitchKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'SwitchKey' in table 'NetworkSwitch' is DBNull.", null);
             set => this[tableNetworkSwitch.SwitchKeyColumn] = value;
+        }
+
+        public string IPAddress
+        {
+            get => IsNull(tableNetworkSwitch.IPAddressColumn) ? string.Empty : (string)this[tableNetworkSwitch.IPAddressColumn];
+            set => this[tableNetworkSwitch.IPAddressColumn] = value;
         }
 
         public NetworkDeviceRow NetworkDeviceRow
@@ -3290,6 +3864,13 @@ partial class DLMdb
             get => (NetworkDeviceRow)GetParentRow(Table.ParentRelations["NetworkDevice_LMTI"]);
             set => SetParentRow(value, Table.ParentRelations["NetworkDevice_LMTI"]);
         }
+
+        public LMEQRow[] GetLMEQRows()
+        {
+            if (Table.ChildRelations["LMTI_LMEQ"] == null)
+                return new LMEQRow[0];
+            return (LMEQRow[])GetChildRows(Table.ChildRelations["LMTI_LMEQ"]);
+        }
     }
 
     public partial class SegmanRow : DataRow
@@ -3333,6 +3914,12 @@ partial class DLMdb
         {
             get => this[tableSegman.EnclosureKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'EnclosureKey' in table 'Segman' is DBNull.", null);
             set => this[tableSegman.EnclosureKeyColumn] = value;
+        }
+
+        public string IPAddress
+        {
+            get => IsNull(tableSegman.IPAddressColumn) ? string.Empty : (string)this[tableSegman.IPAddressColumn];
+            set => this[tableSegman.IPAddressColumn] = value;
         }
 
         public NetworkDeviceRow NetworkDeviceRow
@@ -3456,6 +4043,48 @@ partial class DLMdb
         {
             get => this[tableRouter.NetDeviceIdColumn] is int v ? v : throw new StrongTypingException("The value for column 'NetDeviceId' in table 'Router' is DBNull.", null);
             set => this[tableRouter.NetDeviceIdColumn] = value;
+        }
+
+        public string MACAddress
+        {
+            get => IsNull(tableRouter.MACAddressColumn) ? string.Empty : (string)this[tableRouter.MACAddressColumn];
+            set => this[tableRouter.MACAddressColumn] = value;
+        }
+
+        public int NetworkNumber
+        {
+            get => this[tableRouter.NetworkNumberColumn] is int v ? v : throw new StrongTypingException("The value for column 'NetworkNumber' in table 'Router' is DBNull.", null);
+            set => this[tableRouter.NetworkNumberColumn] = value;
+        }
+
+        public string IPAddress
+        {
+            get => IsNull(tableRouter.IPAddressColumn) ? string.Empty : (string)this[tableRouter.IPAddressColumn];
+            set => this[tableRouter.IPAddressColumn] = value;
+        }
+
+        public string SubnetMask
+        {
+            get => IsNull(tableRouter.SubnetMaskColumn) ? string.Empty : (string)this[tableRouter.SubnetMaskColumn];
+            set => this[tableRouter.SubnetMaskColumn] = value;
+        }
+
+        public string Gateway
+        {
+            get => IsNull(tableRouter.GatewayColumn) ? string.Empty : (string)this[tableRouter.GatewayColumn];
+            set => this[tableRouter.GatewayColumn] = value;
+        }
+
+        public bool IsBBMD
+        {
+            get => this[tableRouter.IsBBMDColumn] is bool v ? v : throw new StrongTypingException("The value for column 'IsBBMD' in table 'Router' is DBNull.", null);
+            set => this[tableRouter.IsBBMDColumn] = value;
+        }
+
+        public int Port
+        {
+            get => this[tableRouter.PortColumn] is int v ? v : throw new StrongTypingException("The value for column 'Port' in table 'Router' is DBNull.", null);
+            set => this[tableRouter.PortColumn] = value;
         }
 
         public NetworkDeviceRow NetworkDeviceRow
@@ -3662,10 +4291,40 @@ partial class DLMdb
             set => this[tableGroup.KeyColumn] = value;
         }
 
-        public int Id
+        public ushort Id
         {
-            get => this[tableGroup.IdColumn] is int v ? v : throw new StrongTypingException("The value for column 'Id' in table 'Group' is DBNull.", null);
+            get => this[tableGroup.IdColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'Id' in table 'Group' is DBNull.", null);
             set => this[tableGroup.IdColumn] = value;
+        }
+
+        public string Description
+        {
+            get => IsNull(tableGroup.DescriptionColumn) ? string.Empty : (string)this[tableGroup.DescriptionColumn];
+            set => this[tableGroup.DescriptionColumn] = value;
+        }
+
+        public bool IsDescriptionNull()
+        {
+            return IsNull(tableGroup.DescriptionColumn);
+        }
+
+        public void SetDescriptionNull()
+        {
+            this[tableGroup.DescriptionColumn] = Convert.DBNull;
+        }
+
+        public LMEQGroupRow[] GetLMEQGroupRows()
+        {
+            if (Table.ChildRelations["FK_Group_LMEQGroup"] == null)
+                return new LMEQGroupRow[0];
+            return (LMEQGroupRow[])GetChildRows(Table.ChildRelations["FK_Group_LMEQGroup"]);
+        }
+
+        public DaylightingRow[] GetDaylightingRows()
+        {
+            if (Table.ChildRelations["Group_Daylighting"] == null)
+                return new DaylightingRow[0];
+            return (DaylightingRow[])GetChildRows(Table.ChildRelations["Group_Daylighting"]);
         }
     }
 
@@ -3978,10 +4637,20 @@ partial class DLMdb
             set => this[tableNetwork.NetworkIDColumn] = value;
         }
 
+        public bool IsNetworkIDNull()
+        {
+            return IsNull(tableNetwork.NetworkIDColumn);
+        }
+
         public int Channel
         {
             get => this[tableNetwork.ChannelColumn] is int v ? v : throw new StrongTypingException("The value for column 'Channel' in table 'Network' is DBNull.", null);
             set => this[tableNetwork.ChannelColumn] = value;
+        }
+
+        public bool IsChannelNull()
+        {
+            return IsNull(tableNetwork.ChannelColumn);
         }
 
         public string Model
@@ -4498,9 +5167,9 @@ partial class DLMdb
             set => this[tableMCA.LowerLimitTicksColumn] = value;
         }
 
-        public int SoftLanding
+        public bool SoftLanding
         {
-            get => this[tableMCA.SoftLandingColumn] is int v ? v : throw new StrongTypingException("The value for column 'SoftLanding' in table 'MCA' is DBNull.", null);
+            get => this[tableMCA.SoftLandingColumn] is bool v ? v : throw new StrongTypingException("The value for column 'SoftLanding' in table 'MCA' is DBNull.", null);
             set => this[tableMCA.SoftLandingColumn] = value;
         }
 
@@ -4510,33 +5179,33 @@ partial class DLMdb
             set => this[tableMCA.MotorSpeedColumn] = value;
         }
 
-        public int ShadeOpenness
+        public byte ShadeOpenness
         {
-            get => this[tableMCA.ShadeOpennessColumn] is int v ? v : throw new StrongTypingException("The value for column 'ShadeOpenness' in table 'MCA' is DBNull.", null);
+            get => this[tableMCA.ShadeOpennessColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ShadeOpenness' in table 'MCA' is DBNull.", null);
             set => this[tableMCA.ShadeOpennessColumn] = value;
         }
 
-        public int TugPresetLevel1
+        public byte TugPresetLevel1
         {
-            get => this[tableMCA.TugPresetLevel1Column] is int v ? v : throw new StrongTypingException("The value for column 'TugPresetLevel1' in table 'MCA' is DBNull.", null);
+            get => this[tableMCA.TugPresetLevel1Column] is byte v ? v : throw new StrongTypingException("The value for column 'TugPresetLevel1' in table 'MCA' is DBNull.", null);
             set => this[tableMCA.TugPresetLevel1Column] = value;
         }
 
-        public int TugPresetLevel2
+        public byte TugPresetLevel2
         {
-            get => this[tableMCA.TugPresetLevel2Column] is int v ? v : throw new StrongTypingException("The value for column 'TugPresetLevel2' in table 'MCA' is DBNull.", null);
+            get => this[tableMCA.TugPresetLevel2Column] is byte v ? v : throw new StrongTypingException("The value for column 'TugPresetLevel2' in table 'MCA' is DBNull.", null);
             set => this[tableMCA.TugPresetLevel2Column] = value;
         }
 
-        public int TugPresetLevel3
+        public byte TugPresetLevel3
         {
-            get => this[tableMCA.TugPresetLevel3Column] is int v ? v : throw new StrongTypingException("The value for column 'TugPresetLevel3' in table 'MCA' is DBNull.", null);
+            get => this[tableMCA.TugPresetLevel3Column] is byte v ? v : throw new StrongTypingException("The value for column 'TugPresetLevel3' in table 'MCA' is DBNull.", null);
             set => this[tableMCA.TugPresetLevel3Column] = value;
         }
 
-        public int TugPresetLevel4
+        public byte TugPresetLevel4
         {
-            get => this[tableMCA.TugPresetLevel4Column] is int v ? v : throw new StrongTypingException("The value for column 'TugPresetLevel4' in table 'MCA' is DBNull.", null);
+            get => this[tableMCA.TugPresetLevel4Column] is byte v ? v : throw new StrongTypingException("The value for column 'TugPresetLevel4' in table 'MCA' is DBNull.", null);
             set => this[tableMCA.TugPresetLevel4Column] = value;
         }
 

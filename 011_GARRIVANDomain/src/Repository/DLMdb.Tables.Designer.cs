@@ -402,6 +402,8 @@ partial class DLMdb
         private DataColumn columnKey;
         private DataColumn columnActiveProfileId;
         private DataColumn columnIsAfterHoursEnabled;
+        private DataColumn columnName;
+        private DataColumn columnIsPartitionSupportEnabled;
 
         public RoomDataTable()
         {
@@ -431,6 +433,10 @@ partial class DLMdb
         public DataColumn ActiveProfileIdColumn => columnActiveProfileId;
 
         public DataColumn IsAfterHoursEnabledColumn => columnIsAfterHoursEnabled;
+
+        public DataColumn NameColumn => columnName;
+
+        public DataColumn IsPartitionSupportEnabledColumn => columnIsPartitionSupportEnabled;
 
         public int Count => Rows.Count;
 
@@ -472,6 +478,8 @@ partial class DLMdb
             columnKey = Columns["Key"];
             columnActiveProfileId = Columns["ActiveProfileId"];
             columnIsAfterHoursEnabled = Columns["IsAfterHoursEnabled"];
+            columnName = Columns["Name"];
+            columnIsPartitionSupportEnabled = Columns["IsPartitionSupportEnabled"];
         }
 
         private void InitClass()
@@ -484,6 +492,10 @@ partial class DLMdb
             Columns.Add(columnActiveProfileId);
             columnIsAfterHoursEnabled = new DataColumn("IsAfterHoursEnabled", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsAfterHoursEnabled);
+            columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
+            Columns.Add(columnName);
+            columnIsPartitionSupportEnabled = new DataColumn("IsPartitionSupportEnabled", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsPartitionSupportEnabled);
             Constraints.Add(new UniqueConstraint("RoomKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
@@ -491,6 +503,7 @@ partial class DLMdb
             columnKey.AutoIncrementSeed = 1;
             columnActiveProfileId.DefaultValue = (byte)0;
             columnIsAfterHoursEnabled.DefaultValue = false;
+            columnIsPartitionSupportEnabled.DefaultValue = false;
         }
 
         public RoomRow NewRoomRow()
@@ -560,6 +573,9 @@ partial class DLMdb
         private DataColumn columnKey;
         private DataColumn columnParentDevice;
         private DataColumn columnDeviceType;
+        private DataColumn columnFirmwareVersion;
+        private DataColumn columnHardwareVersion;
+        private DataColumn columnDateCode;
 
         public DeviceDataTable()
         {
@@ -589,6 +605,12 @@ partial class DLMdb
         public DataColumn ParentDeviceColumn => columnParentDevice;
 
         public DataColumn DeviceTypeColumn => columnDeviceType;
+
+        public DataColumn FirmwareVersionColumn => columnFirmwareVersion;
+
+        public DataColumn HardwareVersionColumn => columnHardwareVersion;
+
+        public DataColumn DateCodeColumn => columnDateCode;
 
         public int Count => Rows.Count;
 
@@ -630,6 +652,9 @@ partial class DLMdb
             columnKey = Columns["Key"];
             columnParentDevice = Columns["ParentDevice"];
             columnDeviceType = Columns["DeviceType"];
+            columnFirmwareVersion = Columns["FirmwareVersion"];
+            columnHardwareVersion = Columns["HardwareVersion"];
+            columnDateCode = Columns["DateCode"];
         }
 
         private void InitClass()
@@ -642,6 +667,12 @@ partial class DLMdb
             Columns.Add(columnParentDevice);
             columnDeviceType = new DataColumn("DeviceType", typeof(int), null, MappingType.Element);
             Columns.Add(columnDeviceType);
+            columnFirmwareVersion = new DataColumn("FirmwareVersion", typeof(string), null, MappingType.Element);
+            Columns.Add(columnFirmwareVersion);
+            columnHardwareVersion = new DataColumn("HardwareVersion", typeof(string), null, MappingType.Element);
+            Columns.Add(columnHardwareVersion);
+            columnDateCode = new DataColumn("DateCode", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDateCode);
             Constraints.Add(new UniqueConstraint("DeviceKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
@@ -800,27 +831,25 @@ partial class DLMdb
         {
             columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnDeviceKey);
-            columnRawMilliAmps = new DataColumn("RawMilliAmps", typeof(int), null, MappingType.Element);
+            columnRawMilliAmps = new DataColumn("RawMilliAmps", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnRawMilliAmps);
-            columnLineVoltage = new DataColumn("LineVoltage", typeof(int), null, MappingType.Element);
+            columnLineVoltage = new DataColumn("LineVoltage", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnLineVoltage);
-            columnPowerFactor = new DataColumn("PowerFactor", typeof(int), null, MappingType.Element);
+            columnPowerFactor = new DataColumn("PowerFactor", typeof(byte), null, MappingType.Element);
             Columns.Add(columnPowerFactor);
-            columnWattIncrementCOV = new DataColumn("WattIncrementCOV", typeof(int), null, MappingType.Element);
+            columnWattIncrementCOV = new DataColumn("WattIncrementCOV", typeof(byte), null, MappingType.Element);
             Columns.Add(columnWattIncrementCOV);
-            columnCircuit = new DataColumn("Circuit", typeof(int), null, MappingType.Element);
+            columnCircuit = new DataColumn("Circuit", typeof(string), null, MappingType.Element);
             Columns.Add(columnCircuit);
-            columnLumenetixFirmwareVersion = new DataColumn("LumenetixFirmwareVersion", typeof(int), null, MappingType.Element);
+            columnLumenetixFirmwareVersion = new DataColumn("LumenetixFirmwareVersion", typeof(string), null, MappingType.Element);
             Columns.Add(columnLumenetixFirmwareVersion);
             Constraints.Add(new UniqueConstraint("ControllerKey1", new DataColumn[] { columnDeviceKey }, true));
             columnDeviceKey.AllowDBNull = false;
             columnDeviceKey.Unique = true;
-            columnRawMilliAmps.DefaultValue = (int)0;
-            columnLineVoltage.DefaultValue = (int)0;
-            columnPowerFactor.DefaultValue = (int)0;
-            columnWattIncrementCOV.DefaultValue = (int)0;
-            columnCircuit.DefaultValue = (int)0;
-            columnLumenetixFirmwareVersion.DefaultValue = (int)0;
+            columnRawMilliAmps.DefaultValue = (ushort)0;
+            columnLineVoltage.DefaultValue = (ushort)0;
+            columnPowerFactor.DefaultValue = (byte)0;
+            columnWattIncrementCOV.DefaultValue = (byte)0;
         }
 
         public ControllerRow NewControllerRow()
@@ -891,6 +920,19 @@ partial class DLMdb
         private DataColumn columnDLCircuitAKey;
         private DataColumn columnDLCircuitBKey;
         private DataColumn columnLoadId;
+        private DataColumn columnDescription;
+        private DataColumn columnDLHResponsiveness;
+        private DataColumn columnIsOutputInverted;
+        private DataColumn columnShedMax;
+        private DataColumn columnShedLevel;
+        private DataColumn columnBurnInTime;
+        private DataColumn columnLoadType;
+        private DataColumn columnIsOutOfService;
+        private DataColumn columnCalibrationLowLimit;
+        private DataColumn columnCalibrationHighLimit;
+        private DataColumn columnRelayContactPulseSeconds;
+        private DataColumn columnShedMode;
+        private DataColumn columnBankType;
 
         public LoadsDataTable()
         {
@@ -922,6 +964,32 @@ partial class DLMdb
         public DataColumn DLCircuitBKeyColumn => columnDLCircuitBKey;
 
         public DataColumn LoadIdColumn => columnLoadId;
+
+        public DataColumn DescriptionColumn => columnDescription;
+
+        public DataColumn DLHResponsivenessColumn => columnDLHResponsiveness;
+
+        public DataColumn IsOutputInvertedColumn => columnIsOutputInverted;
+
+        public DataColumn ShedMaxColumn => columnShedMax;
+
+        public DataColumn ShedLevelColumn => columnShedLevel;
+
+        public DataColumn BurnInTimeColumn => columnBurnInTime;
+
+        public DataColumn LoadTypeColumn => columnLoadType;
+
+        public DataColumn IsOutOfServiceColumn => columnIsOutOfService;
+
+        public DataColumn CalibrationLowLimitColumn => columnCalibrationLowLimit;
+
+        public DataColumn CalibrationHighLimitColumn => columnCalibrationHighLimit;
+
+        public DataColumn RelayContactPulseSecondsColumn => columnRelayContactPulseSeconds;
+
+        public DataColumn ShedModeColumn => columnShedMode;
+
+        public DataColumn BankTypeColumn => columnBankType;
 
         public int Count => Rows.Count;
 
@@ -964,6 +1032,19 @@ partial class DLMdb
             columnDLCircuitAKey = Columns["DLCircuitAKey"];
             columnDLCircuitBKey = Columns["DLCircuitBKey"];
             columnLoadId = Columns["LoadId"];
+            columnDescription = Columns["Description"];
+            columnDLHResponsiveness = Columns["DLHResponsiveness"];
+            columnIsOutputInverted = Columns["IsOutputInverted"];
+            columnShedMax = Columns["ShedMax"];
+            columnShedLevel = Columns["ShedLevel"];
+            columnBurnInTime = Columns["BurnInTime"];
+            columnLoadType = Columns["LoadType"];
+            columnIsOutOfService = Columns["IsOutOfService"];
+            columnCalibrationLowLimit = Columns["CalibrationLowLimit"];
+            columnCalibrationHighLimit = Columns["CalibrationHighLimit"];
+            columnRelayContactPulseSeconds = Columns["RelayContactPulseSeconds"];
+            columnShedMode = Columns["ShedMode"];
+            columnBankType = Columns["BankType"];
         }
 
         private void InitClass()
@@ -978,12 +1059,50 @@ partial class DLMdb
             Columns.Add(columnDLCircuitBKey);
             columnLoadId = new DataColumn("LoadId", typeof(byte), null, MappingType.Element);
             Columns.Add(columnLoadId);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
+            columnDLHResponsiveness = new DataColumn("DLHResponsiveness", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDLHResponsiveness);
+            columnIsOutputInverted = new DataColumn("IsOutputInverted", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsOutputInverted);
+            columnShedMax = new DataColumn("ShedMax", typeof(ushort), null, MappingType.Element);
+            Columns.Add(columnShedMax);
+            columnShedLevel = new DataColumn("ShedLevel", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnShedLevel);
+            columnBurnInTime = new DataColumn("BurnInTime", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnBurnInTime);
+            columnLoadType = new DataColumn("LoadType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnLoadType);
+            columnIsOutOfService = new DataColumn("IsOutOfService", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsOutOfService);
+            columnCalibrationLowLimit = new DataColumn("CalibrationLowLimit", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnCalibrationLowLimit);
+            columnCalibrationHighLimit = new DataColumn("CalibrationHighLimit", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnCalibrationHighLimit);
+            columnRelayContactPulseSeconds = new DataColumn("RelayContactPulseSeconds", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRelayContactPulseSeconds);
+            columnShedMode = new DataColumn("ShedMode", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnShedMode);
+            columnBankType = new DataColumn("BankType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBankType);
             Constraints.Add(new UniqueConstraint("LoadsKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
             columnLoadId.DefaultValue = (byte)0;
+            columnDLHResponsiveness.DefaultValue = (int)0;
+            columnIsOutputInverted.DefaultValue = false;
+            columnShedMax.DefaultValue = (ushort)0;
+            columnShedLevel.DefaultValue = (byte)0;
+            columnBurnInTime.DefaultValue = (byte)0;
+            columnLoadType.DefaultValue = (int)0;
+            columnIsOutOfService.DefaultValue = false;
+            columnCalibrationLowLimit.DefaultValue = (byte)0;
+            columnCalibrationHighLimit.DefaultValue = (byte)0;
+            columnRelayContactPulseSeconds.DefaultValue = (byte)0;
+            columnShedMode.DefaultValue = (byte)0;
+            columnBankType.DefaultValue = (int)0;
         }
 
         public LoadsRow NewLoadsRow()
@@ -1208,6 +1327,26 @@ partial class DLMdb
         private DataColumn columnTransitionLevel;
         private DataColumn columnTimeDelay;
         private DataColumn columnUseFadeTime;
+        private DataColumn columnDimMax;
+        private DataColumn columnDimMin;
+        private DataColumn columnOccupancyTimeout;
+        private DataColumn columnDLHMode;
+        private DataColumn columnDLHMin;
+        private DataColumn columnDLHTarget;
+        private DataColumn columnFadeTime;
+        private DataColumn columnBlinkWarn;
+        private DataColumn columnBlinkWarnGrace;
+        private DataColumn columnRestore;
+        private DataColumn columnPresetLevel;
+        private DataColumn columnTransitionType;
+        private DataColumn columnDLHOverrideMode;
+        private DataColumn columnDLHOverrideDuration;
+        private DataColumn columnRelayLevelActive;
+        private DataColumn columnRelayLevelInactive;
+        private DataColumn columnOverrideTimeout;
+        private DataColumn columnTempAutoOnSec;
+        private DataColumn columnRelinquishLevel;
+        private DataColumn columnFadeRate;
 
         public LoadOperatingModeDataTable()
         {
@@ -1256,6 +1395,46 @@ partial class DLMdb
 
         public DataColumn UseFadeTimeColumn => columnUseFadeTime;
 
+        public DataColumn DimMaxColumn => columnDimMax;
+
+        public DataColumn DimMinColumn => columnDimMin;
+
+        public DataColumn OccupancyTimeoutColumn => columnOccupancyTimeout;
+
+        public DataColumn DLHModeColumn => columnDLHMode;
+
+        public DataColumn DLHMinColumn => columnDLHMin;
+
+        public DataColumn DLHTargetColumn => columnDLHTarget;
+
+        public DataColumn FadeTimeColumn => columnFadeTime;
+
+        public DataColumn BlinkWarnColumn => columnBlinkWarn;
+
+        public DataColumn BlinkWarnGraceColumn => columnBlinkWarnGrace;
+
+        public DataColumn RestoreColumn => columnRestore;
+
+        public DataColumn PresetLevelColumn => columnPresetLevel;
+
+        public DataColumn TransitionTypeColumn => columnTransitionType;
+
+        public DataColumn DLHOverrideModeColumn => columnDLHOverrideMode;
+
+        public DataColumn DLHOverrideDurationColumn => columnDLHOverrideDuration;
+
+        public DataColumn RelayLevelActiveColumn => columnRelayLevelActive;
+
+        public DataColumn RelayLevelInactiveColumn => columnRelayLevelInactive;
+
+        public DataColumn OverrideTimeoutColumn => columnOverrideTimeout;
+
+        public DataColumn TempAutoOnSecColumn => columnTempAutoOnSec;
+
+        public DataColumn RelinquishLevelColumn => columnRelinquishLevel;
+
+        public DataColumn FadeRateColumn => columnFadeRate;
+
         public int Count => Rows.Count;
 
         public LoadOperatingModeRow this[int index] => (LoadOperatingModeRow)Rows[index];
@@ -1300,17 +1479,37 @@ partial class DLMdb
             columnTransitionLevel = Columns["TransitionLevel"];
             columnTimeDelay = Columns["TimeDelay"];
             columnUseFadeTime = Columns["UseFadeTime"];
+            columnDimMax = Columns["DimMax"];
+            columnDimMin = Columns["DimMin"];
+            columnOccupancyTimeout = Columns["OccupancyTimeout"];
+            columnDLHMode = Columns["DLHMode"];
+            columnDLHMin = Columns["DLHMin"];
+            columnDLHTarget = Columns["DLHTarget"];
+            columnFadeTime = Columns["FadeTime"];
+            columnBlinkWarn = Columns["BlinkWarn"];
+            columnBlinkWarnGrace = Columns["BlinkWarnGrace"];
+            columnRestore = Columns["Restore"];
+            columnPresetLevel = Columns["PresetLevel"];
+            columnTransitionType = Columns["TransitionType"];
+            columnDLHOverrideMode = Columns["DLHOverrideMode"];
+            columnDLHOverrideDuration = Columns["DLHOverrideDuration"];
+            columnRelayLevelActive = Columns["RelayLevelActive"];
+            columnRelayLevelInactive = Columns["RelayLevelInactive"];
+            columnOverrideTimeout = Columns["OverrideTimeout"];
+            columnTempAutoOnSec = Columns["TempAutoOnSec"];
+            columnRelinquishLevel = Columns["RelinquishLevel"];
+            columnFadeRate = Columns["FadeRate"];
         }
 
         private void InitClass()
         {
             columnLoadKey = new DataColumn("LoadKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnLoadKey);
-            columnCCTFadeTime = new DataColumn("CCTFadeTime", typeof(int), null, MappingType.Element);
+            columnCCTFadeTime = new DataColumn("CCTFadeTime", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnCCTFadeTime);
             columnUseCCTFadeTime = new DataColumn("UseCCTFadeTime", typeof(bool), null, MappingType.Element);
             Columns.Add(columnUseCCTFadeTime);
-            columnCCTFadeRate = new DataColumn("CCTFadeRate", typeof(int), null, MappingType.Element);
+            columnCCTFadeRate = new DataColumn("CCTFadeRate", typeof(byte), null, MappingType.Element);
             Columns.Add(columnCCTFadeRate);
             columnSensorMode = new DataColumn("SensorMode", typeof(int), null, MappingType.Element);
             Columns.Add(columnSensorMode);
@@ -1330,9 +1529,49 @@ partial class DLMdb
             Columns.Add(columnTimeDelay);
             columnUseFadeTime = new DataColumn("UseFadeTime", typeof(bool), null, MappingType.Element);
             Columns.Add(columnUseFadeTime);
-            columnCCTFadeTime.DefaultValue = (int)0;
+            columnDimMax = new DataColumn("DimMax", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnDimMax);
+            columnDimMin = new DataColumn("DimMin", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnDimMin);
+            columnOccupancyTimeout = new DataColumn("OccupancyTimeout", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOccupancyTimeout);
+            columnDLHMode = new DataColumn("DLHMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDLHMode);
+            columnDLHMin = new DataColumn("DLHMin", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDLHMin);
+            columnDLHTarget = new DataColumn("DLHTarget", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDLHTarget);
+            columnFadeTime = new DataColumn("FadeTime", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnFadeTime);
+            columnBlinkWarn = new DataColumn("BlinkWarn", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnBlinkWarn);
+            columnBlinkWarnGrace = new DataColumn("BlinkWarnGrace", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnBlinkWarnGrace);
+            columnRestore = new DataColumn("Restore", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRestore);
+            columnPresetLevel = new DataColumn("PresetLevel", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnPresetLevel);
+            columnTransitionType = new DataColumn("TransitionType", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnTransitionType);
+            columnDLHOverrideMode = new DataColumn("DLHOverrideMode", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDLHOverrideMode);
+            columnDLHOverrideDuration = new DataColumn("DLHOverrideDuration", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDLHOverrideDuration);
+            columnRelayLevelActive = new DataColumn("RelayLevelActive", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRelayLevelActive);
+            columnRelayLevelInactive = new DataColumn("RelayLevelInactive", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRelayLevelInactive);
+            columnOverrideTimeout = new DataColumn("OverrideTimeout", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOverrideTimeout);
+            columnTempAutoOnSec = new DataColumn("TempAutoOnSec", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnTempAutoOnSec);
+            columnRelinquishLevel = new DataColumn("RelinquishLevel", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRelinquishLevel);
+            columnFadeRate = new DataColumn("FadeRate", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnFadeRate);
+            columnCCTFadeTime.DefaultValue = (ushort)0;
             columnUseCCTFadeTime.DefaultValue = false;
-            columnCCTFadeRate.DefaultValue = (int)0;
+            columnCCTFadeRate.DefaultValue = (byte)0;
             columnSensorMode.DefaultValue = (int)0;
             columnTransitionMode.DefaultValue = (int)0;
             columnLS105Mode.DefaultValue = (int)0;
@@ -1342,6 +1581,24 @@ partial class DLMdb
             columnTransitionLevel.DefaultValue = (byte)0;
             columnTimeDelay.DefaultValue = (int)0;
             columnUseFadeTime.DefaultValue = false;
+            columnDimMax.DefaultValue = (byte)0;
+            columnDimMin.DefaultValue = (byte)0;
+            columnOccupancyTimeout.DefaultValue = (int)0;
+            columnDLHMode.DefaultValue = (int)0;
+            columnDLHMin.DefaultValue = (int)0;
+            columnDLHTarget.DefaultValue = (int)0;
+            columnFadeTime.DefaultValue = (byte)0;
+            columnBlinkWarn.DefaultValue = false;
+            columnBlinkWarnGrace.DefaultValue = (byte)0;
+            columnRestore.DefaultValue = (byte)0;
+            columnPresetLevel.DefaultValue = (byte)0;
+            columnTransitionType.DefaultValue = (byte)0;
+            columnDLHOverrideMode.DefaultValue = (int)0;
+            columnDLHOverrideDuration.DefaultValue = (int)0;
+            columnRelayLevelActive.DefaultValue = (byte)0;
+            columnRelayLevelInactive.DefaultValue = (byte)0;
+            columnTempAutoOnSec.DefaultValue = (byte)0;
+            columnRelinquishLevel.DefaultValue = (byte)0;
         }
 
         public LoadOperatingModeRow NewLoadOperatingModeRow()
@@ -1644,7 +1901,7 @@ partial class DLMdb
             Columns.Add(columnIsLocalLockEnabled);
             columnIsOffLEDLit = new DataColumn("IsOffLEDLit", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsOffLEDLit);
-            columnOLEDBrightnessLevel = new DataColumn("OLEDBrightnessLevel", typeof(int), null, MappingType.Element);
+            columnOLEDBrightnessLevel = new DataColumn("OLEDBrightnessLevel", typeof(byte), null, MappingType.Element);
             Columns.Add(columnOLEDBrightnessLevel);
             columnOnLEDLevel = new DataColumn("OnLEDLevel", typeof(int), null, MappingType.Element);
             Columns.Add(columnOnLEDLevel);
@@ -1659,7 +1916,7 @@ partial class DLMdb
             columnIsFollowKeyLock.DefaultValue = false;
             columnIsLocalLockEnabled.DefaultValue = false;
             columnIsOffLEDLit.DefaultValue = false;
-            columnOLEDBrightnessLevel.DefaultValue = (int)0;
+            columnOLEDBrightnessLevel.DefaultValue = (byte)0;
             columnOnLEDLevel.DefaultValue = (int)0;
         }
 
@@ -1743,6 +2000,7 @@ partial class DLMdb
         private DataColumn columnPresetOn;
         private DataColumn columnIsPresetOffRel;
         private DataColumn columnPresetOff;
+        private DataColumn columnActiveDimEnabled;
         private DataColumn columnButtonMode;
         private DataColumn columnEventPriority;
         private DataColumn columnCCTLevelType;
@@ -1801,6 +2059,8 @@ partial class DLMdb
         public DataColumn IsPresetOffRelColumn => columnIsPresetOffRel;
 
         public DataColumn PresetOffColumn => columnPresetOff;
+
+        public DataColumn ActiveDimEnabledColumn => columnActiveDimEnabled;
 
         public DataColumn ButtonModeColumn => columnButtonMode;
 
@@ -1861,6 +2121,7 @@ partial class DLMdb
             columnPresetOn = Columns["PresetOn"];
             columnIsPresetOffRel = Columns["IsPresetOffRel"];
             columnPresetOff = Columns["PresetOff"];
+            columnActiveDimEnabled = Columns["ActiveDimEnabled"];
             columnButtonMode = Columns["ButtonMode"];
             columnEventPriority = Columns["EventPriority"];
             columnCCTLevelType = Columns["CCTLevelType"];
@@ -1902,6 +2163,8 @@ partial class DLMdb
             Columns.Add(columnIsPresetOffRel);
             columnPresetOff = new DataColumn("PresetOff", typeof(byte), null, MappingType.Element);
             Columns.Add(columnPresetOff);
+            columnActiveDimEnabled = new DataColumn("ActiveDimEnabled", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnActiveDimEnabled);
             columnButtonMode = new DataColumn("ButtonMode", typeof(int), null, MappingType.Element);
             Columns.Add(columnButtonMode);
             columnEventPriority = new DataColumn("EventPriority", typeof(int), null, MappingType.Element);
@@ -1916,6 +2179,7 @@ partial class DLMdb
             columnInputId.DefaultValue = (byte)0;
             columnFadeRateMode.DefaultValue = (int)0;
             columnRampRateMode.DefaultValue = (int)0;
+            columnActiveDimEnabled.DefaultValue = false;
             columnButtonMode.DefaultValue = (int)0;
             columnEventPriority.DefaultValue = (int)0;
         }
@@ -3404,9 +3668,9 @@ partial class DLMdb
             Columns.Add(columnDeviceKey);
             columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnGroupKey);
-            columnMinimumCOVUpdateX10 = new DataColumn("MinimumCOVUpdateX10", typeof(int), null, MappingType.Element);
+            columnMinimumCOVUpdateX10 = new DataColumn("MinimumCOVUpdateX10", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnMinimumCOVUpdateX10);
-            columnMinimumTimeUpdate = new DataColumn("MinimumTimeUpdate", typeof(int), null, MappingType.Element);
+            columnMinimumTimeUpdate = new DataColumn("MinimumTimeUpdate", typeof(byte), null, MappingType.Element);
             Columns.Add(columnMinimumTimeUpdate);
             columnLminFootCandleRange = new DataColumn("LminFootCandleRange", typeof(int), null, MappingType.Element);
             Columns.Add(columnLminFootCandleRange);
@@ -3416,15 +3680,15 @@ partial class DLMdb
             Columns.Add(columnIsHoldOff);
             columnIsOverrideAllowed = new DataColumn("IsOverrideAllowed", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsOverrideAllowed);
-            columnOverrideTimeout = new DataColumn("OverrideTimeout", typeof(int), null, MappingType.Element);
+            columnOverrideTimeout = new DataColumn("OverrideTimeout", typeof(byte), null, MappingType.Element);
             Columns.Add(columnOverrideTimeout);
-            columnZoneCount = new DataColumn("ZoneCount", typeof(int), null, MappingType.Element);
+            columnZoneCount = new DataColumn("ZoneCount", typeof(byte), null, MappingType.Element);
             Columns.Add(columnZoneCount);
             columnCanSceneDisable = new DataColumn("CanSceneDisable", typeof(bool), null, MappingType.Element);
             Columns.Add(columnCanSceneDisable);
             columnIsFollowAfterHours = new DataColumn("IsFollowAfterHours", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsFollowAfterHours);
-            columnMinimumCOVUpdate = new DataColumn("MinimumCOVUpdate", typeof(int), null, MappingType.Element);
+            columnMinimumCOVUpdate = new DataColumn("MinimumCOVUpdate", typeof(double), null, MappingType.Element);
             Columns.Add(columnMinimumCOVUpdate);
             columnIsActive = new DataColumn("IsActive", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsActive);
@@ -3435,7 +3699,7 @@ partial class DLMdb
             columnControlMode.DefaultValue = (int)0;
             columnCanSceneDisable.DefaultValue = false;
             columnIsFollowAfterHours.DefaultValue = false;
-            columnMinimumCOVUpdate.DefaultValue = (int)0;
+            columnMinimumCOVUpdate.DefaultValue = (double)0;
             columnIsActive.DefaultValue = false;
         }
 
@@ -4027,7 +4291,7 @@ partial class DLMdb
             Columns.Add(columnInputType);
             columnIsFollowAfterHours = new DataColumn("IsFollowAfterHours", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsFollowAfterHours);
-            columnDetectionLEDs = new DataColumn("DetectionLEDs", typeof(int), null, MappingType.Element);
+            columnDetectionLEDs = new DataColumn("DetectionLEDs", typeof(bool), null, MappingType.Element);
             Columns.Add(columnDetectionLEDs);
             columnIsLoadTracking = new DataColumn("IsLoadTracking", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsLoadTracking);
@@ -4035,9 +4299,9 @@ partial class DLMdb
             Columns.Add(columnIsPresetOnLNZ);
             columnIsPresetOffRelinquish = new DataColumn("IsPresetOffRelinquish", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsPresetOffRelinquish);
-            columnPresetValueOff = new DataColumn("PresetValueOff", typeof(int), null, MappingType.Element);
+            columnPresetValueOff = new DataColumn("PresetValueOff", typeof(byte), null, MappingType.Element);
             Columns.Add(columnPresetValueOff);
-            columnPresetValueOn = new DataColumn("PresetValueOn", typeof(int), null, MappingType.Element);
+            columnPresetValueOn = new DataColumn("PresetValueOn", typeof(byte), null, MappingType.Element);
             Columns.Add(columnPresetValueOn);
             Constraints.Add(new UniqueConstraint("SensorInputKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
@@ -4046,11 +4310,11 @@ partial class DLMdb
             columnKey.AutoIncrementSeed = 1;
             columnInputType.DefaultValue = (int)0;
             columnIsFollowAfterHours.DefaultValue = false;
-            columnDetectionLEDs.DefaultValue = (int)0;
+            columnDetectionLEDs.DefaultValue = false;
             columnIsLoadTracking.DefaultValue = false;
             columnIsPresetOffRelinquish.DefaultValue = false;
-            columnPresetValueOff.DefaultValue = (int)0;
-            columnPresetValueOn.DefaultValue = (int)0;
+            columnPresetValueOff.DefaultValue = (byte)0;
+            columnPresetValueOn.DefaultValue = (byte)0;
         }
 
         public SensorInputRow NewSensorInputRow()
@@ -4118,6 +4382,7 @@ partial class DLMdb
     {
         private DataColumn columnSensorKey;
         private DataColumn columnProfileKey;
+        private DataColumn columnInputType;
 
         public SensorProfileDataTable()
         {
@@ -4143,6 +4408,8 @@ partial class DLMdb
         public DataColumn SensorKeyColumn => columnSensorKey;
 
         public DataColumn ProfileKeyColumn => columnProfileKey;
+
+        public DataColumn InputTypeColumn => columnInputType;
 
         public int Count => Rows.Count;
 
@@ -4177,6 +4444,7 @@ partial class DLMdb
         {
             columnSensorKey = Columns["SensorKey"];
             columnProfileKey = Columns["ProfileKey"];
+            columnInputType = Columns["InputType"];
         }
 
         private void InitClass()
@@ -4185,6 +4453,9 @@ partial class DLMdb
             Columns.Add(columnSensorKey);
             columnProfileKey = new DataColumn("ProfileKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnProfileKey);
+            columnInputType = new DataColumn("InputType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnInputType);
+            columnInputType.DefaultValue = (int)0;
         }
 
         public SensorProfileRow NewSensorProfileRow()
@@ -4349,7 +4620,7 @@ partial class DLMdb
         {
             columnSensorKey = new DataColumn("SensorKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnSensorKey);
-            columnTimeDelay = new DataColumn("TimeDelay", typeof(int), null, MappingType.Element);
+            columnTimeDelay = new DataColumn("TimeDelay", typeof(byte), null, MappingType.Element);
             Columns.Add(columnTimeDelay);
             columnOperatingMode = new DataColumn("OperatingMode", typeof(int), null, MappingType.Element);
             Columns.Add(columnOperatingMode);
@@ -4367,7 +4638,7 @@ partial class DLMdb
             Columns.Add(columnUsSensitivity);
             columnPirSensitivity = new DataColumn("PirSensitivity", typeof(byte), null, MappingType.Element);
             Columns.Add(columnPirSensitivity);
-            columnTimeDelay.DefaultValue = (int)0;
+            columnTimeDelay.DefaultValue = (byte)0;
             columnOperatingMode.DefaultValue = (int)0;
             columnDetectionTrigger.DefaultValue = (int)0;
             columnDetectionRetrigger.DefaultValue = (int)0;
@@ -5252,6 +5523,9 @@ partial class DLMdb
         private DataColumn columnDeviceKey;
         private DataColumn columnDSTIsAuto;
         private DataColumn columnTimeZoneId;
+        private DataColumn columnWeekDayByte;
+        private DataColumn columnDSTByte;
+        private DataColumn columnHolidayByte;
         private DataColumn columnSyncInter;
         private DataColumn columnAlignInter;
         private DataColumn columnInterOffset;
@@ -5296,6 +5570,12 @@ partial class DLMdb
         public DataColumn DSTIsAutoColumn => columnDSTIsAuto;
 
         public DataColumn TimeZoneIdColumn => columnTimeZoneId;
+
+        public DataColumn WeekDayByteColumn => columnWeekDayByte;
+
+        public DataColumn DSTByteColumn => columnDSTByte;
+
+        public DataColumn HolidayByteColumn => columnHolidayByte;
 
         public DataColumn SyncInterColumn => columnSyncInter;
 
@@ -5365,6 +5645,9 @@ partial class DLMdb
             columnDeviceKey = Columns["DeviceKey"];
             columnDSTIsAuto = Columns["DSTIsAuto"];
             columnTimeZoneId = Columns["TimeZoneId"];
+            columnWeekDayByte = Columns["WeekDayByte"];
+            columnDSTByte = Columns["DSTByte"];
+            columnHolidayByte = Columns["HolidayByte"];
             columnSyncInter = Columns["SyncInter"];
             columnAlignInter = Columns["AlignInter"];
             columnInterOffset = Columns["InterOffset"];
@@ -5388,21 +5671,27 @@ partial class DLMdb
         {
             columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnDeviceKey);
-            columnDSTIsAuto = new DataColumn("DSTIsAuto", typeof(int), null, MappingType.Element);
+            columnDSTIsAuto = new DataColumn("DSTIsAuto", typeof(bool), null, MappingType.Element);
             Columns.Add(columnDSTIsAuto);
-            columnTimeZoneId = new DataColumn("TimeZoneId", typeof(int), null, MappingType.Element);
+            columnTimeZoneId = new DataColumn("TimeZoneId", typeof(string), null, MappingType.Element);
             Columns.Add(columnTimeZoneId);
-            columnSyncInter = new DataColumn("SyncInter", typeof(int), null, MappingType.Element);
+            columnWeekDayByte = new DataColumn("WeekDayByte", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnWeekDayByte);
+            columnDSTByte = new DataColumn("DSTByte", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnDSTByte);
+            columnHolidayByte = new DataColumn("HolidayByte", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnHolidayByte);
+            columnSyncInter = new DataColumn("SyncInter", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnSyncInter);
-            columnAlignInter = new DataColumn("AlignInter", typeof(int), null, MappingType.Element);
+            columnAlignInter = new DataColumn("AlignInter", typeof(byte), null, MappingType.Element);
             Columns.Add(columnAlignInter);
-            columnInterOffset = new DataColumn("InterOffset", typeof(int), null, MappingType.Element);
+            columnInterOffset = new DataColumn("InterOffset", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnInterOffset);
-            columnLat = new DataColumn("Lat", typeof(int), null, MappingType.Element);
+            columnLat = new DataColumn("Lat", typeof(short), null, MappingType.Element);
             Columns.Add(columnLat);
-            columnLong = new DataColumn("Long", typeof(int), null, MappingType.Element);
+            columnLong = new DataColumn("Long", typeof(short), null, MappingType.Element);
             Columns.Add(columnLong);
-            columnLocOffset = new DataColumn("LocOffset", typeof(int), null, MappingType.Element);
+            columnLocOffset = new DataColumn("LocOffset", typeof(short), null, MappingType.Element);
             Columns.Add(columnLocOffset);
             columnDateFormat = new DataColumn("DateFormat", typeof(int), null, MappingType.Element);
             Columns.Add(columnDateFormat);
@@ -5410,39 +5699,42 @@ partial class DLMdb
             Columns.Add(columnTimeFormat);
             columnDSTEnabled = new DataColumn("DSTEnabled", typeof(bool), null, MappingType.Element);
             Columns.Add(columnDSTEnabled);
-            columnBegMonth = new DataColumn("BegMonth", typeof(int), null, MappingType.Element);
+            columnBegMonth = new DataColumn("BegMonth", typeof(byte), null, MappingType.Element);
             Columns.Add(columnBegMonth);
-            columnBegWeek = new DataColumn("BegWeek", typeof(int), null, MappingType.Element);
+            columnBegWeek = new DataColumn("BegWeek", typeof(byte), null, MappingType.Element);
             Columns.Add(columnBegWeek);
-            columnBegDay = new DataColumn("BegDay", typeof(int), null, MappingType.Element);
+            columnBegDay = new DataColumn("BegDay", typeof(byte), null, MappingType.Element);
             Columns.Add(columnBegDay);
-            columnBegDayOfWk = new DataColumn("BegDayOfWk", typeof(int), null, MappingType.Element);
+            columnBegDayOfWk = new DataColumn("BegDayOfWk", typeof(byte), null, MappingType.Element);
             Columns.Add(columnBegDayOfWk);
-            columnEndMonth = new DataColumn("EndMonth", typeof(int), null, MappingType.Element);
+            columnEndMonth = new DataColumn("EndMonth", typeof(byte), null, MappingType.Element);
             Columns.Add(columnEndMonth);
-            columnEndWeek = new DataColumn("EndWeek", typeof(int), null, MappingType.Element);
+            columnEndWeek = new DataColumn("EndWeek", typeof(byte), null, MappingType.Element);
             Columns.Add(columnEndWeek);
-            columnEndDay = new DataColumn("EndDay", typeof(int), null, MappingType.Element);
+            columnEndDay = new DataColumn("EndDay", typeof(byte), null, MappingType.Element);
             Columns.Add(columnEndDay);
-            columnEndDayOfWk = new DataColumn("EndDayOfWk", typeof(int), null, MappingType.Element);
+            columnEndDayOfWk = new DataColumn("EndDayOfWk", typeof(byte), null, MappingType.Element);
             Columns.Add(columnEndDayOfWk);
-            columnDSTIsAuto.DefaultValue = (int)0;
-            columnSyncInter.DefaultValue = (int)0;
-            columnAlignInter.DefaultValue = (int)0;
-            columnInterOffset.DefaultValue = (int)0;
-            columnLat.DefaultValue = (int)0;
-            columnLong.DefaultValue = (int)0;
+            columnDSTIsAuto.DefaultValue = false;
+            columnWeekDayByte.DefaultValue = (byte)0;
+            columnDSTByte.DefaultValue = (byte)0;
+            columnHolidayByte.DefaultValue = (byte)0;
+            columnSyncInter.DefaultValue = (ushort)0;
+            columnAlignInter.DefaultValue = (byte)0;
+            columnInterOffset.DefaultValue = (ushort)0;
+            columnLat.DefaultValue = (short)0;
+            columnLong.DefaultValue = (short)0;
             columnDateFormat.DefaultValue = (int)0;
             columnTimeFormat.DefaultValue = (int)0;
             columnDSTEnabled.DefaultValue = false;
-            columnBegMonth.DefaultValue = (int)0;
-            columnBegWeek.DefaultValue = (int)0;
-            columnBegDay.DefaultValue = (int)0;
-            columnBegDayOfWk.DefaultValue = (int)0;
-            columnEndMonth.DefaultValue = (int)0;
-            columnEndWeek.DefaultValue = (int)0;
-            columnEndDay.DefaultValue = (int)0;
-            columnEndDayOfWk.DefaultValue = (int)0;
+            columnBegMonth.DefaultValue = (byte)0;
+            columnBegWeek.DefaultValue = (byte)0;
+            columnBegDay.DefaultValue = (byte)0;
+            columnBegDayOfWk.DefaultValue = (byte)0;
+            columnEndMonth.DefaultValue = (byte)0;
+            columnEndWeek.DefaultValue = (byte)0;
+            columnEndDay.DefaultValue = (byte)0;
+            columnEndDayOfWk.DefaultValue = (byte)0;
         }
 
         public ClockRow NewClockRow()
@@ -5514,7 +5806,12 @@ partial class DLMdb
         private DataColumn columnOccuActLevel;
         private DataColumn columnVacantActLevel;
         private DataColumn columnActiveDays;
+        private DataColumn columnInput;
         private DataColumn columnSlot;
+        private DataColumn columnOccupiedAction;
+        private DataColumn columnVacantAction;
+        private DataColumn columnPriority;
+        private DataColumn columnOccupancySensorKey;
 
         public OccupyDataTable()
         {
@@ -5549,7 +5846,17 @@ partial class DLMdb
 
         public DataColumn ActiveDaysColumn => columnActiveDays;
 
+        public DataColumn InputColumn => columnInput;
+
         public DataColumn SlotColumn => columnSlot;
+
+        public DataColumn OccupiedActionColumn => columnOccupiedAction;
+
+        public DataColumn VacantActionColumn => columnVacantAction;
+
+        public DataColumn PriorityColumn => columnPriority;
+
+        public DataColumn OccupancySensorKeyColumn => columnOccupancySensorKey;
 
         public int Count => Rows.Count;
 
@@ -5588,7 +5895,12 @@ partial class DLMdb
             columnOccuActLevel = Columns["OccuActLevel"];
             columnVacantActLevel = Columns["VacantActLevel"];
             columnActiveDays = Columns["ActiveDays"];
+            columnInput = Columns["Input"];
             columnSlot = Columns["Slot"];
+            columnOccupiedAction = Columns["OccupiedAction"];
+            columnVacantAction = Columns["VacantAction"];
+            columnPriority = Columns["Priority"];
+            columnOccupancySensorKey = Columns["OccupancySensorKey"];
         }
 
         private void InitClass()
@@ -5599,17 +5911,31 @@ partial class DLMdb
             Columns.Add(columnGroupKey);
             columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnSceneKey);
-            columnOccuActLevel = new DataColumn("OccuActLevel", typeof(int), null, MappingType.Element);
+            columnOccuActLevel = new DataColumn("OccuActLevel", typeof(byte), null, MappingType.Element);
             Columns.Add(columnOccuActLevel);
-            columnVacantActLevel = new DataColumn("VacantActLevel", typeof(int), null, MappingType.Element);
+            columnVacantActLevel = new DataColumn("VacantActLevel", typeof(byte), null, MappingType.Element);
             Columns.Add(columnVacantActLevel);
-            columnActiveDays = new DataColumn("ActiveDays", typeof(int), null, MappingType.Element);
+            columnActiveDays = new DataColumn("ActiveDays", typeof(byte), null, MappingType.Element);
             Columns.Add(columnActiveDays);
-            columnSlot = new DataColumn("Slot", typeof(int), null, MappingType.Element);
+            columnInput = new DataColumn("Input", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnInput);
+            columnSlot = new DataColumn("Slot", typeof(byte), null, MappingType.Element);
             Columns.Add(columnSlot);
-            columnOccuActLevel.DefaultValue = (int)0;
-            columnVacantActLevel.DefaultValue = (int)0;
-            columnSlot.DefaultValue = (int)0;
+            columnOccupiedAction = new DataColumn("OccupiedAction", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOccupiedAction);
+            columnVacantAction = new DataColumn("VacantAction", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnVacantAction);
+            columnPriority = new DataColumn("Priority", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnPriority);
+            columnOccupancySensorKey = new DataColumn("OccupancySensorKey", typeof(int), null, MappingType.Element);
+            Columns.Add(columnOccupancySensorKey);
+            columnOccuActLevel.DefaultValue = (byte)0;
+            columnVacantActLevel.DefaultValue = (byte)0;
+            columnInput.DefaultValue = (byte)0;
+            columnSlot.DefaultValue = (byte)0;
+            columnOccupiedAction.DefaultValue = (byte)0;
+            columnVacantAction.DefaultValue = (byte)0;
+            columnPriority.DefaultValue = (byte)0;
         }
 
         public OccupyRow NewOccupyRow()
@@ -6908,6 +7234,8 @@ partial class DLMdb
         private DataColumn columnKey;
         private DataColumn columnBuildingKey;
         private DataColumn columnParentDeviceType;
+        private DataColumn columnDescription;
+        private DataColumn columnDeviceType;
 
         public NetworkDeviceDataTable()
         {
@@ -6935,6 +7263,10 @@ partial class DLMdb
         public DataColumn BuildingKeyColumn => columnBuildingKey;
 
         public DataColumn ParentDeviceTypeColumn => columnParentDeviceType;
+
+        public DataColumn DescriptionColumn => columnDescription;
+
+        public DataColumn DeviceTypeColumn => columnDeviceType;
 
         public int Count => Rows.Count;
 
@@ -6975,6 +7307,8 @@ partial class DLMdb
             columnKey = Columns["Key"];
             columnBuildingKey = Columns["BuildingKey"];
             columnParentDeviceType = Columns["ParentDeviceType"];
+            columnDescription = Columns["Description"];
+            columnDeviceType = Columns["DeviceType"];
         }
 
         private void InitClass()
@@ -6985,12 +7319,17 @@ partial class DLMdb
             Columns.Add(columnBuildingKey);
             columnParentDeviceType = new DataColumn("ParentDeviceType", typeof(int), null, MappingType.Element);
             Columns.Add(columnParentDeviceType);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
+            columnDeviceType = new DataColumn("DeviceType", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceType);
             Constraints.Add(new UniqueConstraint("NetworkDeviceKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
             columnParentDeviceType.DefaultValue = (int)0;
+            columnDeviceType.DefaultValue = (int)0;
         }
 
         public NetworkDeviceRow NewNetworkDeviceRow()
@@ -7192,6 +7531,7 @@ partial class DLMdb
         private DataColumn columnSegmanKey;
         private DataColumn columnEnclosureKey;
         private DataColumn columnRouterKey;
+        private DataColumn columnIPAddress;
 
         public ModemDataTable()
         {
@@ -7223,6 +7563,8 @@ partial class DLMdb
         public DataColumn EnclosureKeyColumn => columnEnclosureKey;
 
         public DataColumn RouterKeyColumn => columnRouterKey;
+
+        public DataColumn IPAddressColumn => columnIPAddress;
 
         public int Count => Rows.Count;
 
@@ -7260,6 +7602,7 @@ partial class DLMdb
             columnSegmanKey = Columns["SegmanKey"];
             columnEnclosureKey = Columns["EnclosureKey"];
             columnRouterKey = Columns["RouterKey"];
+            columnIPAddress = Columns["IPAddress"];
         }
 
         private void InitClass()
@@ -7274,6 +7617,8 @@ partial class DLMdb
             Columns.Add(columnEnclosureKey);
             columnRouterKey = new DataColumn("RouterKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnRouterKey);
+            columnIPAddress = new DataColumn("IPAddress", typeof(string), null, MappingType.Element);
+            Columns.Add(columnIPAddress);
         }
 
         public ModemRow NewModemRow()
@@ -7342,6 +7687,7 @@ partial class DLMdb
         private DataColumn columnDeviceKey;
         private DataColumn columnEnclosureKey;
         private DataColumn columnSwitchKey;
+        private DataColumn columnIPAddress;
 
         public NetworkSwitchDataTable()
         {
@@ -7369,6 +7715,8 @@ partial class DLMdb
         public DataColumn EnclosureKeyColumn => columnEnclosureKey;
 
         public DataColumn SwitchKeyColumn => columnSwitchKey;
+
+        public DataColumn IPAddressColumn => columnIPAddress;
 
         public int Count => Rows.Count;
 
@@ -7404,6 +7752,7 @@ partial class DLMdb
             columnDeviceKey = Columns["DeviceKey"];
             columnEnclosureKey = Columns["EnclosureKey"];
             columnSwitchKey = Columns["SwitchKey"];
+            columnIPAddress = Columns["IPAddress"];
         }
 
         private void InitClass()
@@ -7414,6 +7763,8 @@ partial class DLMdb
             Columns.Add(columnEnclosureKey);
             columnSwitchKey = new DataColumn("SwitchKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnSwitchKey);
+            columnIPAddress = new DataColumn("IPAddress", typeof(string), null, MappingType.Element);
+            Columns.Add(columnIPAddress);
             Constraints.Add(new UniqueConstraint("NetworkSwitchKey1", new DataColumn[] { columnDeviceKey }, true));
             columnDeviceKey.AllowDBNull = false;
             columnDeviceKey.Unique = true;
@@ -7628,6 +7979,7 @@ partial class DLMdb
         private DataColumn columnDeviceKey;
         private DataColumn columnSwitchKey;
         private DataColumn columnEnclosureKey;
+        private DataColumn columnIPAddress;
 
         public SegmanDataTable()
         {
@@ -7655,6 +8007,8 @@ partial class DLMdb
         public DataColumn SwitchKeyColumn => columnSwitchKey;
 
         public DataColumn EnclosureKeyColumn => columnEnclosureKey;
+
+        public DataColumn IPAddressColumn => columnIPAddress;
 
         public int Count => Rows.Count;
 
@@ -7690,6 +8044,7 @@ partial class DLMdb
             columnDeviceKey = Columns["DeviceKey"];
             columnSwitchKey = Columns["SwitchKey"];
             columnEnclosureKey = Columns["EnclosureKey"];
+            columnIPAddress = Columns["IPAddress"];
         }
 
         private void InitClass()
@@ -7700,6 +8055,8 @@ partial class DLMdb
             Columns.Add(columnSwitchKey);
             columnEnclosureKey = new DataColumn("EnclosureKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnEnclosureKey);
+            columnIPAddress = new DataColumn("IPAddress", typeof(string), null, MappingType.Element);
+            Columns.Add(columnIPAddress);
             Constraints.Add(new UniqueConstraint("SegmanKey1", new DataColumn[] { columnDeviceKey }, true));
             columnDeviceKey.AllowDBNull = false;
             columnDeviceKey.Unique = true;
@@ -7912,6 +8269,13 @@ partial class DLMdb
         private DataColumn columnSwitchKey;
         private DataColumn columnModel;
         private DataColumn columnNetDeviceId;
+        private DataColumn columnMACAddress;
+        private DataColumn columnNetworkNumber;
+        private DataColumn columnIPAddress;
+        private DataColumn columnSubnetMask;
+        private DataColumn columnGateway;
+        private DataColumn columnIsBBMD;
+        private DataColumn columnPort;
 
         public RouterDataTable()
         {
@@ -7947,6 +8311,20 @@ partial class DLMdb
         public DataColumn ModelColumn => columnModel;
 
         public DataColumn NetDeviceIdColumn => columnNetDeviceId;
+
+        public DataColumn MACAddressColumn => columnMACAddress;
+
+        public DataColumn NetworkNumberColumn => columnNetworkNumber;
+
+        public DataColumn IPAddressColumn => columnIPAddress;
+
+        public DataColumn SubnetMaskColumn => columnSubnetMask;
+
+        public DataColumn GatewayColumn => columnGateway;
+
+        public DataColumn IsBBMDColumn => columnIsBBMD;
+
+        public DataColumn PortColumn => columnPort;
 
         public int Count => Rows.Count;
 
@@ -7991,6 +8369,13 @@ partial class DLMdb
             columnSwitchKey = Columns["SwitchKey"];
             columnModel = Columns["Model"];
             columnNetDeviceId = Columns["NetDeviceId"];
+            columnMACAddress = Columns["MACAddress"];
+            columnNetworkNumber = Columns["NetworkNumber"];
+            columnIPAddress = Columns["IPAddress"];
+            columnSubnetMask = Columns["SubnetMask"];
+            columnGateway = Columns["Gateway"];
+            columnIsBBMD = Columns["IsBBMD"];
+            columnPort = Columns["Port"];
         }
 
         private void InitClass()
@@ -8009,12 +8394,29 @@ partial class DLMdb
             Columns.Add(columnModel);
             columnNetDeviceId = new DataColumn("NetDeviceId", typeof(int), null, MappingType.Element);
             Columns.Add(columnNetDeviceId);
+            columnMACAddress = new DataColumn("MACAddress", typeof(string), null, MappingType.Element);
+            Columns.Add(columnMACAddress);
+            columnNetworkNumber = new DataColumn("NetworkNumber", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetworkNumber);
+            columnIPAddress = new DataColumn("IPAddress", typeof(string), null, MappingType.Element);
+            Columns.Add(columnIPAddress);
+            columnSubnetMask = new DataColumn("SubnetMask", typeof(string), null, MappingType.Element);
+            Columns.Add(columnSubnetMask);
+            columnGateway = new DataColumn("Gateway", typeof(string), null, MappingType.Element);
+            Columns.Add(columnGateway);
+            columnIsBBMD = new DataColumn("IsBBMD", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsBBMD);
+            columnPort = new DataColumn("Port", typeof(int), null, MappingType.Element);
+            Columns.Add(columnPort);
             Constraints.Add(new UniqueConstraint("RouterKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
             columnNetDeviceId.DefaultValue = (int)0;
+            columnNetworkNumber.DefaultValue = (int)0;
+            columnIsBBMD.DefaultValue = false;
+            columnPort.DefaultValue = (int)0;
         }
 
         public RouterRow NewRouterRow()
@@ -8631,6 +9033,7 @@ partial class DLMdb
     {
         private DataColumn columnKey;
         private DataColumn columnId;
+        private DataColumn columnDescription;
 
         public GroupDataTable()
         {
@@ -8656,6 +9059,8 @@ partial class DLMdb
         public DataColumn KeyColumn => columnKey;
 
         public DataColumn IdColumn => columnId;
+
+        public DataColumn DescriptionColumn => columnDescription;
 
         public int Count => Rows.Count;
 
@@ -8695,20 +9100,23 @@ partial class DLMdb
         {
             columnKey = Columns["Key"];
             columnId = Columns["Id"];
+            columnDescription = Columns["Description"];
         }
 
         private void InitClass()
         {
             columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
             Columns.Add(columnKey);
-            columnId = new DataColumn("Id", typeof(int), null, MappingType.Element);
+            columnId = new DataColumn("Id", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnId);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
             Constraints.Add(new UniqueConstraint("GroupKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
-            columnId.DefaultValue = (int)0;
+            columnId.DefaultValue = (ushort)0;
         }
 
         public GroupRow NewGroupRow()
@@ -9689,8 +10097,6 @@ partial class DLMdb
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
             columnIsRouter.DefaultValue = false;
-            columnNetworkID.DefaultValue = (int)0;
-            columnChannel.DefaultValue = (int)0;
         }
 
         public NetworkRow NewNetworkRow()
@@ -11632,31 +12038,31 @@ partial class DLMdb
             Columns.Add(columnUpperLimitTicks);
             columnLowerLimitTicks = new DataColumn("LowerLimitTicks", typeof(int), null, MappingType.Element);
             Columns.Add(columnLowerLimitTicks);
-            columnSoftLanding = new DataColumn("SoftLanding", typeof(int), null, MappingType.Element);
+            columnSoftLanding = new DataColumn("SoftLanding", typeof(bool), null, MappingType.Element);
             Columns.Add(columnSoftLanding);
             columnMotorSpeed = new DataColumn("MotorSpeed", typeof(int), null, MappingType.Element);
             Columns.Add(columnMotorSpeed);
-            columnShadeOpenness = new DataColumn("ShadeOpenness", typeof(int), null, MappingType.Element);
+            columnShadeOpenness = new DataColumn("ShadeOpenness", typeof(byte), null, MappingType.Element);
             Columns.Add(columnShadeOpenness);
-            columnTugPresetLevel1 = new DataColumn("TugPresetLevel1", typeof(int), null, MappingType.Element);
+            columnTugPresetLevel1 = new DataColumn("TugPresetLevel1", typeof(byte), null, MappingType.Element);
             Columns.Add(columnTugPresetLevel1);
-            columnTugPresetLevel2 = new DataColumn("TugPresetLevel2", typeof(int), null, MappingType.Element);
+            columnTugPresetLevel2 = new DataColumn("TugPresetLevel2", typeof(byte), null, MappingType.Element);
             Columns.Add(columnTugPresetLevel2);
-            columnTugPresetLevel3 = new DataColumn("TugPresetLevel3", typeof(int), null, MappingType.Element);
+            columnTugPresetLevel3 = new DataColumn("TugPresetLevel3", typeof(byte), null, MappingType.Element);
             Columns.Add(columnTugPresetLevel3);
-            columnTugPresetLevel4 = new DataColumn("TugPresetLevel4", typeof(int), null, MappingType.Element);
+            columnTugPresetLevel4 = new DataColumn("TugPresetLevel4", typeof(byte), null, MappingType.Element);
             Columns.Add(columnTugPresetLevel4);
             columnPnsLockLevel = new DataColumn("PnsLockLevel", typeof(int), null, MappingType.Element);
             Columns.Add(columnPnsLockLevel);
             columnUpperLimitTicks.DefaultValue = (int)0;
             columnLowerLimitTicks.DefaultValue = (int)0;
-            columnSoftLanding.DefaultValue = (int)0;
+            columnSoftLanding.DefaultValue = false;
             columnMotorSpeed.DefaultValue = (int)0;
-            columnShadeOpenness.DefaultValue = (int)0;
-            columnTugPresetLevel1.DefaultValue = (int)0;
-            columnTugPresetLevel2.DefaultValue = (int)0;
-            columnTugPresetLevel3.DefaultValue = (int)0;
-            columnTugPresetLevel4.DefaultValue = (int)0;
+            columnShadeOpenness.DefaultValue = (byte)0;
+            columnTugPresetLevel1.DefaultValue = (byte)0;
+            columnTugPresetLevel2.DefaultValue = (byte)0;
+            columnTugPresetLevel3.DefaultValue = (byte)0;
+            columnTugPresetLevel4.DefaultValue = (byte)0;
             columnPnsLockLevel.DefaultValue = (int)0;
         }
 

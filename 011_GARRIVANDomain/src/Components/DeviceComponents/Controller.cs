@@ -176,7 +176,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
         /// <summary>
         /// Load shedding is always Disabled; there is no setter.
         /// </summary>
-        public LoadShedMode LoadShedMode { get; } = LoadShedMode.Disabled;
+        public LoadShedMode LoadShedMode { get; } = LoadShedMode.None;
         #endregion
 
     }

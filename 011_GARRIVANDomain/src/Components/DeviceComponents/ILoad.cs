@@ -123,7 +123,7 @@ public interface ILoad : IDeviceComponent
     GARRIVAN.Domain.CommissioningProcesses.ICommissioningProcess CreateSetLevelProcess(
         int level,
         object connection,
-        GARRIVAN.DeviceTypes.PriorityLevelEnum priority = GARRIVAN.DeviceTypes.PriorityLevelEnum.Priority3);
+        GARRIVAN.DeviceTypes.PriorityLevelEnum priority = GARRIVAN.DeviceTypes.PriorityLevelEnum.Level_03_ForceOff);
 
     /// <summary>
     /// Creates the commissioning processes to poll the device.

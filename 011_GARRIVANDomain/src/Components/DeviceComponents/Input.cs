@@ -5,7 +5,6 @@ using GARRIVAN.DeviceTypes;
 using static GARRIVAN.Domain.Repository.DLMdb;
 using System.ComponentModel;
 using GARRIVAN.Schedules;
-using GARRIVAN.Domain.Helpers;
 
 namespace GARRIVAN.Domain.Components.DeviceComponents
 {

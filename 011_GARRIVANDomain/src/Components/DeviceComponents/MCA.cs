@@ -80,12 +80,12 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
         {
             // Polarity lives on the controller's single load row, not on the MCA row. Single()
             // throws unless exactly one load row exists.
-            get { return controllerRow.GetLoadsRows().Single().IsOutputInverted ? MotorDirection.Reversed : MotorDirection.Normal; }
+            get { return controllerRow.GetLoadsRows().Single().IsOutputInverted ? MotorDirection.Clockwise : MotorDirection.CounterClockwise; }
             set
             {
                 if (this.MotorPolarity == value)
                     return;
-                controllerRow.GetLoadsRows().Single().IsOutputInverted = (value == MotorDirection.Reversed);
+                controllerRow.GetLoadsRows().Single().IsOutputInverted = (value == MotorDirection.Clockwise);
                 NotifyPropertyChanged("MotorPolarity");
             }
         }

@@ -48,7 +48,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                 if (this.OccupiedActionLevel == value) return;
                 if (value <= 100)
                 {
-                    this.OccupiedAction = EventActionEnum.NONE;
+                    this.OccupiedAction = EventActionEnum.DoNothing;
                     occupyRow.OccuActLevel = value;
                 }
                 else
@@ -70,7 +70,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                 if (this.VacantActionLevel == value) return;
                 if (value <= 100)
                 {
-                    this.VacantAction = EventActionEnum.NONE;
+                    this.VacantAction = EventActionEnum.DoNothing;
                     occupyRow.VacantActLevel = value;
                 }
                 else
@@ -128,9 +128,9 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
 
         public bool IsSceneOutput
         {
-            get { return OccupiedAction == EventActionEnum.SCENE ||
+            get { return OccupiedAction == EventActionEnum.SceneOn ||
                         OccupiedAction == EventActionEnum.SCENE_Universal ||
-                        VacantAction == EventActionEnum.SCENE ||
+                        VacantAction == EventActionEnum.SceneOn ||
                         VacantAction == EventActionEnum.SCENE_Universal; }
         }
 
@@ -170,8 +170,8 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                     // Linking a group drops any scene and downgrades scene actions to NONE, since
                     // a scene action without a scene has no target.
                     this.Scene = null;
-                    if (OccupiedAction == EventActionEnum.SCENE || OccupiedAction == EventActionEnum.SCENE_Universal) OccupiedAction = EventActionEnum.NONE;
-                    if (VacantAction == EventActionEnum.SCENE || VacantAction == EventActionEnum.SCENE_Universal) VacantAction = EventActionEnum.NONE;
+                    if (OccupiedAction == EventActionEnum.SceneOn || OccupiedAction == EventActionEnum.SCENE_Universal) OccupiedAction = EventActionEnum.DoNothing;
+                    if (VacantAction == EventActionEnum.SceneOn || VacantAction == EventActionEnum.SCENE_Universal) VacantAction = EventActionEnum.DoNothing;
                 }
                 NotifyPropertyChanged("Group");
             }
@@ -206,8 +206,8 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                     this.Group = null;
                     // Actions that are already a scene kind are kept. Anything else is forced to
                     // SCENE so the linked scene is used.
-                    if (OccupiedAction != EventActionEnum.SCENE && OccupiedAction != EventActionEnum.SCENE_Universal) OccupiedAction = EventActionEnum.SCENE;
-                    if (VacantAction != EventActionEnum.SCENE && VacantAction != EventActionEnum.SCENE_Universal) VacantAction = EventActionEnum.SCENE;
+                    if (OccupiedAction != EventActionEnum.SceneOn && OccupiedAction != EventActionEnum.SCENE_Universal) OccupiedAction = EventActionEnum.SceneOn;
+                    if (VacantAction != EventActionEnum.SceneOn && VacantAction != EventActionEnum.SCENE_Universal) VacantAction = EventActionEnum.SceneOn;
                 }
                 NotifyPropertyChanged("Scene");
             }

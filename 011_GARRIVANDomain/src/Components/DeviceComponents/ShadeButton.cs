@@ -101,7 +101,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                     ButtonMode = ButtonModeEnum.UNASSIGNED;
                 }
             }
-            else if (GetButtonType(profileId) == ButtonTypeEnum.SHADE_BUTTON && !IsRocker)
+            else if (GetButtonType(profileId) == ButtonTypeEnum.Shade && !IsRocker)
             {
                 // Rocker shade buttons are left alone; a non-rocker shade button with an undefined
                 // mode falls back to Stop.

@@ -27,8 +27,8 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                 // rather than returning a limit.
                 return controllerRow.DeviceRow.DeviceType switch
                 {
-                    DeviceTypes.Enums.DeviceTypeEnum.DT_SHADING_POWER_SUPPLY_1 => 2,
-                    DeviceTypes.Enums.DeviceTypeEnum.DT_SHADING_POWER_SUPPLY_2 => 10,
+                    DeviceTypes.Enums.DeviceTypeEnum.LMSH_PS602 => 2,
+                    DeviceTypes.Enums.DeviceTypeEnum.LMSH_PS610 => 10,
                     _ => throw new System.Exception("Unknown shading power supply device type: " + controllerRow.DeviceRow.DeviceType.ToDescription()),
                 };
             }

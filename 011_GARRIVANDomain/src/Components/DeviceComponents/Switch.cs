@@ -115,7 +115,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                 // reading after a set never falls back.
                 if (switchRow.IsOLEDTimeoutNull())
                 {
-                    return OLEDTimeoutEnum.SECONDS_30;
+                    return OLEDTimeoutEnum.ThirtySeconds;
                 }
                 else
                 {
@@ -143,7 +143,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                 // skipped by the equality check, so the row stays null.
                 if (switchRow.IsOverrideDurationNull())
                 {
-                    return ScheduleOverrideEnum.NONE;
+                    return ScheduleOverrideEnum.NextSchedule;
                 }
                 else
                 {

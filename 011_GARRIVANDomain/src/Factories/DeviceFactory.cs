@@ -1,0 +1,79 @@
+using System.Linq;
+using GARRIVAN.DeviceTypes;
+using GARRIVAN.DeviceTypes.Enums;
+using GARRIVAN.Domain.Repository;
+using static GARRIVAN.Domain.Repository.DLMdb;
+
+namespace GARRIVAN.Domain.Factories;
+
+/// <summary>
+/// Creates devices in a room: the Device row and the rows of the components its type has.
+/// </summary>
+public class DeviceFactory
+{
+    /// <summary>
+    /// A device goes directly into a room, or under a panel or network device; panels and networks
+    /// do not go under another device.
+    /// </summary>
+    public bool CanCreateDevice(Room room, DeviceTypeEnum deviceType, DeviceRow parentRow, int addCount = 1)
+    {
+        if (room == null || addCount < 1)
+            return false;
+        if (parentRow == null)
+            return true;
+        return parentRow.DeviceType.IsPanelOrNetwork() && !deviceType.IsPanelOrNetwork();
+    }
+
+    internal Device CreateDevice(Project project, Room room, DeviceTypeEnum deviceType, System.Version firmwareVersion, System.Version hardwareVersion, DeviceRow parentRow)
+    {
+        DLMdb db = project.Db;
+        var deviceRow = db.Device.NewDeviceRow();
+        deviceRow.DeviceType = deviceType;
+        deviceRow.RoomRow = room.roomRow;
+        deviceRow.DeviceRowParent = parentRow;
+        deviceRow.FirmwareVersion = firmwareVersion?.ToString();
+        deviceRow.HardwareVersion = hardwareVersion?.ToString();
+        db.Device.AddDeviceRow(deviceRow);
+
+        int loadCount = deviceType.GetControllerLoadCount();
+        if (loadCount > 0)
+        {
+            var controllerRow = db.Controller.NewControllerRow();
+            controllerRow.DeviceKey = deviceRow.Key;
+            db.Controller.AddControllerRow(controllerRow);
+            for (byte id = 1; id <= loadCount; id++)
+            {
+                var loadRow = db.Loads.NewLoadsRow();
+                loadRow.DeviceKey = deviceRow.Key;
+                loadRow.LoadId = id;
+                db.Loads.AddLoadsRow(loadRow);
+            }
+        }
+
+        switch (deviceType.GetDeviceClass())
+        {
+            case DeviceClassEnum.Switch:
+                var switchRow = db.Switch.NewSwitchRow();
+                switchRow.DeviceKey = deviceRow.Key;
+                db.Switch.AddSwitchRow(switchRow);
+                break;
+            case DeviceClassEnum.OccupancySensor:
+                var sensorRow = db.Sensor.NewSensorRow();
+                sensorRow.DeviceKey = deviceRow.Key;
+                db.Sensor.AddSensorRow(sensorRow);
+                var sensorInputRow = db.SensorInput.NewSensorInputRow();
+                sensorInputRow.DeviceKey = deviceRow.Key;
+                db.SensorInput.AddSensorInputRow(sensorInputRow);
+                db.SensorOperatingMode.AddSensorOperatingModeRow(db.NewSensorOperatingModeRow(sensorInputRow, OperatingModeEnum.NormalHours));
+                break;
+            case DeviceClassEnum.Daylighting:
+            case DeviceClassEnum.AnalogPhotocell:
+                var daylightingRow = db.Daylighting.NewDaylightingRow();
+                daylightingRow.DeviceKey = deviceRow.Key;
+                db.Daylighting.AddDaylightingRow(daylightingRow);
+                break;
+        }
+
+        return new Device(project, deviceRow);
+    }
+}
