@@ -80,7 +80,19 @@ public class Device
                 list.Add(new ShadingPowerSupply(project, controllerRow));
             else
                 list.Add(new Controller(project, deviceRow));
-            list.AddRange(controllerRow.GetLoadsRows().Select(l => new WiredLoad(project, l)));
+            foreach (var loadRow in controllerRow.GetLoadsRows())
+            {
+                if (DeviceType.IsWireless())
+                {
+                    list.Add(new SixLoWPANLoad(project, loadRow));
+                    list.AddRange(loadRow.GetLoadOperatingModeRows().Select(m => new SixLoWPANLoadOperatingMode(project, m)));
+                }
+                else
+                {
+                    list.Add(new WiredLoad(project, loadRow));
+                    list.AddRange(loadRow.GetLoadOperatingModeRows().Select(m => DeviceType.IsCCT() ? new CCTOperatingModeData(project, m) : new OperatingModeData(project, m)));
+                }
+            }
         }
         foreach (var switchRow in deviceRow.GetSwitchRows())
         {

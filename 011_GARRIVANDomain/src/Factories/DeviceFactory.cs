@@ -47,6 +47,7 @@ public class DeviceFactory
                 loadRow.DeviceKey = deviceRow.Key;
                 loadRow.LoadId = id;
                 db.Loads.AddLoadsRow(loadRow);
+                db.LoadOperatingMode.AddLoadOperatingModeRow(db.NewLoadOperatingModeRow(loadRow, OperatingModeEnum.NormalHours));
             }
         }
 

@@ -298,6 +298,39 @@ partial class DLMdb
         }
     }
 
+    public partial class ControllerRow
+    {
+        /// <summary>
+        /// The line voltage; null in the row stands for the default of 120 V.
+        /// </summary>
+        public ushort LineVoltage
+        {
+            get => IsNull(tableController.LineVoltageColumn) ? (ushort)120 : (ushort)this[tableController.LineVoltageColumn];
+            set => this[tableController.LineVoltageColumn] = value;
+        }
+
+        /// <summary>
+        /// The measured current; null in the row stands for zero.
+        /// </summary>
+        public ushort RawMilliAmps
+        {
+            get => IsNull(tableController.RawMilliAmpsColumn) ? (ushort)0 : (ushort)this[tableController.RawMilliAmpsColumn];
+            set => this[tableController.RawMilliAmpsColumn] = value;
+        }
+    }
+
+    public partial class ClockRow
+    {
+        /// <summary>
+        /// The time synchronisation interval; null in the row stands for zero (the default).
+        /// </summary>
+        public ushort SyncInter
+        {
+            get => IsNull(tableClock.SyncInterColumn) ? (ushort)0 : (ushort)this[tableClock.SyncInterColumn];
+            set => this[tableClock.SyncInterColumn] = value;
+        }
+    }
+
     public partial class LoadsRow
     {
         /// <summary>

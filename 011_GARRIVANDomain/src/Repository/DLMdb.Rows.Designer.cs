@@ -279,26 +279,14 @@ partial class DLMdb
             this[tableController.DeviceKeyColumn] = Convert.DBNull;
         }
 
-        public ushort RawMilliAmps
+        public void SetLineVoltageNull()
         {
-            get => this[tableController.RawMilliAmpsColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'RawMilliAmps' in table 'Controller' is DBNull.", null);
-            set => this[tableController.RawMilliAmpsColumn] = value;
+            this[tableController.LineVoltageColumn] = Convert.DBNull;
         }
 
         public void SetRawMilliAmpsNull()
         {
             this[tableController.RawMilliAmpsColumn] = Convert.DBNull;
-        }
-
-        public ushort LineVoltage
-        {
-            get => this[tableController.LineVoltageColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'LineVoltage' in table 'Controller' is DBNull.", null);
-            set => this[tableController.LineVoltageColumn] = value;
-        }
-
-        public void SetLineVoltageNull()
-        {
-            this[tableController.LineVoltageColumn] = Convert.DBNull;
         }
 
         public byte PowerFactor
@@ -503,6 +491,13 @@ partial class DLMdb
         {
             get => (ControllerRow)GetParentRow(Table.ParentRelations["Controllers_Loads"]);
             set => SetParentRow(value, Table.ParentRelations["Controllers_Loads"]);
+        }
+
+        public LoadOperatingModeRow[] GetLoadOperatingModeRows()
+        {
+            if (Table.ChildRelations["FK_Loads_LoadOperatingMode"] == null)
+                return new LoadOperatingModeRow[0];
+            return (LoadOperatingModeRow[])GetChildRows(Table.ChildRelations["FK_Loads_LoadOperatingMode"]);
         }
 
         public LMEQLoadsRow[] GetLMEQLoadsRows()
@@ -2681,6 +2676,11 @@ partial class DLMdb
             this[tableClock.DeviceKeyColumn] = Convert.DBNull;
         }
 
+        public void SetSyncInterNull()
+        {
+            this[tableClock.SyncInterColumn] = Convert.DBNull;
+        }
+
         public bool DSTIsAuto
         {
             get => this[tableClock.DSTIsAutoColumn] is bool v ? v : throw new StrongTypingException("The value for column 'DSTIsAuto' in table 'Clock' is DBNull.", null);
@@ -2714,17 +2714,6 @@ partial class DLMdb
         {
             get => this[tableClock.HolidayByteColumn] is byte v ? v : throw new StrongTypingException("The value for column 'HolidayByte' in table 'Clock' is DBNull.", null);
             set => this[tableClock.HolidayByteColumn] = value;
-        }
-
-        public ushort SyncInter
-        {
-            get => this[tableClock.SyncInterColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'SyncInter' in table 'Clock' is DBNull.", null);
-            set => this[tableClock.SyncInterColumn] = value;
-        }
-
-        public void SetSyncInterNull()
-        {
-            this[tableClock.SyncInterColumn] = Convert.DBNull;
         }
 
         public byte AlignInter

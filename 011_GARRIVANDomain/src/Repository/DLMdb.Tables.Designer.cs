@@ -745,8 +745,8 @@ partial class DLMdb
     public partial class ControllerDataTable : TypedTableBase<ControllerRow>
     {
         private DataColumn columnDeviceKey;
-        private DataColumn columnRawMilliAmps;
         private DataColumn columnLineVoltage;
+        private DataColumn columnRawMilliAmps;
         private DataColumn columnPowerFactor;
         private DataColumn columnWattIncrementCOV;
         private DataColumn columnCircuit;
@@ -775,9 +775,9 @@ partial class DLMdb
 
         public DataColumn DeviceKeyColumn => columnDeviceKey;
 
-        public DataColumn RawMilliAmpsColumn => columnRawMilliAmps;
-
         public DataColumn LineVoltageColumn => columnLineVoltage;
+
+        public DataColumn RawMilliAmpsColumn => columnRawMilliAmps;
 
         public DataColumn PowerFactorColumn => columnPowerFactor;
 
@@ -819,8 +819,8 @@ partial class DLMdb
         internal void InitVars()
         {
             columnDeviceKey = Columns["DeviceKey"];
-            columnRawMilliAmps = Columns["RawMilliAmps"];
             columnLineVoltage = Columns["LineVoltage"];
+            columnRawMilliAmps = Columns["RawMilliAmps"];
             columnPowerFactor = Columns["PowerFactor"];
             columnWattIncrementCOV = Columns["WattIncrementCOV"];
             columnCircuit = Columns["Circuit"];
@@ -831,10 +831,10 @@ partial class DLMdb
         {
             columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnDeviceKey);
-            columnRawMilliAmps = new DataColumn("RawMilliAmps", typeof(ushort), null, MappingType.Element);
-            Columns.Add(columnRawMilliAmps);
             columnLineVoltage = new DataColumn("LineVoltage", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnLineVoltage);
+            columnRawMilliAmps = new DataColumn("RawMilliAmps", typeof(ushort), null, MappingType.Element);
+            Columns.Add(columnRawMilliAmps);
             columnPowerFactor = new DataColumn("PowerFactor", typeof(byte), null, MappingType.Element);
             Columns.Add(columnPowerFactor);
             columnWattIncrementCOV = new DataColumn("WattIncrementCOV", typeof(byte), null, MappingType.Element);
@@ -846,8 +846,6 @@ partial class DLMdb
             Constraints.Add(new UniqueConstraint("ControllerKey1", new DataColumn[] { columnDeviceKey }, true));
             columnDeviceKey.AllowDBNull = false;
             columnDeviceKey.Unique = true;
-            columnRawMilliAmps.DefaultValue = (ushort)0;
-            columnLineVoltage.DefaultValue = (ushort)0;
             columnPowerFactor.DefaultValue = (byte)0;
             columnWattIncrementCOV.DefaultValue = (byte)0;
         }
@@ -5521,12 +5519,12 @@ partial class DLMdb
     public partial class ClockDataTable : TypedTableBase<ClockRow>
     {
         private DataColumn columnDeviceKey;
+        private DataColumn columnSyncInter;
         private DataColumn columnDSTIsAuto;
         private DataColumn columnTimeZoneId;
         private DataColumn columnWeekDayByte;
         private DataColumn columnDSTByte;
         private DataColumn columnHolidayByte;
-        private DataColumn columnSyncInter;
         private DataColumn columnAlignInter;
         private DataColumn columnInterOffset;
         private DataColumn columnLat;
@@ -5567,6 +5565,8 @@ partial class DLMdb
 
         public DataColumn DeviceKeyColumn => columnDeviceKey;
 
+        public DataColumn SyncInterColumn => columnSyncInter;
+
         public DataColumn DSTIsAutoColumn => columnDSTIsAuto;
 
         public DataColumn TimeZoneIdColumn => columnTimeZoneId;
@@ -5576,8 +5576,6 @@ partial class DLMdb
         public DataColumn DSTByteColumn => columnDSTByte;
 
         public DataColumn HolidayByteColumn => columnHolidayByte;
-
-        public DataColumn SyncInterColumn => columnSyncInter;
 
         public DataColumn AlignInterColumn => columnAlignInter;
 
@@ -5643,12 +5641,12 @@ partial class DLMdb
         internal void InitVars()
         {
             columnDeviceKey = Columns["DeviceKey"];
+            columnSyncInter = Columns["SyncInter"];
             columnDSTIsAuto = Columns["DSTIsAuto"];
             columnTimeZoneId = Columns["TimeZoneId"];
             columnWeekDayByte = Columns["WeekDayByte"];
             columnDSTByte = Columns["DSTByte"];
             columnHolidayByte = Columns["HolidayByte"];
-            columnSyncInter = Columns["SyncInter"];
             columnAlignInter = Columns["AlignInter"];
             columnInterOffset = Columns["InterOffset"];
             columnLat = Columns["Lat"];
@@ -5671,6 +5669,8 @@ partial class DLMdb
         {
             columnDeviceKey = new DataColumn("DeviceKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnDeviceKey);
+            columnSyncInter = new DataColumn("SyncInter", typeof(ushort), null, MappingType.Element);
+            Columns.Add(columnSyncInter);
             columnDSTIsAuto = new DataColumn("DSTIsAuto", typeof(bool), null, MappingType.Element);
             Columns.Add(columnDSTIsAuto);
             columnTimeZoneId = new DataColumn("TimeZoneId", typeof(string), null, MappingType.Element);
@@ -5681,8 +5681,6 @@ partial class DLMdb
             Columns.Add(columnDSTByte);
             columnHolidayByte = new DataColumn("HolidayByte", typeof(byte), null, MappingType.Element);
             Columns.Add(columnHolidayByte);
-            columnSyncInter = new DataColumn("SyncInter", typeof(ushort), null, MappingType.Element);
-            Columns.Add(columnSyncInter);
             columnAlignInter = new DataColumn("AlignInter", typeof(byte), null, MappingType.Element);
             Columns.Add(columnAlignInter);
             columnInterOffset = new DataColumn("InterOffset", typeof(ushort), null, MappingType.Element);
@@ -5719,7 +5717,6 @@ partial class DLMdb
             columnWeekDayByte.DefaultValue = (byte)0;
             columnDSTByte.DefaultValue = (byte)0;
             columnHolidayByte.DefaultValue = (byte)0;
-            columnSyncInter.DefaultValue = (ushort)0;
             columnAlignInter.DefaultValue = (byte)0;
             columnInterOffset.DefaultValue = (ushort)0;
             columnLat.DefaultValue = (short)0;
