@@ -1578,7 +1578,6 @@ partial class DLMdb
             columnPowerUpMode.DefaultValue = (int)0;
             columnTransitionLevel.DefaultValue = (byte)0;
             columnTimeDelay.DefaultValue = (int)0;
-            columnUseFadeTime.DefaultValue = false;
             columnDimMax.DefaultValue = (byte)0;
             columnDimMin.DefaultValue = (byte)0;
             columnOccupancyTimeout.DefaultValue = (int)0;
@@ -1595,8 +1594,10 @@ partial class DLMdb
             columnDLHOverrideDuration.DefaultValue = (int)0;
             columnRelayLevelActive.DefaultValue = (byte)0;
             columnRelayLevelInactive.DefaultValue = (byte)0;
+            columnOverrideTimeout.DefaultValue = (byte)0;
             columnTempAutoOnSec.DefaultValue = (byte)0;
             columnRelinquishLevel.DefaultValue = (byte)0;
+            columnFadeRate.DefaultValue = (byte)0;
         }
 
         public LoadOperatingModeRow NewLoadOperatingModeRow()
@@ -2175,11 +2176,10 @@ partial class DLMdb
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
             columnInputId.DefaultValue = (byte)0;
-            columnFadeRateMode.DefaultValue = (int)0;
-            columnRampRateMode.DefaultValue = (int)0;
             columnActiveDimEnabled.DefaultValue = false;
             columnButtonMode.DefaultValue = (int)0;
             columnEventPriority.DefaultValue = (int)0;
+            columnCCTLevelType.DefaultValue = (int)0;
         }
 
         public ButtonRow NewButtonRow()
@@ -3695,8 +3695,6 @@ partial class DLMdb
             columnDeviceKey.Unique = true;
             columnLminFootCandleRange.DefaultValue = (int)0;
             columnControlMode.DefaultValue = (int)0;
-            columnCanSceneDisable.DefaultValue = false;
-            columnIsFollowAfterHours.DefaultValue = false;
             columnMinimumCOVUpdate.DefaultValue = (double)0;
             columnIsActive.DefaultValue = false;
         }
@@ -4310,6 +4308,7 @@ partial class DLMdb
             columnIsFollowAfterHours.DefaultValue = false;
             columnDetectionLEDs.DefaultValue = false;
             columnIsLoadTracking.DefaultValue = false;
+            columnIsPresetOnLNZ.DefaultValue = false;
             columnIsPresetOffRelinquish.DefaultValue = false;
             columnPresetValueOff.DefaultValue = (byte)0;
             columnPresetValueOn.DefaultValue = (byte)0;
@@ -5926,8 +5925,7 @@ partial class DLMdb
             Columns.Add(columnPriority);
             columnOccupancySensorKey = new DataColumn("OccupancySensorKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnOccupancySensorKey);
-            columnOccuActLevel.DefaultValue = (byte)0;
-            columnVacantActLevel.DefaultValue = (byte)0;
+            columnActiveDays.DefaultValue = (byte)0;
             columnInput.DefaultValue = (byte)0;
             columnSlot.DefaultValue = (byte)0;
             columnOccupiedAction.DefaultValue = (byte)0;
@@ -6166,6 +6164,7 @@ partial class DLMdb
             columnEndHour.DefaultValue = (byte)0;
             columnEndMinute.DefaultValue = (byte)0;
             columnEndOffset.DefaultValue = (int)0;
+            columnCCTLevelType.DefaultValue = (int)0;
             columnTargetCCT.DefaultValue = (uint)0;
             columnTargetDLM.DefaultValue = (uint)0;
             columnEventNumber.DefaultValue = (int)0;
@@ -10094,6 +10093,8 @@ partial class DLMdb
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
             columnIsRouter.DefaultValue = false;
+            columnNetworkID.DefaultValue = (int)0;
+            columnChannel.DefaultValue = (int)0;
         }
 
         public NetworkRow NewNetworkRow()
