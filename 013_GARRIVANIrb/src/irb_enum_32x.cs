@@ -139,6 +139,20 @@ namespace GARRIVAN.Irb
         [Description("Wireless Device Info")] IrbWirelessDeviceInfo = 156,
         [Description("Wireless Action Tables via Irb. Part 1")] IrbWirelessActionTablePart1 = 157,
         [Description("Wireless Action Tables via Irb. Part 2")] IrbWirelessActionTablePart2 = 158,
+
+        // Sub-functions the domain processes use that have no other name here (issue 9)
+        SwitchLEDNightLight = 109,
+        ReadButtonLoadTableEntry = 146,
+        WriteButtonLoadTableEntry = 147,
+        ReadButtonLoadTableParam = 148,
+        WriteButtonEventParamItem = 149,
+        GROUP_SWITCHMODE = 150,
+        WirelessParams = 154,
+        DaylightingEventParams600 = 165,
+        MCAWriteSoftLimittingWithPNSSetting = 166,
+        MCAReadSoftLimittingWithPNSSetting = 167,
+        SltbBacnetTransfer = 205,
+        IdentifyDevice = 206,
     }
 
     /// <summary>

@@ -19,7 +19,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
         {
             if (message == IrbMessage.NullMessage)
             {
-                progress?.Report(ProgressMessage.FailedReading(IrbSFC.MCAShadesCalibrationDataGetDataStatistics, device));
+                progress?.Report(ProgressMessage.FailedReading(IrbSFC.ShadeStatistics, device));
 
                 return false;
             }

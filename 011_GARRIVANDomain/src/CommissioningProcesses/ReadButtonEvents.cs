@@ -80,12 +80,12 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             var msgTo = (device.Identity as IIrbDeviceIdentity).SerialNumber;
             IrbMessageBuilder builder = new IrbMessageBuilder(source,
                 msgTo, IrbFunctionCodeEnum.ReadRequest,
-                IrbSFC.ButtonEventParams)
+                IrbSFC.ButtonEvents)
             {
                 Payload = { slotIndex }
             };
 
-            progress?.Report(ProgressMessage.Reading(IrbSFC.ButtonEventParams, device, $"(Slot {slotIndex})"));
+            progress?.Report(ProgressMessage.Reading(IrbSFC.ButtonEvents, device, $"(Slot {slotIndex})"));
             var response = await connection.SendRequest(builder.ToMessage(), token);
             if (response == IrbMessage.NullMessage || response.Payload[1] != slotIndex)
             {

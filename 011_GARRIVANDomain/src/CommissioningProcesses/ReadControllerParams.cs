@@ -37,15 +37,15 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 throw new TaskCanceledException();
             }
 
-            progress?.Report(ProgressMessage.Reading(IrbSFC.ControllerParameters, device));
-            var request = new IrbMessageBuilder(source, (device.Identity as IIrbDeviceIdentity).SerialNumber, IrbFunctionCodeEnum.ReadSubfunctionRequest, IrbSFC.ControllerParameters);
+            progress?.Report(ProgressMessage.Reading(IrbSFC.ControllerParams, device));
+            var request = new IrbMessageBuilder(source, (device.Identity as IIrbDeviceIdentity).SerialNumber, IrbFunctionCodeEnum.ReadSubfunctionRequest, IrbSFC.ControllerParams);
             var response = await connection.SendRequest(request.ToMessage(), token);
             var parser = new ParseControllerParams(device, polling);
             var success = parser.Parse(response, progress);
 
             if (!success)
             {
-                progress?.Report(ProgressMessage.FailedReading(IrbSFC.ControllerParameters, device));
+                progress?.Report(ProgressMessage.FailedReading(IrbSFC.ControllerParams, device));
             }
 
             return success;
@@ -146,7 +146,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 
         private IrbMessage CreateMessage()
         {
-            var builder = new IrbMessageBuilder(source, (device.Identity as IIrbDeviceIdentity).SerialNumber, IrbFunctionCodeEnum.WriteSubfunctionRequest, IrbSFC.ControllerParameters);
+            var builder = new IrbMessageBuilder(source, (device.Identity as IIrbDeviceIdentity).SerialNumber, IrbFunctionCodeEnum.WriteSubfunctionRequest, IrbSFC.ControllerParams);
             var controller = device.GetComponents<Controller>().Single();
 
             // Slots the device does not take from this write are filled with 0xFF. This keeps

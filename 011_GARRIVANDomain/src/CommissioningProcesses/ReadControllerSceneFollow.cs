@@ -41,14 +41,14 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 throw new TaskCanceledException();
             }
 
-            progress?.Report(ProgressMessage.Reading(IrbSFC.CONTROLLER_SCENE_FOLLOW, device));
+            progress?.Report(ProgressMessage.Reading(IrbSFC.ControllerSceneFollow, device));
 
             // we can only get 4 profiles at a time, so get all of them starting at each profile in the device.
             for (byte profileBankStartId = 1; profileBankStartId < 16; profileBankStartId += 4)
             {
                 // Each request asks for 4 profiles, so the banks start at zero-based 0, 4, 8 and
                 // 12, covering profiles 1 through 16.
-                var builder = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.READ, IrbSFC.CONTROLLER_SCENE_FOLLOW);
+                var builder = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.READ, IrbSFC.ControllerSceneFollow);
                 builder.Payload.Add(load.ChannelID);
                 builder.Payload.Add((byte)(profileBankStartId - 1)); // they're actually 0 based indexes here
                 builder.Payload.Add(4); // get 4 of them

@@ -61,11 +61,11 @@ namespace GARRIVAN.Domain.CommissioningProcesses
         {
             if (device.Room.IsPartitionSupportEnabled)
             {
-                progress?.Report(ProgressMessage.Reading(IrbSFC.CONTROLLER_SCENE_TABLE, device, $"Load {load.LoadIdDisplay}, Profile {profile.Id}"));
+                progress?.Report(ProgressMessage.Reading(IrbSFC.ControllerSceneTable, device, $"Load {load.LoadIdDisplay}, Profile {profile.Id}"));
             }
             else
             {
-                progress?.Report(ProgressMessage.Reading(IrbSFC.CONTROLLER_SCENE_TABLE, device, $"Load {load.LoadIdDisplay}"));
+                progress?.Report(ProgressMessage.Reading(IrbSFC.ControllerSceneTable, device, $"Load {load.LoadIdDisplay}"));
             }
 
             var res = new List<bool>();
@@ -73,7 +73,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             // scenes 1 through 16 for this profile.
             for (byte sceneBank = 0; sceneBank < 16; sceneBank += 4)
             {
-                var builder = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.READ, IrbSFC.CONTROLLER_SCENE_TABLE);
+                var builder = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.READ, IrbSFC.ControllerSceneTable);
                 builder.Payload.Add(load.ChannelID);
                 builder.Payload.Add((byte)(profile.Id - 1)); // they're actually 0 based indexes here
                 builder.Payload.Add(sceneBank);
@@ -103,7 +103,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                     {
                         // The scene range in this message is zero-based, for example "Scenes 4-7"
                         // for the second bank.
-                        progress?.Report(ProgressMessage.FailedReading(IrbSFC.CONTROLLER_SCENE_TABLE, device, $"[Profile {profile.Id}, Scenes {sceneBank}-{sceneBank + 3}]"));
+                        progress?.Report(ProgressMessage.FailedReading(IrbSFC.ControllerSceneTable, device, $"[Profile {profile.Id}, Scenes {sceneBank}-{sceneBank + 3}]"));
                     }
                     res.Add(result);
                 }

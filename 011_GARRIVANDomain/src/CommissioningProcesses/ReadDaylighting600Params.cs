@@ -72,10 +72,10 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 this.source,
                 (this.device.Identity as IIrbDeviceIdentity).SerialNumber,
                  IrbFunctionCodeEnum.GetParam,
-                 IrbSFC.SFC_119
+                 IrbSFC.Daylighting600Params
                 );
 
-            progress?.Report(ProgressMessage.Reading(IrbSFC.SFC_119, this.device));
+            progress?.Report(ProgressMessage.Reading(IrbSFC.Daylighting600Params, this.device));
 
             // The response goes to the parser unchecked; the parser rejects it when it is shorter
             // than 16 payload bytes.

@@ -70,14 +70,14 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 this.source,
                 (this.device.Identity as IIrbDeviceIdentity).SerialNumber,
                 IrbFunctionCodeEnum.GetParam,
-                IrbSFC.SFC_111
+                IrbSFC.DaylightingCircuits
                 );
 
             // Zone ids are 1-based in the model and 0-based on the bus, so zone 1 is requested as
             // byte 0.
             message.Payload.Add((byte)(this.zone.ZoneId - 1));
 
-            progress?.Report(ProgressMessage.Reading(IrbSFC.SFC_111, this.device));
+            progress?.Report(ProgressMessage.Reading(IrbSFC.DaylightingCircuits, this.device));
 
             var response = await this.connection.SendRequest(message.ToMessage(), token);
 

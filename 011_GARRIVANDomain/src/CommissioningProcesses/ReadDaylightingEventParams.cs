@@ -69,10 +69,10 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 this.source,
                 (this.device.Identity as IIrbDeviceIdentity).SerialNumber,
                  IrbFunctionCodeEnum.GetParam,
-                 IrbSFC.SFC_117
+                 IrbSFC.DaylightingEventParams
                 );
 
-            progress?.Report(ProgressMessage.Reading(IrbSFC.SFC_117, this.device));
+            progress?.Report(ProgressMessage.Reading(IrbSFC.DaylightingEventParams, this.device));
 
             // The response is not checked here; the parser rejects any reply shorter than 8
             // payload bytes.

@@ -38,7 +38,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 throw new TaskCanceledException();
             }
 
-            var sfc = IrbSFC.MCAShadesCalibrationDataGetDataStatistics;
+            var sfc = IrbSFC.ShadeStatistics;
             progress?.Report(ProgressMessage.Reading(sfc, device));
 
             var builder = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.GetValue, sfc);

@@ -38,7 +38,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 throw new TaskCanceledException();
             }
 
-            progress?.Report(ProgressMessage.Sending(IrbSFC.CONTROLLER_SCENE_FOLLOW, device));
+            progress?.Report(ProgressMessage.Sending(IrbSFC.ControllerSceneFollow, device));
 
             // loop through the profile ids
             for (byte profileBankStartId = 1; profileBankStartId < 16; profileBankStartId += 4)
@@ -47,7 +47,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 // keeps whatever it had for those four profiles.
                 bool hadProfileData = false; // there is no reason to send a packet with all 0s.
 
-                var builder = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.CONTROLLER_SCENE_FOLLOW);
+                var builder = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.ControllerSceneFollow);
                 builder.Payload.Add(load.ChannelID);
                 builder.Payload.Add((byte)(profileBankStartId - 1)); // they're actually 0 based indexes here
                 builder.Payload.Add(4); // get 4 profiles

@@ -36,14 +36,14 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             {
                 if (device.Room.IsPartitionSupportEnabled)
                 {
-                    progress?.Report(ProgressMessage.Sending(IrbSFC.CONTROLLER_SCENE_TABLE, device, $"Load {load.LoadIdDisplay}, Profile {profile.Id}"));
+                    progress?.Report(ProgressMessage.Sending(IrbSFC.ControllerSceneTable, device, $"Load {load.LoadIdDisplay}, Profile {profile.Id}"));
                 }
                 else
                 {
-                    progress?.Report(ProgressMessage.Sending(IrbSFC.CONTROLLER_SCENE_TABLE, device, $"Load {load.LoadIdDisplay}"));
+                    progress?.Report(ProgressMessage.Sending(IrbSFC.ControllerSceneTable, device, $"Load {load.LoadIdDisplay}"));
                 }
 
-                var msg = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.CONTROLLER_SCENE_TABLE);
+                var msg = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.ControllerSceneTable);
                 msg.Payload.Add(load.ChannelID);
                 // Every profile in the room is sent, whether or not partitions are enabled, unlike
                 // the read, which sends only one profile when they are off.

@@ -99,8 +99,8 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 throw new TaskCanceledException();
             }
 
-            progress?.Report(ProgressMessage.Sending(IrbSFC.SIXLOWPAN_CRYPTO_PARAMETERS, device, "Site Id"));
-            var sendMessage = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.SIXLOWPAN_CRYPTO_PARAMETERS);
+            progress?.Report(ProgressMessage.Sending(IrbSFC.CryptoData, device, "Site Id"));
+            var sendMessage = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.CryptoData);
 
             // Sub-code 14 comes first, then the site id as 4 bytes; a six-character base-36 value
             // can go up to 36^6 - 1, which is 2,176,782,335, so it fits in a uint.
@@ -118,8 +118,8 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 throw new TaskCanceledException();
             }
 
-            progress?.Report(ProgressMessage.Sending(IrbSFC.SIXLOWPAN_CRYPTO_PARAMETERS, device, "Access Key part A"));
-            var sendMessage = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.SIXLOWPAN_CRYPTO_PARAMETERS);
+            progress?.Report(ProgressMessage.Sending(IrbSFC.CryptoData, device, "Access Key part A"));
+            var sendMessage = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.CryptoData);
 
             sendMessage.Payload.Add(12);
             // Key bytes 0 to 15 go in this message and bytes 16 to 31 in part B.
@@ -136,8 +136,8 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 throw new TaskCanceledException();
             }
 
-            progress?.Report(ProgressMessage.Sending(IrbSFC.SIXLOWPAN_CRYPTO_PARAMETERS, device, "Access Key part B"));
-            var sendMessage = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.SIXLOWPAN_CRYPTO_PARAMETERS);
+            progress?.Report(ProgressMessage.Sending(IrbSFC.CryptoData, device, "Access Key part B"));
+            var sendMessage = new IrbMessageBuilder(source, ((IIrbDeviceIdentity)device.Identity).SerialNumber, IrbFunctionCodeEnum.WRITE, IrbSFC.CryptoData);
 
             sendMessage.Payload.Add(13);
             sendMessage.Payload.AddRange(accessKey.Skip(16).ToArray());

@@ -72,7 +72,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 this.source,
                 (this.device.Identity as IIrbDeviceIdentity).SerialNumber,
                 IrbFunctionCodeEnum.SetParam,
-                IrbSFC.SFC_115
+                IrbSFC.Daylighting500Switched
                 );
 
             // Zone ids are 1-based in the model and 0-based on the bus, so zone 1 goes out as byte
@@ -87,13 +87,13 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             message.Payload.Add(this.zone.OffSetpointDelay);
             message.Payload.Add(this.zone.SetpointELMultiplierX10);
 
-            progress?.Report(ProgressMessage.Sending(IrbSFC.SFC_115, this.device));
+            progress?.Report(ProgressMessage.Sending(IrbSFC.Daylighting500Switched, this.device));
 
             // A missing acknowledgement is logged and reported as false rather than thrown, so the
             // caller decides whether the sequence continues.
             if (!await this.connection.SendWaitForAck(message.ToMessage(), token))
             {
-                Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.SFC_115, this.device));
+                Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.Daylighting500Switched, this.device));
                 return false;
             }
 

@@ -68,7 +68,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 this.source,
                 (this.device.Identity as IIrbDeviceIdentity).SerialNumber,
                 IrbFunctionCodeEnum.SetParam,
-                IrbSFC.SFC_119
+                IrbSFC.Daylighting600Params
                 );
 
             // Load keys are 1-based in the model and 0-based on the bus, the reverse of the
@@ -104,12 +104,12 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             // returns more than 16 bytes.
             message.Payload.Add(this.daylighting600.ParamFailThreshPer);
 
-            progress?.Report(ProgressMessage.Sending(IrbSFC.SFC_119, this.device));
+            progress?.Report(ProgressMessage.Sending(IrbSFC.Daylighting600Params, this.device));
 
             // A missing acknowledgement is logged and reported as false, not thrown.
             if (!await this.connection.SendWaitForAck(message.ToMessage(), token))
             {
-                Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.SFC_119, this.device));
+                Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.Daylighting600Params, this.device));
                 return false;
             }
 

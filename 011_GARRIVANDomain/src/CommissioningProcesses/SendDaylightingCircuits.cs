@@ -69,7 +69,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 this.source,
                 (this.device.Identity as IIrbDeviceIdentity).SerialNumber,
                 IrbFunctionCodeEnum.SetParam,
-                IrbSFC.SFC_111
+                IrbSFC.DaylightingCircuits
                 );
 
             // The 0-based zone byte comes first, then table A and then table B, eight bytes each,
@@ -79,12 +79,12 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             message.Payload.AddRange(IrbArray.ToArray(this.zone.LoadTableA, 8));
             message.Payload.AddRange(IrbArray.ToArray(this.zone.LoadTableB, 8));
 
-            progress?.Report(ProgressMessage.Sending(IrbSFC.SFC_111, this.device));
+            progress?.Report(ProgressMessage.Sending(IrbSFC.DaylightingCircuits, this.device));
 
             // A missing acknowledgement is logged and reported as false, not thrown.
             if (!await this.connection.SendWaitForAck(message.ToMessage(), token))
             {
-                Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.SFC_111, this.device));
+                Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.DaylightingCircuits, this.device));
                 return false;
             }
 

@@ -70,7 +70,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 this.source,
                 (this.device.Identity as IIrbDeviceIdentity).SerialNumber,
                 IrbFunctionCodeEnum.SetParam,
-                IrbSFC.SFC_117
+                IrbSFC.DaylightingEventParams
                 );
 
             // The layout matches the parser: three two-byte values and then one byte, followed by
@@ -82,12 +82,12 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             message.Payload.AddRange(new byte[2]);
             message.Payload.Add(0x00); // Reserved
 
-            progress?.Report(ProgressMessage.Sending(IrbSFC.SFC_117, this.device));
+            progress?.Report(ProgressMessage.Sending(IrbSFC.DaylightingEventParams, this.device));
 
             // A missing acknowledgement is logged and reported as false, not thrown.
             if (!await this.connection.SendWaitForAck(message.ToMessage(), token))
             {
-                Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.SFC_117, this.device));
+                Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.DaylightingEventParams, this.device));
                 return false;
             }
 

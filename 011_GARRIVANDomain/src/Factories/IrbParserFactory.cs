@@ -84,21 +84,21 @@ namespace GARRIVAN.Domain.Factories
             {
                 case IrbSFC.AcknowledgePowerData:
                     return new ParseAcknowledgePowerData(target);
-                case IrbSFC.AnalogPhotocellParams:
+                case IrbSFC.AnalogPhotocellParameters:
                     return new ParseAnalogPhotocellParameters(target);
                 case IrbSFC.AstroParams:
                     return new ParseAstroParams(target);
-                case IrbSFC.BasicSensorParams:
+                case IrbSFC.SensorParams:
                     return new ParseBasicParams(target);
                 case IrbSFC.ButtonDescription:
                     return new ParseButtonDescription(target);
-                case IrbSFC.ButtonEvent:
+                case IrbSFC.ButtonEvents:
                     return new ParseButtonEvents(target);
                 case IrbSFC.ButtonParams:
                     return new ParseButtonParams(target);
                 case IrbSFC.ClockParams:
                     return new ParseClockParams(target);
-                case IrbSFC.ControllerLoadShedParams:
+                case IrbSFC.ControllerLoadShed:
                     return new ParseControllerLoadShed(target, false);
                 case IrbSFC.ControllerParams:
                     return new ParseControllerParams(target, false);
@@ -106,17 +106,17 @@ namespace GARRIVAN.Domain.Factories
                     return new ParseControllerSceneFollow(target);
                 case IrbSFC.ControllerSceneTable:
                     return new ParseControllerSceneTable(target);
-                case IrbSFC.CryptoParams:
+                case IrbSFC.CryptoData:
                     return new ParseCryptoParams(target);
-                case IrbSFC.DaylightParams_400Dimmed:
+                case IrbSFC.Daylighting400Dimmed:
                     return new ParseDaylighting400Dimmed(target);
-                case IrbSFC.DaylightParams_400Switched:
+                case IrbSFC.Daylighting400Switched:
                     return new ParseDaylighting400Switched(target);
-                case IrbSFC.DaylightParams_500Dimmed:
+                case IrbSFC.Daylighting500Dimmed:
                     return new ParseDaylighting500Dimmed(target);
-                case IrbSFC.DaylightParams_500Switched:
+                case IrbSFC.Daylighting500Switched:
                     return new ParseDaylighting500Switched(target);
-                case IrbSFC.DaylightParams_600:
+                case IrbSFC.Daylighting600Params:
                     return new ParseDaylighting600Params(target);
                 case IrbSFC.DaylightingCircuits:
                     return new ParseDaylightingCircuits(target);
@@ -137,7 +137,7 @@ namespace GARRIVAN.Domain.Factories
                     {
                         return new ParseDaylightingParamsV2(target);
                     }
-                case IrbSFC.DaylightingZoneParams:
+                case IrbSFC.DaylightingZone600Params:
                     return new ParseDaylightingZone600Params(target);
                 case IrbSFC.DeviceDescription:
                     return new ParseDeviceDescription(target);
@@ -147,20 +147,20 @@ namespace GARRIVAN.Domain.Factories
                     return new ParseDeviceLocation(target);
                 case IrbSFC.DeviceLogging:
                     return new ParseDeviceLogging(target);
-                case IrbSFC.DstParams:
+                case IrbSFC.DSTParams:
                     return new ParseDSTParams(target);
                 case IrbSFC.EventParams:
                     return new ParseEventParams(target);
                 case IrbSFC.EventDescription:
                     return new ParseEventDescription(target);
-                case IrbSFC.GroupSlot:
+                case IrbSFC.GroupParams:
                     return new ParseGroupSlot(target);
                 case IrbSFC.HolidayParams:
                     // This parser takes the project rather than the device.
                     return new ParseHolidayParams(target.project);
                 case IrbSFC.LmgsScreenDescription:
                     return new ParseLmgsScreenDescription(target);
-                case IrbSFC.LmgsButtonSubDescription:
+                case IrbSFC.ButtonSubDescription:
                     return new ParseButtonSubDescription(target);
                 case IrbSFC.LmgsButtonParams:
                     return new ParseLmgsButtonParams(target);
@@ -170,9 +170,9 @@ namespace GARRIVAN.Domain.Factories
                     return new ParseLmgsScreenParams(target);
                 case IrbSFC.LmgsEnabledButtons:
                     return new ParseLmgsEnabledButtons(target);
-                case IrbSFC.LoadOperatingMode123Params:
+                case IrbSFC.LoadOpMode123Params:
                     return new ParseLoadOpMode123Params(target);
-                case IrbSFC.LoadOperatingMode124Params:
+                case IrbSFC.LoadOpMode124Params:
                     return new ParseLoadOpMode124Params(target);
                 case IrbSFC.LoadParams:
                     return new ParseLoadParams(target, false);
@@ -180,7 +180,7 @@ namespace GARRIVAN.Domain.Factories
                     return new ParseLoadPriorityArray(target);
                 case IrbSFC.LocationParams:
                     return new ParseLocationParams(target);
-                case IrbSFC.NetworkBridgeOpenADRParam:
+                case IrbSFC.NetworkBridgeOpenADRParams:
                     return new ParseNetworkBridgeOpenADRParams(target);
                 case IrbSFC.NetworkBridgeParams:
                     // Checks run from newest to oldest so each device gets the highest matching
@@ -199,7 +199,7 @@ namespace GARRIVAN.Domain.Factories
                         return new ParseNetworkBridgeParamsV4(target);
                     }
                     return new ParseNetworkBridgeParams(target);
-                case IrbSFC.OccupancyGroup:
+                case IrbSFC.OccupancyGroups:
                     return new ParseOccupancyGroup(target);
                 case IrbSFC.SensorParams:
                     return new ParseSensorParams(target);
@@ -209,7 +209,7 @@ namespace GARRIVAN.Domain.Factories
                     return new ParseShadeStatistics(target);
                 case IrbSFC.SwitchParams:
                     return new ParseSwitchParams(target);
-                case IrbSFC.SensorLoadTable:
+                case IrbSFC.LoadTableWallSwitchSensor:
                     // For LMSW devices this reply is not parsed at all. Button devices use the
                     // button load-table layout.
                     if (target.DeviceType == DeviceTypeEnum.LMSW)
@@ -224,7 +224,7 @@ namespace GARRIVAN.Domain.Factories
                     {
                         return new ParseSensorLoadTable(target);
                     }
-                case IrbSFC.Switch_LoadTable:
+                case IrbSFC.LoadTable:
                     return new ParseSensorLoadTable(target);
                 case IrbSFC.WirelessParams:
                     return null;
