@@ -113,11 +113,17 @@ public class Device
         var deviceClass = DeviceType.GetDeviceClass();
         foreach (var daylightingRow in deviceRow.GetDaylightingRows())
         {
+            var lmls600Row = daylightingRow.GetLMLS600Rows().FirstOrDefault();
             if (deviceClass == DeviceClassEnum.AnalogPhotocell)
                 list.Add(new Photocell(project, daylightingRow));
+            else if (lmls600Row != null)
+                list.Add(new Daylighting600(project, daylightingRow, lmls600Row));
             else
                 list.Add(new Daylighting(project, daylightingRow));
+            foreach (var zoneRow in daylightingRow.GetDaylightingZoneRows())
+                list.Add(DeviceType == DeviceTypeEnum.LMLS_500 ? new DaylightingLMLS500Zone(project, zoneRow) : new DaylightingZone(project, zoneRow));
         }
+        list.AddRange(deviceRow.GetBridgeRows().Select(b => new WiredBridge(project, b)));
         var sensorType = DeviceType.GetSensorType();
         foreach (var sensorRow in deviceRow.GetSensorRows())
         {

@@ -47,6 +47,8 @@ public class Project
 
     public IEnumerable<Device> GetAllDevices() => rooms.SelectMany(r => r.GetAllDevices());
 
+    public IEnumerable<WirelessScene> GetAllWirelessScenes() => Db.WirelessScene.Where(s => s.RowState != System.Data.DataRowState.Deleted).Select(s => new WirelessScene(s));
+
     /// <summary>
     /// The network group with the given id, created when the project has none yet.
     /// </summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GARRIVAN.Domain.CommissioningProcesses
 {
-    using GARRIVAN.Domain.Repository.DLMdb;
+    using static GARRIVAN.Domain.Repository.DLMdb;
     using Logging;
     using System;
     using System.Linq;

@@ -220,6 +220,13 @@ partial class DLMdb
             return (SensorRow[])GetChildRows(Table.ChildRelations["Devices_Sensors"]);
         }
 
+        public BridgeRow[] GetBridgeRows()
+        {
+            if (Table.ChildRelations["FK_Device_Bridge"] == null)
+                return new BridgeRow[0];
+            return (BridgeRow[])GetChildRows(Table.ChildRelations["FK_Device_Bridge"]);
+        }
+
         public ClockRow[] GetClockRows()
         {
             if (Table.ChildRelations["Device_Clock"] == null)
@@ -377,6 +384,11 @@ partial class DLMdb
             set => this[tableLoads.DLCircuitAKeyColumn] = value;
         }
 
+        public bool IsDLCircuitAKeyNull()
+        {
+            return IsNull(tableLoads.DLCircuitAKeyColumn);
+        }
+
         public void SetDLCircuitAKeyNull()
         {
             this[tableLoads.DLCircuitAKeyColumn] = Convert.DBNull;
@@ -386,6 +398,11 @@ partial class DLMdb
         {
             get => this[tableLoads.DLCircuitBKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'DLCircuitBKey' in table 'Loads' is DBNull.", null);
             set => this[tableLoads.DLCircuitBKeyColumn] = value;
+        }
+
+        public bool IsDLCircuitBKeyNull()
+        {
+            return IsNull(tableLoads.DLCircuitBKeyColumn);
         }
 
         public void SetDLCircuitBKeyNull()
@@ -487,6 +504,12 @@ partial class DLMdb
             set => this[tableLoads.BankTypeColumn] = (int)value;
         }
 
+        public byte ChannelID
+        {
+            get => this[tableLoads.ChannelIDColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ChannelID' in table 'Loads' is DBNull.", null);
+            set => this[tableLoads.ChannelIDColumn] = value;
+        }
+
         public ControllerRow ControllerRow
         {
             get => (ControllerRow)GetParentRow(Table.ParentRelations["Controllers_Loads"]);
@@ -505,6 +528,20 @@ partial class DLMdb
             if (Table.ChildRelations["FK_Loads_LMEQLoads"] == null)
                 return new LMEQLoadsRow[0];
             return (LMEQLoadsRow[])GetChildRows(Table.ChildRelations["FK_Loads_LMEQLoads"]);
+        }
+
+        public LMLS600Row[] GetLMLS600Rows()
+        {
+            if (Table.ChildRelations["LMLS600_ParamFail_Loads"] == null)
+                return new LMLS600Row[0];
+            return (LMLS600Row[])GetChildRows(Table.ChildRelations["LMLS600_ParamFail_Loads"]);
+        }
+
+        public DaylightingZoneRow[] GetDaylightingZoneRows()
+        {
+            if (Table.ChildRelations["DaylightingZone_Loads_CircuitA"] == null)
+                return new DaylightingZoneRow[0];
+            return (DaylightingZoneRow[])GetChildRows(Table.ChildRelations["DaylightingZone_Loads_CircuitA"]);
         }
     }
 
@@ -1785,6 +1822,20 @@ partial class DLMdb
             set => SetParentRow(value, Table.ParentRelations["Devices_Daylighting"]);
         }
 
+        public DaylightingZoneRow[] GetDaylightingZoneRows()
+        {
+            if (Table.ChildRelations["FK_Daylighting_Zone"] == null)
+                return new DaylightingZoneRow[0];
+            return (DaylightingZoneRow[])GetChildRows(Table.ChildRelations["FK_Daylighting_Zone"]);
+        }
+
+        public LMLS600Row[] GetLMLS600Rows()
+        {
+            if (Table.ChildRelations["Daylighting_LMLS600"] == null)
+                return new LMLS600Row[0];
+            return (LMLS600Row[])GetChildRows(Table.ChildRelations["Daylighting_LMLS600"]);
+        }
+
         public GroupRow GroupRow
         {
             get => (GroupRow)GetParentRow(Table.ParentRelations["Group_Daylighting"]);
@@ -1827,6 +1878,42 @@ partial class DLMdb
         {
             get => this[tableDaylightingZone.KeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'Key' in table 'DaylightingZone' is DBNull.", null);
             set => this[tableDaylightingZone.KeyColumn] = value;
+        }
+
+        public byte ZoneId
+        {
+            get => this[tableDaylightingZone.ZoneIdColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ZoneId' in table 'DaylightingZone' is DBNull.", null);
+            set => this[tableDaylightingZone.ZoneIdColumn] = value;
+        }
+
+        public ushort OnSetpointX10
+        {
+            get => this[tableDaylightingZone.OnSetpointX10Column] is ushort v ? v : throw new StrongTypingException("The value for column 'OnSetpointX10' in table 'DaylightingZone' is DBNull.", null);
+            set => this[tableDaylightingZone.OnSetpointX10Column] = value;
+        }
+
+        public ushort OffSetpoint
+        {
+            get => this[tableDaylightingZone.OffSetpointColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'OffSetpoint' in table 'DaylightingZone' is DBNull.", null);
+            set => this[tableDaylightingZone.OffSetpointColumn] = value;
+        }
+
+        public byte OnSetpointDelay
+        {
+            get => this[tableDaylightingZone.OnSetpointDelayColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OnSetpointDelay' in table 'DaylightingZone' is DBNull.", null);
+            set => this[tableDaylightingZone.OnSetpointDelayColumn] = value;
+        }
+
+        public byte OffSetpointDelay
+        {
+            get => this[tableDaylightingZone.OffSetpointDelayColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OffSetpointDelay' in table 'DaylightingZone' is DBNull.", null);
+            set => this[tableDaylightingZone.OffSetpointDelayColumn] = value;
+        }
+
+        public byte SetpointELMultiplierX10
+        {
+            get => this[tableDaylightingZone.SetpointELMultiplierX10Column] is byte v ? v : throw new StrongTypingException("The value for column 'SetpointELMultiplierX10' in table 'DaylightingZone' is DBNull.", null);
+            set => this[tableDaylightingZone.SetpointELMultiplierX10Column] = value;
         }
 
         public DaylightingRow DaylightingRow
@@ -1893,6 +1980,72 @@ partial class DLMdb
         public void SetSensorFailLoadKeyNull()
         {
             this[tableLMLS600.SensorFailLoadKeyColumn] = Convert.DBNull;
+        }
+
+        public ushort MinimumCOVUpdateX10Secondary
+        {
+            get => this[tableLMLS600.MinimumCOVUpdateX10SecondaryColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'MinimumCOVUpdateX10Secondary' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.MinimumCOVUpdateX10SecondaryColumn] = value;
+        }
+
+        public byte MinimumTimeUpdateSecondary
+        {
+            get => this[tableLMLS600.MinimumTimeUpdateSecondaryColumn] is byte v ? v : throw new StrongTypingException("The value for column 'MinimumTimeUpdateSecondary' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.MinimumTimeUpdateSecondaryColumn] = value;
+        }
+
+        public byte RecommThresh
+        {
+            get => this[tableLMLS600.RecommThreshColumn] is byte v ? v : throw new StrongTypingException("The value for column 'RecommThresh' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.RecommThreshColumn] = value;
+        }
+
+        public byte RecommTimeDelay
+        {
+            get => this[tableLMLS600.RecommTimeDelayColumn] is byte v ? v : throw new StrongTypingException("The value for column 'RecommTimeDelay' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.RecommTimeDelayColumn] = value;
+        }
+
+        public byte DiagnosticFlags
+        {
+            get => this[tableLMLS600.DiagnosticFlagsColumn] is byte v ? v : throw new StrongTypingException("The value for column 'DiagnosticFlags' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.DiagnosticFlagsColumn] = value;
+        }
+
+        public byte DimSetPtPercent
+        {
+            get => this[tableLMLS600.DimSetPtPercentColumn] is byte v ? v : throw new StrongTypingException("The value for column 'DimSetPtPercent' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.DimSetPtPercentColumn] = value;
+        }
+
+        public byte OnSetPtPercent
+        {
+            get => this[tableLMLS600.OnSetPtPercentColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OnSetPtPercent' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.OnSetPtPercentColumn] = value;
+        }
+
+        public byte LoopCorrThreshAbs
+        {
+            get => this[tableLMLS600.LoopCorrThreshAbsColumn] is byte v ? v : throw new StrongTypingException("The value for column 'LoopCorrThreshAbs' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.LoopCorrThreshAbsColumn] = value;
+        }
+
+        public byte LoopCorrThreshRel
+        {
+            get => this[tableLMLS600.LoopCorrThreshRelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'LoopCorrThreshRel' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.LoopCorrThreshRelColumn] = value;
+        }
+
+        public bool IsOpenLoopOnly
+        {
+            get => this[tableLMLS600.IsOpenLoopOnlyColumn] is bool v ? v : throw new StrongTypingException("The value for column 'IsOpenLoopOnly' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.IsOpenLoopOnlyColumn] = value;
+        }
+
+        public byte ParamFailThreshPer
+        {
+            get => this[tableLMLS600.ParamFailThreshPerColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ParamFailThreshPer' in table 'LMLS600' is DBNull.", null);
+            set => this[tableLMLS600.ParamFailThreshPerColumn] = value;
         }
 
         public DaylightingRow DaylightingRow
@@ -2385,6 +2538,42 @@ partial class DLMdb
         {
             get => this[tableBridge.NetworkPositionColumn] is int v ? v : throw new StrongTypingException("The value for column 'NetworkPosition' in table 'Bridge' is DBNull.", null);
             set => this[tableBridge.NetworkPositionColumn] = value;
+        }
+
+        public byte ActualMACAddress
+        {
+            get => this[tableBridge.ActualMACAddressColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ActualMACAddress' in table 'Bridge' is DBNull.", null);
+            set => this[tableBridge.ActualMACAddressColumn] = value;
+        }
+
+        public byte NetMACAddress
+        {
+            get => this[tableBridge.NetMACAddressColumn] is byte v ? v : throw new StrongTypingException("The value for column 'NetMACAddress' in table 'Bridge' is DBNull.", null);
+            set => this[tableBridge.NetMACAddressColumn] = value;
+        }
+
+        public byte NetMaxPrimaries
+        {
+            get => this[tableBridge.NetMaxPrimariesColumn] is byte v ? v : throw new StrongTypingException("The value for column 'NetMaxPrimaries' in table 'Bridge' is DBNull.", null);
+            set => this[tableBridge.NetMaxPrimariesColumn] = value;
+        }
+
+        public GARRIVAN.DeviceTypes.NetBAUDRateEnum NetBAUDRate
+        {
+            get => this[tableBridge.NetBAUDRateColumn] is int v ? (GARRIVAN.DeviceTypes.NetBAUDRateEnum)v : throw new StrongTypingException("The value for column 'NetBAUDRate' in table 'Bridge' is DBNull.", null);
+            set => this[tableBridge.NetBAUDRateColumn] = (int)value;
+        }
+
+        public byte RefreshMinutes
+        {
+            get => this[tableBridge.RefreshMinutesColumn] is byte v ? v : throw new StrongTypingException("The value for column 'RefreshMinutes' in table 'Bridge' is DBNull.", null);
+            set => this[tableBridge.RefreshMinutesColumn] = value;
+        }
+
+        public ushort SquareFootage
+        {
+            get => this[tableBridge.SquareFootageColumn] is ushort v ? v : throw new StrongTypingException("The value for column 'SquareFootage' in table 'Bridge' is DBNull.", null);
+            set => this[tableBridge.SquareFootageColumn] = value;
         }
 
         public DeviceRow DeviceRow
@@ -3524,6 +3713,13 @@ partial class DLMdb
             set => this[tableNetworkDevice.DeviceTypeColumn] = value;
         }
 
+        public BridgeRow[] GetBridgeRows()
+        {
+            if (Table.ChildRelations["FK_NetworkDevice_Bridge"] == null)
+                return new BridgeRow[0];
+            return (BridgeRow[])GetChildRows(Table.ChildRelations["FK_NetworkDevice_Bridge"]);
+        }
+
         public BuildingRow BuildingRow
         {
             get => (BuildingRow)GetParentRow(Table.ParentRelations["FK_Building_NetworkDevice"]);
@@ -3970,6 +4166,13 @@ partial class DLMdb
             set => SetParentRow(value, Table.ParentRelations["FK_NetworkDevice_BridgeHarness"]);
         }
 
+        public BridgeRow[] GetBridgeRows()
+        {
+            if (Table.ChildRelations["BridgeHarness_Bridge"] == null)
+                return new BridgeRow[0];
+            return (BridgeRow[])GetChildRows(Table.ChildRelations["BridgeHarness_Bridge"]);
+        }
+
         public NetworkRow NetworkRow
         {
             get => (NetworkRow)GetParentRow(Table.ParentRelations["Network_BridgeHarness"]);
@@ -4080,6 +4283,13 @@ partial class DLMdb
         {
             get => (NetworkDeviceRow)GetParentRow(Table.ParentRelations["FK_NetworkDevice_Router"]);
             set => SetParentRow(value, Table.ParentRelations["FK_NetworkDevice_Router"]);
+        }
+
+        public BridgeRow[] GetBridgeRows()
+        {
+            if (Table.ChildRelations["Router_Bridge"] == null)
+                return new BridgeRow[0];
+            return (BridgeRow[])GetChildRows(Table.ChildRelations["Router_Bridge"]);
         }
 
         public SegmanRow SegmanRow
@@ -4647,6 +4857,35 @@ partial class DLMdb
             get => IsNull(tableNetwork.ModelColumn) ? string.Empty : (string)this[tableNetwork.ModelColumn];
             set => this[tableNetwork.ModelColumn] = value;
         }
+
+        public string LMBRID
+        {
+            get => IsNull(tableNetwork.LMBRIDColumn) ? string.Empty : (string)this[tableNetwork.LMBRIDColumn];
+            set => this[tableNetwork.LMBRIDColumn] = value;
+        }
+
+        public string Name
+        {
+            get => IsNull(tableNetwork.NameColumn) ? string.Empty : (string)this[tableNetwork.NameColumn];
+            set => this[tableNetwork.NameColumn] = value;
+        }
+
+        public bool IsNameNull()
+        {
+            return IsNull(tableNetwork.NameColumn);
+        }
+
+        public void SetNameNull()
+        {
+            this[tableNetwork.NameColumn] = Convert.DBNull;
+        }
+
+        public BridgeRow[] GetBridgeRows()
+        {
+            if (Table.ChildRelations["Network_Bridge"] == null)
+                return new BridgeRow[0];
+            return (BridgeRow[])GetChildRows(Table.ChildRelations["Network_Bridge"]);
+        }
     }
 
     public partial class ConnectionObjectRow : DataRow
@@ -4764,6 +5003,28 @@ partial class DLMdb
         {
             get => this[tableWirelessScene.KeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'Key' in table 'WirelessScene' is DBNull.", null);
             set => this[tableWirelessScene.KeyColumn] = value;
+        }
+
+        public string ID
+        {
+            get => IsNull(tableWirelessScene.IDColumn) ? string.Empty : (string)this[tableWirelessScene.IDColumn];
+            set => this[tableWirelessScene.IDColumn] = value;
+        }
+
+        public string Name
+        {
+            get => IsNull(tableWirelessScene.NameColumn) ? string.Empty : (string)this[tableWirelessScene.NameColumn];
+            set => this[tableWirelessScene.NameColumn] = value;
+        }
+
+        public bool IsNameNull()
+        {
+            return IsNull(tableWirelessScene.NameColumn);
+        }
+
+        public void SetNameNull()
+        {
+            this[tableWirelessScene.NameColumn] = Convert.DBNull;
         }
 
         public ActionFunctionRow[] GetActionFunctionRows()

@@ -931,6 +931,7 @@ partial class DLMdb
         private DataColumn columnRelayContactPulseSeconds;
         private DataColumn columnShedMode;
         private DataColumn columnBankType;
+        private DataColumn columnChannelID;
 
         public LoadsDataTable()
         {
@@ -989,6 +990,8 @@ partial class DLMdb
 
         public DataColumn BankTypeColumn => columnBankType;
 
+        public DataColumn ChannelIDColumn => columnChannelID;
+
         public int Count => Rows.Count;
 
         public LoadsRow this[int index] => (LoadsRow)Rows[index];
@@ -1043,6 +1046,7 @@ partial class DLMdb
             columnRelayContactPulseSeconds = Columns["RelayContactPulseSeconds"];
             columnShedMode = Columns["ShedMode"];
             columnBankType = Columns["BankType"];
+            columnChannelID = Columns["ChannelID"];
         }
 
         private void InitClass()
@@ -1083,6 +1087,8 @@ partial class DLMdb
             Columns.Add(columnShedMode);
             columnBankType = new DataColumn("BankType", typeof(int), null, MappingType.Element);
             Columns.Add(columnBankType);
+            columnChannelID = new DataColumn("ChannelID", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnChannelID);
             Constraints.Add(new UniqueConstraint("LoadsKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
@@ -1101,6 +1107,7 @@ partial class DLMdb
             columnRelayContactPulseSeconds.DefaultValue = (byte)0;
             columnShedMode.DefaultValue = (byte)0;
             columnBankType.DefaultValue = (int)0;
+            columnChannelID.DefaultValue = (byte)0;
         }
 
         public LoadsRow NewLoadsRow()
@@ -3764,6 +3771,12 @@ partial class DLMdb
     {
         private DataColumn columnDeviceKey;
         private DataColumn columnKey;
+        private DataColumn columnZoneId;
+        private DataColumn columnOnSetpointX10;
+        private DataColumn columnOffSetpoint;
+        private DataColumn columnOnSetpointDelay;
+        private DataColumn columnOffSetpointDelay;
+        private DataColumn columnSetpointELMultiplierX10;
 
         public DaylightingZoneDataTable()
         {
@@ -3789,6 +3802,18 @@ partial class DLMdb
         public DataColumn DeviceKeyColumn => columnDeviceKey;
 
         public DataColumn KeyColumn => columnKey;
+
+        public DataColumn ZoneIdColumn => columnZoneId;
+
+        public DataColumn OnSetpointX10Column => columnOnSetpointX10;
+
+        public DataColumn OffSetpointColumn => columnOffSetpoint;
+
+        public DataColumn OnSetpointDelayColumn => columnOnSetpointDelay;
+
+        public DataColumn OffSetpointDelayColumn => columnOffSetpointDelay;
+
+        public DataColumn SetpointELMultiplierX10Column => columnSetpointELMultiplierX10;
 
         public int Count => Rows.Count;
 
@@ -3828,6 +3853,12 @@ partial class DLMdb
         {
             columnDeviceKey = Columns["DeviceKey"];
             columnKey = Columns["Key"];
+            columnZoneId = Columns["ZoneId"];
+            columnOnSetpointX10 = Columns["OnSetpointX10"];
+            columnOffSetpoint = Columns["OffSetpoint"];
+            columnOnSetpointDelay = Columns["OnSetpointDelay"];
+            columnOffSetpointDelay = Columns["OffSetpointDelay"];
+            columnSetpointELMultiplierX10 = Columns["SetpointELMultiplierX10"];
         }
 
         private void InitClass()
@@ -3836,11 +3867,29 @@ partial class DLMdb
             Columns.Add(columnDeviceKey);
             columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
             Columns.Add(columnKey);
+            columnZoneId = new DataColumn("ZoneId", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnZoneId);
+            columnOnSetpointX10 = new DataColumn("OnSetpointX10", typeof(ushort), null, MappingType.Element);
+            Columns.Add(columnOnSetpointX10);
+            columnOffSetpoint = new DataColumn("OffSetpoint", typeof(ushort), null, MappingType.Element);
+            Columns.Add(columnOffSetpoint);
+            columnOnSetpointDelay = new DataColumn("OnSetpointDelay", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOnSetpointDelay);
+            columnOffSetpointDelay = new DataColumn("OffSetpointDelay", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOffSetpointDelay);
+            columnSetpointELMultiplierX10 = new DataColumn("SetpointELMultiplierX10", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnSetpointELMultiplierX10);
             Constraints.Add(new UniqueConstraint("DaylightingZoneKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
+            columnZoneId.DefaultValue = (byte)0;
+            columnOnSetpointX10.DefaultValue = (ushort)0;
+            columnOffSetpoint.DefaultValue = (ushort)0;
+            columnOnSetpointDelay.DefaultValue = (byte)0;
+            columnOffSetpointDelay.DefaultValue = (byte)0;
+            columnSetpointELMultiplierX10.DefaultValue = (byte)0;
         }
 
         public DaylightingZoneRow NewDaylightingZoneRow()
@@ -3909,6 +3958,17 @@ partial class DLMdb
         private DataColumn columnDeviceKey;
         private DataColumn columnParamFailLoadKey;
         private DataColumn columnSensorFailLoadKey;
+        private DataColumn columnMinimumCOVUpdateX10Secondary;
+        private DataColumn columnMinimumTimeUpdateSecondary;
+        private DataColumn columnRecommThresh;
+        private DataColumn columnRecommTimeDelay;
+        private DataColumn columnDiagnosticFlags;
+        private DataColumn columnDimSetPtPercent;
+        private DataColumn columnOnSetPtPercent;
+        private DataColumn columnLoopCorrThreshAbs;
+        private DataColumn columnLoopCorrThreshRel;
+        private DataColumn columnIsOpenLoopOnly;
+        private DataColumn columnParamFailThreshPer;
 
         public LMLS600DataTable()
         {
@@ -3936,6 +3996,28 @@ partial class DLMdb
         public DataColumn ParamFailLoadKeyColumn => columnParamFailLoadKey;
 
         public DataColumn SensorFailLoadKeyColumn => columnSensorFailLoadKey;
+
+        public DataColumn MinimumCOVUpdateX10SecondaryColumn => columnMinimumCOVUpdateX10Secondary;
+
+        public DataColumn MinimumTimeUpdateSecondaryColumn => columnMinimumTimeUpdateSecondary;
+
+        public DataColumn RecommThreshColumn => columnRecommThresh;
+
+        public DataColumn RecommTimeDelayColumn => columnRecommTimeDelay;
+
+        public DataColumn DiagnosticFlagsColumn => columnDiagnosticFlags;
+
+        public DataColumn DimSetPtPercentColumn => columnDimSetPtPercent;
+
+        public DataColumn OnSetPtPercentColumn => columnOnSetPtPercent;
+
+        public DataColumn LoopCorrThreshAbsColumn => columnLoopCorrThreshAbs;
+
+        public DataColumn LoopCorrThreshRelColumn => columnLoopCorrThreshRel;
+
+        public DataColumn IsOpenLoopOnlyColumn => columnIsOpenLoopOnly;
+
+        public DataColumn ParamFailThreshPerColumn => columnParamFailThreshPer;
 
         public int Count => Rows.Count;
 
@@ -3971,6 +4053,17 @@ partial class DLMdb
             columnDeviceKey = Columns["DeviceKey"];
             columnParamFailLoadKey = Columns["ParamFailLoadKey"];
             columnSensorFailLoadKey = Columns["SensorFailLoadKey"];
+            columnMinimumCOVUpdateX10Secondary = Columns["MinimumCOVUpdateX10Secondary"];
+            columnMinimumTimeUpdateSecondary = Columns["MinimumTimeUpdateSecondary"];
+            columnRecommThresh = Columns["RecommThresh"];
+            columnRecommTimeDelay = Columns["RecommTimeDelay"];
+            columnDiagnosticFlags = Columns["DiagnosticFlags"];
+            columnDimSetPtPercent = Columns["DimSetPtPercent"];
+            columnOnSetPtPercent = Columns["OnSetPtPercent"];
+            columnLoopCorrThreshAbs = Columns["LoopCorrThreshAbs"];
+            columnLoopCorrThreshRel = Columns["LoopCorrThreshRel"];
+            columnIsOpenLoopOnly = Columns["IsOpenLoopOnly"];
+            columnParamFailThreshPer = Columns["ParamFailThreshPer"];
         }
 
         private void InitClass()
@@ -3981,6 +4074,39 @@ partial class DLMdb
             Columns.Add(columnParamFailLoadKey);
             columnSensorFailLoadKey = new DataColumn("SensorFailLoadKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnSensorFailLoadKey);
+            columnMinimumCOVUpdateX10Secondary = new DataColumn("MinimumCOVUpdateX10Secondary", typeof(ushort), null, MappingType.Element);
+            Columns.Add(columnMinimumCOVUpdateX10Secondary);
+            columnMinimumTimeUpdateSecondary = new DataColumn("MinimumTimeUpdateSecondary", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnMinimumTimeUpdateSecondary);
+            columnRecommThresh = new DataColumn("RecommThresh", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRecommThresh);
+            columnRecommTimeDelay = new DataColumn("RecommTimeDelay", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRecommTimeDelay);
+            columnDiagnosticFlags = new DataColumn("DiagnosticFlags", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnDiagnosticFlags);
+            columnDimSetPtPercent = new DataColumn("DimSetPtPercent", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnDimSetPtPercent);
+            columnOnSetPtPercent = new DataColumn("OnSetPtPercent", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOnSetPtPercent);
+            columnLoopCorrThreshAbs = new DataColumn("LoopCorrThreshAbs", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnLoopCorrThreshAbs);
+            columnLoopCorrThreshRel = new DataColumn("LoopCorrThreshRel", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnLoopCorrThreshRel);
+            columnIsOpenLoopOnly = new DataColumn("IsOpenLoopOnly", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsOpenLoopOnly);
+            columnParamFailThreshPer = new DataColumn("ParamFailThreshPer", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnParamFailThreshPer);
+            columnMinimumCOVUpdateX10Secondary.DefaultValue = (ushort)0;
+            columnMinimumTimeUpdateSecondary.DefaultValue = (byte)0;
+            columnRecommThresh.DefaultValue = (byte)0;
+            columnRecommTimeDelay.DefaultValue = (byte)0;
+            columnDiagnosticFlags.DefaultValue = (byte)0;
+            columnDimSetPtPercent.DefaultValue = (byte)0;
+            columnOnSetPtPercent.DefaultValue = (byte)0;
+            columnLoopCorrThreshAbs.DefaultValue = (byte)0;
+            columnLoopCorrThreshRel.DefaultValue = (byte)0;
+            columnIsOpenLoopOnly.DefaultValue = false;
+            columnParamFailThreshPer.DefaultValue = (byte)0;
         }
 
         public LMLS600Row NewLMLS600Row()
@@ -4845,6 +4971,12 @@ partial class DLMdb
         private DataColumn columnHarnessKey;
         private DataColumn columnNetworkKey;
         private DataColumn columnNetworkPosition;
+        private DataColumn columnActualMACAddress;
+        private DataColumn columnNetMACAddress;
+        private DataColumn columnNetMaxPrimaries;
+        private DataColumn columnNetBAUDRate;
+        private DataColumn columnRefreshMinutes;
+        private DataColumn columnSquareFootage;
 
         public BridgeDataTable()
         {
@@ -4878,6 +5010,18 @@ partial class DLMdb
         public DataColumn NetworkKeyColumn => columnNetworkKey;
 
         public DataColumn NetworkPositionColumn => columnNetworkPosition;
+
+        public DataColumn ActualMACAddressColumn => columnActualMACAddress;
+
+        public DataColumn NetMACAddressColumn => columnNetMACAddress;
+
+        public DataColumn NetMaxPrimariesColumn => columnNetMaxPrimaries;
+
+        public DataColumn NetBAUDRateColumn => columnNetBAUDRate;
+
+        public DataColumn RefreshMinutesColumn => columnRefreshMinutes;
+
+        public DataColumn SquareFootageColumn => columnSquareFootage;
 
         public int Count => Rows.Count;
 
@@ -4916,6 +5060,12 @@ partial class DLMdb
             columnHarnessKey = Columns["HarnessKey"];
             columnNetworkKey = Columns["NetworkKey"];
             columnNetworkPosition = Columns["NetworkPosition"];
+            columnActualMACAddress = Columns["ActualMACAddress"];
+            columnNetMACAddress = Columns["NetMACAddress"];
+            columnNetMaxPrimaries = Columns["NetMaxPrimaries"];
+            columnNetBAUDRate = Columns["NetBAUDRate"];
+            columnRefreshMinutes = Columns["RefreshMinutes"];
+            columnSquareFootage = Columns["SquareFootage"];
         }
 
         private void InitClass()
@@ -4932,10 +5082,28 @@ partial class DLMdb
             Columns.Add(columnNetworkKey);
             columnNetworkPosition = new DataColumn("NetworkPosition", typeof(int), null, MappingType.Element);
             Columns.Add(columnNetworkPosition);
+            columnActualMACAddress = new DataColumn("ActualMACAddress", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnActualMACAddress);
+            columnNetMACAddress = new DataColumn("NetMACAddress", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnNetMACAddress);
+            columnNetMaxPrimaries = new DataColumn("NetMaxPrimaries", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnNetMaxPrimaries);
+            columnNetBAUDRate = new DataColumn("NetBAUDRate", typeof(int), null, MappingType.Element);
+            Columns.Add(columnNetBAUDRate);
+            columnRefreshMinutes = new DataColumn("RefreshMinutes", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnRefreshMinutes);
+            columnSquareFootage = new DataColumn("SquareFootage", typeof(ushort), null, MappingType.Element);
+            Columns.Add(columnSquareFootage);
             Constraints.Add(new UniqueConstraint("BridgeKey1", new DataColumn[] { columnDeviceKey }, true));
             columnDeviceKey.AllowDBNull = false;
             columnDeviceKey.Unique = true;
             columnNetworkPosition.DefaultValue = (int)0;
+            columnActualMACAddress.DefaultValue = (byte)0;
+            columnNetMACAddress.DefaultValue = (byte)0;
+            columnNetMaxPrimaries.DefaultValue = (byte)0;
+            columnNetBAUDRate.DefaultValue = (int)0;
+            columnRefreshMinutes.DefaultValue = (byte)0;
+            columnSquareFootage.DefaultValue = (ushort)0;
         }
 
         public BridgeRow NewBridgeRow()
@@ -9985,6 +10153,8 @@ partial class DLMdb
         private DataColumn columnNetworkID;
         private DataColumn columnChannel;
         private DataColumn columnModel;
+        private DataColumn columnLMBRID;
+        private DataColumn columnName;
 
         public NetworkDataTable()
         {
@@ -10022,6 +10192,10 @@ partial class DLMdb
         public DataColumn ChannelColumn => columnChannel;
 
         public DataColumn ModelColumn => columnModel;
+
+        public DataColumn LMBRIDColumn => columnLMBRID;
+
+        public DataColumn NameColumn => columnName;
 
         public int Count => Rows.Count;
 
@@ -10067,6 +10241,8 @@ partial class DLMdb
             columnNetworkID = Columns["NetworkID"];
             columnChannel = Columns["Channel"];
             columnModel = Columns["Model"];
+            columnLMBRID = Columns["LMBRID"];
+            columnName = Columns["Name"];
         }
 
         private void InitClass()
@@ -10087,6 +10263,10 @@ partial class DLMdb
             Columns.Add(columnChannel);
             columnModel = new DataColumn("Model", typeof(string), null, MappingType.Element);
             Columns.Add(columnModel);
+            columnLMBRID = new DataColumn("LMBRID", typeof(string), null, MappingType.Element);
+            Columns.Add(columnLMBRID);
+            columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
+            Columns.Add(columnName);
             Constraints.Add(new UniqueConstraint("NetworkKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
@@ -10636,6 +10816,8 @@ partial class DLMdb
         private DataColumn columnLinkID;
         private DataColumn columnLocation_Id;
         private DataColumn columnKey;
+        private DataColumn columnID;
+        private DataColumn columnName;
 
         public WirelessSceneDataTable()
         {
@@ -10663,6 +10845,10 @@ partial class DLMdb
         public DataColumn Location_IdColumn => columnLocation_Id;
 
         public DataColumn KeyColumn => columnKey;
+
+        public DataColumn IDColumn => columnID;
+
+        public DataColumn NameColumn => columnName;
 
         public int Count => Rows.Count;
 
@@ -10703,6 +10889,8 @@ partial class DLMdb
             columnLinkID = Columns["LinkID"];
             columnLocation_Id = Columns["Location_Id"];
             columnKey = Columns["Key"];
+            columnID = Columns["ID"];
+            columnName = Columns["Name"];
         }
 
         private void InitClass()
@@ -10713,6 +10901,10 @@ partial class DLMdb
             Columns.Add(columnLocation_Id);
             columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
             Columns.Add(columnKey);
+            columnID = new DataColumn("ID", typeof(string), null, MappingType.Element);
+            Columns.Add(columnID);
+            columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
+            Columns.Add(columnName);
             Constraints.Add(new UniqueConstraint("WirelessSceneKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;

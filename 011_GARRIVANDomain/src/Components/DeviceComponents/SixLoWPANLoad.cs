@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using GARRIVAN.DeviceTypes;
 using static GARRIVAN.Domain.Repository.DLMdb;
@@ -7,11 +8,10 @@ using static GARRIVAN.Domain.Repository.DLMdb;
 namespace GARRIVAN.Domain.Components.DeviceComponents;
 
 /// <summary>
-/// A load of a wireless (6LoWPAN) device over its Loads row: the settings are kept in the row, the status read from the device in the object.
+/// A load of a wireless (6LoWPAN) device: the settings are kept in its Loads row, the status read from the device in the object.
 /// </summary>
-public class SixLoWPANLoad : DeviceComponent, INotifyPropertyChanged
+public class SixLoWPANLoad : Load
 {
-    internal readonly LoadsRow loadRow;
     private byte _activeLevel;
     private byte _lNZLevel;
     private OperatingModeEnum _currentOperatingMode;
@@ -21,42 +21,14 @@ public class SixLoWPANLoad : DeviceComponent, INotifyPropertyChanged
     private double _dLHUserLightsOn;
     private double _dLHUserLightsOff;
 
-    public event PropertyChangedEventHandler PropertyChanged;
-
-    protected virtual void NotifyPropertyChanged([CallerMemberName] string propertyName = null) =>
-        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-
-    internal SixLoWPANLoad(Project project, LoadsRow loadRow) : base(project)
+    internal SixLoWPANLoad(Project project, LoadsRow loadRow) : base(project, loadRow)
     {
-        this.loadRow = loadRow;
     }
 
     /// <summary>
     /// The levels the load holds at each of its 17 priorities, as last read from the device.
     /// </summary>
     public byte[] PriorityLevels { get; set; } = new byte[17];
-
-    public byte Id
-    {
-        get => loadRow.LoadId;
-        set
-        {
-            if (Id == value) return;
-            loadRow.LoadId = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public string Description
-    {
-        get => loadRow.Description;
-        set
-        {
-            if (Description == value) return;
-            loadRow.Description = value;
-            NotifyPropertyChanged();
-        }
-    }
 
     public int DLHResponsiveness
     {

@@ -1,0 +1,66 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using GARRIVAN.DeviceTypes;
+using static GARRIVAN.Domain.Repository.DLMdb;
+
+namespace GARRIVAN.Domain.Components.DeviceComponents;
+
+/// <summary>
+/// A daylighting zone of a sensor, over its DaylightingZone row, with the loads of the device on its two circuits.
+/// </summary>
+public class DaylightingZone : DeviceComponent, INotifyPropertyChanged
+{
+    internal readonly DaylightingZoneRow zoneRow;
+
+    public event PropertyChangedEventHandler PropertyChanged;
+
+    protected virtual void NotifyPropertyChanged([CallerMemberName] string propertyName = null) =>
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+
+    internal DaylightingZone(Project project, DaylightingZoneRow zoneRow) : base(project)
+    {
+        this.zoneRow = zoneRow;
+    }
+
+    /// <summary>
+    /// The loads of the device on the zone's circuit A, one bit per load (bit 0 is load 1).
+    /// </summary>
+    public ulong LoadTableA
+    {
+        get => GetLoadTable(l => !l.IsDLCircuitAKeyNull() && l.DLCircuitAKey == zoneRow.Key);
+        set => SetLoadTable(value, (l, on) => { if (on) l.DLCircuitAKey = zoneRow.Key; else if (!l.IsDLCircuitAKeyNull() && l.DLCircuitAKey == zoneRow.Key) l.SetDLCircuitAKeyNull(); });
+    }
+
+    /// <summary>
+    /// The loads of the device on the zone's circuit B, one bit per load (bit 0 is load 1).
+    /// </summary>
+    public ulong LoadTableB
+    {
+        get => GetLoadTable(l => !l.IsDLCircuitBKeyNull() && l.DLCircuitBKey == zoneRow.Key);
+        set => SetLoadTable(value, (l, on) => { if (on) l.DLCircuitBKey = zoneRow.Key; else if (!l.IsDLCircuitBKeyNull() && l.DLCircuitBKey == zoneRow.Key) l.SetDLCircuitBKeyNull(); });
+    }
+
+    private System.Collections.Generic.IEnumerable<LoadsRow> DeviceLoads => ((GARRIVAN.Domain.Repository.DLMdb)zoneRow.Table.DataSet).Loads.Where(l => l.RowState != System.Data.DataRowState.Deleted && l.DeviceKey == zoneRow.DeviceKey && l.LoadId >= 1 && l.LoadId <= 64);
+
+    private ulong GetLoadTable(Func<LoadsRow, bool> onCircuit) => DeviceLoads.Where(onCircuit).Aggregate(0UL, (bits, l) => bits | (1UL << (l.LoadId - 1)));
+
+    private void SetLoadTable(ulong bits, Action<LoadsRow, bool> assign)
+    {
+        foreach (var load in DeviceLoads)
+            assign(load, (bits & (1UL << (load.LoadId - 1))) != 0);
+        NotifyPropertyChanged(nameof(LoadTableA));
+    }
+
+    public byte ZoneId
+    {
+        get => zoneRow.ZoneId;
+        set
+        {
+            if (ZoneId == value) return;
+            zoneRow.ZoneId = value;
+            NotifyPropertyChanged();
+        }
+    }
+}
