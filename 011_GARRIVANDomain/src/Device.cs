@@ -42,6 +42,12 @@ public class Device
         set => deviceRow.HardwareVersion = value?.ToString();
     }
 
+    public byte InterfaceVersion
+    {
+        get => deviceRow.InterfaceVersion;
+        set => deviceRow.InterfaceVersion = value;
+    }
+
     public string DateCode
     {
         get => deviceRow.DateCode;

@@ -47,6 +47,29 @@ public class Project
 
     public IEnumerable<Device> GetAllDevices() => rooms.SelectMany(r => r.GetAllDevices());
 
+    public IEnumerable<WirelessHoliday> WirelessHolidays => Db.WirelessHoliday.Where(h => h.RowState != System.Data.DataRowState.Deleted).Select(h => new WirelessHoliday(h));
+
+    public IEnumerable<Folder> GetAllFolders() => Db.Folders.Where(f => f.RowState != System.Data.DataRowState.Deleted).Select(f => new Folder(f));
+
+    /// <summary>
+    /// The top folder, named "Project"; created when the project has none yet.
+    /// </summary>
+    public Folder RootFolder
+    {
+        get
+        {
+            var row = Db.Folders.FirstOrDefault(f => f.RowState != System.Data.DataRowState.Deleted && (f.IsParentNull() || f.FoldersRowParent == null) && f.Name == "Project");
+            if (row == null)
+            {
+                row = Db.Folders.NewFoldersRow();
+                row.Name = "Project";
+                row.UUID = System.Guid.NewGuid().ToString();
+                Db.Folders.AddFoldersRow(row);
+            }
+            return new Folder(row);
+        }
+    }
+
     public IEnumerable<WirelessScene> GetAllWirelessScenes() => Db.WirelessScene.Where(s => s.RowState != System.Data.DataRowState.Deleted).Select(s => new WirelessScene(s));
 
     /// <summary>

@@ -18,7 +18,11 @@ public class WirelessScene
     /// <summary>
     /// The scene's id on the gateway.
     /// </summary>
-    public string ID => wirelessSceneRow.ID;
+    public string ID
+    {
+        get => wirelessSceneRow.ID;
+        set => wirelessSceneRow.ID = value;
+    }
 
     public string Name
     {
@@ -26,7 +30,46 @@ public class WirelessScene
         set => wirelessSceneRow.Name = value;
     }
 
-    public int LinkID => wirelessSceneRow.LinkID;
+    public int LinkID
+    {
+        get => wirelessSceneRow.LinkID;
+        set => wirelessSceneRow.LinkID = value;
+    }
+
+    public int Active
+    {
+        get => wirelessSceneRow.Active;
+        set => wirelessSceneRow.Active = value;
+    }
+
+    public int Hidden
+    {
+        get => wirelessSceneRow.Hidden;
+        set => wirelessSceneRow.Hidden = value;
+    }
+
+    public string Description
+    {
+        get => wirelessSceneRow.Description;
+        set => wirelessSceneRow.Description = value;
+    }
+
+    public int DisplayIndex
+    {
+        get => wirelessSceneRow.DisplayIndex;
+        set => wirelessSceneRow.DisplayIndex = value;
+    }
+
+    public int BacnetEnabled
+    {
+        get => wirelessSceneRow.BacnetEnabled;
+        set => wirelessSceneRow.BacnetEnabled = value;
+    }
+
+    /// <summary>
+    /// The folder the scene is filed in, or null.
+    /// </summary>
+    public Folder Folder => wirelessSceneRow.FoldersRow == null ? null : new Folder(wirelessSceneRow.FoldersRow);
 
     /// <summary>
     /// Link ids the system reserves for its own actions (identify, reboot, switch gestures...).
@@ -38,5 +81,9 @@ public class WirelessScene
     /// <summary>
     /// The scene as the gateway's web API describes it.
     /// </summary>
-    public LMBRAPI.Scene Scene => new LMBRAPI.Scene { id = ID, link_id = LinkID, name = Name };
+    public LMBRAPI.Scene Scene => new LMBRAPI.Scene { id = ID, link_id = LinkID, name = Name, location_id = Folder?.UUID ?? string.Empty, active = Active, hidden = Hidden, bacnet_enabled = BacnetEnabled, description = Description, display_index = DisplayIndex };
+
+    public override bool Equals(object obj) => obj is WirelessScene other && other.wirelessSceneRow == wirelessSceneRow;
+
+    public override int GetHashCode() => wirelessSceneRow.GetHashCode();
 }

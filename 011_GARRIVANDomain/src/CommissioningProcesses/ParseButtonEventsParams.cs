@@ -217,13 +217,13 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 			builder.Payload.Add(buttonEvent.Button.InputId);
 
 			// on/off action
-			if (buttonEvent.OnAction == EventActionEnum.NoEventAction)
+			if (buttonEvent.OnAction == EventActionEnum.DoNothing)
 				builder.Payload.Add(buttonEvent.OnActionLevel);
 			else builder.Payload.Add((byte)buttonEvent.OnAction);
 
 			// When an action is set, its enum value takes the place of a level; otherwise the raw
 			// level byte is sent.
-			if (buttonEvent.OffAction == EventActionEnum.NoEventAction)
+			if (buttonEvent.OffAction == EventActionEnum.DoNothing)
 				builder.Payload.Add(buttonEvent.OffActionLevel);
 			else builder.Payload.Add((byte)buttonEvent.OffAction);
 

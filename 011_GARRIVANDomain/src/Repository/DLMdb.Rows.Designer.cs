@@ -173,6 +173,12 @@ partial class DLMdb
             set => this[tableDevice.DateCodeColumn] = value;
         }
 
+        public byte InterfaceVersion
+        {
+            get => this[tableDevice.InterfaceVersionColumn] is byte v ? v : throw new StrongTypingException("The value for column 'InterfaceVersion' in table 'Device' is DBNull.", null);
+            set => this[tableDevice.InterfaceVersionColumn] = value;
+        }
+
         public RoomRow RoomRow
         {
             get => (RoomRow)GetParentRow(Table.ParentRelations["FK_Room_Device"]);
@@ -521,6 +527,13 @@ partial class DLMdb
             if (Table.ChildRelations["FK_Loads_LoadOperatingMode"] == null)
                 return new LoadOperatingModeRow[0];
             return (LoadOperatingModeRow[])GetChildRows(Table.ChildRelations["FK_Loads_LoadOperatingMode"]);
+        }
+
+        public LoadSceneRow[] GetLoadSceneRows()
+        {
+            if (Table.ChildRelations["FK_Loads_SceneProfiles"] == null)
+                return new LoadSceneRow[0];
+            return (LoadSceneRow[])GetChildRows(Table.ChildRelations["FK_Loads_SceneProfiles"]);
         }
 
         public LMEQLoadsRow[] GetLMEQLoadsRows()
@@ -896,6 +909,18 @@ partial class DLMdb
             this[tableLoadScene.SceneKeyColumn] = Convert.DBNull;
         }
 
+        public byte Level
+        {
+            get => this[tableLoadScene.LevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Level' in table 'LoadScene' is DBNull.", null);
+            set => this[tableLoadScene.LevelColumn] = value;
+        }
+
+        public byte FadeTime
+        {
+            get => this[tableLoadScene.FadeTimeColumn] is byte v ? v : throw new StrongTypingException("The value for column 'FadeTime' in table 'LoadScene' is DBNull.", null);
+            set => this[tableLoadScene.FadeTimeColumn] = value;
+        }
+
         public LoadsRow LoadsRow
         {
             get => (LoadsRow)GetParentRow(Table.ParentRelations["FK_Loads_SceneProfiles"]);
@@ -1148,6 +1173,13 @@ partial class DLMdb
         {
             get => (SwitchRow)GetParentRow(Table.ParentRelations["Switch_Buttons"]);
             set => SetParentRow(value, Table.ParentRelations["Switch_Buttons"]);
+        }
+
+        public SceneButtonRow[] GetSceneButtonRows()
+        {
+            if (Table.ChildRelations["FK_Button_SceneButton"] == null)
+                return new SceneButtonRow[0];
+            return (SceneButtonRow[])GetChildRows(Table.ChildRelations["FK_Button_SceneButton"]);
         }
 
         public InputProfileRow[] GetInputProfileRows()
@@ -3600,6 +3632,20 @@ partial class DLMdb
             set => this[tableScene.IdColumn] = value;
         }
 
+        public LoadSceneRow[] GetLoadSceneRows()
+        {
+            if (Table.ChildRelations["FK_Scene_LoadScene"] == null)
+                return new LoadSceneRow[0];
+            return (LoadSceneRow[])GetChildRows(Table.ChildRelations["FK_Scene_LoadScene"]);
+        }
+
+        public SceneButtonRow[] GetSceneButtonRows()
+        {
+            if (Table.ChildRelations["FK_Scene_SceneButton"] == null)
+                return new SceneButtonRow[0];
+            return (SceneButtonRow[])GetChildRows(Table.ChildRelations["FK_Scene_SceneButton"]);
+        }
+
         public SceneSensorRow[] GetSceneSensorRows()
         {
             if (Table.ChildRelations["FK_Scene_SceneSensor"] == null)
@@ -4332,6 +4378,16 @@ partial class DLMdb
             set => this[tableFolders.IDColumn] = value;
         }
 
+        public bool IsIDNull()
+        {
+            return IsNull(tableFolders.IDColumn);
+        }
+
+        public void SetIDNull()
+        {
+            this[tableFolders.IDColumn] = Convert.DBNull;
+        }
+
         public int Parent
         {
             get => this[tableFolders.ParentColumn] is int v ? v : throw new StrongTypingException("The value for column 'Parent' in table 'Folders' is DBNull.", null);
@@ -4359,11 +4415,24 @@ partial class DLMdb
             this[tableFolders.NameColumn] = Convert.DBNull;
         }
 
+        public string UUID
+        {
+            get => IsNull(tableFolders.UUIDColumn) ? string.Empty : (string)this[tableFolders.UUIDColumn];
+            set => this[tableFolders.UUIDColumn] = value;
+        }
+
         public FolderScheduleRow[] GetFolderScheduleRows()
         {
             if (Table.ChildRelations["Folders_FolderSchedule"] == null)
                 return new FolderScheduleRow[0];
             return (FolderScheduleRow[])GetChildRows(Table.ChildRelations["Folders_FolderSchedule"]);
+        }
+
+        public WirelessSceneRow[] GetWirelessSceneRows()
+        {
+            if (Table.ChildRelations["FK_Folders_WirelessScene"] == null)
+                return new WirelessSceneRow[0];
+            return (WirelessSceneRow[])GetChildRows(Table.ChildRelations["FK_Folders_WirelessScene"]);
         }
 
         public FoldersRow FoldersRowParent
@@ -4999,6 +5068,11 @@ partial class DLMdb
             set => this[tableWirelessScene.Location_IdColumn] = value;
         }
 
+        public void SetLocation_IdNull()
+        {
+            this[tableWirelessScene.Location_IdColumn] = Convert.DBNull;
+        }
+
         public int Key
         {
             get => this[tableWirelessScene.KeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'Key' in table 'WirelessScene' is DBNull.", null);
@@ -5009,6 +5083,16 @@ partial class DLMdb
         {
             get => IsNull(tableWirelessScene.IDColumn) ? string.Empty : (string)this[tableWirelessScene.IDColumn];
             set => this[tableWirelessScene.IDColumn] = value;
+        }
+
+        public bool IsIDNull()
+        {
+            return IsNull(tableWirelessScene.IDColumn);
+        }
+
+        public void SetIDNull()
+        {
+            this[tableWirelessScene.IDColumn] = Convert.DBNull;
         }
 
         public string Name
@@ -5025,6 +5109,46 @@ partial class DLMdb
         public void SetNameNull()
         {
             this[tableWirelessScene.NameColumn] = Convert.DBNull;
+        }
+
+        public int Active
+        {
+            get => this[tableWirelessScene.ActiveColumn] is int v ? v : throw new StrongTypingException("The value for column 'Active' in table 'WirelessScene' is DBNull.", null);
+            set => this[tableWirelessScene.ActiveColumn] = value;
+        }
+
+        public int Hidden
+        {
+            get => this[tableWirelessScene.HiddenColumn] is int v ? v : throw new StrongTypingException("The value for column 'Hidden' in table 'WirelessScene' is DBNull.", null);
+            set => this[tableWirelessScene.HiddenColumn] = value;
+        }
+
+        public string Description
+        {
+            get => IsNull(tableWirelessScene.DescriptionColumn) ? string.Empty : (string)this[tableWirelessScene.DescriptionColumn];
+            set => this[tableWirelessScene.DescriptionColumn] = value;
+        }
+
+        public bool IsDescriptionNull()
+        {
+            return IsNull(tableWirelessScene.DescriptionColumn);
+        }
+
+        public void SetDescriptionNull()
+        {
+            this[tableWirelessScene.DescriptionColumn] = Convert.DBNull;
+        }
+
+        public int DisplayIndex
+        {
+            get => this[tableWirelessScene.DisplayIndexColumn] is int v ? v : throw new StrongTypingException("The value for column 'DisplayIndex' in table 'WirelessScene' is DBNull.", null);
+            set => this[tableWirelessScene.DisplayIndexColumn] = value;
+        }
+
+        public int BacnetEnabled
+        {
+            get => this[tableWirelessScene.BacnetEnabledColumn] is int v ? v : throw new StrongTypingException("The value for column 'BacnetEnabled' in table 'WirelessScene' is DBNull.", null);
+            set => this[tableWirelessScene.BacnetEnabledColumn] = value;
         }
 
         public ActionFunctionRow[] GetActionFunctionRows()
@@ -5149,6 +5273,84 @@ partial class DLMdb
         public void SafeDelete()
         {
             ((DLMdb)Table.DataSet).SafeDelete(this);
+        }
+
+        public int Key
+        {
+            get => this[tableWirelessHoliday.KeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'Key' in table 'WirelessHoliday' is DBNull.", null);
+            set => this[tableWirelessHoliday.KeyColumn] = value;
+        }
+
+        public int ID
+        {
+            get => this[tableWirelessHoliday.IDColumn] is int v ? v : throw new StrongTypingException("The value for column 'ID' in table 'WirelessHoliday' is DBNull.", null);
+            set => this[tableWirelessHoliday.IDColumn] = value;
+        }
+
+        public bool IsIDNull()
+        {
+            return IsNull(tableWirelessHoliday.IDColumn);
+        }
+
+        public void SetIDNull()
+        {
+            this[tableWirelessHoliday.IDColumn] = Convert.DBNull;
+        }
+
+        public string Name
+        {
+            get => IsNull(tableWirelessHoliday.NameColumn) ? string.Empty : (string)this[tableWirelessHoliday.NameColumn];
+            set => this[tableWirelessHoliday.NameColumn] = value;
+        }
+
+        public bool IsNameNull()
+        {
+            return IsNull(tableWirelessHoliday.NameColumn);
+        }
+
+        public void SetNameNull()
+        {
+            this[tableWirelessHoliday.NameColumn] = Convert.DBNull;
+        }
+
+        public byte Type
+        {
+            get => this[tableWirelessHoliday.TypeColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Type' in table 'WirelessHoliday' is DBNull.", null);
+            set => this[tableWirelessHoliday.TypeColumn] = value;
+        }
+
+        public bool IsTypeNull()
+        {
+            return IsNull(tableWirelessHoliday.TypeColumn);
+        }
+
+        public void SetTypeNull()
+        {
+            this[tableWirelessHoliday.TypeColumn] = Convert.DBNull;
+        }
+
+        public byte Ordinal
+        {
+            get => this[tableWirelessHoliday.OrdinalColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Ordinal' in table 'WirelessHoliday' is DBNull.", null);
+            set => this[tableWirelessHoliday.OrdinalColumn] = value;
+        }
+
+        public byte Day
+        {
+            get => this[tableWirelessHoliday.DayColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Day' in table 'WirelessHoliday' is DBNull.", null);
+            set => this[tableWirelessHoliday.DayColumn] = value;
+        }
+
+        public int Month
+        {
+            get => this[tableWirelessHoliday.MonthColumn] is int v ? v : throw new StrongTypingException("The value for column 'Month' in table 'WirelessHoliday' is DBNull.", null);
+            set => this[tableWirelessHoliday.MonthColumn] = value;
+        }
+
+        public int Year
+        {
+            get => this[tableWirelessHoliday.YearColumn] is int v ? v : throw new StrongTypingException("The value for column 'Year' in table 'WirelessHoliday' is DBNull.", null);
+            set => this[tableWirelessHoliday.YearColumn] = value;
         }
     }
 

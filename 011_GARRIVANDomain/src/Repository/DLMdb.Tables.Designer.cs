@@ -576,6 +576,7 @@ partial class DLMdb
         private DataColumn columnFirmwareVersion;
         private DataColumn columnHardwareVersion;
         private DataColumn columnDateCode;
+        private DataColumn columnInterfaceVersion;
 
         public DeviceDataTable()
         {
@@ -611,6 +612,8 @@ partial class DLMdb
         public DataColumn HardwareVersionColumn => columnHardwareVersion;
 
         public DataColumn DateCodeColumn => columnDateCode;
+
+        public DataColumn InterfaceVersionColumn => columnInterfaceVersion;
 
         public int Count => Rows.Count;
 
@@ -655,6 +658,7 @@ partial class DLMdb
             columnFirmwareVersion = Columns["FirmwareVersion"];
             columnHardwareVersion = Columns["HardwareVersion"];
             columnDateCode = Columns["DateCode"];
+            columnInterfaceVersion = Columns["InterfaceVersion"];
         }
 
         private void InitClass()
@@ -673,12 +677,15 @@ partial class DLMdb
             Columns.Add(columnHardwareVersion);
             columnDateCode = new DataColumn("DateCode", typeof(string), null, MappingType.Element);
             Columns.Add(columnDateCode);
+            columnInterfaceVersion = new DataColumn("InterfaceVersion", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnInterfaceVersion);
             Constraints.Add(new UniqueConstraint("DeviceKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
             columnDeviceType.DefaultValue = (int)0;
+            columnInterfaceVersion.DefaultValue = (byte)0;
         }
 
         public DeviceRow NewDeviceRow()
@@ -1672,6 +1679,8 @@ partial class DLMdb
     {
         private DataColumn columnLoadKey;
         private DataColumn columnSceneKey;
+        private DataColumn columnLevel;
+        private DataColumn columnFadeTime;
 
         public LoadSceneDataTable()
         {
@@ -1697,6 +1706,10 @@ partial class DLMdb
         public DataColumn LoadKeyColumn => columnLoadKey;
 
         public DataColumn SceneKeyColumn => columnSceneKey;
+
+        public DataColumn LevelColumn => columnLevel;
+
+        public DataColumn FadeTimeColumn => columnFadeTime;
 
         public int Count => Rows.Count;
 
@@ -1731,6 +1744,8 @@ partial class DLMdb
         {
             columnLoadKey = Columns["LoadKey"];
             columnSceneKey = Columns["SceneKey"];
+            columnLevel = Columns["Level"];
+            columnFadeTime = Columns["FadeTime"];
         }
 
         private void InitClass()
@@ -1739,6 +1754,12 @@ partial class DLMdb
             Columns.Add(columnLoadKey);
             columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnSceneKey);
+            columnLevel = new DataColumn("Level", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnLevel);
+            columnFadeTime = new DataColumn("FadeTime", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnFadeTime);
+            columnLevel.DefaultValue = (byte)0;
+            columnFadeTime.DefaultValue = (byte)0;
         }
 
         public LoadSceneRow NewLoadSceneRow()
@@ -8649,6 +8670,7 @@ partial class DLMdb
         private DataColumn columnID;
         private DataColumn columnParent;
         private DataColumn columnName;
+        private DataColumn columnUUID;
 
         public FoldersDataTable()
         {
@@ -8676,6 +8698,8 @@ partial class DLMdb
         public DataColumn ParentColumn => columnParent;
 
         public DataColumn NameColumn => columnName;
+
+        public DataColumn UUIDColumn => columnUUID;
 
         public int Count => Rows.Count;
 
@@ -8711,6 +8735,7 @@ partial class DLMdb
             columnID = Columns["ID"];
             columnParent = Columns["Parent"];
             columnName = Columns["Name"];
+            columnUUID = Columns["UUID"];
         }
 
         private void InitClass()
@@ -8721,6 +8746,8 @@ partial class DLMdb
             Columns.Add(columnParent);
             columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
             Columns.Add(columnName);
+            columnUUID = new DataColumn("UUID", typeof(string), null, MappingType.Element);
+            Columns.Add(columnUUID);
             Constraints.Add(new UniqueConstraint("FoldersKey1", new DataColumn[] { columnID }, true));
             columnID.AllowDBNull = false;
             columnID.Unique = true;
@@ -10818,6 +10845,11 @@ partial class DLMdb
         private DataColumn columnKey;
         private DataColumn columnID;
         private DataColumn columnName;
+        private DataColumn columnActive;
+        private DataColumn columnHidden;
+        private DataColumn columnDescription;
+        private DataColumn columnDisplayIndex;
+        private DataColumn columnBacnetEnabled;
 
         public WirelessSceneDataTable()
         {
@@ -10849,6 +10881,16 @@ partial class DLMdb
         public DataColumn IDColumn => columnID;
 
         public DataColumn NameColumn => columnName;
+
+        public DataColumn ActiveColumn => columnActive;
+
+        public DataColumn HiddenColumn => columnHidden;
+
+        public DataColumn DescriptionColumn => columnDescription;
+
+        public DataColumn DisplayIndexColumn => columnDisplayIndex;
+
+        public DataColumn BacnetEnabledColumn => columnBacnetEnabled;
 
         public int Count => Rows.Count;
 
@@ -10891,6 +10933,11 @@ partial class DLMdb
             columnKey = Columns["Key"];
             columnID = Columns["ID"];
             columnName = Columns["Name"];
+            columnActive = Columns["Active"];
+            columnHidden = Columns["Hidden"];
+            columnDescription = Columns["Description"];
+            columnDisplayIndex = Columns["DisplayIndex"];
+            columnBacnetEnabled = Columns["BacnetEnabled"];
         }
 
         private void InitClass()
@@ -10905,12 +10952,26 @@ partial class DLMdb
             Columns.Add(columnID);
             columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
             Columns.Add(columnName);
+            columnActive = new DataColumn("Active", typeof(int), null, MappingType.Element);
+            Columns.Add(columnActive);
+            columnHidden = new DataColumn("Hidden", typeof(int), null, MappingType.Element);
+            Columns.Add(columnHidden);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
+            columnDisplayIndex = new DataColumn("DisplayIndex", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDisplayIndex);
+            columnBacnetEnabled = new DataColumn("BacnetEnabled", typeof(int), null, MappingType.Element);
+            Columns.Add(columnBacnetEnabled);
             Constraints.Add(new UniqueConstraint("WirelessSceneKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
             columnKey.AutoIncrement = true;
             columnKey.AutoIncrementSeed = 1;
             columnLinkID.DefaultValue = (int)0;
+            columnActive.DefaultValue = (int)0;
+            columnHidden.DefaultValue = (int)0;
+            columnDisplayIndex.DefaultValue = (int)0;
+            columnBacnetEnabled.DefaultValue = (int)0;
         }
 
         public WirelessSceneRow NewWirelessSceneRow()
@@ -11158,6 +11219,14 @@ partial class DLMdb
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
     public partial class WirelessHolidayDataTable : TypedTableBase<WirelessHolidayRow>
     {
+        private DataColumn columnKey;
+        private DataColumn columnID;
+        private DataColumn columnName;
+        private DataColumn columnType;
+        private DataColumn columnOrdinal;
+        private DataColumn columnDay;
+        private DataColumn columnMonth;
+        private DataColumn columnYear;
 
         public WirelessHolidayDataTable()
         {
@@ -11180,6 +11249,22 @@ partial class DLMdb
             MinimumCapacity = table.MinimumCapacity;
         }
 
+        public DataColumn KeyColumn => columnKey;
+
+        public DataColumn IDColumn => columnID;
+
+        public DataColumn NameColumn => columnName;
+
+        public DataColumn TypeColumn => columnType;
+
+        public DataColumn OrdinalColumn => columnOrdinal;
+
+        public DataColumn DayColumn => columnDay;
+
+        public DataColumn MonthColumn => columnMonth;
+
+        public DataColumn YearColumn => columnYear;
+
         public int Count => Rows.Count;
 
         public WirelessHolidayRow this[int index] => (WirelessHolidayRow)Rows[index];
@@ -11197,6 +11282,11 @@ partial class DLMdb
             Rows.Add(row);
         }
 
+        public WirelessHolidayRow FindByKey(int Key)
+        {
+            return (WirelessHolidayRow)Rows.Find(new object[] { Key });
+        }
+
         public override DataTable Clone()
         {
             var clone = (WirelessHolidayDataTable)base.Clone();
@@ -11211,10 +11301,45 @@ partial class DLMdb
 
         internal void InitVars()
         {
+            columnKey = Columns["Key"];
+            columnID = Columns["ID"];
+            columnName = Columns["Name"];
+            columnType = Columns["Type"];
+            columnOrdinal = Columns["Ordinal"];
+            columnDay = Columns["Day"];
+            columnMonth = Columns["Month"];
+            columnYear = Columns["Year"];
         }
 
         private void InitClass()
         {
+            columnKey = new DataColumn("Key", typeof(int), null, MappingType.Element);
+            Columns.Add(columnKey);
+            columnID = new DataColumn("ID", typeof(int), null, MappingType.Element);
+            Columns.Add(columnID);
+            columnName = new DataColumn("Name", typeof(string), null, MappingType.Element);
+            Columns.Add(columnName);
+            columnType = new DataColumn("Type", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnType);
+            columnOrdinal = new DataColumn("Ordinal", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOrdinal);
+            columnDay = new DataColumn("Day", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnDay);
+            columnMonth = new DataColumn("Month", typeof(int), null, MappingType.Element);
+            Columns.Add(columnMonth);
+            columnYear = new DataColumn("Year", typeof(int), null, MappingType.Element);
+            Columns.Add(columnYear);
+            Constraints.Add(new UniqueConstraint("WirelessHolidayKey1", new DataColumn[] { columnKey }, true));
+            columnKey.AllowDBNull = false;
+            columnKey.Unique = true;
+            columnKey.AutoIncrement = true;
+            columnKey.AutoIncrementSeed = 1;
+            columnID.DefaultValue = (int)0;
+            columnType.DefaultValue = (byte)0;
+            columnOrdinal.DefaultValue = (byte)0;
+            columnDay.DefaultValue = (byte)0;
+            columnMonth.DefaultValue = (int)0;
+            columnYear.DefaultValue = (int)0;
         }
 
         public WirelessHolidayRow NewWirelessHolidayRow()

@@ -27,7 +27,7 @@ public class DaylightingZone : DeviceComponent, INotifyPropertyChanged
     /// <summary>
     /// The loads of the device on the zone's circuit A, one bit per load (bit 0 is load 1).
     /// </summary>
-    public ulong LoadTableA
+    public System.Collections.BitArray LoadTableA
     {
         get => GetLoadTable(l => !l.IsDLCircuitAKeyNull() && l.DLCircuitAKey == zoneRow.Key);
         set => SetLoadTable(value, (l, on) => { if (on) l.DLCircuitAKey = zoneRow.Key; else if (!l.IsDLCircuitAKeyNull() && l.DLCircuitAKey == zoneRow.Key) l.SetDLCircuitAKeyNull(); });
@@ -36,7 +36,7 @@ public class DaylightingZone : DeviceComponent, INotifyPropertyChanged
     /// <summary>
     /// The loads of the device on the zone's circuit B, one bit per load (bit 0 is load 1).
     /// </summary>
-    public ulong LoadTableB
+    public System.Collections.BitArray LoadTableB
     {
         get => GetLoadTable(l => !l.IsDLCircuitBKeyNull() && l.DLCircuitBKey == zoneRow.Key);
         set => SetLoadTable(value, (l, on) => { if (on) l.DLCircuitBKey = zoneRow.Key; else if (!l.IsDLCircuitBKeyNull() && l.DLCircuitBKey == zoneRow.Key) l.SetDLCircuitBKeyNull(); });
@@ -44,12 +44,18 @@ public class DaylightingZone : DeviceComponent, INotifyPropertyChanged
 
     private System.Collections.Generic.IEnumerable<LoadsRow> DeviceLoads => ((GARRIVAN.Domain.Repository.DLMdb)zoneRow.Table.DataSet).Loads.Where(l => l.RowState != System.Data.DataRowState.Deleted && l.DeviceKey == zoneRow.DeviceKey && l.LoadId >= 1 && l.LoadId <= 64);
 
-    private ulong GetLoadTable(Func<LoadsRow, bool> onCircuit) => DeviceLoads.Where(onCircuit).Aggregate(0UL, (bits, l) => bits | (1UL << (l.LoadId - 1)));
+    private System.Collections.BitArray GetLoadTable(Func<LoadsRow, bool> onCircuit)
+    {
+        var bits = new System.Collections.BitArray(64);
+        foreach (var load in DeviceLoads.Where(onCircuit))
+            bits[load.LoadId - 1] = true;
+        return bits;
+    }
 
-    private void SetLoadTable(ulong bits, Action<LoadsRow, bool> assign)
+    private void SetLoadTable(System.Collections.BitArray bits, Action<LoadsRow, bool> assign)
     {
         foreach (var load in DeviceLoads)
-            assign(load, (bits & (1UL << (load.LoadId - 1))) != 0);
+            assign(load, load.LoadId <= bits.Length && bits[load.LoadId - 1]);
         NotifyPropertyChanged(nameof(LoadTableA));
     }
 
