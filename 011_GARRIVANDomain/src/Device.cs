@@ -146,6 +146,15 @@ public class Device
                 }
             }
         }
+        if (DeviceType.IsWireless())
+        {
+            if (DeviceType == DeviceTypeEnum.LMBR_600 || DeviceType == DeviceTypeEnum.LMBR_650)
+                list.Add(new SixLoWPANBridge(project));
+        }
+        else
+        {
+            list.Add(new WiredBacnetIdentity(project, deviceRow));
+        }
         if (deviceClass == DeviceClassEnum.OccupancySensor)
             list.Add(new OccupancySensor(project));
         if (deviceClass == DeviceClassEnum.PartitionModule)

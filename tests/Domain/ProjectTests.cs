@@ -35,6 +35,7 @@ public class ProjectTests
         Assert.Equal(new[] { DeviceTypeEnum.LMRC_211, DeviceTypeEnum.LMSW_105, DeviceTypeEnum.LMDC_100 }, types);
         var rc = reopened.GetAllDevices().First();
         Assert.Single(rc.GetComponents<Controller>());
+        Assert.IsType<WiredBacnetIdentity>(rc.Identity);
         Assert.Equal(DeviceTypeEnum.LMRC_211.GetControllerLoadCount(), rc.GetComponents<WiredLoad>().Count());
         Assert.True(reopened.GetAllDevices().ElementAt(1).HasComponent<Switch>());
         var sensor = reopened.GetAllDevices().Last();

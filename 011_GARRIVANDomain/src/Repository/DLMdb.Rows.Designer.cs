@@ -179,6 +179,45 @@ partial class DLMdb
             set => this[tableDevice.InterfaceVersionColumn] = value;
         }
 
+        public string Description
+        {
+            get => IsNull(tableDevice.DescriptionColumn) ? string.Empty : (string)this[tableDevice.DescriptionColumn];
+            set => this[tableDevice.DescriptionColumn] = value;
+        }
+
+        public bool IsDescriptionNull()
+        {
+            return IsNull(tableDevice.DescriptionColumn);
+        }
+
+        public void SetDescriptionNull()
+        {
+            this[tableDevice.DescriptionColumn] = Convert.DBNull;
+        }
+
+        public string Location
+        {
+            get => IsNull(tableDevice.LocationColumn) ? string.Empty : (string)this[tableDevice.LocationColumn];
+            set => this[tableDevice.LocationColumn] = value;
+        }
+
+        public uint SerialNumber
+        {
+            get => this[tableDevice.SerialNumberColumn] is uint v ? v : throw new StrongTypingException("The value for column 'SerialNumber' in table 'Device' is DBNull.", null);
+            set => this[tableDevice.SerialNumberColumn] = value;
+        }
+
+        public bool IsSerialNumberNull()
+        {
+            return IsNull(tableDevice.SerialNumberColumn);
+        }
+
+        public int DeviceInstance
+        {
+            get => this[tableDevice.DeviceInstanceColumn] is int v ? v : throw new StrongTypingException("The value for column 'DeviceInstance' in table 'Device' is DBNull.", null);
+            set => this[tableDevice.DeviceInstanceColumn] = value;
+        }
+
         public RoomRow RoomRow
         {
             get => (RoomRow)GetParentRow(Table.ParentRelations["FK_Room_Device"]);
@@ -919,6 +958,12 @@ partial class DLMdb
         {
             get => this[tableLoadScene.FadeTimeColumn] is byte v ? v : throw new StrongTypingException("The value for column 'FadeTime' in table 'LoadScene' is DBNull.", null);
             set => this[tableLoadScene.FadeTimeColumn] = value;
+        }
+
+        public bool UseLoadFT
+        {
+            get => this[tableLoadScene.UseLoadFTColumn] is bool v ? v : throw new StrongTypingException("The value for column 'UseLoadFT' in table 'LoadScene' is DBNull.", null);
+            set => this[tableLoadScene.UseLoadFTColumn] = value;
         }
 
         public LoadsRow LoadsRow

@@ -577,6 +577,10 @@ partial class DLMdb
         private DataColumn columnHardwareVersion;
         private DataColumn columnDateCode;
         private DataColumn columnInterfaceVersion;
+        private DataColumn columnDescription;
+        private DataColumn columnLocation;
+        private DataColumn columnSerialNumber;
+        private DataColumn columnDeviceInstance;
 
         public DeviceDataTable()
         {
@@ -614,6 +618,14 @@ partial class DLMdb
         public DataColumn DateCodeColumn => columnDateCode;
 
         public DataColumn InterfaceVersionColumn => columnInterfaceVersion;
+
+        public DataColumn DescriptionColumn => columnDescription;
+
+        public DataColumn LocationColumn => columnLocation;
+
+        public DataColumn SerialNumberColumn => columnSerialNumber;
+
+        public DataColumn DeviceInstanceColumn => columnDeviceInstance;
 
         public int Count => Rows.Count;
 
@@ -659,6 +671,10 @@ partial class DLMdb
             columnHardwareVersion = Columns["HardwareVersion"];
             columnDateCode = Columns["DateCode"];
             columnInterfaceVersion = Columns["InterfaceVersion"];
+            columnDescription = Columns["Description"];
+            columnLocation = Columns["Location"];
+            columnSerialNumber = Columns["SerialNumber"];
+            columnDeviceInstance = Columns["DeviceInstance"];
         }
 
         private void InitClass()
@@ -679,6 +695,14 @@ partial class DLMdb
             Columns.Add(columnDateCode);
             columnInterfaceVersion = new DataColumn("InterfaceVersion", typeof(byte), null, MappingType.Element);
             Columns.Add(columnInterfaceVersion);
+            columnDescription = new DataColumn("Description", typeof(string), null, MappingType.Element);
+            Columns.Add(columnDescription);
+            columnLocation = new DataColumn("Location", typeof(string), null, MappingType.Element);
+            Columns.Add(columnLocation);
+            columnSerialNumber = new DataColumn("SerialNumber", typeof(uint), null, MappingType.Element);
+            Columns.Add(columnSerialNumber);
+            columnDeviceInstance = new DataColumn("DeviceInstance", typeof(int), null, MappingType.Element);
+            Columns.Add(columnDeviceInstance);
             Constraints.Add(new UniqueConstraint("DeviceKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
@@ -686,6 +710,8 @@ partial class DLMdb
             columnKey.AutoIncrementSeed = 1;
             columnDeviceType.DefaultValue = (int)0;
             columnInterfaceVersion.DefaultValue = (byte)0;
+            columnSerialNumber.DefaultValue = (uint)0;
+            columnDeviceInstance.DefaultValue = (int)0;
         }
 
         public DeviceRow NewDeviceRow()
@@ -1681,6 +1707,7 @@ partial class DLMdb
         private DataColumn columnSceneKey;
         private DataColumn columnLevel;
         private DataColumn columnFadeTime;
+        private DataColumn columnUseLoadFT;
 
         public LoadSceneDataTable()
         {
@@ -1710,6 +1737,8 @@ partial class DLMdb
         public DataColumn LevelColumn => columnLevel;
 
         public DataColumn FadeTimeColumn => columnFadeTime;
+
+        public DataColumn UseLoadFTColumn => columnUseLoadFT;
 
         public int Count => Rows.Count;
 
@@ -1746,6 +1775,7 @@ partial class DLMdb
             columnSceneKey = Columns["SceneKey"];
             columnLevel = Columns["Level"];
             columnFadeTime = Columns["FadeTime"];
+            columnUseLoadFT = Columns["UseLoadFT"];
         }
 
         private void InitClass()
@@ -1758,8 +1788,11 @@ partial class DLMdb
             Columns.Add(columnLevel);
             columnFadeTime = new DataColumn("FadeTime", typeof(byte), null, MappingType.Element);
             Columns.Add(columnFadeTime);
+            columnUseLoadFT = new DataColumn("UseLoadFT", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnUseLoadFT);
             columnLevel.DefaultValue = (byte)0;
             columnFadeTime.DefaultValue = (byte)0;
+            columnUseLoadFT.DefaultValue = false;
         }
 
         public LoadSceneRow NewLoadSceneRow()
