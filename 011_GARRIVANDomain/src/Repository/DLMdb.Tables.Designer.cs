@@ -236,21 +236,6 @@ partial class DLMdb
         return cln;
     }
 
-    public delegate void AreaRowChangeEventHandler(object sender, AreaRowChangeEvent e);
-
-    public class AreaRowChangeEvent : EventArgs
-    {
-        public AreaRowChangeEvent(AreaRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public AreaRow Row { get; }
-
-        public DataRowAction Action { get; }
-    }
-
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
     public partial class AreaDataTable : TypedTableBase<AreaRow>
     {
@@ -285,19 +270,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public AreaRow this[int index] => (AreaRow)Rows[index];
-
-        public event AreaRowChangeEventHandler AreaRowChanging;
-
-        public event AreaRowChangeEventHandler AreaRowChanged;
-
-        public event AreaRowChangeEventHandler AreaRowDeleting;
-
-        public event AreaRowChangeEventHandler AreaRowDeleted;
-
-        public void AddAreaRow(AreaRow row)
-        {
-            Rows.Add(row);
-        }
 
         public AreaRow FindByKey(int Key)
         {
@@ -349,50 +321,6 @@ partial class DLMdb
         {
             return typeof(AreaRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            AreaRowChanged?.Invoke(this, new AreaRowChangeEvent((AreaRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            AreaRowChanging?.Invoke(this, new AreaRowChangeEvent((AreaRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            AreaRowDeleted?.Invoke(this, new AreaRowChangeEvent((AreaRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            AreaRowDeleting?.Invoke(this, new AreaRowChangeEvent((AreaRow)e.Row, e.Action));
-        }
-
-        public void RemoveAreaRow(AreaRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void RoomRowChangeEventHandler(object sender, RoomRowChangeEvent e);
-
-    public class RoomRowChangeEvent : EventArgs
-    {
-        public RoomRowChangeEvent(RoomRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public RoomRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -441,14 +369,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public RoomRow this[int index] => (RoomRow)Rows[index];
-
-        public event RoomRowChangeEventHandler RoomRowChanging;
-
-        public event RoomRowChangeEventHandler RoomRowChanged;
-
-        public event RoomRowChangeEventHandler RoomRowDeleting;
-
-        public event RoomRowChangeEventHandler RoomRowDeleted;
 
         public void AddRoomRow(RoomRow row)
         {
@@ -520,50 +440,6 @@ partial class DLMdb
         {
             return typeof(RoomRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            RoomRowChanged?.Invoke(this, new RoomRowChangeEvent((RoomRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            RoomRowChanging?.Invoke(this, new RoomRowChangeEvent((RoomRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            RoomRowDeleted?.Invoke(this, new RoomRowChangeEvent((RoomRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            RoomRowDeleting?.Invoke(this, new RoomRowChangeEvent((RoomRow)e.Row, e.Action));
-        }
-
-        public void RemoveRoomRow(RoomRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void DeviceRowChangeEventHandler(object sender, DeviceRowChangeEvent e);
-
-    public class DeviceRowChangeEvent : EventArgs
-    {
-        public DeviceRowChangeEvent(DeviceRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public DeviceRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -630,14 +506,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public DeviceRow this[int index] => (DeviceRow)Rows[index];
-
-        public event DeviceRowChangeEventHandler DeviceRowChanging;
-
-        public event DeviceRowChangeEventHandler DeviceRowChanged;
-
-        public event DeviceRowChangeEventHandler DeviceRowDeleting;
-
-        public event DeviceRowChangeEventHandler DeviceRowDeleted;
 
         public void AddDeviceRow(DeviceRow row)
         {
@@ -728,50 +596,6 @@ partial class DLMdb
         {
             return typeof(DeviceRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            DeviceRowChanged?.Invoke(this, new DeviceRowChangeEvent((DeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            DeviceRowChanging?.Invoke(this, new DeviceRowChangeEvent((DeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            DeviceRowDeleted?.Invoke(this, new DeviceRowChangeEvent((DeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            DeviceRowDeleting?.Invoke(this, new DeviceRowChangeEvent((DeviceRow)e.Row, e.Action));
-        }
-
-        public void RemoveDeviceRow(DeviceRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ControllerRowChangeEventHandler(object sender, ControllerRowChangeEvent e);
-
-    public class ControllerRowChangeEvent : EventArgs
-    {
-        public ControllerRowChangeEvent(ControllerRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ControllerRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -823,14 +647,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ControllerRow this[int index] => (ControllerRow)Rows[index];
-
-        public event ControllerRowChangeEventHandler ControllerRowChanging;
-
-        public event ControllerRowChangeEventHandler ControllerRowChanged;
-
-        public event ControllerRowChangeEventHandler ControllerRowDeleting;
-
-        public event ControllerRowChangeEventHandler ControllerRowDeleted;
 
         public void AddControllerRow(ControllerRow row)
         {
@@ -897,50 +713,6 @@ partial class DLMdb
         {
             return typeof(ControllerRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ControllerRowChanged?.Invoke(this, new ControllerRowChangeEvent((ControllerRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ControllerRowChanging?.Invoke(this, new ControllerRowChangeEvent((ControllerRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ControllerRowDeleted?.Invoke(this, new ControllerRowChangeEvent((ControllerRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ControllerRowDeleting?.Invoke(this, new ControllerRowChangeEvent((ControllerRow)e.Row, e.Action));
-        }
-
-        public void RemoveControllerRow(ControllerRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LoadsRowChangeEventHandler(object sender, LoadsRowChangeEvent e);
-
-    public class LoadsRowChangeEvent : EventArgs
-    {
-        public LoadsRowChangeEvent(LoadsRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LoadsRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1028,14 +800,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LoadsRow this[int index] => (LoadsRow)Rows[index];
-
-        public event LoadsRowChangeEventHandler LoadsRowChanging;
-
-        public event LoadsRowChangeEventHandler LoadsRowChanged;
-
-        public event LoadsRowChangeEventHandler LoadsRowDeleting;
-
-        public event LoadsRowChangeEventHandler LoadsRowDeleted;
 
         public void AddLoadsRow(LoadsRow row)
         {
@@ -1157,50 +921,6 @@ partial class DLMdb
         {
             return typeof(LoadsRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LoadsRowChanged?.Invoke(this, new LoadsRowChangeEvent((LoadsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LoadsRowChanging?.Invoke(this, new LoadsRowChangeEvent((LoadsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LoadsRowDeleted?.Invoke(this, new LoadsRowChangeEvent((LoadsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LoadsRowDeleting?.Invoke(this, new LoadsRowChangeEvent((LoadsRow)e.Row, e.Action));
-        }
-
-        public void RemoveLoadsRow(LoadsRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void InputLoadRowChangeEventHandler(object sender, InputLoadRowChangeEvent e);
-
-    public class InputLoadRowChangeEvent : EventArgs
-    {
-        public InputLoadRowChangeEvent(InputLoadRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public InputLoadRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1243,14 +963,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public InputLoadRow this[int index] => (InputLoadRow)Rows[index];
-
-        public event InputLoadRowChangeEventHandler InputLoadRowChanging;
-
-        public event InputLoadRowChangeEventHandler InputLoadRowChanged;
-
-        public event InputLoadRowChangeEventHandler InputLoadRowDeleting;
-
-        public event InputLoadRowChangeEventHandler InputLoadRowDeleted;
 
         public void AddInputLoadRow(InputLoadRow row)
         {
@@ -1303,50 +1015,6 @@ partial class DLMdb
         {
             return typeof(InputLoadRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            InputLoadRowChanged?.Invoke(this, new InputLoadRowChangeEvent((InputLoadRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            InputLoadRowChanging?.Invoke(this, new InputLoadRowChangeEvent((InputLoadRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            InputLoadRowDeleted?.Invoke(this, new InputLoadRowChangeEvent((InputLoadRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            InputLoadRowDeleting?.Invoke(this, new InputLoadRowChangeEvent((InputLoadRow)e.Row, e.Action));
-        }
-
-        public void RemoveInputLoadRow(InputLoadRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LoadOperatingModeRowChangeEventHandler(object sender, LoadOperatingModeRowChangeEvent e);
-
-    public class LoadOperatingModeRowChangeEvent : EventArgs
-    {
-        public LoadOperatingModeRowChangeEvent(LoadOperatingModeRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LoadOperatingModeRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1476,14 +1144,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LoadOperatingModeRow this[int index] => (LoadOperatingModeRow)Rows[index];
-
-        public event LoadOperatingModeRowChangeEventHandler LoadOperatingModeRowChanging;
-
-        public event LoadOperatingModeRowChangeEventHandler LoadOperatingModeRowChanged;
-
-        public event LoadOperatingModeRowChangeEventHandler LoadOperatingModeRowDeleting;
-
-        public event LoadOperatingModeRowChangeEventHandler LoadOperatingModeRowDeleted;
 
         public void AddLoadOperatingModeRow(LoadOperatingModeRow row)
         {
@@ -1654,50 +1314,6 @@ partial class DLMdb
         {
             return typeof(LoadOperatingModeRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LoadOperatingModeRowChanged?.Invoke(this, new LoadOperatingModeRowChangeEvent((LoadOperatingModeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LoadOperatingModeRowChanging?.Invoke(this, new LoadOperatingModeRowChangeEvent((LoadOperatingModeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LoadOperatingModeRowDeleted?.Invoke(this, new LoadOperatingModeRowChangeEvent((LoadOperatingModeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LoadOperatingModeRowDeleting?.Invoke(this, new LoadOperatingModeRowChangeEvent((LoadOperatingModeRow)e.Row, e.Action));
-        }
-
-        public void RemoveLoadOperatingModeRow(LoadOperatingModeRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LoadSceneRowChangeEventHandler(object sender, LoadSceneRowChangeEvent e);
-
-    public class LoadSceneRowChangeEvent : EventArgs
-    {
-        public LoadSceneRowChangeEvent(LoadSceneRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LoadSceneRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1743,14 +1359,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LoadSceneRow this[int index] => (LoadSceneRow)Rows[index];
-
-        public event LoadSceneRowChangeEventHandler LoadSceneRowChanging;
-
-        public event LoadSceneRowChangeEventHandler LoadSceneRowChanged;
-
-        public event LoadSceneRowChangeEventHandler LoadSceneRowDeleting;
-
-        public event LoadSceneRowChangeEventHandler LoadSceneRowDeleted;
 
         public void AddLoadSceneRow(LoadSceneRow row)
         {
@@ -1809,50 +1417,6 @@ partial class DLMdb
         {
             return typeof(LoadSceneRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LoadSceneRowChanged?.Invoke(this, new LoadSceneRowChangeEvent((LoadSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LoadSceneRowChanging?.Invoke(this, new LoadSceneRowChangeEvent((LoadSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LoadSceneRowDeleted?.Invoke(this, new LoadSceneRowChangeEvent((LoadSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LoadSceneRowDeleting?.Invoke(this, new LoadSceneRowChangeEvent((LoadSceneRow)e.Row, e.Action));
-        }
-
-        public void RemoveLoadSceneRow(LoadSceneRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SwitchRowChangeEventHandler(object sender, SwitchRowChangeEvent e);
-
-    public class SwitchRowChangeEvent : EventArgs
-    {
-        public SwitchRowChangeEvent(SwitchRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SwitchRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -1910,14 +1474,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SwitchRow this[int index] => (SwitchRow)Rows[index];
-
-        public event SwitchRowChangeEventHandler SwitchRowChanging;
-
-        public event SwitchRowChangeEventHandler SwitchRowChanged;
-
-        public event SwitchRowChangeEventHandler SwitchRowDeleting;
-
-        public event SwitchRowChangeEventHandler SwitchRowDeleted;
 
         public void AddSwitchRow(SwitchRow row)
         {
@@ -1994,50 +1550,6 @@ partial class DLMdb
         {
             return typeof(SwitchRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SwitchRowChanged?.Invoke(this, new SwitchRowChangeEvent((SwitchRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SwitchRowChanging?.Invoke(this, new SwitchRowChangeEvent((SwitchRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SwitchRowDeleted?.Invoke(this, new SwitchRowChangeEvent((SwitchRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SwitchRowDeleting?.Invoke(this, new SwitchRowChangeEvent((SwitchRow)e.Row, e.Action));
-        }
-
-        public void RemoveSwitchRow(SwitchRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ButtonRowChangeEventHandler(object sender, ButtonRowChangeEvent e);
-
-    public class ButtonRowChangeEvent : EventArgs
-    {
-        public ButtonRowChangeEvent(ButtonRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ButtonRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2131,19 +1643,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ButtonRow this[int index] => (ButtonRow)Rows[index];
-
-        public event ButtonRowChangeEventHandler ButtonRowChanging;
-
-        public event ButtonRowChangeEventHandler ButtonRowChanged;
-
-        public event ButtonRowChangeEventHandler ButtonRowDeleting;
-
-        public event ButtonRowChangeEventHandler ButtonRowDeleted;
-
-        public void AddButtonRow(ButtonRow row)
-        {
-            Rows.Add(row);
-        }
 
         public ButtonRow FindByKey(int Key)
         {
@@ -2257,50 +1756,6 @@ partial class DLMdb
         {
             return typeof(ButtonRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ButtonRowChanged?.Invoke(this, new ButtonRowChangeEvent((ButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ButtonRowChanging?.Invoke(this, new ButtonRowChangeEvent((ButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ButtonRowDeleted?.Invoke(this, new ButtonRowChangeEvent((ButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ButtonRowDeleting?.Invoke(this, new ButtonRowChangeEvent((ButtonRow)e.Row, e.Action));
-        }
-
-        public void RemoveButtonRow(ButtonRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void GroupButtonRowChangeEventHandler(object sender, GroupButtonRowChangeEvent e);
-
-    public class GroupButtonRowChangeEvent : EventArgs
-    {
-        public GroupButtonRowChangeEvent(GroupButtonRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public GroupButtonRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2343,14 +1798,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public GroupButtonRow this[int index] => (GroupButtonRow)Rows[index];
-
-        public event GroupButtonRowChangeEventHandler GroupButtonRowChanging;
-
-        public event GroupButtonRowChangeEventHandler GroupButtonRowChanged;
-
-        public event GroupButtonRowChangeEventHandler GroupButtonRowDeleting;
-
-        public event GroupButtonRowChangeEventHandler GroupButtonRowDeleted;
 
         public void AddGroupButtonRow(GroupButtonRow row)
         {
@@ -2413,50 +1860,6 @@ partial class DLMdb
         {
             return typeof(GroupButtonRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            GroupButtonRowChanged?.Invoke(this, new GroupButtonRowChangeEvent((GroupButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            GroupButtonRowChanging?.Invoke(this, new GroupButtonRowChangeEvent((GroupButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            GroupButtonRowDeleted?.Invoke(this, new GroupButtonRowChangeEvent((GroupButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            GroupButtonRowDeleting?.Invoke(this, new GroupButtonRowChangeEvent((GroupButtonRow)e.Row, e.Action));
-        }
-
-        public void RemoveGroupButtonRow(GroupButtonRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SceneButtonRowChangeEventHandler(object sender, SceneButtonRowChangeEvent e);
-
-    public class SceneButtonRowChangeEvent : EventArgs
-    {
-        public SceneButtonRowChangeEvent(SceneButtonRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SceneButtonRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2493,14 +1896,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SceneButtonRow this[int index] => (SceneButtonRow)Rows[index];
-
-        public event SceneButtonRowChangeEventHandler SceneButtonRowChanging;
-
-        public event SceneButtonRowChangeEventHandler SceneButtonRowChanged;
-
-        public event SceneButtonRowChangeEventHandler SceneButtonRowDeleting;
-
-        public event SceneButtonRowChangeEventHandler SceneButtonRowDeleted;
 
         public void AddSceneButtonRow(SceneButtonRow row)
         {
@@ -2547,50 +1942,6 @@ partial class DLMdb
         {
             return typeof(SceneButtonRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SceneButtonRowChanged?.Invoke(this, new SceneButtonRowChangeEvent((SceneButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SceneButtonRowChanging?.Invoke(this, new SceneButtonRowChangeEvent((SceneButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SceneButtonRowDeleted?.Invoke(this, new SceneButtonRowChangeEvent((SceneButtonRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SceneButtonRowDeleting?.Invoke(this, new SceneButtonRowChangeEvent((SceneButtonRow)e.Row, e.Action));
-        }
-
-        public void RemoveSceneButtonRow(SceneButtonRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void InputProfileRowChangeEventHandler(object sender, InputProfileRowChangeEvent e);
-
-    public class InputProfileRowChangeEvent : EventArgs
-    {
-        public InputProfileRowChangeEvent(InputProfileRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public InputProfileRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2630,14 +1981,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public InputProfileRow this[int index] => (InputProfileRow)Rows[index];
-
-        public event InputProfileRowChangeEventHandler InputProfileRowChanging;
-
-        public event InputProfileRowChangeEventHandler InputProfileRowChanged;
-
-        public event InputProfileRowChangeEventHandler InputProfileRowDeleting;
-
-        public event InputProfileRowChangeEventHandler InputProfileRowDeleted;
 
         public void AddInputProfileRow(InputProfileRow row)
         {
@@ -2688,50 +2031,6 @@ partial class DLMdb
         {
             return typeof(InputProfileRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            InputProfileRowChanged?.Invoke(this, new InputProfileRowChangeEvent((InputProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            InputProfileRowChanging?.Invoke(this, new InputProfileRowChangeEvent((InputProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            InputProfileRowDeleted?.Invoke(this, new InputProfileRowChangeEvent((InputProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            InputProfileRowDeleting?.Invoke(this, new InputProfileRowChangeEvent((InputProfileRow)e.Row, e.Action));
-        }
-
-        public void RemoveInputProfileRow(InputProfileRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LMINRowChangeEventHandler(object sender, LMINRowChangeEvent e);
-
-    public class LMINRowChangeEvent : EventArgs
-    {
-        public LMINRowChangeEvent(LMINRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LMINRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2765,19 +2064,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LMINRow this[int index] => (LMINRow)Rows[index];
-
-        public event LMINRowChangeEventHandler LMINRowChanging;
-
-        public event LMINRowChangeEventHandler LMINRowChanged;
-
-        public event LMINRowChangeEventHandler LMINRowDeleting;
-
-        public event LMINRowChangeEventHandler LMINRowDeleted;
-
-        public void AddLMINRow(LMINRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -2819,50 +2105,6 @@ partial class DLMdb
         {
             return typeof(LMINRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LMINRowChanged?.Invoke(this, new LMINRowChangeEvent((LMINRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LMINRowChanging?.Invoke(this, new LMINRowChangeEvent((LMINRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LMINRowDeleted?.Invoke(this, new LMINRowChangeEvent((LMINRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LMINRowDeleting?.Invoke(this, new LMINRowChangeEvent((LMINRow)e.Row, e.Action));
-        }
-
-        public void RemoveLMINRow(LMINRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void InputRowChangeEventHandler(object sender, InputRowChangeEvent e);
-
-    public class InputRowChangeEvent : EventArgs
-    {
-        public InputRowChangeEvent(InputRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public InputRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -2917,19 +2159,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public InputRow this[int index] => (InputRow)Rows[index];
-
-        public event InputRowChangeEventHandler InputRowChanging;
-
-        public event InputRowChangeEventHandler InputRowChanged;
-
-        public event InputRowChangeEventHandler InputRowDeleting;
-
-        public event InputRowChangeEventHandler InputRowDeleted;
-
-        public void AddInputRow(InputRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -2994,50 +2223,6 @@ partial class DLMdb
         {
             return typeof(InputRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            InputRowChanged?.Invoke(this, new InputRowChangeEvent((InputRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            InputRowChanging?.Invoke(this, new InputRowChangeEvent((InputRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            InputRowDeleted?.Invoke(this, new InputRowChangeEvent((InputRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            InputRowDeleting?.Invoke(this, new InputRowChangeEvent((InputRow)e.Row, e.Action));
-        }
-
-        public void RemoveInputRow(InputRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LMEQRowChangeEventHandler(object sender, LMEQRowChangeEvent e);
-
-    public class LMEQRowChangeEvent : EventArgs
-    {
-        public LMEQRowChangeEvent(LMEQRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LMEQRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -3074,19 +2259,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LMEQRow this[int index] => (LMEQRow)Rows[index];
-
-        public event LMEQRowChangeEventHandler LMEQRowChanging;
-
-        public event LMEQRowChangeEventHandler LMEQRowChanged;
-
-        public event LMEQRowChangeEventHandler LMEQRowDeleting;
-
-        public event LMEQRowChangeEventHandler LMEQRowDeleted;
-
-        public void AddLMEQRow(LMEQRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -3131,50 +2303,6 @@ partial class DLMdb
         {
             return typeof(LMEQRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LMEQRowChanged?.Invoke(this, new LMEQRowChangeEvent((LMEQRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LMEQRowChanging?.Invoke(this, new LMEQRowChangeEvent((LMEQRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LMEQRowDeleted?.Invoke(this, new LMEQRowChangeEvent((LMEQRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LMEQRowDeleting?.Invoke(this, new LMEQRowChangeEvent((LMEQRow)e.Row, e.Action));
-        }
-
-        public void RemoveLMEQRow(LMEQRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LMEQLoadsRowChangeEventHandler(object sender, LMEQLoadsRowChangeEvent e);
-
-    public class LMEQLoadsRowChangeEvent : EventArgs
-    {
-        public LMEQLoadsRowChangeEvent(LMEQLoadsRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LMEQLoadsRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -3217,19 +2345,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LMEQLoadsRow this[int index] => (LMEQLoadsRow)Rows[index];
-
-        public event LMEQLoadsRowChangeEventHandler LMEQLoadsRowChanging;
-
-        public event LMEQLoadsRowChangeEventHandler LMEQLoadsRowChanged;
-
-        public event LMEQLoadsRowChangeEventHandler LMEQLoadsRowDeleting;
-
-        public event LMEQLoadsRowChangeEventHandler LMEQLoadsRowDeleted;
-
-        public void AddLMEQLoadsRow(LMEQLoadsRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -3280,49 +2395,10 @@ partial class DLMdb
             return typeof(LMEQLoadsRow);
         }
 
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LMEQLoadsRowChanged?.Invoke(this, new LMEQLoadsRowChangeEvent((LMEQLoadsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LMEQLoadsRowChanging?.Invoke(this, new LMEQLoadsRowChangeEvent((LMEQLoadsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LMEQLoadsRowDeleted?.Invoke(this, new LMEQLoadsRowChangeEvent((LMEQLoadsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LMEQLoadsRowDeleting?.Invoke(this, new LMEQLoadsRowChangeEvent((LMEQLoadsRow)e.Row, e.Action));
-        }
-
         public void RemoveLMEQLoadsRow(LMEQLoadsRow row)
         {
             Rows.Remove(row);
         }
-    }
-
-    public delegate void LMEQSceneRowChangeEventHandler(object sender, LMEQSceneRowChangeEvent e);
-
-    public class LMEQSceneRowChangeEvent : EventArgs
-    {
-        public LMEQSceneRowChangeEvent(LMEQSceneRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LMEQSceneRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -3359,19 +2435,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LMEQSceneRow this[int index] => (LMEQSceneRow)Rows[index];
-
-        public event LMEQSceneRowChangeEventHandler LMEQSceneRowChanging;
-
-        public event LMEQSceneRowChangeEventHandler LMEQSceneRowChanged;
-
-        public event LMEQSceneRowChangeEventHandler LMEQSceneRowDeleting;
-
-        public event LMEQSceneRowChangeEventHandler LMEQSceneRowDeleted;
-
-        public void AddLMEQSceneRow(LMEQSceneRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -3413,50 +2476,6 @@ partial class DLMdb
         {
             return typeof(LMEQSceneRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LMEQSceneRowChanged?.Invoke(this, new LMEQSceneRowChangeEvent((LMEQSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LMEQSceneRowChanging?.Invoke(this, new LMEQSceneRowChangeEvent((LMEQSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LMEQSceneRowDeleted?.Invoke(this, new LMEQSceneRowChangeEvent((LMEQSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LMEQSceneRowDeleting?.Invoke(this, new LMEQSceneRowChangeEvent((LMEQSceneRow)e.Row, e.Action));
-        }
-
-        public void RemoveLMEQSceneRow(LMEQSceneRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LMEQGroupRowChangeEventHandler(object sender, LMEQGroupRowChangeEvent e);
-
-    public class LMEQGroupRowChangeEvent : EventArgs
-    {
-        public LMEQGroupRowChangeEvent(LMEQGroupRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LMEQGroupRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -3499,19 +2518,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LMEQGroupRow this[int index] => (LMEQGroupRow)Rows[index];
-
-        public event LMEQGroupRowChangeEventHandler LMEQGroupRowChanging;
-
-        public event LMEQGroupRowChangeEventHandler LMEQGroupRowChanged;
-
-        public event LMEQGroupRowChangeEventHandler LMEQGroupRowDeleting;
-
-        public event LMEQGroupRowChangeEventHandler LMEQGroupRowDeleted;
-
-        public void AddLMEQGroupRow(LMEQGroupRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -3562,49 +2568,10 @@ partial class DLMdb
             return typeof(LMEQGroupRow);
         }
 
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LMEQGroupRowChanged?.Invoke(this, new LMEQGroupRowChangeEvent((LMEQGroupRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LMEQGroupRowChanging?.Invoke(this, new LMEQGroupRowChangeEvent((LMEQGroupRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LMEQGroupRowDeleted?.Invoke(this, new LMEQGroupRowChangeEvent((LMEQGroupRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LMEQGroupRowDeleting?.Invoke(this, new LMEQGroupRowChangeEvent((LMEQGroupRow)e.Row, e.Action));
-        }
-
         public void RemoveLMEQGroupRow(LMEQGroupRow row)
         {
             Rows.Remove(row);
         }
-    }
-
-    public delegate void DaylightingRowChangeEventHandler(object sender, DaylightingRowChangeEvent e);
-
-    public class DaylightingRowChangeEvent : EventArgs
-    {
-        public DaylightingRowChangeEvent(DaylightingRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public DaylightingRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -3677,14 +2644,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public DaylightingRow this[int index] => (DaylightingRow)Rows[index];
-
-        public event DaylightingRowChangeEventHandler DaylightingRowChanging;
-
-        public event DaylightingRowChangeEventHandler DaylightingRowChanged;
-
-        public event DaylightingRowChangeEventHandler DaylightingRowDeleting;
-
-        public event DaylightingRowChangeEventHandler DaylightingRowDeleted;
 
         public void AddDaylightingRow(DaylightingRow row)
         {
@@ -3774,50 +2733,6 @@ partial class DLMdb
         {
             return typeof(DaylightingRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            DaylightingRowChanged?.Invoke(this, new DaylightingRowChangeEvent((DaylightingRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            DaylightingRowChanging?.Invoke(this, new DaylightingRowChangeEvent((DaylightingRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            DaylightingRowDeleted?.Invoke(this, new DaylightingRowChangeEvent((DaylightingRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            DaylightingRowDeleting?.Invoke(this, new DaylightingRowChangeEvent((DaylightingRow)e.Row, e.Action));
-        }
-
-        public void RemoveDaylightingRow(DaylightingRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void DaylightingZoneRowChangeEventHandler(object sender, DaylightingZoneRowChangeEvent e);
-
-    public class DaylightingZoneRowChangeEvent : EventArgs
-    {
-        public DaylightingZoneRowChangeEvent(DaylightingZoneRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public DaylightingZoneRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -3872,19 +2787,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public DaylightingZoneRow this[int index] => (DaylightingZoneRow)Rows[index];
-
-        public event DaylightingZoneRowChangeEventHandler DaylightingZoneRowChanging;
-
-        public event DaylightingZoneRowChangeEventHandler DaylightingZoneRowChanged;
-
-        public event DaylightingZoneRowChangeEventHandler DaylightingZoneRowDeleting;
-
-        public event DaylightingZoneRowChangeEventHandler DaylightingZoneRowDeleted;
-
-        public void AddDaylightingZoneRow(DaylightingZoneRow row)
-        {
-            Rows.Add(row);
-        }
 
         public DaylightingZoneRow FindByKey(int Key)
         {
@@ -3960,50 +2862,6 @@ partial class DLMdb
         {
             return typeof(DaylightingZoneRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            DaylightingZoneRowChanged?.Invoke(this, new DaylightingZoneRowChangeEvent((DaylightingZoneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            DaylightingZoneRowChanging?.Invoke(this, new DaylightingZoneRowChangeEvent((DaylightingZoneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            DaylightingZoneRowDeleted?.Invoke(this, new DaylightingZoneRowChangeEvent((DaylightingZoneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            DaylightingZoneRowDeleting?.Invoke(this, new DaylightingZoneRowChangeEvent((DaylightingZoneRow)e.Row, e.Action));
-        }
-
-        public void RemoveDaylightingZoneRow(DaylightingZoneRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LMLS600RowChangeEventHandler(object sender, LMLS600RowChangeEvent e);
-
-    public class LMLS600RowChangeEvent : EventArgs
-    {
-        public LMLS600RowChangeEvent(LMLS600Row row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LMLS600Row Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -4076,19 +2934,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LMLS600Row this[int index] => (LMLS600Row)Rows[index];
-
-        public event LMLS600RowChangeEventHandler LMLS600RowChanging;
-
-        public event LMLS600RowChangeEventHandler LMLS600RowChanged;
-
-        public event LMLS600RowChangeEventHandler LMLS600RowDeleting;
-
-        public event LMLS600RowChangeEventHandler LMLS600RowDeleted;
-
-        public void AddLMLS600Row(LMLS600Row row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -4177,50 +3022,6 @@ partial class DLMdb
         {
             return typeof(LMLS600Row);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LMLS600RowChanged?.Invoke(this, new LMLS600RowChangeEvent((LMLS600Row)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LMLS600RowChanging?.Invoke(this, new LMLS600RowChangeEvent((LMLS600Row)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LMLS600RowDeleted?.Invoke(this, new LMLS600RowChangeEvent((LMLS600Row)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LMLS600RowDeleting?.Invoke(this, new LMLS600RowChangeEvent((LMLS600Row)e.Row, e.Action));
-        }
-
-        public void RemoveLMLS600Row(LMLS600Row row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SensorRowChangeEventHandler(object sender, SensorRowChangeEvent e);
-
-    public class SensorRowChangeEvent : EventArgs
-    {
-        public SensorRowChangeEvent(SensorRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SensorRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -4254,14 +3055,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SensorRow this[int index] => (SensorRow)Rows[index];
-
-        public event SensorRowChangeEventHandler SensorRowChanging;
-
-        public event SensorRowChangeEventHandler SensorRowChanged;
-
-        public event SensorRowChangeEventHandler SensorRowDeleting;
-
-        public event SensorRowChangeEventHandler SensorRowDeleted;
 
         public void AddSensorRow(SensorRow row)
         {
@@ -4308,50 +3101,6 @@ partial class DLMdb
         {
             return typeof(SensorRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SensorRowChanged?.Invoke(this, new SensorRowChangeEvent((SensorRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SensorRowChanging?.Invoke(this, new SensorRowChangeEvent((SensorRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SensorRowDeleted?.Invoke(this, new SensorRowChangeEvent((SensorRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SensorRowDeleting?.Invoke(this, new SensorRowChangeEvent((SensorRow)e.Row, e.Action));
-        }
-
-        public void RemoveSensorRow(SensorRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SensorInputRowChangeEventHandler(object sender, SensorInputRowChangeEvent e);
-
-    public class SensorInputRowChangeEvent : EventArgs
-    {
-        public SensorInputRowChangeEvent(SensorInputRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SensorInputRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -4412,14 +3161,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SensorInputRow this[int index] => (SensorInputRow)Rows[index];
-
-        public event SensorInputRowChangeEventHandler SensorInputRowChanging;
-
-        public event SensorInputRowChangeEventHandler SensorInputRowChanged;
-
-        public event SensorInputRowChangeEventHandler SensorInputRowDeleting;
-
-        public event SensorInputRowChangeEventHandler SensorInputRowDeleted;
 
         public void AddSensorInputRow(SensorInputRow row)
         {
@@ -4508,50 +3249,6 @@ partial class DLMdb
         {
             return typeof(SensorInputRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SensorInputRowChanged?.Invoke(this, new SensorInputRowChangeEvent((SensorInputRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SensorInputRowChanging?.Invoke(this, new SensorInputRowChangeEvent((SensorInputRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SensorInputRowDeleted?.Invoke(this, new SensorInputRowChangeEvent((SensorInputRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SensorInputRowDeleting?.Invoke(this, new SensorInputRowChangeEvent((SensorInputRow)e.Row, e.Action));
-        }
-
-        public void RemoveSensorInputRow(SensorInputRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SensorProfileRowChangeEventHandler(object sender, SensorProfileRowChangeEvent e);
-
-    public class SensorProfileRowChangeEvent : EventArgs
-    {
-        public SensorProfileRowChangeEvent(SensorProfileRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SensorProfileRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -4591,14 +3288,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SensorProfileRow this[int index] => (SensorProfileRow)Rows[index];
-
-        public event SensorProfileRowChangeEventHandler SensorProfileRowChanging;
-
-        public event SensorProfileRowChangeEventHandler SensorProfileRowChanged;
-
-        public event SensorProfileRowChangeEventHandler SensorProfileRowDeleting;
-
-        public event SensorProfileRowChangeEventHandler SensorProfileRowDeleted;
 
         public void AddSensorProfileRow(SensorProfileRow row)
         {
@@ -4649,50 +3338,6 @@ partial class DLMdb
         {
             return typeof(SensorProfileRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SensorProfileRowChanged?.Invoke(this, new SensorProfileRowChangeEvent((SensorProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SensorProfileRowChanging?.Invoke(this, new SensorProfileRowChangeEvent((SensorProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SensorProfileRowDeleted?.Invoke(this, new SensorProfileRowChangeEvent((SensorProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SensorProfileRowDeleting?.Invoke(this, new SensorProfileRowChangeEvent((SensorProfileRow)e.Row, e.Action));
-        }
-
-        public void RemoveSensorProfileRow(SensorProfileRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SensorOperatingModeRowChangeEventHandler(object sender, SensorOperatingModeRowChangeEvent e);
-
-    public class SensorOperatingModeRowChangeEvent : EventArgs
-    {
-        public SensorOperatingModeRowChangeEvent(SensorOperatingModeRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SensorOperatingModeRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -4753,14 +3398,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SensorOperatingModeRow this[int index] => (SensorOperatingModeRow)Rows[index];
-
-        public event SensorOperatingModeRowChangeEventHandler SensorOperatingModeRowChanging;
-
-        public event SensorOperatingModeRowChangeEventHandler SensorOperatingModeRowChanged;
-
-        public event SensorOperatingModeRowChangeEventHandler SensorOperatingModeRowDeleting;
-
-        public event SensorOperatingModeRowChangeEventHandler SensorOperatingModeRowDeleted;
 
         public void AddSensorOperatingModeRow(SensorOperatingModeRow row)
         {
@@ -4836,50 +3473,6 @@ partial class DLMdb
         {
             return typeof(SensorOperatingModeRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SensorOperatingModeRowChanged?.Invoke(this, new SensorOperatingModeRowChangeEvent((SensorOperatingModeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SensorOperatingModeRowChanging?.Invoke(this, new SensorOperatingModeRowChangeEvent((SensorOperatingModeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SensorOperatingModeRowDeleted?.Invoke(this, new SensorOperatingModeRowChangeEvent((SensorOperatingModeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SensorOperatingModeRowDeleting?.Invoke(this, new SensorOperatingModeRowChangeEvent((SensorOperatingModeRow)e.Row, e.Action));
-        }
-
-        public void RemoveSensorOperatingModeRow(SensorOperatingModeRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SceneSensorRowChangeEventHandler(object sender, SceneSensorRowChangeEvent e);
-
-    public class SceneSensorRowChangeEvent : EventArgs
-    {
-        public SceneSensorRowChangeEvent(SceneSensorRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SceneSensorRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -4916,14 +3509,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SceneSensorRow this[int index] => (SceneSensorRow)Rows[index];
-
-        public event SceneSensorRowChangeEventHandler SceneSensorRowChanging;
-
-        public event SceneSensorRowChangeEventHandler SceneSensorRowChanged;
-
-        public event SceneSensorRowChangeEventHandler SceneSensorRowDeleting;
-
-        public event SceneSensorRowChangeEventHandler SceneSensorRowDeleted;
 
         public void AddSceneSensorRow(SceneSensorRow row)
         {
@@ -4970,50 +3555,6 @@ partial class DLMdb
         {
             return typeof(SceneSensorRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SceneSensorRowChanged?.Invoke(this, new SceneSensorRowChangeEvent((SceneSensorRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SceneSensorRowChanging?.Invoke(this, new SceneSensorRowChangeEvent((SceneSensorRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SceneSensorRowDeleted?.Invoke(this, new SceneSensorRowChangeEvent((SceneSensorRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SceneSensorRowDeleting?.Invoke(this, new SceneSensorRowChangeEvent((SceneSensorRow)e.Row, e.Action));
-        }
-
-        public void RemoveSceneSensorRow(SceneSensorRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void BridgeRowChangeEventHandler(object sender, BridgeRowChangeEvent e);
-
-    public class BridgeRowChangeEvent : EventArgs
-    {
-        public BridgeRowChangeEvent(BridgeRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public BridgeRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -5080,19 +3621,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public BridgeRow this[int index] => (BridgeRow)Rows[index];
-
-        public event BridgeRowChangeEventHandler BridgeRowChanging;
-
-        public event BridgeRowChangeEventHandler BridgeRowChanged;
-
-        public event BridgeRowChangeEventHandler BridgeRowDeleting;
-
-        public event BridgeRowChangeEventHandler BridgeRowDeleted;
-
-        public void AddBridgeRow(BridgeRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -5174,50 +3702,6 @@ partial class DLMdb
         {
             return typeof(BridgeRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            BridgeRowChanged?.Invoke(this, new BridgeRowChangeEvent((BridgeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            BridgeRowChanging?.Invoke(this, new BridgeRowChangeEvent((BridgeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            BridgeRowDeleted?.Invoke(this, new BridgeRowChangeEvent((BridgeRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            BridgeRowDeleting?.Invoke(this, new BridgeRowChangeEvent((BridgeRow)e.Row, e.Action));
-        }
-
-        public void RemoveBridgeRow(BridgeRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void DeviceSlotRowChangeEventHandler(object sender, DeviceSlotRowChangeEvent e);
-
-    public class DeviceSlotRowChangeEvent : EventArgs
-    {
-        public DeviceSlotRowChangeEvent(DeviceSlotRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public DeviceSlotRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -5254,19 +3738,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public DeviceSlotRow this[int index] => (DeviceSlotRow)Rows[index];
-
-        public event DeviceSlotRowChangeEventHandler DeviceSlotRowChanging;
-
-        public event DeviceSlotRowChangeEventHandler DeviceSlotRowChanged;
-
-        public event DeviceSlotRowChangeEventHandler DeviceSlotRowDeleting;
-
-        public event DeviceSlotRowChangeEventHandler DeviceSlotRowDeleted;
-
-        public void AddDeviceSlotRow(DeviceSlotRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -5308,50 +3779,6 @@ partial class DLMdb
         {
             return typeof(DeviceSlotRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            DeviceSlotRowChanged?.Invoke(this, new DeviceSlotRowChangeEvent((DeviceSlotRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            DeviceSlotRowChanging?.Invoke(this, new DeviceSlotRowChangeEvent((DeviceSlotRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            DeviceSlotRowDeleted?.Invoke(this, new DeviceSlotRowChangeEvent((DeviceSlotRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            DeviceSlotRowDeleting?.Invoke(this, new DeviceSlotRowChangeEvent((DeviceSlotRow)e.Row, e.Action));
-        }
-
-        public void RemoveDeviceSlotRow(DeviceSlotRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void EventRowChangeEventHandler(object sender, EventRowChangeEvent e);
-
-    public class EventRowChangeEvent : EventArgs
-    {
-        public EventRowChangeEvent(EventRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public EventRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -5436,19 +3863,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public EventRow this[int index] => (EventRow)Rows[index];
-
-        public event EventRowChangeEventHandler EventRowChanging;
-
-        public event EventRowChangeEventHandler EventRowChanged;
-
-        public event EventRowChangeEventHandler EventRowDeleting;
-
-        public event EventRowChangeEventHandler EventRowDeleted;
-
-        public void AddEventRow(EventRow row)
-        {
-            Rows.Add(row);
-        }
 
         public EventRow FindByKey(int Key)
         {
@@ -5550,50 +3964,6 @@ partial class DLMdb
         {
             return typeof(EventRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            EventRowChanged?.Invoke(this, new EventRowChangeEvent((EventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            EventRowChanging?.Invoke(this, new EventRowChangeEvent((EventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            EventRowDeleted?.Invoke(this, new EventRowChangeEvent((EventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            EventRowDeleting?.Invoke(this, new EventRowChangeEvent((EventRow)e.Row, e.Action));
-        }
-
-        public void RemoveEventRow(EventRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void AstroRowChangeEventHandler(object sender, AstroRowChangeEvent e);
-
-    public class AstroRowChangeEvent : EventArgs
-    {
-        public AstroRowChangeEvent(AstroRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public AstroRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -5633,19 +4003,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public AstroRow this[int index] => (AstroRow)Rows[index];
-
-        public event AstroRowChangeEventHandler AstroRowChanging;
-
-        public event AstroRowChangeEventHandler AstroRowChanged;
-
-        public event AstroRowChangeEventHandler AstroRowDeleting;
-
-        public event AstroRowChangeEventHandler AstroRowDeleted;
-
-        public void AddAstroRow(AstroRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -5690,50 +4047,6 @@ partial class DLMdb
         {
             return typeof(AstroRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            AstroRowChanged?.Invoke(this, new AstroRowChangeEvent((AstroRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            AstroRowChanging?.Invoke(this, new AstroRowChangeEvent((AstroRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            AstroRowDeleted?.Invoke(this, new AstroRowChangeEvent((AstroRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            AstroRowDeleting?.Invoke(this, new AstroRowChangeEvent((AstroRow)e.Row, e.Action));
-        }
-
-        public void RemoveAstroRow(AstroRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ClockRowChangeEventHandler(object sender, ClockRowChangeEvent e);
-
-    public class ClockRowChangeEvent : EventArgs
-    {
-        public ClockRowChangeEvent(ClockRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ClockRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -5833,19 +4146,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ClockRow this[int index] => (ClockRow)Rows[index];
-
-        public event ClockRowChangeEventHandler ClockRowChanging;
-
-        public event ClockRowChangeEventHandler ClockRowChanged;
-
-        public event ClockRowChangeEventHandler ClockRowDeleting;
-
-        public event ClockRowChangeEventHandler ClockRowDeleted;
-
-        public void AddClockRow(ClockRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -5969,50 +4269,6 @@ partial class DLMdb
         {
             return typeof(ClockRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ClockRowChanged?.Invoke(this, new ClockRowChangeEvent((ClockRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ClockRowChanging?.Invoke(this, new ClockRowChangeEvent((ClockRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ClockRowDeleted?.Invoke(this, new ClockRowChangeEvent((ClockRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ClockRowDeleting?.Invoke(this, new ClockRowChangeEvent((ClockRow)e.Row, e.Action));
-        }
-
-        public void RemoveClockRow(ClockRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void OccupyRowChangeEventHandler(object sender, OccupyRowChangeEvent e);
-
-    public class OccupyRowChangeEvent : EventArgs
-    {
-        public OccupyRowChangeEvent(OccupyRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public OccupyRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -6079,19 +4335,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public OccupyRow this[int index] => (OccupyRow)Rows[index];
-
-        public event OccupyRowChangeEventHandler OccupyRowChanging;
-
-        public event OccupyRowChangeEventHandler OccupyRowChanged;
-
-        public event OccupyRowChangeEventHandler OccupyRowDeleting;
-
-        public event OccupyRowChangeEventHandler OccupyRowDeleted;
-
-        public void AddOccupyRow(OccupyRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -6169,35 +4412,6 @@ partial class DLMdb
         {
             return typeof(OccupyRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            OccupyRowChanged?.Invoke(this, new OccupyRowChangeEvent((OccupyRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            OccupyRowChanging?.Invoke(this, new OccupyRowChangeEvent((OccupyRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            OccupyRowDeleted?.Invoke(this, new OccupyRowChangeEvent((OccupyRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            OccupyRowDeleting?.Invoke(this, new OccupyRowChangeEvent((OccupyRow)e.Row, e.Action));
-        }
-
-        public void RemoveOccupyRow(OccupyRow row)
-        {
-            Rows.Remove(row);
-        }
     }
 
     public delegate void CCTScheduleRowChangeEventHandler(object sender, CCTScheduleRowChangeEvent e);
@@ -6211,21 +4425,6 @@ partial class DLMdb
         }
 
         public CCTScheduleRow Row { get; }
-
-        public DataRowAction Action { get; }
-    }
-
-    public delegate void CCTEventRowChangeEventHandler(object sender, CCTEventRowChangeEvent e);
-
-    public class CCTEventRowChangeEvent : EventArgs
-    {
-        public CCTEventRowChangeEvent(CCTEventRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public CCTEventRow Row { get; }
 
         public DataRowAction Action { get; }
     }
@@ -6303,14 +4502,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public CCTEventRow this[int index] => (CCTEventRow)Rows[index];
-
-        public event CCTEventRowChangeEventHandler CCTEventRowChanging;
-
-        public event CCTEventRowChangeEventHandler CCTEventRowChanged;
-
-        public event CCTEventRowChangeEventHandler CCTEventRowDeleting;
-
-        public event CCTEventRowChangeEventHandler CCTEventRowDeleted;
 
         public void AddCCTEventRow(CCTEventRow row)
         {
@@ -6406,50 +4597,6 @@ partial class DLMdb
         {
             return typeof(CCTEventRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            CCTEventRowChanged?.Invoke(this, new CCTEventRowChangeEvent((CCTEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            CCTEventRowChanging?.Invoke(this, new CCTEventRowChangeEvent((CCTEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            CCTEventRowDeleted?.Invoke(this, new CCTEventRowChangeEvent((CCTEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            CCTEventRowDeleting?.Invoke(this, new CCTEventRowChangeEvent((CCTEventRow)e.Row, e.Action));
-        }
-
-        public void RemoveCCTEventRow(CCTEventRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ButtonEventRowChangeEventHandler(object sender, ButtonEventRowChangeEvent e);
-
-    public class ButtonEventRowChangeEvent : EventArgs
-    {
-        public ButtonEventRowChangeEvent(ButtonEventRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ButtonEventRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -6492,19 +4639,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ButtonEventRow this[int index] => (ButtonEventRow)Rows[index];
-
-        public event ButtonEventRowChangeEventHandler ButtonEventRowChanging;
-
-        public event ButtonEventRowChangeEventHandler ButtonEventRowChanged;
-
-        public event ButtonEventRowChangeEventHandler ButtonEventRowDeleting;
-
-        public event ButtonEventRowChangeEventHandler ButtonEventRowDeleted;
-
-        public void AddButtonEventRow(ButtonEventRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -6552,50 +4686,6 @@ partial class DLMdb
         {
             return typeof(ButtonEventRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ButtonEventRowChanged?.Invoke(this, new ButtonEventRowChangeEvent((ButtonEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ButtonEventRowChanging?.Invoke(this, new ButtonEventRowChangeEvent((ButtonEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ButtonEventRowDeleted?.Invoke(this, new ButtonEventRowChangeEvent((ButtonEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ButtonEventRowDeleting?.Invoke(this, new ButtonEventRowChangeEvent((ButtonEventRow)e.Row, e.Action));
-        }
-
-        public void RemoveButtonEventRow(ButtonEventRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LmgsRowChangeEventHandler(object sender, LmgsRowChangeEvent e);
-
-    public class LmgsRowChangeEvent : EventArgs
-    {
-        public LmgsRowChangeEvent(LmgsRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LmgsRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -6629,19 +4719,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LmgsRow this[int index] => (LmgsRow)Rows[index];
-
-        public event LmgsRowChangeEventHandler LmgsRowChanging;
-
-        public event LmgsRowChangeEventHandler LmgsRowChanged;
-
-        public event LmgsRowChangeEventHandler LmgsRowDeleting;
-
-        public event LmgsRowChangeEventHandler LmgsRowDeleted;
-
-        public void AddLmgsRow(LmgsRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -6680,50 +4757,6 @@ partial class DLMdb
         {
             return typeof(LmgsRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LmgsRowChanged?.Invoke(this, new LmgsRowChangeEvent((LmgsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LmgsRowChanging?.Invoke(this, new LmgsRowChangeEvent((LmgsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LmgsRowDeleted?.Invoke(this, new LmgsRowChangeEvent((LmgsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LmgsRowDeleting?.Invoke(this, new LmgsRowChangeEvent((LmgsRow)e.Row, e.Action));
-        }
-
-        public void RemoveLmgsRow(LmgsRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LmgsScreenRowChangeEventHandler(object sender, LmgsScreenRowChangeEvent e);
-
-    public class LmgsScreenRowChangeEvent : EventArgs
-    {
-        public LmgsScreenRowChangeEvent(LmgsScreenRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LmgsScreenRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -6757,19 +4790,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LmgsScreenRow this[int index] => (LmgsScreenRow)Rows[index];
-
-        public event LmgsScreenRowChangeEventHandler LmgsScreenRowChanging;
-
-        public event LmgsScreenRowChangeEventHandler LmgsScreenRowChanged;
-
-        public event LmgsScreenRowChangeEventHandler LmgsScreenRowDeleting;
-
-        public event LmgsScreenRowChangeEventHandler LmgsScreenRowDeleted;
-
-        public void AddLmgsScreenRow(LmgsScreenRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -6808,50 +4828,6 @@ partial class DLMdb
         {
             return typeof(LmgsScreenRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LmgsScreenRowChanged?.Invoke(this, new LmgsScreenRowChangeEvent((LmgsScreenRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LmgsScreenRowChanging?.Invoke(this, new LmgsScreenRowChangeEvent((LmgsScreenRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LmgsScreenRowDeleted?.Invoke(this, new LmgsScreenRowChangeEvent((LmgsScreenRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LmgsScreenRowDeleting?.Invoke(this, new LmgsScreenRowChangeEvent((LmgsScreenRow)e.Row, e.Action));
-        }
-
-        public void RemoveLmgsScreenRow(LmgsScreenRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ProfileRowChangeEventHandler(object sender, ProfileRowChangeEvent e);
-
-    public class ProfileRowChangeEvent : EventArgs
-    {
-        public ProfileRowChangeEvent(ProfileRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ProfileRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -6891,14 +4867,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ProfileRow this[int index] => (ProfileRow)Rows[index];
-
-        public event ProfileRowChangeEventHandler ProfileRowChanging;
-
-        public event ProfileRowChangeEventHandler ProfileRowChanged;
-
-        public event ProfileRowChangeEventHandler ProfileRowDeleting;
-
-        public event ProfileRowChangeEventHandler ProfileRowDeleted;
 
         public void AddProfileRow(ProfileRow row)
         {
@@ -6959,50 +4927,6 @@ partial class DLMdb
         {
             return typeof(ProfileRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ProfileRowChanged?.Invoke(this, new ProfileRowChangeEvent((ProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ProfileRowChanging?.Invoke(this, new ProfileRowChangeEvent((ProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ProfileRowDeleted?.Invoke(this, new ProfileRowChangeEvent((ProfileRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ProfileRowDeleting?.Invoke(this, new ProfileRowChangeEvent((ProfileRow)e.Row, e.Action));
-        }
-
-        public void RemoveProfileRow(ProfileRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SceneRowChangeEventHandler(object sender, SceneRowChangeEvent e);
-
-    public class SceneRowChangeEvent : EventArgs
-    {
-        public SceneRowChangeEvent(SceneRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SceneRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -7042,19 +4966,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SceneRow this[int index] => (SceneRow)Rows[index];
-
-        public event SceneRowChangeEventHandler SceneRowChanging;
-
-        public event SceneRowChangeEventHandler SceneRowChanged;
-
-        public event SceneRowChangeEventHandler SceneRowDeleting;
-
-        public event SceneRowChangeEventHandler SceneRowDeleted;
-
-        public void AddSceneRow(SceneRow row)
-        {
-            Rows.Add(row);
-        }
 
         public SceneRow FindByKey(int Key)
         {
@@ -7110,50 +5021,6 @@ partial class DLMdb
         {
             return typeof(SceneRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SceneRowChanged?.Invoke(this, new SceneRowChangeEvent((SceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SceneRowChanging?.Invoke(this, new SceneRowChangeEvent((SceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SceneRowDeleted?.Invoke(this, new SceneRowChangeEvent((SceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SceneRowDeleting?.Invoke(this, new SceneRowChangeEvent((SceneRow)e.Row, e.Action));
-        }
-
-        public void RemoveSceneRow(SceneRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void RoomTagRowChangeEventHandler(object sender, RoomTagRowChangeEvent e);
-
-    public class RoomTagRowChangeEvent : EventArgs
-    {
-        public RoomTagRowChangeEvent(RoomTagRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public RoomTagRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -7190,19 +5057,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public RoomTagRow this[int index] => (RoomTagRow)Rows[index];
-
-        public event RoomTagRowChangeEventHandler RoomTagRowChanging;
-
-        public event RoomTagRowChangeEventHandler RoomTagRowChanged;
-
-        public event RoomTagRowChangeEventHandler RoomTagRowDeleting;
-
-        public event RoomTagRowChangeEventHandler RoomTagRowDeleted;
-
-        public void AddRoomTagRow(RoomTagRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -7244,50 +5098,6 @@ partial class DLMdb
         {
             return typeof(RoomTagRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            RoomTagRowChanged?.Invoke(this, new RoomTagRowChangeEvent((RoomTagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            RoomTagRowChanging?.Invoke(this, new RoomTagRowChangeEvent((RoomTagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            RoomTagRowDeleted?.Invoke(this, new RoomTagRowChangeEvent((RoomTagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            RoomTagRowDeleting?.Invoke(this, new RoomTagRowChangeEvent((RoomTagRow)e.Row, e.Action));
-        }
-
-        public void RemoveRoomTagRow(RoomTagRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void BuildingRowChangeEventHandler(object sender, BuildingRowChangeEvent e);
-
-    public class BuildingRowChangeEvent : EventArgs
-    {
-        public BuildingRowChangeEvent(BuildingRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public BuildingRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -7330,19 +5140,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public BuildingRow this[int index] => (BuildingRow)Rows[index];
-
-        public event BuildingRowChangeEventHandler BuildingRowChanging;
-
-        public event BuildingRowChangeEventHandler BuildingRowChanged;
-
-        public event BuildingRowChangeEventHandler BuildingRowDeleting;
-
-        public event BuildingRowChangeEventHandler BuildingRowDeleted;
-
-        public void AddBuildingRow(BuildingRow row)
-        {
-            Rows.Add(row);
-        }
 
         public BuildingRow FindByKey(int Key)
         {
@@ -7400,50 +5197,6 @@ partial class DLMdb
         {
             return typeof(BuildingRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            BuildingRowChanged?.Invoke(this, new BuildingRowChangeEvent((BuildingRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            BuildingRowChanging?.Invoke(this, new BuildingRowChangeEvent((BuildingRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            BuildingRowDeleted?.Invoke(this, new BuildingRowChangeEvent((BuildingRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            BuildingRowDeleting?.Invoke(this, new BuildingRowChangeEvent((BuildingRow)e.Row, e.Action));
-        }
-
-        public void RemoveBuildingRow(BuildingRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void NetworkDeviceRowChangeEventHandler(object sender, NetworkDeviceRowChangeEvent e);
-
-    public class NetworkDeviceRowChangeEvent : EventArgs
-    {
-        public NetworkDeviceRowChangeEvent(NetworkDeviceRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public NetworkDeviceRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -7489,14 +5242,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public NetworkDeviceRow this[int index] => (NetworkDeviceRow)Rows[index];
-
-        public event NetworkDeviceRowChangeEventHandler NetworkDeviceRowChanging;
-
-        public event NetworkDeviceRowChangeEventHandler NetworkDeviceRowChanged;
-
-        public event NetworkDeviceRowChangeEventHandler NetworkDeviceRowDeleting;
-
-        public event NetworkDeviceRowChangeEventHandler NetworkDeviceRowDeleted;
 
         public void AddNetworkDeviceRow(NetworkDeviceRow row)
         {
@@ -7564,50 +5309,6 @@ partial class DLMdb
         {
             return typeof(NetworkDeviceRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            NetworkDeviceRowChanged?.Invoke(this, new NetworkDeviceRowChangeEvent((NetworkDeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            NetworkDeviceRowChanging?.Invoke(this, new NetworkDeviceRowChangeEvent((NetworkDeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            NetworkDeviceRowDeleted?.Invoke(this, new NetworkDeviceRowChangeEvent((NetworkDeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            NetworkDeviceRowDeleting?.Invoke(this, new NetworkDeviceRowChangeEvent((NetworkDeviceRow)e.Row, e.Action));
-        }
-
-        public void RemoveNetworkDeviceRow(NetworkDeviceRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void NetworkEnclosureRowChangeEventHandler(object sender, NetworkEnclosureRowChangeEvent e);
-
-    public class NetworkEnclosureRowChangeEvent : EventArgs
-    {
-        public NetworkEnclosureRowChangeEvent(NetworkEnclosureRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public NetworkEnclosureRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -7641,14 +5342,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public NetworkEnclosureRow this[int index] => (NetworkEnclosureRow)Rows[index];
-
-        public event NetworkEnclosureRowChangeEventHandler NetworkEnclosureRowChanging;
-
-        public event NetworkEnclosureRowChangeEventHandler NetworkEnclosureRowChanged;
-
-        public event NetworkEnclosureRowChangeEventHandler NetworkEnclosureRowDeleting;
-
-        public event NetworkEnclosureRowChangeEventHandler NetworkEnclosureRowDeleted;
 
         public void AddNetworkEnclosureRow(NetworkEnclosureRow row)
         {
@@ -7695,50 +5388,6 @@ partial class DLMdb
         {
             return typeof(NetworkEnclosureRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            NetworkEnclosureRowChanged?.Invoke(this, new NetworkEnclosureRowChangeEvent((NetworkEnclosureRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            NetworkEnclosureRowChanging?.Invoke(this, new NetworkEnclosureRowChangeEvent((NetworkEnclosureRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            NetworkEnclosureRowDeleted?.Invoke(this, new NetworkEnclosureRowChangeEvent((NetworkEnclosureRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            NetworkEnclosureRowDeleting?.Invoke(this, new NetworkEnclosureRowChangeEvent((NetworkEnclosureRow)e.Row, e.Action));
-        }
-
-        public void RemoveNetworkEnclosureRow(NetworkEnclosureRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ModemRowChangeEventHandler(object sender, ModemRowChangeEvent e);
-
-    public class ModemRowChangeEvent : EventArgs
-    {
-        public ModemRowChangeEvent(ModemRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ModemRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -7787,14 +5436,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ModemRow this[int index] => (ModemRow)Rows[index];
-
-        public event ModemRowChangeEventHandler ModemRowChanging;
-
-        public event ModemRowChangeEventHandler ModemRowChanged;
-
-        public event ModemRowChangeEventHandler ModemRowDeleting;
-
-        public event ModemRowChangeEventHandler ModemRowDeleted;
 
         public void AddModemRow(ModemRow row)
         {
@@ -7853,50 +5494,6 @@ partial class DLMdb
         {
             return typeof(ModemRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ModemRowChanged?.Invoke(this, new ModemRowChangeEvent((ModemRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ModemRowChanging?.Invoke(this, new ModemRowChangeEvent((ModemRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ModemRowDeleted?.Invoke(this, new ModemRowChangeEvent((ModemRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ModemRowDeleting?.Invoke(this, new ModemRowChangeEvent((ModemRow)e.Row, e.Action));
-        }
-
-        public void RemoveModemRow(ModemRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void NetworkSwitchRowChangeEventHandler(object sender, NetworkSwitchRowChangeEvent e);
-
-    public class NetworkSwitchRowChangeEvent : EventArgs
-    {
-        public NetworkSwitchRowChangeEvent(NetworkSwitchRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public NetworkSwitchRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -7939,14 +5536,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public NetworkSwitchRow this[int index] => (NetworkSwitchRow)Rows[index];
-
-        public event NetworkSwitchRowChangeEventHandler NetworkSwitchRowChanging;
-
-        public event NetworkSwitchRowChangeEventHandler NetworkSwitchRowChanged;
-
-        public event NetworkSwitchRowChangeEventHandler NetworkSwitchRowDeleting;
-
-        public event NetworkSwitchRowChangeEventHandler NetworkSwitchRowDeleted;
 
         public void AddNetworkSwitchRow(NetworkSwitchRow row)
         {
@@ -8002,50 +5591,6 @@ partial class DLMdb
         {
             return typeof(NetworkSwitchRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            NetworkSwitchRowChanged?.Invoke(this, new NetworkSwitchRowChangeEvent((NetworkSwitchRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            NetworkSwitchRowChanging?.Invoke(this, new NetworkSwitchRowChangeEvent((NetworkSwitchRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            NetworkSwitchRowDeleted?.Invoke(this, new NetworkSwitchRowChangeEvent((NetworkSwitchRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            NetworkSwitchRowDeleting?.Invoke(this, new NetworkSwitchRowChangeEvent((NetworkSwitchRow)e.Row, e.Action));
-        }
-
-        public void RemoveNetworkSwitchRow(NetworkSwitchRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LMTIRowChangeEventHandler(object sender, LMTIRowChangeEvent e);
-
-    public class LMTIRowChangeEvent : EventArgs
-    {
-        public LMTIRowChangeEvent(LMTIRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LMTIRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -8085,19 +5630,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LMTIRow this[int index] => (LMTIRow)Rows[index];
-
-        public event LMTIRowChangeEventHandler LMTIRowChanging;
-
-        public event LMTIRowChangeEventHandler LMTIRowChanged;
-
-        public event LMTIRowChangeEventHandler LMTIRowDeleting;
-
-        public event LMTIRowChangeEventHandler LMTIRowDeleted;
-
-        public void AddLMTIRow(LMTIRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -8145,50 +5677,6 @@ partial class DLMdb
         {
             return typeof(LMTIRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LMTIRowChanged?.Invoke(this, new LMTIRowChangeEvent((LMTIRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LMTIRowChanging?.Invoke(this, new LMTIRowChangeEvent((LMTIRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LMTIRowDeleted?.Invoke(this, new LMTIRowChangeEvent((LMTIRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LMTIRowDeleting?.Invoke(this, new LMTIRowChangeEvent((LMTIRow)e.Row, e.Action));
-        }
-
-        public void RemoveLMTIRow(LMTIRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void SegmanRowChangeEventHandler(object sender, SegmanRowChangeEvent e);
-
-    public class SegmanRowChangeEvent : EventArgs
-    {
-        public SegmanRowChangeEvent(SegmanRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public SegmanRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -8231,14 +5719,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public SegmanRow this[int index] => (SegmanRow)Rows[index];
-
-        public event SegmanRowChangeEventHandler SegmanRowChanging;
-
-        public event SegmanRowChangeEventHandler SegmanRowChanged;
-
-        public event SegmanRowChangeEventHandler SegmanRowDeleting;
-
-        public event SegmanRowChangeEventHandler SegmanRowDeleted;
 
         public void AddSegmanRow(SegmanRow row)
         {
@@ -8294,50 +5774,6 @@ partial class DLMdb
         {
             return typeof(SegmanRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            SegmanRowChanged?.Invoke(this, new SegmanRowChangeEvent((SegmanRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            SegmanRowChanging?.Invoke(this, new SegmanRowChangeEvent((SegmanRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            SegmanRowDeleted?.Invoke(this, new SegmanRowChangeEvent((SegmanRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            SegmanRowDeleting?.Invoke(this, new SegmanRowChangeEvent((SegmanRow)e.Row, e.Action));
-        }
-
-        public void RemoveSegmanRow(SegmanRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void BridgeHarnessRowChangeEventHandler(object sender, BridgeHarnessRowChangeEvent e);
-
-    public class BridgeHarnessRowChangeEvent : EventArgs
-    {
-        public BridgeHarnessRowChangeEvent(BridgeHarnessRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public BridgeHarnessRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -8374,19 +5810,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public BridgeHarnessRow this[int index] => (BridgeHarnessRow)Rows[index];
-
-        public event BridgeHarnessRowChangeEventHandler BridgeHarnessRowChanging;
-
-        public event BridgeHarnessRowChangeEventHandler BridgeHarnessRowChanged;
-
-        public event BridgeHarnessRowChangeEventHandler BridgeHarnessRowDeleting;
-
-        public event BridgeHarnessRowChangeEventHandler BridgeHarnessRowDeleted;
-
-        public void AddBridgeHarnessRow(BridgeHarnessRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -8431,50 +5854,6 @@ partial class DLMdb
         {
             return typeof(BridgeHarnessRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            BridgeHarnessRowChanged?.Invoke(this, new BridgeHarnessRowChangeEvent((BridgeHarnessRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            BridgeHarnessRowChanging?.Invoke(this, new BridgeHarnessRowChangeEvent((BridgeHarnessRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            BridgeHarnessRowDeleted?.Invoke(this, new BridgeHarnessRowChangeEvent((BridgeHarnessRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            BridgeHarnessRowDeleting?.Invoke(this, new BridgeHarnessRowChangeEvent((BridgeHarnessRow)e.Row, e.Action));
-        }
-
-        public void RemoveBridgeHarnessRow(BridgeHarnessRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void RouterRowChangeEventHandler(object sender, RouterRowChangeEvent e);
-
-    public class RouterRowChangeEvent : EventArgs
-    {
-        public RouterRowChangeEvent(RouterRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public RouterRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -8547,14 +5926,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public RouterRow this[int index] => (RouterRow)Rows[index];
-
-        public event RouterRowChangeEventHandler RouterRowChanging;
-
-        public event RouterRowChangeEventHandler RouterRowChanged;
-
-        public event RouterRowChangeEventHandler RouterRowDeleting;
-
-        public event RouterRowChangeEventHandler RouterRowDeleted;
 
         public void AddRouterRow(RouterRow row)
         {
@@ -8651,50 +6022,6 @@ partial class DLMdb
         {
             return typeof(RouterRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            RouterRowChanged?.Invoke(this, new RouterRowChangeEvent((RouterRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            RouterRowChanging?.Invoke(this, new RouterRowChangeEvent((RouterRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            RouterRowDeleted?.Invoke(this, new RouterRowChangeEvent((RouterRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            RouterRowDeleting?.Invoke(this, new RouterRowChangeEvent((RouterRow)e.Row, e.Action));
-        }
-
-        public void RemoveRouterRow(RouterRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void FoldersRowChangeEventHandler(object sender, FoldersRowChangeEvent e);
-
-    public class FoldersRowChangeEvent : EventArgs
-    {
-        public FoldersRowChangeEvent(FoldersRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public FoldersRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -8737,14 +6064,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public FoldersRow this[int index] => (FoldersRow)Rows[index];
-
-        public event FoldersRowChangeEventHandler FoldersRowChanging;
-
-        public event FoldersRowChangeEventHandler FoldersRowChanged;
-
-        public event FoldersRowChangeEventHandler FoldersRowDeleting;
-
-        public event FoldersRowChangeEventHandler FoldersRowDeleted;
 
         public void AddFoldersRow(FoldersRow row)
         {
@@ -8800,50 +6119,6 @@ partial class DLMdb
         {
             return typeof(FoldersRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            FoldersRowChanged?.Invoke(this, new FoldersRowChangeEvent((FoldersRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            FoldersRowChanging?.Invoke(this, new FoldersRowChangeEvent((FoldersRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            FoldersRowDeleted?.Invoke(this, new FoldersRowChangeEvent((FoldersRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            FoldersRowDeleting?.Invoke(this, new FoldersRowChangeEvent((FoldersRow)e.Row, e.Action));
-        }
-
-        public void RemoveFoldersRow(FoldersRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void FolderScheduleRowChangeEventHandler(object sender, FolderScheduleRowChangeEvent e);
-
-    public class FolderScheduleRowChangeEvent : EventArgs
-    {
-        public FolderScheduleRowChangeEvent(FolderScheduleRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public FolderScheduleRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -8880,19 +6155,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public FolderScheduleRow this[int index] => (FolderScheduleRow)Rows[index];
-
-        public event FolderScheduleRowChangeEventHandler FolderScheduleRowChanging;
-
-        public event FolderScheduleRowChangeEventHandler FolderScheduleRowChanged;
-
-        public event FolderScheduleRowChangeEventHandler FolderScheduleRowDeleting;
-
-        public event FolderScheduleRowChangeEventHandler FolderScheduleRowDeleted;
-
-        public void AddFolderScheduleRow(FolderScheduleRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -8934,50 +6196,6 @@ partial class DLMdb
         {
             return typeof(FolderScheduleRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            FolderScheduleRowChanged?.Invoke(this, new FolderScheduleRowChangeEvent((FolderScheduleRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            FolderScheduleRowChanging?.Invoke(this, new FolderScheduleRowChangeEvent((FolderScheduleRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            FolderScheduleRowDeleted?.Invoke(this, new FolderScheduleRowChangeEvent((FolderScheduleRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            FolderScheduleRowDeleting?.Invoke(this, new FolderScheduleRowChangeEvent((FolderScheduleRow)e.Row, e.Action));
-        }
-
-        public void RemoveFolderScheduleRow(FolderScheduleRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void VersionRowChangeEventHandler(object sender, VersionRowChangeEvent e);
-
-    public class VersionRowChangeEvent : EventArgs
-    {
-        public VersionRowChangeEvent(VersionRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public VersionRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -9020,14 +6238,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public VersionRow this[int index] => (VersionRow)Rows[index];
-
-        public event VersionRowChangeEventHandler VersionRowChanging;
-
-        public event VersionRowChangeEventHandler VersionRowChanged;
-
-        public event VersionRowChangeEventHandler VersionRowDeleting;
-
-        public event VersionRowChangeEventHandler VersionRowDeleted;
 
         public void AddVersionRow(VersionRow row)
         {
@@ -9084,50 +6294,6 @@ partial class DLMdb
         {
             return typeof(VersionRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            VersionRowChanged?.Invoke(this, new VersionRowChangeEvent((VersionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            VersionRowChanging?.Invoke(this, new VersionRowChangeEvent((VersionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            VersionRowDeleted?.Invoke(this, new VersionRowChangeEvent((VersionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            VersionRowDeleting?.Invoke(this, new VersionRowChangeEvent((VersionRow)e.Row, e.Action));
-        }
-
-        public void RemoveVersionRow(VersionRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ParameterVersionRowChangeEventHandler(object sender, ParameterVersionRowChangeEvent e);
-
-    public class ParameterVersionRowChangeEvent : EventArgs
-    {
-        public ParameterVersionRowChangeEvent(ParameterVersionRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ParameterVersionRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -9158,19 +6324,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ParameterVersionRow this[int index] => (ParameterVersionRow)Rows[index];
-
-        public event ParameterVersionRowChangeEventHandler ParameterVersionRowChanging;
-
-        public event ParameterVersionRowChangeEventHandler ParameterVersionRowChanged;
-
-        public event ParameterVersionRowChangeEventHandler ParameterVersionRowDeleting;
-
-        public event ParameterVersionRowChangeEventHandler ParameterVersionRowDeleted;
-
-        public void AddParameterVersionRow(ParameterVersionRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -9206,50 +6359,6 @@ partial class DLMdb
         {
             return typeof(ParameterVersionRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ParameterVersionRowChanged?.Invoke(this, new ParameterVersionRowChangeEvent((ParameterVersionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ParameterVersionRowChanging?.Invoke(this, new ParameterVersionRowChangeEvent((ParameterVersionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ParameterVersionRowDeleted?.Invoke(this, new ParameterVersionRowChangeEvent((ParameterVersionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ParameterVersionRowDeleting?.Invoke(this, new ParameterVersionRowChangeEvent((ParameterVersionRow)e.Row, e.Action));
-        }
-
-        public void RemoveParameterVersionRow(ParameterVersionRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void GroupRowChangeEventHandler(object sender, GroupRowChangeEvent e);
-
-    public class GroupRowChangeEvent : EventArgs
-    {
-        public GroupRowChangeEvent(GroupRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public GroupRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -9289,14 +6398,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public GroupRow this[int index] => (GroupRow)Rows[index];
-
-        public event GroupRowChangeEventHandler GroupRowChanging;
-
-        public event GroupRowChangeEventHandler GroupRowChanged;
-
-        public event GroupRowChangeEventHandler GroupRowDeleting;
-
-        public event GroupRowChangeEventHandler GroupRowDeleted;
 
         public void AddGroupRow(GroupRow row)
         {
@@ -9357,50 +6458,6 @@ partial class DLMdb
         {
             return typeof(GroupRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            GroupRowChanged?.Invoke(this, new GroupRowChangeEvent((GroupRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            GroupRowChanging?.Invoke(this, new GroupRowChangeEvent((GroupRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            GroupRowDeleted?.Invoke(this, new GroupRowChangeEvent((GroupRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            GroupRowDeleting?.Invoke(this, new GroupRowChangeEvent((GroupRow)e.Row, e.Action));
-        }
-
-        public void RemoveGroupRow(GroupRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void GroupLoadRowChangeEventHandler(object sender, GroupLoadRowChangeEvent e);
-
-    public class GroupLoadRowChangeEvent : EventArgs
-    {
-        public GroupLoadRowChangeEvent(GroupLoadRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public GroupLoadRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -9437,19 +6494,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public GroupLoadRow this[int index] => (GroupLoadRow)Rows[index];
-
-        public event GroupLoadRowChangeEventHandler GroupLoadRowChanging;
-
-        public event GroupLoadRowChangeEventHandler GroupLoadRowChanged;
-
-        public event GroupLoadRowChangeEventHandler GroupLoadRowDeleting;
-
-        public event GroupLoadRowChangeEventHandler GroupLoadRowDeleted;
-
-        public void AddGroupLoadRow(GroupLoadRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -9491,50 +6535,6 @@ partial class DLMdb
         {
             return typeof(GroupLoadRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            GroupLoadRowChanged?.Invoke(this, new GroupLoadRowChangeEvent((GroupLoadRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            GroupLoadRowChanging?.Invoke(this, new GroupLoadRowChangeEvent((GroupLoadRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            GroupLoadRowDeleted?.Invoke(this, new GroupLoadRowChangeEvent((GroupLoadRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            GroupLoadRowDeleting?.Invoke(this, new GroupLoadRowChangeEvent((GroupLoadRow)e.Row, e.Action));
-        }
-
-        public void RemoveGroupLoadRow(GroupLoadRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ProjectRowChangeEventHandler(object sender, ProjectRowChangeEvent e);
-
-    public class ProjectRowChangeEvent : EventArgs
-    {
-        public ProjectRowChangeEvent(ProjectRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ProjectRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -9568,19 +6568,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ProjectRow this[int index] => (ProjectRow)Rows[index];
-
-        public event ProjectRowChangeEventHandler ProjectRowChanging;
-
-        public event ProjectRowChangeEventHandler ProjectRowChanged;
-
-        public event ProjectRowChangeEventHandler ProjectRowDeleting;
-
-        public event ProjectRowChangeEventHandler ProjectRowDeleted;
-
-        public void AddProjectRow(ProjectRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -9619,50 +6606,6 @@ partial class DLMdb
         {
             return typeof(ProjectRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ProjectRowChanged?.Invoke(this, new ProjectRowChangeEvent((ProjectRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ProjectRowChanging?.Invoke(this, new ProjectRowChangeEvent((ProjectRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ProjectRowDeleted?.Invoke(this, new ProjectRowChangeEvent((ProjectRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ProjectRowDeleting?.Invoke(this, new ProjectRowChangeEvent((ProjectRow)e.Row, e.Action));
-        }
-
-        public void RemoveProjectRow(ProjectRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void TypWiringRowChangeEventHandler(object sender, TypWiringRowChangeEvent e);
-
-    public class TypWiringRowChangeEvent : EventArgs
-    {
-        public TypWiringRowChangeEvent(TypWiringRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public TypWiringRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -9693,19 +6636,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public TypWiringRow this[int index] => (TypWiringRow)Rows[index];
-
-        public event TypWiringRowChangeEventHandler TypWiringRowChanging;
-
-        public event TypWiringRowChangeEventHandler TypWiringRowChanged;
-
-        public event TypWiringRowChangeEventHandler TypWiringRowDeleting;
-
-        public event TypWiringRowChangeEventHandler TypWiringRowDeleted;
-
-        public void AddTypWiringRow(TypWiringRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -9741,50 +6671,6 @@ partial class DLMdb
         {
             return typeof(TypWiringRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            TypWiringRowChanged?.Invoke(this, new TypWiringRowChangeEvent((TypWiringRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            TypWiringRowChanging?.Invoke(this, new TypWiringRowChangeEvent((TypWiringRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            TypWiringRowDeleted?.Invoke(this, new TypWiringRowChangeEvent((TypWiringRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            TypWiringRowDeleting?.Invoke(this, new TypWiringRowChangeEvent((TypWiringRow)e.Row, e.Action));
-        }
-
-        public void RemoveTypWiringRow(TypWiringRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void FirmwareRowChangeEventHandler(object sender, FirmwareRowChangeEvent e);
-
-    public class FirmwareRowChangeEvent : EventArgs
-    {
-        public FirmwareRowChangeEvent(FirmwareRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public FirmwareRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -9815,19 +6701,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public FirmwareRow this[int index] => (FirmwareRow)Rows[index];
-
-        public event FirmwareRowChangeEventHandler FirmwareRowChanging;
-
-        public event FirmwareRowChangeEventHandler FirmwareRowChanged;
-
-        public event FirmwareRowChangeEventHandler FirmwareRowDeleting;
-
-        public event FirmwareRowChangeEventHandler FirmwareRowDeleted;
-
-        public void AddFirmwareRow(FirmwareRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -9863,35 +6736,6 @@ partial class DLMdb
         {
             return typeof(FirmwareRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            FirmwareRowChanged?.Invoke(this, new FirmwareRowChangeEvent((FirmwareRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            FirmwareRowChanging?.Invoke(this, new FirmwareRowChangeEvent((FirmwareRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            FirmwareRowDeleted?.Invoke(this, new FirmwareRowChangeEvent((FirmwareRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            FirmwareRowDeleting?.Invoke(this, new FirmwareRowChangeEvent((FirmwareRow)e.Row, e.Action));
-        }
-
-        public void RemoveFirmwareRow(FirmwareRow row)
-        {
-            Rows.Remove(row);
-        }
     }
 
     public delegate void HolidayRowChangeEventHandler(object sender, HolidayRowChangeEvent e);
@@ -9919,21 +6763,6 @@ partial class DLMdb
         private DataColumn columnDescription;
         private DataColumn columnEnabled;
         private DataColumn columnKey;
-    }
-
-    public delegate void TagRowChangeEventHandler(object sender, TagRowChangeEvent e);
-
-    public class TagRowChangeEvent : EventArgs
-    {
-        public TagRowChangeEvent(TagRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public TagRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -9967,19 +6796,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public TagRow this[int index] => (TagRow)Rows[index];
-
-        public event TagRowChangeEventHandler TagRowChanging;
-
-        public event TagRowChangeEventHandler TagRowChanged;
-
-        public event TagRowChangeEventHandler TagRowDeleting;
-
-        public event TagRowChangeEventHandler TagRowDeleted;
-
-        public void AddTagRow(TagRow row)
-        {
-            Rows.Add(row);
-        }
 
         public TagRow FindByKey(int Key)
         {
@@ -10028,50 +6844,6 @@ partial class DLMdb
         {
             return typeof(TagRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            TagRowChanged?.Invoke(this, new TagRowChangeEvent((TagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            TagRowChanging?.Invoke(this, new TagRowChangeEvent((TagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            TagRowDeleted?.Invoke(this, new TagRowChangeEvent((TagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            TagRowDeleting?.Invoke(this, new TagRowChangeEvent((TagRow)e.Row, e.Action));
-        }
-
-        public void RemoveTagRow(TagRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ELCURowChangeEventHandler(object sender, ELCURowChangeEvent e);
-
-    public class ELCURowChangeEvent : EventArgs
-    {
-        public ELCURowChangeEvent(ELCURow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ELCURow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -10105,19 +6877,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ELCURow this[int index] => (ELCURow)Rows[index];
-
-        public event ELCURowChangeEventHandler ELCURowChanging;
-
-        public event ELCURowChangeEventHandler ELCURowChanged;
-
-        public event ELCURowChangeEventHandler ELCURowDeleting;
-
-        public event ELCURowChangeEventHandler ELCURowDeleted;
-
-        public void AddELCURow(ELCURow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -10156,50 +6915,6 @@ partial class DLMdb
         {
             return typeof(ELCURow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ELCURowChanged?.Invoke(this, new ELCURowChangeEvent((ELCURow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ELCURowChanging?.Invoke(this, new ELCURowChangeEvent((ELCURow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ELCURowDeleted?.Invoke(this, new ELCURowChangeEvent((ELCURow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ELCURowDeleting?.Invoke(this, new ELCURowChangeEvent((ELCURow)e.Row, e.Action));
-        }
-
-        public void RemoveELCURow(ELCURow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void NetworkRowChangeEventHandler(object sender, NetworkRowChangeEvent e);
-
-    public class NetworkRowChangeEvent : EventArgs
-    {
-        public NetworkRowChangeEvent(NetworkRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public NetworkRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -10260,19 +6975,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public NetworkRow this[int index] => (NetworkRow)Rows[index];
-
-        public event NetworkRowChangeEventHandler NetworkRowChanging;
-
-        public event NetworkRowChangeEventHandler NetworkRowChanged;
-
-        public event NetworkRowChangeEventHandler NetworkRowDeleting;
-
-        public event NetworkRowChangeEventHandler NetworkRowDeleted;
-
-        public void AddNetworkRow(NetworkRow row)
-        {
-            Rows.Add(row);
-        }
 
         public NetworkRow FindByKey(int Key)
         {
@@ -10351,50 +7053,6 @@ partial class DLMdb
         {
             return typeof(NetworkRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            NetworkRowChanged?.Invoke(this, new NetworkRowChangeEvent((NetworkRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            NetworkRowChanging?.Invoke(this, new NetworkRowChangeEvent((NetworkRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            NetworkRowDeleted?.Invoke(this, new NetworkRowChangeEvent((NetworkRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            NetworkRowDeleting?.Invoke(this, new NetworkRowChangeEvent((NetworkRow)e.Row, e.Action));
-        }
-
-        public void RemoveNetworkRow(NetworkRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void WirelessRowChangeEventHandler(object sender, WirelessRowChangeEvent e);
-
-    public class WirelessRowChangeEvent : EventArgs
-    {
-        public WirelessRowChangeEvent(WirelessRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public WirelessRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -10452,19 +7110,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public WirelessRow this[int index] => (WirelessRow)Rows[index];
-
-        public event WirelessRowChangeEventHandler WirelessRowChanging;
-
-        public event WirelessRowChangeEventHandler WirelessRowChanged;
-
-        public event WirelessRowChangeEventHandler WirelessRowDeleting;
-
-        public event WirelessRowChangeEventHandler WirelessRowDeleted;
-
-        public void AddWirelessRow(WirelessRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -10529,50 +7174,6 @@ partial class DLMdb
         {
             return typeof(WirelessRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            WirelessRowChanged?.Invoke(this, new WirelessRowChangeEvent((WirelessRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            WirelessRowChanging?.Invoke(this, new WirelessRowChangeEvent((WirelessRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            WirelessRowDeleted?.Invoke(this, new WirelessRowChangeEvent((WirelessRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            WirelessRowDeleting?.Invoke(this, new WirelessRowChangeEvent((WirelessRow)e.Row, e.Action));
-        }
-
-        public void RemoveWirelessRow(WirelessRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ConnectionObjectRowChangeEventHandler(object sender, ConnectionObjectRowChangeEvent e);
-
-    public class ConnectionObjectRowChangeEvent : EventArgs
-    {
-        public ConnectionObjectRowChangeEvent(ConnectionObjectRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ConnectionObjectRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -10606,19 +7207,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ConnectionObjectRow this[int index] => (ConnectionObjectRow)Rows[index];
-
-        public event ConnectionObjectRowChangeEventHandler ConnectionObjectRowChanging;
-
-        public event ConnectionObjectRowChangeEventHandler ConnectionObjectRowChanged;
-
-        public event ConnectionObjectRowChangeEventHandler ConnectionObjectRowDeleting;
-
-        public event ConnectionObjectRowChangeEventHandler ConnectionObjectRowDeleted;
-
-        public void AddConnectionObjectRow(ConnectionObjectRow row)
-        {
-            Rows.Add(row);
-        }
 
         public ConnectionObjectRow FindByKey(int Key)
         {
@@ -10667,50 +7255,6 @@ partial class DLMdb
         {
             return typeof(ConnectionObjectRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ConnectionObjectRowChanged?.Invoke(this, new ConnectionObjectRowChangeEvent((ConnectionObjectRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ConnectionObjectRowChanging?.Invoke(this, new ConnectionObjectRowChangeEvent((ConnectionObjectRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ConnectionObjectRowDeleted?.Invoke(this, new ConnectionObjectRowChangeEvent((ConnectionObjectRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ConnectionObjectRowDeleting?.Invoke(this, new ConnectionObjectRowChangeEvent((ConnectionObjectRow)e.Row, e.Action));
-        }
-
-        public void RemoveConnectionObjectRow(ConnectionObjectRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ActionFunctionRowChangeEventHandler(object sender, ActionFunctionRowChangeEvent e);
-
-    public class ActionFunctionRowChangeEvent : EventArgs
-    {
-        public ActionFunctionRowChangeEvent(ActionFunctionRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ActionFunctionRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -10753,19 +7297,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ActionFunctionRow this[int index] => (ActionFunctionRow)Rows[index];
-
-        public event ActionFunctionRowChangeEventHandler ActionFunctionRowChanging;
-
-        public event ActionFunctionRowChangeEventHandler ActionFunctionRowChanged;
-
-        public event ActionFunctionRowChangeEventHandler ActionFunctionRowDeleting;
-
-        public event ActionFunctionRowChangeEventHandler ActionFunctionRowDeleted;
-
-        public void AddActionFunctionRow(ActionFunctionRow row)
-        {
-            Rows.Add(row);
-        }
 
         public ActionFunctionRow FindByKey(int Key)
         {
@@ -10824,50 +7355,6 @@ partial class DLMdb
         {
             return typeof(ActionFunctionRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ActionFunctionRowChanged?.Invoke(this, new ActionFunctionRowChangeEvent((ActionFunctionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ActionFunctionRowChanging?.Invoke(this, new ActionFunctionRowChangeEvent((ActionFunctionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ActionFunctionRowDeleted?.Invoke(this, new ActionFunctionRowChangeEvent((ActionFunctionRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ActionFunctionRowDeleting?.Invoke(this, new ActionFunctionRowChangeEvent((ActionFunctionRow)e.Row, e.Action));
-        }
-
-        public void RemoveActionFunctionRow(ActionFunctionRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void WirelessSceneRowChangeEventHandler(object sender, WirelessSceneRowChangeEvent e);
-
-    public class WirelessSceneRowChangeEvent : EventArgs
-    {
-        public WirelessSceneRowChangeEvent(WirelessSceneRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public WirelessSceneRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -10928,14 +7415,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public WirelessSceneRow this[int index] => (WirelessSceneRow)Rows[index];
-
-        public event WirelessSceneRowChangeEventHandler WirelessSceneRowChanging;
-
-        public event WirelessSceneRowChangeEventHandler WirelessSceneRowChanged;
-
-        public event WirelessSceneRowChangeEventHandler WirelessSceneRowDeleting;
-
-        public event WirelessSceneRowChangeEventHandler WirelessSceneRowDeleted;
 
         public void AddWirelessSceneRow(WirelessSceneRow row)
         {
@@ -11021,50 +7500,6 @@ partial class DLMdb
         {
             return typeof(WirelessSceneRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            WirelessSceneRowChanged?.Invoke(this, new WirelessSceneRowChangeEvent((WirelessSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            WirelessSceneRowChanging?.Invoke(this, new WirelessSceneRowChangeEvent((WirelessSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            WirelessSceneRowDeleted?.Invoke(this, new WirelessSceneRowChangeEvent((WirelessSceneRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            WirelessSceneRowDeleting?.Invoke(this, new WirelessSceneRowChangeEvent((WirelessSceneRow)e.Row, e.Action));
-        }
-
-        public void RemoveWirelessSceneRow(WirelessSceneRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void WirelessEventRowChangeEventHandler(object sender, WirelessEventRowChangeEvent e);
-
-    public class WirelessEventRowChangeEvent : EventArgs
-    {
-        public WirelessEventRowChangeEvent(WirelessEventRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public WirelessEventRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -11125,19 +7560,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public WirelessEventRow this[int index] => (WirelessEventRow)Rows[index];
-
-        public event WirelessEventRowChangeEventHandler WirelessEventRowChanging;
-
-        public event WirelessEventRowChangeEventHandler WirelessEventRowChanged;
-
-        public event WirelessEventRowChangeEventHandler WirelessEventRowDeleting;
-
-        public event WirelessEventRowChangeEventHandler WirelessEventRowDeleted;
-
-        public void AddWirelessEventRow(WirelessEventRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -11203,50 +7625,6 @@ partial class DLMdb
         {
             return typeof(WirelessEventRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            WirelessEventRowChanged?.Invoke(this, new WirelessEventRowChangeEvent((WirelessEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            WirelessEventRowChanging?.Invoke(this, new WirelessEventRowChangeEvent((WirelessEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            WirelessEventRowDeleted?.Invoke(this, new WirelessEventRowChangeEvent((WirelessEventRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            WirelessEventRowDeleting?.Invoke(this, new WirelessEventRowChangeEvent((WirelessEventRow)e.Row, e.Action));
-        }
-
-        public void RemoveWirelessEventRow(WirelessEventRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void WirelessHolidayRowChangeEventHandler(object sender, WirelessHolidayRowChangeEvent e);
-
-    public class WirelessHolidayRowChangeEvent : EventArgs
-    {
-        public WirelessHolidayRowChangeEvent(WirelessHolidayRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public WirelessHolidayRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -11301,19 +7679,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public WirelessHolidayRow this[int index] => (WirelessHolidayRow)Rows[index];
-
-        public event WirelessHolidayRowChangeEventHandler WirelessHolidayRowChanging;
-
-        public event WirelessHolidayRowChangeEventHandler WirelessHolidayRowChanged;
-
-        public event WirelessHolidayRowChangeEventHandler WirelessHolidayRowDeleting;
-
-        public event WirelessHolidayRowChangeEventHandler WirelessHolidayRowDeleted;
-
-        public void AddWirelessHolidayRow(WirelessHolidayRow row)
-        {
-            Rows.Add(row);
-        }
 
         public WirelessHolidayRow FindByKey(int Key)
         {
@@ -11389,50 +7754,6 @@ partial class DLMdb
         {
             return typeof(WirelessHolidayRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            WirelessHolidayRowChanged?.Invoke(this, new WirelessHolidayRowChangeEvent((WirelessHolidayRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            WirelessHolidayRowChanging?.Invoke(this, new WirelessHolidayRowChangeEvent((WirelessHolidayRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            WirelessHolidayRowDeleted?.Invoke(this, new WirelessHolidayRowChangeEvent((WirelessHolidayRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            WirelessHolidayRowDeleting?.Invoke(this, new WirelessHolidayRowChangeEvent((WirelessHolidayRow)e.Row, e.Action));
-        }
-
-        public void RemoveWirelessHolidayRow(WirelessHolidayRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void WirelessScheduleRowChangeEventHandler(object sender, WirelessScheduleRowChangeEvent e);
-
-    public class WirelessScheduleRowChangeEvent : EventArgs
-    {
-        public WirelessScheduleRowChangeEvent(WirelessScheduleRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public WirelessScheduleRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -11478,19 +7799,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public WirelessScheduleRow this[int index] => (WirelessScheduleRow)Rows[index];
-
-        public event WirelessScheduleRowChangeEventHandler WirelessScheduleRowChanging;
-
-        public event WirelessScheduleRowChangeEventHandler WirelessScheduleRowChanged;
-
-        public event WirelessScheduleRowChangeEventHandler WirelessScheduleRowDeleting;
-
-        public event WirelessScheduleRowChangeEventHandler WirelessScheduleRowDeleted;
-
-        public void AddWirelessScheduleRow(WirelessScheduleRow row)
-        {
-            Rows.Add(row);
-        }
 
         public WirelessScheduleRow FindByKey(int Key)
         {
@@ -11551,50 +7859,6 @@ partial class DLMdb
         {
             return typeof(WirelessScheduleRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            WirelessScheduleRowChanged?.Invoke(this, new WirelessScheduleRowChangeEvent((WirelessScheduleRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            WirelessScheduleRowChanging?.Invoke(this, new WirelessScheduleRowChangeEvent((WirelessScheduleRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            WirelessScheduleRowDeleted?.Invoke(this, new WirelessScheduleRowChangeEvent((WirelessScheduleRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            WirelessScheduleRowDeleting?.Invoke(this, new WirelessScheduleRowChangeEvent((WirelessScheduleRow)e.Row, e.Action));
-        }
-
-        public void RemoveWirelessScheduleRow(WirelessScheduleRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void DeletedUUIDsRowChangeEventHandler(object sender, DeletedUUIDsRowChangeEvent e);
-
-    public class DeletedUUIDsRowChangeEvent : EventArgs
-    {
-        public DeletedUUIDsRowChangeEvent(DeletedUUIDsRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public DeletedUUIDsRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -11628,19 +7892,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public DeletedUUIDsRow this[int index] => (DeletedUUIDsRow)Rows[index];
-
-        public event DeletedUUIDsRowChangeEventHandler DeletedUUIDsRowChanging;
-
-        public event DeletedUUIDsRowChangeEventHandler DeletedUUIDsRowChanged;
-
-        public event DeletedUUIDsRowChangeEventHandler DeletedUUIDsRowDeleting;
-
-        public event DeletedUUIDsRowChangeEventHandler DeletedUUIDsRowDeleted;
-
-        public void AddDeletedUUIDsRow(DeletedUUIDsRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -11679,50 +7930,6 @@ partial class DLMdb
         {
             return typeof(DeletedUUIDsRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            DeletedUUIDsRowChanged?.Invoke(this, new DeletedUUIDsRowChangeEvent((DeletedUUIDsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            DeletedUUIDsRowChanging?.Invoke(this, new DeletedUUIDsRowChangeEvent((DeletedUUIDsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            DeletedUUIDsRowDeleted?.Invoke(this, new DeletedUUIDsRowChangeEvent((DeletedUUIDsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            DeletedUUIDsRowDeleting?.Invoke(this, new DeletedUUIDsRowChangeEvent((DeletedUUIDsRow)e.Row, e.Action));
-        }
-
-        public void RemoveDeletedUUIDsRow(DeletedUUIDsRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void ActionFunctionTriggerRowChangeEventHandler(object sender, ActionFunctionTriggerRowChangeEvent e);
-
-    public class ActionFunctionTriggerRowChangeEvent : EventArgs
-    {
-        public ActionFunctionTriggerRowChangeEvent(ActionFunctionTriggerRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public ActionFunctionTriggerRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -11762,19 +7969,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public ActionFunctionTriggerRow this[int index] => (ActionFunctionTriggerRow)Rows[index];
-
-        public event ActionFunctionTriggerRowChangeEventHandler ActionFunctionTriggerRowChanging;
-
-        public event ActionFunctionTriggerRowChangeEventHandler ActionFunctionTriggerRowChanged;
-
-        public event ActionFunctionTriggerRowChangeEventHandler ActionFunctionTriggerRowDeleting;
-
-        public event ActionFunctionTriggerRowChangeEventHandler ActionFunctionTriggerRowDeleted;
-
-        public void AddActionFunctionTriggerRow(ActionFunctionTriggerRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -11819,50 +8013,6 @@ partial class DLMdb
         {
             return typeof(ActionFunctionTriggerRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            ActionFunctionTriggerRowChanged?.Invoke(this, new ActionFunctionTriggerRowChangeEvent((ActionFunctionTriggerRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            ActionFunctionTriggerRowChanging?.Invoke(this, new ActionFunctionTriggerRowChangeEvent((ActionFunctionTriggerRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            ActionFunctionTriggerRowDeleted?.Invoke(this, new ActionFunctionTriggerRowChangeEvent((ActionFunctionTriggerRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            ActionFunctionTriggerRowDeleting?.Invoke(this, new ActionFunctionTriggerRowChangeEvent((ActionFunctionTriggerRow)e.Row, e.Action));
-        }
-
-        public void RemoveActionFunctionTriggerRow(ActionFunctionTriggerRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void BacnetPointsRowChangeEventHandler(object sender, BacnetPointsRowChangeEvent e);
-
-    public class BacnetPointsRowChangeEvent : EventArgs
-    {
-        public BacnetPointsRowChangeEvent(BacnetPointsRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public BacnetPointsRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -11896,19 +8046,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public BacnetPointsRow this[int index] => (BacnetPointsRow)Rows[index];
-
-        public event BacnetPointsRowChangeEventHandler BacnetPointsRowChanging;
-
-        public event BacnetPointsRowChangeEventHandler BacnetPointsRowChanged;
-
-        public event BacnetPointsRowChangeEventHandler BacnetPointsRowDeleting;
-
-        public event BacnetPointsRowChangeEventHandler BacnetPointsRowDeleted;
-
-        public void AddBacnetPointsRow(BacnetPointsRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -11947,50 +8084,6 @@ partial class DLMdb
         {
             return typeof(BacnetPointsRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            BacnetPointsRowChanged?.Invoke(this, new BacnetPointsRowChangeEvent((BacnetPointsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            BacnetPointsRowChanging?.Invoke(this, new BacnetPointsRowChangeEvent((BacnetPointsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            BacnetPointsRowDeleted?.Invoke(this, new BacnetPointsRowChangeEvent((BacnetPointsRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            BacnetPointsRowDeleting?.Invoke(this, new BacnetPointsRowChangeEvent((BacnetPointsRow)e.Row, e.Action));
-        }
-
-        public void RemoveBacnetPointsRow(BacnetPointsRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void HubRowChangeEventHandler(object sender, HubRowChangeEvent e);
-
-    public class HubRowChangeEvent : EventArgs
-    {
-        public HubRowChangeEvent(HubRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public HubRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -12027,19 +8120,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public HubRow this[int index] => (HubRow)Rows[index];
-
-        public event HubRowChangeEventHandler HubRowChanging;
-
-        public event HubRowChangeEventHandler HubRowChanged;
-
-        public event HubRowChangeEventHandler HubRowDeleting;
-
-        public event HubRowChangeEventHandler HubRowDeleted;
-
-        public void AddHubRow(HubRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -12081,50 +8161,6 @@ partial class DLMdb
         {
             return typeof(HubRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            HubRowChanged?.Invoke(this, new HubRowChangeEvent((HubRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            HubRowChanging?.Invoke(this, new HubRowChangeEvent((HubRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            HubRowDeleted?.Invoke(this, new HubRowChangeEvent((HubRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            HubRowDeleting?.Invoke(this, new HubRowChangeEvent((HubRow)e.Row, e.Action));
-        }
-
-        public void RemoveHubRow(HubRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void LoadBankRowChangeEventHandler(object sender, LoadBankRowChangeEvent e);
-
-    public class LoadBankRowChangeEvent : EventArgs
-    {
-        public LoadBankRowChangeEvent(LoadBankRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public LoadBankRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -12167,14 +8203,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public LoadBankRow this[int index] => (LoadBankRow)Rows[index];
-
-        public event LoadBankRowChangeEventHandler LoadBankRowChanging;
-
-        public event LoadBankRowChangeEventHandler LoadBankRowChanged;
-
-        public event LoadBankRowChangeEventHandler LoadBankRowDeleting;
-
-        public event LoadBankRowChangeEventHandler LoadBankRowDeleted;
 
         public void AddLoadBankRow(LoadBankRow row)
         {
@@ -12230,50 +8258,6 @@ partial class DLMdb
         {
             return typeof(LoadBankRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            LoadBankRowChanged?.Invoke(this, new LoadBankRowChangeEvent((LoadBankRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            LoadBankRowChanging?.Invoke(this, new LoadBankRowChangeEvent((LoadBankRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            LoadBankRowDeleted?.Invoke(this, new LoadBankRowChangeEvent((LoadBankRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            LoadBankRowDeleting?.Invoke(this, new LoadBankRowChangeEvent((LoadBankRow)e.Row, e.Action));
-        }
-
-        public void RemoveLoadBankRow(LoadBankRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void MCARowChangeEventHandler(object sender, MCARowChangeEvent e);
-
-    public class MCARowChangeEvent : EventArgs
-    {
-        public MCARowChangeEvent(MCARow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public MCARow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -12337,19 +8321,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public MCARow this[int index] => (MCARow)Rows[index];
-
-        public event MCARowChangeEventHandler MCARowChanging;
-
-        public event MCARowChangeEventHandler MCARowChanged;
-
-        public event MCARowChangeEventHandler MCARowDeleting;
-
-        public event MCARowChangeEventHandler MCARowDeleted;
-
-        public void AddMCARow(MCARow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -12428,50 +8399,6 @@ partial class DLMdb
         {
             return typeof(MCARow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            MCARowChanged?.Invoke(this, new MCARowChangeEvent((MCARow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            MCARowChanging?.Invoke(this, new MCARowChangeEvent((MCARow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            MCARowDeleted?.Invoke(this, new MCARowChangeEvent((MCARow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            MCARowDeleting?.Invoke(this, new MCARowChangeEvent((MCARow)e.Row, e.Action));
-        }
-
-        public void RemoveMCARow(MCARow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void GroupTagRowChangeEventHandler(object sender, GroupTagRowChangeEvent e);
-
-    public class GroupTagRowChangeEvent : EventArgs
-    {
-        public GroupTagRowChangeEvent(GroupTagRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public GroupTagRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -12508,19 +8435,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public GroupTagRow this[int index] => (GroupTagRow)Rows[index];
-
-        public event GroupTagRowChangeEventHandler GroupTagRowChanging;
-
-        public event GroupTagRowChangeEventHandler GroupTagRowChanged;
-
-        public event GroupTagRowChangeEventHandler GroupTagRowDeleting;
-
-        public event GroupTagRowChangeEventHandler GroupTagRowDeleted;
-
-        public void AddGroupTagRow(GroupTagRow row)
-        {
-            Rows.Add(row);
-        }
 
         public GroupTagRow FindByKey(int Key)
         {
@@ -12572,50 +8486,6 @@ partial class DLMdb
         {
             return typeof(GroupTagRow);
         }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            GroupTagRowChanged?.Invoke(this, new GroupTagRowChangeEvent((GroupTagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            GroupTagRowChanging?.Invoke(this, new GroupTagRowChangeEvent((GroupTagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            GroupTagRowDeleted?.Invoke(this, new GroupTagRowChangeEvent((GroupTagRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            GroupTagRowDeleting?.Invoke(this, new GroupTagRowChangeEvent((GroupTagRow)e.Row, e.Action));
-        }
-
-        public void RemoveGroupTagRow(GroupTagRow row)
-        {
-            Rows.Remove(row);
-        }
-    }
-
-    public delegate void GroupTagDeviceRowChangeEventHandler(object sender, GroupTagDeviceRowChangeEvent e);
-
-    public class GroupTagDeviceRowChangeEvent : EventArgs
-    {
-        public GroupTagDeviceRowChangeEvent(GroupTagDeviceRow row, DataRowAction action)
-        {
-            Row = row;
-            Action = action;
-        }
-
-        public GroupTagDeviceRow Row { get; }
-
-        public DataRowAction Action { get; }
     }
 
     [DebuggerNonUserCode, GeneratedCode("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
@@ -12652,19 +8522,6 @@ partial class DLMdb
         public int Count => Rows.Count;
 
         public GroupTagDeviceRow this[int index] => (GroupTagDeviceRow)Rows[index];
-
-        public event GroupTagDeviceRowChangeEventHandler GroupTagDeviceRowChanging;
-
-        public event GroupTagDeviceRowChangeEventHandler GroupTagDeviceRowChanged;
-
-        public event GroupTagDeviceRowChangeEventHandler GroupTagDeviceRowDeleting;
-
-        public event GroupTagDeviceRowChangeEventHandler GroupTagDeviceRowDeleted;
-
-        public void AddGroupTagDeviceRow(GroupTagDeviceRow row)
-        {
-            Rows.Add(row);
-        }
 
         public override DataTable Clone()
         {
@@ -12705,35 +8562,6 @@ partial class DLMdb
         protected override Type GetRowType()
         {
             return typeof(GroupTagDeviceRow);
-        }
-
-        protected override void OnRowChanged(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanged(e);
-            GroupTagDeviceRowChanged?.Invoke(this, new GroupTagDeviceRowChangeEvent((GroupTagDeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowChanging(DataRowChangeEventArgs e)
-        {
-            base.OnRowChanging(e);
-            GroupTagDeviceRowChanging?.Invoke(this, new GroupTagDeviceRowChangeEvent((GroupTagDeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleted(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleted(e);
-            GroupTagDeviceRowDeleted?.Invoke(this, new GroupTagDeviceRowChangeEvent((GroupTagDeviceRow)e.Row, e.Action));
-        }
-
-        protected override void OnRowDeleting(DataRowChangeEventArgs e)
-        {
-            base.OnRowDeleting(e);
-            GroupTagDeviceRowDeleting?.Invoke(this, new GroupTagDeviceRowChangeEvent((GroupTagDeviceRow)e.Row, e.Action));
-        }
-
-        public void RemoveGroupTagDeviceRow(GroupTagDeviceRow row)
-        {
-            Rows.Remove(row);
         }
     }
 
