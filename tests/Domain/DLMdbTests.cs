@@ -12,12 +12,12 @@ public class DLMdbTests
         var db = new DLMdb();
         var project = db.Project.NewProjectRow();
         project.SiteId = "site-1";
-        db.Project.AddProjectRow(project);
+        db.Project.Rows.Add(project);
         var building = db.Building.NewBuildingRow();
         building.Name = "HQ";
-        db.Building.AddBuildingRow(building);
+        db.Building.Rows.Add(building);
         var area = db.Area.NewAreaRow();
-        db.Area.AddAreaRow(area);
+        db.Area.Rows.Add(area);
         room = db.Room.NewRoomRow();
         room.AreaKey = area.Key;
         db.Room.AddRoomRow(room);

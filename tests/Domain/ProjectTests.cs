@@ -16,7 +16,7 @@ public class ProjectTests
     private static Room NewRoom(out DLMdb db, out Project project)
     {
         db = DLMdbTests.NewProject(out var roomRow);
-        db.Room.RemoveRoomRow(roomRow);
+        db.Room.Rows.Remove(roomRow);
         project = new Project(db);
         return project.AddRoom(db.Area[0], "Office");
     }
