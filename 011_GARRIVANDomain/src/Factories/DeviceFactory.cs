@@ -36,7 +36,7 @@ public class DeviceFactory
         db.Device.AddDeviceRow(deviceRow);
 
         int loadCount = deviceType.GetControllerLoadCount();
-        if (loadCount > 0)
+        if (loadCount > 0 || deviceType.IsShadingPowerSupply())
         {
             var controllerRow = db.Controller.NewControllerRow();
             controllerRow.DeviceKey = deviceRow.Key;

@@ -298,6 +298,27 @@ partial class DLMdb
         }
     }
 
+    public partial class DaylightingRow
+    {
+        /// <summary>
+        /// Null in the row stands for false: the component stores false as null.
+        /// </summary>
+        public bool CanSceneDisable
+        {
+            get => !IsNull(tableDaylighting.CanSceneDisableColumn) && (bool)this[tableDaylighting.CanSceneDisableColumn];
+            set => this[tableDaylighting.CanSceneDisableColumn] = value;
+        }
+
+        /// <summary>
+        /// Null in the row stands for true: the component stores true as null.
+        /// </summary>
+        public bool IsFollowAfterHours
+        {
+            get => IsNull(tableDaylighting.IsFollowAfterHoursColumn) || (bool)this[tableDaylighting.IsFollowAfterHoursColumn];
+            set => this[tableDaylighting.IsFollowAfterHoursColumn] = value;
+        }
+    }
+
     public partial class ControllerRow
     {
         /// <summary>

@@ -1751,6 +1751,16 @@ partial class DLMdb
             this[tableDaylighting.GroupKeyColumn] = Convert.DBNull;
         }
 
+        public void SetCanSceneDisableNull()
+        {
+            this[tableDaylighting.CanSceneDisableColumn] = Convert.DBNull;
+        }
+
+        public void SetIsFollowAfterHoursNull()
+        {
+            this[tableDaylighting.IsFollowAfterHoursColumn] = Convert.DBNull;
+        }
+
         public ushort MinimumCOVUpdateX10
         {
             get => this[tableDaylighting.MinimumCOVUpdateX10Column] is ushort v ? v : throw new StrongTypingException("The value for column 'MinimumCOVUpdateX10' in table 'Daylighting' is DBNull.", null);
@@ -1857,28 +1867,6 @@ partial class DLMdb
         public void SetZoneCountNull()
         {
             this[tableDaylighting.ZoneCountColumn] = Convert.DBNull;
-        }
-
-        public bool CanSceneDisable
-        {
-            get => this[tableDaylighting.CanSceneDisableColumn] is bool v ? v : throw new StrongTypingException("The value for column 'CanSceneDisable' in table 'Daylighting' is DBNull.", null);
-            set => this[tableDaylighting.CanSceneDisableColumn] = value;
-        }
-
-        public void SetCanSceneDisableNull()
-        {
-            this[tableDaylighting.CanSceneDisableColumn] = Convert.DBNull;
-        }
-
-        public bool IsFollowAfterHours
-        {
-            get => this[tableDaylighting.IsFollowAfterHoursColumn] is bool v ? v : throw new StrongTypingException("The value for column 'IsFollowAfterHours' in table 'Daylighting' is DBNull.", null);
-            set => this[tableDaylighting.IsFollowAfterHoursColumn] = value;
-        }
-
-        public void SetIsFollowAfterHoursNull()
-        {
-            this[tableDaylighting.IsFollowAfterHoursColumn] = Convert.DBNull;
         }
 
         public double MinimumCOVUpdate
@@ -2043,6 +2031,11 @@ partial class DLMdb
             set => this[tableLMLS600.ParamFailLoadKeyColumn] = value;
         }
 
+        public bool IsParamFailLoadKeyNull()
+        {
+            return IsNull(tableLMLS600.ParamFailLoadKeyColumn);
+        }
+
         public void SetParamFailLoadKeyNull()
         {
             this[tableLMLS600.ParamFailLoadKeyColumn] = Convert.DBNull;
@@ -2052,6 +2045,11 @@ partial class DLMdb
         {
             get => this[tableLMLS600.SensorFailLoadKeyColumn] is int v ? v : throw new StrongTypingException("The value for column 'SensorFailLoadKey' in table 'LMLS600' is DBNull.", null);
             set => this[tableLMLS600.SensorFailLoadKeyColumn] = value;
+        }
+
+        public bool IsSensorFailLoadKeyNull()
+        {
+            return IsNull(tableLMLS600.SensorFailLoadKeyColumn);
         }
 
         public void SetSensorFailLoadKeyNull()

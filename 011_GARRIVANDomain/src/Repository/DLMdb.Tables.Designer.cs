@@ -2579,6 +2579,8 @@ partial class DLMdb
     {
         private DataColumn columnDeviceKey;
         private DataColumn columnGroupKey;
+        private DataColumn columnCanSceneDisable;
+        private DataColumn columnIsFollowAfterHours;
         private DataColumn columnMinimumCOVUpdateX10;
         private DataColumn columnMinimumTimeUpdate;
         private DataColumn columnLminFootCandleRange;
@@ -2587,8 +2589,6 @@ partial class DLMdb
         private DataColumn columnIsOverrideAllowed;
         private DataColumn columnOverrideTimeout;
         private DataColumn columnZoneCount;
-        private DataColumn columnCanSceneDisable;
-        private DataColumn columnIsFollowAfterHours;
         private DataColumn columnMinimumCOVUpdate;
         private DataColumn columnIsActive;
 
@@ -2617,6 +2617,10 @@ partial class DLMdb
 
         public DataColumn GroupKeyColumn => columnGroupKey;
 
+        public DataColumn CanSceneDisableColumn => columnCanSceneDisable;
+
+        public DataColumn IsFollowAfterHoursColumn => columnIsFollowAfterHours;
+
         public DataColumn MinimumCOVUpdateX10Column => columnMinimumCOVUpdateX10;
 
         public DataColumn MinimumTimeUpdateColumn => columnMinimumTimeUpdate;
@@ -2632,10 +2636,6 @@ partial class DLMdb
         public DataColumn OverrideTimeoutColumn => columnOverrideTimeout;
 
         public DataColumn ZoneCountColumn => columnZoneCount;
-
-        public DataColumn CanSceneDisableColumn => columnCanSceneDisable;
-
-        public DataColumn IsFollowAfterHoursColumn => columnIsFollowAfterHours;
 
         public DataColumn MinimumCOVUpdateColumn => columnMinimumCOVUpdate;
 
@@ -2666,6 +2666,8 @@ partial class DLMdb
         {
             columnDeviceKey = Columns["DeviceKey"];
             columnGroupKey = Columns["GroupKey"];
+            columnCanSceneDisable = Columns["CanSceneDisable"];
+            columnIsFollowAfterHours = Columns["IsFollowAfterHours"];
             columnMinimumCOVUpdateX10 = Columns["MinimumCOVUpdateX10"];
             columnMinimumTimeUpdate = Columns["MinimumTimeUpdate"];
             columnLminFootCandleRange = Columns["LminFootCandleRange"];
@@ -2674,8 +2676,6 @@ partial class DLMdb
             columnIsOverrideAllowed = Columns["IsOverrideAllowed"];
             columnOverrideTimeout = Columns["OverrideTimeout"];
             columnZoneCount = Columns["ZoneCount"];
-            columnCanSceneDisable = Columns["CanSceneDisable"];
-            columnIsFollowAfterHours = Columns["IsFollowAfterHours"];
             columnMinimumCOVUpdate = Columns["MinimumCOVUpdate"];
             columnIsActive = Columns["IsActive"];
         }
@@ -2686,6 +2686,10 @@ partial class DLMdb
             Columns.Add(columnDeviceKey);
             columnGroupKey = new DataColumn("GroupKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnGroupKey);
+            columnCanSceneDisable = new DataColumn("CanSceneDisable", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnCanSceneDisable);
+            columnIsFollowAfterHours = new DataColumn("IsFollowAfterHours", typeof(bool), null, MappingType.Element);
+            Columns.Add(columnIsFollowAfterHours);
             columnMinimumCOVUpdateX10 = new DataColumn("MinimumCOVUpdateX10", typeof(ushort), null, MappingType.Element);
             Columns.Add(columnMinimumCOVUpdateX10);
             columnMinimumTimeUpdate = new DataColumn("MinimumTimeUpdate", typeof(byte), null, MappingType.Element);
@@ -2702,10 +2706,6 @@ partial class DLMdb
             Columns.Add(columnOverrideTimeout);
             columnZoneCount = new DataColumn("ZoneCount", typeof(byte), null, MappingType.Element);
             Columns.Add(columnZoneCount);
-            columnCanSceneDisable = new DataColumn("CanSceneDisable", typeof(bool), null, MappingType.Element);
-            Columns.Add(columnCanSceneDisable);
-            columnIsFollowAfterHours = new DataColumn("IsFollowAfterHours", typeof(bool), null, MappingType.Element);
-            Columns.Add(columnIsFollowAfterHours);
             columnMinimumCOVUpdate = new DataColumn("MinimumCOVUpdate", typeof(double), null, MappingType.Element);
             Columns.Add(columnMinimumCOVUpdate);
             columnIsActive = new DataColumn("IsActive", typeof(bool), null, MappingType.Element);

@@ -46,7 +46,7 @@ public class Daylighting600 : Daylighting
 
     public int SensorFailLoadKey
     {
-        get => lmls600Row.SensorFailLoadKey;
+        get => lmls600Row.IsSensorFailLoadKeyNull() ? 0 : lmls600Row.SensorFailLoadKey;
         set
         {
             if (SensorFailLoadKey == value) return;
@@ -57,7 +57,7 @@ public class Daylighting600 : Daylighting
 
     public int ParamFailLoadKey
     {
-        get => lmls600Row.ParamFailLoadKey;
+        get => lmls600Row.IsParamFailLoadKeyNull() ? 0 : lmls600Row.ParamFailLoadKey;
         set
         {
             if (ParamFailLoadKey == value) return;
