@@ -23,6 +23,11 @@ public class Project
 
     public DLMdb Db { get; }
 
+    /// <summary>
+    /// The project's site, or null while the database has no project row.
+    /// </summary>
+    public Site Site => Db.Project.Count == 0 ? null : new Site(Db.GetProject().SiteId);
+
     public IEnumerable<Room> Rooms => rooms;
 
     public IEnumerable<Group> NetworkGroups => networkGroups;
