@@ -100,6 +100,7 @@ public class Device
                 }
             }
         }
+        list.AddRange(deviceRow.GetLoadBankRows().Select(b => new LoadBank(project, b)));
         foreach (var switchRow in deviceRow.GetSwitchRows())
         {
             list.Add(new Switch(project, switchRow));

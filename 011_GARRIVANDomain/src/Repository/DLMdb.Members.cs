@@ -198,7 +198,7 @@ partial class DLMdb
             var row = NewLoadBankRow();
             row.DeviceKey = parentDeviceRowByDevice_LoadBank.Key;
             row.Index = Index;
-            row.BankType = BankType;
+            row.BankType = (BankTypeEnum)BankType;
             row.Phase = Phase;
             Rows.Add(row);
             return row;

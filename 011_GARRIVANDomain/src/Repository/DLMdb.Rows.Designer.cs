@@ -293,6 +293,13 @@ partial class DLMdb
             return (ActionFunctionRow[])GetChildRows(Table.ChildRelations["Device_ActionFunction"]);
         }
 
+        public LoadBankRow[] GetLoadBankRows()
+        {
+            if (Table.ChildRelations["Device_LoadBank"] == null)
+                return new LoadBankRow[0];
+            return (LoadBankRow[])GetChildRows(Table.ChildRelations["Device_LoadBank"]);
+        }
+
         public BridgeRow BridgeRow
         {
             get => (BridgeRow)GetParentRow(Table.ParentRelations["Bridge_Device"]);
@@ -5600,10 +5607,10 @@ partial class DLMdb
             set => this[tableLoadBank.IndexColumn] = value;
         }
 
-        public int BankType
+        public GARRIVAN.DeviceTypes.BankTypeEnum BankType
         {
-            get => this[tableLoadBank.BankTypeColumn] is int v ? v : throw new StrongTypingException("The value for column 'BankType' in table 'LoadBank' is DBNull.", null);
-            set => this[tableLoadBank.BankTypeColumn] = value;
+            get => this[tableLoadBank.BankTypeColumn] is int v ? (GARRIVAN.DeviceTypes.BankTypeEnum)v : throw new StrongTypingException("The value for column 'BankType' in table 'LoadBank' is DBNull.", null);
+            set => this[tableLoadBank.BankTypeColumn] = (int)value;
         }
 
         public int Phase
