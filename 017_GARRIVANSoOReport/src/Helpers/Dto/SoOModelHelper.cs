@@ -62,7 +62,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                 rootLoads.AddRange(root.GetComponents<Load>().Select(x => x.Description));
             }
 
-            var soODevice = new SoODevice(type, rootLoads, rootCircuit, root.ClassType, root.DeviceType, rootFile);
+            var soODevice = new SoODevice(type, rootLoads, rootCircuit, root.DeviceType.GetDeviceClass(), root.DeviceType, rootFile);
 
             // Only panels other than RemoteMultiChannelRC get a label built from how many dimming
             // load banks they have.
@@ -91,7 +91,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                     devLoads.AddRange(device.GetComponents<Load>().Select(x => x.Description));
                 }
 
-                var devSoODevice = new SoODevice(devType, devLoads, devCircuit, device.ClassType, device.DeviceType, devFile);
+                var devSoODevice = new SoODevice(devType, devLoads, devCircuit, device.DeviceType.GetDeviceClass(), device.DeviceType, devFile);
                 soORoom.WirelessDevices.Add(devSoODevice);
             }
 
@@ -126,19 +126,19 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                 rootLoads.AddRange(root.GetComponents<Load>().Select(x => x.Description));
             }
 
-            var soODevice = new SoODevice(type, rootLoads, rootCircuit, root.ClassType, root.DeviceType, rootFile);
+            var soODevice = new SoODevice(type, rootLoads, rootCircuit, root.DeviceType.GetDeviceClass(), root.DeviceType, rootFile);
 
             if (soODevice.DeviceType.IsPanel() && soODevice.DeviceType != DeviceTypeEnum.RemoteMultiChannelRC)
                 soODevice.LMCPDimBanks = GetLMCPLabelOffset(soODevice.DeviceType, root.GetComponents<LoadBank>().Where(bank => bank.BankType == BankTypeEnum.Dimming).Count());
 
             var soORoomFirstTree = new SoORoom(new SoONode(soODevice, null), room.Name);
 
-            // The sorted children are placed one after another, but the first one is skipped on
-            // the assumption that it matches the tree's root device.
+            // The sorted children are placed one after another; the tree's root is not among its
+            // own children, so none is skipped.
             foreach (var device in devicesWithControllers.First().GetComponents<ChildDevices>().First().ChildrenDevices
                                                 .Where(device => !Constants.Devices.WirelessDevices.Contains(device.DeviceType))
                                                 .OrderBy(device => DevicePlacementOrder(device))
-                                                .ThenByDescending(device => Constants.Devices.deviceRJ45Sockets[Constants.Devices.deviceFile[device.DeviceType]].Length - 1).Skip(1))
+                                                .ThenByDescending(device => Constants.Devices.deviceRJ45Sockets[Constants.Devices.deviceFile[device.DeviceType]].Length - 1))
             {
                 PlaceDeviceInRoom(device, soORoomFirstTree);
             }
@@ -170,11 +170,11 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                     rootLoads.AddRange(devTree.GetComponents<Load>().Select(x => x.Description));
                 }
 
-                soODevice = new SoODevice(type, rootLoads, rootCircuit, devTree.ClassType, devTree.DeviceType, rootFile);
+                soODevice = new SoODevice(type, rootLoads, rootCircuit, devTree.DeviceType.GetDeviceClass(), devTree.DeviceType, rootFile);
 
                 var soORoomSubTree = new SoORoom(new SoONode(soODevice, null), room.Name);
 
-                foreach (var device in subSortedDevices.Skip(1))
+                foreach (var device in subSortedDevices)
                 {
                     PlaceDeviceInRoom(device, soORoomSubTree);
                 }
@@ -199,7 +199,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                     devLoads.AddRange(device.GetComponents<Load>().Select(x => x.Description));
                 }
 
-                var devSoODevice = new SoODevice(devType, devLoads, devCircuit, device.ClassType, device.DeviceType, devFile);
+                var devSoODevice = new SoODevice(devType, devLoads, devCircuit, device.DeviceType.GetDeviceClass(), device.DeviceType, devFile);
                 soORoom.WirelessDevices.Add(devSoODevice);
             }
 
@@ -242,7 +242,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         /// </summary>
         private Int32 DevicePlacementOrder(Device device)
         {
-            switch (device.ClassType)
+            switch (device.DeviceType.GetDeviceClass())
             {
                 case DeviceClassEnum.BasModule:
                     return(device.DeviceType == DeviceTypeEnum.LMPBC) ? 5 : 0;
@@ -305,9 +305,9 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                 loads.AddRange(device.GetComponents<Load>().Select(x => x.Description));
             }
 
-            var soODevice = new SoODevice(type, loads, circuit, device.ClassType, device.DeviceType, dwgFile);
+            var soODevice = new SoODevice(type, loads, circuit, device.DeviceType.GetDeviceClass(), device.DeviceType, dwgFile);
 
-            switch (device.ClassType)
+            switch (device.DeviceType.GetDeviceClass())
             {
                 case DeviceClassEnum.BasModule:
                     {
