@@ -75,7 +75,7 @@ public partial class GatewayServer
                         ServeSocket(stream, request);
                         return;
                     }
-                    var (status, body) = State.Handle(request);
+                    var (status, body) = State.TryHandle(request);
                     Write(stream, $"HTTP/1.1 {status} {(status == 200 ? "OK" : "Error")}\r\nContent-Type: application/json\r\n", Encoding.UTF8.GetBytes(body.ToString(Newtonsoft.Json.Formatting.None)));
                 }
             }

@@ -13,6 +13,10 @@ public class GatewayState
     private readonly Dictionary<string, JToken> settings = new();
     private readonly Dictionary<string, List<JObject>> collections = new();
     private readonly HashSet<string> tokens = new();
+    private readonly Dictionary<string, JObject> pans = new();
+    private readonly List<string> retransmission = new();
+    private readonly JArray history = new();
+    private TimeSpan clockOffset = TimeSpan.Zero;
     private int nextId = 100;
 
     public event Action<string, JToken> EventRaised;
@@ -28,7 +32,10 @@ public class GatewayState
             collections[name] = new List<JObject>();
         collections["holidays/default"] = standardHolidays.Select((n, i) => new JObject { ["id"] = i + 1, ["name"] = n, ["month"] = standardMonths[i], ["enable"] = "1", ["ordinal"] = "0" }).ToList();
         settings["multi_lmbr"] = new JObject { ["primary_id"] = gateway["id"], ["children"] = new JArray() };
+        EventRaised += (type, data) => history.Add(new JObject { ["time"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), ["event"] = type, ["data"] = data });
     }
+
+    private JObject Multi => (JObject)settings["multi_lmbr"];
 
     public static GatewayState Load(string json) => new GatewayState(JObject.Parse(json));
 
@@ -42,7 +49,13 @@ public class GatewayState
 
     private static (int, JObject) Error(int status, string message) => (status, new JObject { ["meta"] = new JObject { ["status"] = "ERROR" }, ["errors"] = new JArray(message), ["data"] = JValue.CreateNull() });
 
-    public (int, JObject) Handle(GatewayServer.Request r)
+    public (int, JObject) TryHandle(GatewayServer.Request r)
+    {
+        try { return Handle(r); }
+        catch (Exception e) { return Error(400, $"{r.Method} {r.Path}: {e.Message}"); }
+    }
+
+    private (int, JObject) Handle(GatewayServer.Request r)
     {
         lock (this)
         {
@@ -80,17 +93,82 @@ public class GatewayState
                 case ("GET", "astro_times"):
                     return Ok(AstroTimes());
                 case ("GET", "time"):
-                    return Ok(DateTime.Now.ToString("s"));
+                    return Ok((DateTime.Now + clockOffset).ToString("s"));
                 case ("GET", "time_php"):
-                    return Ok(DateTimeOffset.Now.ToString("o"));
+                    return Ok((DateTimeOffset.Now + clockOffset).ToString("o"));
+                case ("POST", "time"):
+                    clockOffset = DateTime.Parse((string)r.Json()["time"]) - DateTime.Now;
+                    settings["timezone"] = r.Json()["timezone"];
+                    return Ok(null);
+                case ("POST", "timezone"):
+                    settings["timezone"] = r.Json()["timezone"];
+                    return Ok(null);
+                case ("GET", "coordinates"):
+                    return Ok(settings.TryGetValue("coordinates", out var place) ? place : new JObject { ["lat"] = gateway["lat"], ["lon"] = gateway["lon"] });
+                case ("GET", "events/history"):
+                    return Ok(new JArray(history.Where(h => !r.Query.TryGetValue("event", out var kind) || (string)h["event"] == kind)));
+                case ("GET", "logs/archive"):
+                    return Ok(history);
+                case ("POST", "firmware"):
+                    var update = new JObject { ["file"] = r.Headers.TryGetValue("Content-Disposition", out var disposition) ? disposition : null, ["bytes"] = r.Body.Length };
+                    EventRaised?.Invoke("ota_update", update);
+                    return Ok(update);
+                case ("GET", "pans"):
+                    return Ok(JObject.FromObject(pans));
+                case ("POST", "pans"):
+                    var pan = (JObject)r.Json();
+                    pans[(string)pan["profile_name"]] = pan;
+                    return Ok(pan);
+                case ("GET", "retransmission"):
+                    return Ok(new JArray(retransmission));
+                case ("POST", "retransmission"):
+                    retransmission.Add((string)r.Json()["device_id"]);
+                    return Ok(new JArray(retransmission));
+                case ("POST", "move_devices"):
+                case ("POST", "move_device"):
+                    var move = r.Json();
+                    var ids = route == "move_device" ? new[] { (string)move["ip"] } : JObject.Parse((string)move["devices"]).Properties().Select(p => p.Name).ToArray();
+                    var moved = new JObject(ids.Select(id => new JProperty(id, devices.Any(d => (string)d["id"] == id))));
+                    foreach (var d in devices.Where(d => ids.Contains((string)d["id"])))
+                        d["pan"] = move["pan"] ?? move["lmbr_id"];
+                    return Ok(route == "move_device" ? new JObject { ["Moved"] = moved.First.First, ["Rebooted"] = (bool)moved.First.First && (string)move["reboot"] == "1" } : moved);
                 case ("GET", "multi_lmbr/is_primary"):
-                    return Ok((string)settings["multi_lmbr"]["primary_id"] == queryId);
+                    return Ok((string)Multi["primary_id"] == queryId);
                 case ("GET", "multi_lmbr/is_child"):
-                    return Ok(settings["multi_lmbr"]["children"].Values<string>().Contains(queryId));
+                    return Ok(Multi["children"].Values<string>().Contains(queryId));
                 case ("POST", "multi_lmbr/children"):
-                    ((JArray)settings["multi_lmbr"]["children"]).Add(r.Json()["child_id"]);
-                    return Ok(settings["multi_lmbr"]);
+                    ((JArray)Multi["children"]).Add(r.Json()["child_id"]);
+                    return Ok(Multi);
+                case ("DELETE", "multi_lmbr/children"):
+                    Multi["children"] = new JArray();
+                    return Ok(Multi);
+                case ("POST", "multi_lmbr/primary"):
+                case ("POST", "multi_lmbr/set_to_child"):
+                    Multi["primary_id"] = r.Json()["id"] ?? r.Json()["master_id"];
+                    return Ok(new JObject { ["netkey"] = pans.Values.FirstOrDefault()?["netkey"] });
+                case ("POST", "multi_lmbr/undo_set_to_child"):
+                    Multi["primary_id"] = gateway["id"];
+                    return Ok(new JObject { ["netkey"] = pans.Values.FirstOrDefault()?["netkey"] });
             }
+            if (seg[0] == "pans" && seg.Length == 2 && seg[1] != "active")
+            {
+                if (!pans.TryGetValue(seg[1], out var pan))
+                    return Error(404, $"PAN {seg[1]} does not exist.");
+                if (r.Method == "DELETE")
+                    pans.Remove(seg[1]);
+                if (r.Method == "PATCH")
+                {
+                    pans.Remove(seg[1]);
+                    pan["profile_name"] = r.Json()["profile_name"];
+                    pans[(string)pan["profile_name"]] = pan;
+                    return Ok(new JObject { ["profile_name"] = pan["profile_name"] });
+                }
+                return Ok(r.Method == "GET" ? pan : null);
+            }
+            if (r.Method == "DELETE" && seg.Length == 2 && seg[0] == "retransmission")
+                return retransmission.Remove(seg[1]) ? Ok(null) : Error(404, $"{seg[1]} is not in the retransmission list.");
+            if (r.Method == "DELETE" && seg.Length == 3 && route.StartsWith("multi_lmbr/children/"))
+                return ((JArray)Multi["children"]).FirstOrDefault(c => (string)c == seg[2]) is JToken child ? Ok(Remove(child)) : Error(404, $"{seg[2]} is not a child of this gateway.");
 
             if (seg[0] == "devices" && seg.Length > 2)
                 return HandleDevice(r, seg[1], string.Join("/", seg.Skip(2)));
@@ -98,6 +176,12 @@ public class GatewayState
                 return HandleCollection(r, route);
             return HandleSetting(r, route);
         }
+    }
+
+    private static JToken Remove(JToken item)
+    {
+        item.Remove();
+        return null;
     }
 
     private static JObject View(JObject d) => new JObject
@@ -178,6 +262,21 @@ public class GatewayState
                 return Ok(new JObject { ["id"] = id, ["identify"] = "on" });
             case ("GET", "skills"):
                 return Ok(d["skills"] ?? new JArray());
+            case ("POST", "fade"):
+            case ("POST", "operating_mode"):
+                var index = command == "fade" ? "23" : "167";
+                var value = (string)r.Json()[command == "fade" ? "level" : "mode"];
+                var level = Data(d).FirstOrDefault(p => (string)p["index"] == index) as JObject;
+                if (level == null)
+                    Data(d).Add(level = new JObject { ["index"] = index });
+                level["value"] = value + "e0";
+                EventRaised?.Invoke("data_dictionary", new JObject { ["id"] = id, ["entries"] = new JArray(level) });
+                return Ok(command == "fade" ? int.Parse(value) : true);
+            case ("POST", "harvesting"):
+                d["harvesting"] = r.Json()["device_enable"];
+                return Ok(new JObject { ["device_enable"] = d["harvesting"] });
+            case ("GET", "lmdl/dlh"):
+                return Ok(d["settings"]?["lmdl/calibration"] != null);
         }
         if (r.Method == "DELETE" && command.StartsWith("pairs/"))
         {
@@ -193,10 +292,13 @@ public class GatewayState
         if (r.Method == "GET")
             return Ok(deviceSettings[command]);
         if (r.Method == "DELETE")
+        {
             deviceSettings.Remove(command);
-        else
-            deviceSettings[command] = r.Body.Length > 0 ? r.Json() : new JObject();
-        return Ok(null);
+            return Ok(null);
+        }
+        deviceSettings[command] = r.Body.Length > 0 ? r.Json() : new JObject();
+        // The device's CoAP reply, for the commands answered that way.
+        return Ok(command == "pnl_lock" || command == "motion_test" ? new JObject { ["coap"] = $"{command} {deviceSettings[command].ToString(Newtonsoft.Json.Formatting.None)}\n" } : true);
     }
 
     /// <summary>Lists of records with an id: schedule events, holidays, locations, scenes, ....</summary>
@@ -281,7 +383,7 @@ public class GatewayState
     {
         var coordinates = settings.TryGetValue("coordinates", out var c) ? c : gateway;
         double lat = (double)coordinates["lat"], lon = (double)coordinates["lon"];
-        var zoneName = (string)(settings.TryGetValue("timezone", out var z) ? z["timezone"] : gateway["timezone"]);
+        var zoneName = (string)(settings.TryGetValue("timezone", out var z) ? z : gateway["timezone"]);
         var zone = zoneName == null ? TimeZoneInfo.Utc : TimeZoneInfo.FindSystemTimeZoneById(zoneName);
         var today = DateTime.Today;
         double g = 2 * Math.PI / 365 * (today.DayOfYear - 1);

@@ -26,7 +26,7 @@ namespace GARRIVAN.LMBRAPI.Tls
 
     public static async Task<HttpConnection> OpenAsync(Uri uri, IX509CertProvider certProvider)
     {
-      var connection = new HttpConnection { PoolKey = HttpConnectionPool.Key(uri), tcpClient = new TcpClient() };
+      var connection = new HttpConnection { PoolKey = HttpConnectionPool.Key(uri, certProvider), tcpClient = new TcpClient() };
       await connection.tcpClient.ConnectAsync(uri.Host, uri.Port).ConfigureAwait(false);
       connection.stream = connection.tcpClient.GetStream();
       if (uri.Scheme == Uri.UriSchemeHttps)
