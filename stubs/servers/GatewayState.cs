@@ -178,6 +178,15 @@ public class GatewayState
         }
     }
 
+    /// <summary>A device's MAC in the pair table's form: its eight bytes in decimal, dotted
+    /// ("0.18.75.0.14.15.16.17"); the MAC is the end of the device's IPv6 address.</summary>
+    private static string DecimalMac(string ipv6)
+    {
+        var mac = System.Net.IPAddress.Parse(ipv6).GetAddressBytes().Skip(8).ToArray();
+        mac[0] ^= 0x02;
+        return string.Join(".", mac);
+    }
+
     private static JToken Remove(JToken item)
     {
         item.Remove();
@@ -253,7 +262,7 @@ public class GatewayState
                 return Ok(d["pairs"] ?? new JArray());
             case ("POST", "pairs"):
                 var form = r.Json();
-                ((JArray)(d["pairs"] ??= new JArray())).Add(new JObject { ["model"] = form["part_type"], ["flags"] = 0, ["mac"] = form["device_id"], ["load"] = form["load"], ["pg"] = form["master"] });
+                ((JArray)(d["pairs"] ??= new JArray())).Add(new JObject { ["model"] = form["part_type"], ["flags"] = 0, ["mac"] = DecimalMac((string)form["device_id"]), ["load"] = form["load"], ["pg"] = form["master"] });
                 return Ok(d["pairs"]);
             case ("DELETE", "pairs"):
                 d["pairs"] = new JArray();

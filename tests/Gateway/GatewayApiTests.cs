@@ -34,7 +34,8 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
 
         await api.CreateFunctionTableRow(new LMBRActionObject { ip_address = Controller, link_id = 17, name = "Scene 1" });
         Assert.Equal(17, (await api.UpdateDeviceActionTable(Controller)).data.Cast<JObject>().Single()["link_id"]);
-        Assert.Equal("LMPS-6000", (await api.GetPairedDevices(Controller)).Single().model);
+        Assert.True(await api.PairDevice(Controller, Sensor, "A1", default, 2));
+        Assert.Equal(new[] { "75", "75" }, (await api.GetPairedDevices(Controller)).Select(p => p.mac.Split('.')[2]));
     }
 
     [Fact]
