@@ -11,6 +11,8 @@ using System.Text.RegularExpressions;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Org.BouncyCastle.Crypto.Tls;
+using Org.BouncyCastle.Security;
 
 namespace StandInServers;
 
@@ -53,6 +55,7 @@ public partial class CloudServer : IDisposable
         AddSiteRoutes();
         AddServiceRoutes();
         AddSyncRoutes();
+        AddHorizonRoutes();
         listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
         Port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -96,7 +99,15 @@ public partial class CloudServer : IDisposable
         }
     }
 
-    private Stream OpenStream(TcpClient tcp) => tcp.GetStream();
+    /// <summary>A connection that opens with a TLS handshake is https (the v2 site sync), else plain http.</summary>
+    private Stream OpenStream(TcpClient tcp)
+    {
+        var first = new byte[1];
+        if (tcp.Client.Receive(first, SocketFlags.Peek) != 1 || first[0] != 0x16) return tcp.GetStream();
+        var tls = new TlsServerProtocol(tcp.GetStream(), new SecureRandom());
+        tls.Accept(new CloudTls(this));
+        return tls.Stream;
+    }
 
     private static string ReadLine(Stream s)
     {

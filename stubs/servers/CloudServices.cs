@@ -6,6 +6,7 @@ using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
 using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Crypto.Tls;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.OpenSsl;
 using Org.BouncyCastle.Pkcs;
@@ -64,6 +65,25 @@ public partial class CloudServer
         caKey = generator.GenerateKeyPair();
         var name = new X509Name("CN=Stand-in cloud CA");
         CaCertificate = Issue(name, caKey.Public, new BasicConstraints(true));
+        tlsIdentity = new(MakeTlsIdentity);
+    }
+
+    private Lazy<(Certificate Chain, AsymmetricKeyParameter Key)> tlsIdentity;
+
+    /// <summary>The https certificate of this server: a key of its own, signed by its CA.</summary>
+    private (Certificate, AsymmetricKeyParameter) MakeTlsIdentity()
+    {
+        var generator = new RsaKeyPairGenerator();
+        generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+        var keys = generator.GenerateKeyPair();
+        X509Certificate cert = Issue(new X509Name("CN=127.0.0.1"), keys.Public, new BasicConstraints(false));
+        return (new Certificate(new[] { cert.CertificateStructure, CaCertificate.CertificateStructure }), keys.Private);
+    }
+
+    private sealed class CloudTls(CloudServer server) : DefaultTlsServer
+    {
+        protected override TlsSignerCredentials GetRsaSignerCredentials() =>
+            new DefaultTlsSignerCredentials(mContext, server.tlsIdentity.Value.Chain, server.tlsIdentity.Value.Key, new SignatureAndHashAlgorithm(HashAlgorithm.sha256, SignatureAlgorithm.rsa));
     }
 
     private X509Certificate Issue(X509Name subject, AsymmetricKeyParameter publicKey, BasicConstraints constraints)

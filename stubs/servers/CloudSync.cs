@@ -16,7 +16,7 @@ public partial class CloudServer
 
     private void AddSyncRoutes()
     {
-        Route("POST", "graphql", true, GraphQL);
+        Route("POST", "graphql", false, GraphQL);
         Route("GET", "api/v1/dlmadr/site/([^/]+)", true, (r, m) => utilitySites.TryGetValue(m.Groups[1].Value, out var s) ? Json(s) : Fail(404, "No such utility site."));
         Route("DELETE", "api/v1/dlmadr/site/([^/]+)", true, (r, m) => utilitySites.Remove(m.Groups[1].Value) ? new Response { Status = 204 } : Fail(404, "No such utility site."));
         Route("GET", "api/v1/dlmadr/utilities", true, (r, m) => Json(Utilities));
