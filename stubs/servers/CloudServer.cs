@@ -189,6 +189,10 @@ public partial class CloudServer : IDisposable
             {
                 return Fail(400, ex.Message);
             }
+            catch (Exception ex)
+            {
+                return Fail(500, ex.Message);
+            }
         }
         return Fail(pathFound ? 405 : 404, $"No route {request.Method} {request.Path}.");
     }

@@ -46,7 +46,7 @@ public partial class CloudServer
         int p = 0;
         if (p < tokens.Count && (tokens[p] == "mutation" || tokens[p] == "query")) p++;
         if (p < tokens.Count && tokens[p] == "(") while (tokens[p++] != ")") { }
-        if (p >= tokens.Count || tokens[p++] != "{") return GraphQLError("Syntax error: expected {.");
+        if (p >= tokens.Count || tokens[p++] != "{" || !tokens.Contains("}")) return GraphQLError("Syntax error.");
         string field = tokens[p++];
         var arguments = new Dictionary<string, JToken>();
         if (tokens[p] == "(")
