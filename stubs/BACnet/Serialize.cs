@@ -41,7 +41,7 @@ namespace System.IO.BACnet.Serialize
         /// </summary>
         public static void encode_tag(EncodeBuffer buffer, byte tagNumber, bool contextSpecific, uint length)
         {
-            buffer.Add((byte)((tagNumber <= 14 ? tagNumber << 4 : 0xF0) | (contextSpecific ? 0x08 : 0) | (length <= 4 ? length : 5)));
+            buffer.Add((byte)((uint)(tagNumber <= 14 ? tagNumber << 4 : 0xF0) | (contextSpecific ? 0x08u : 0u) | (length <= 4 ? length : 5u)));
             if (tagNumber > 14)
                 buffer.Add(tagNumber);
             if (length > 65535)
