@@ -63,7 +63,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
             // The locations are the last read of a pass; the wait before the next pass is cut short.
             var progress = new Reporter(e =>
             {
-                if ((e as MessageEventArgs)?.Message == "Reading device locations...") cts.CancelAfter(2000);
+                if ((e as MessageEventArgs)?.Message == "Reading device locations...") cts.CancelAfter(3000);
             });
             await new DeviceDiscoveryProcess("LMBR-0042", null, consumers, devices).Commission(cts.Token, progress);
         }

@@ -7,7 +7,7 @@ namespace GARRIVAN.LMBRAPI.Tls
   /// <summary>
   /// The TLS client of a gateway connection: offers the certificate chain and key of the
   /// IX509CertProvider when the gateway asks for a client certificate (none when the provider is
-  /// null or empty).
+  /// null or empty). The gateway's own certificate is taken as presented.
   /// </summary>
   public class LmbrTlsClient : DefaultTlsClient
   {
