@@ -25,7 +25,7 @@ public sealed class GatewayFixture : IDisposable
 
     private static string DevicesFile()
     {
-        var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+        var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(GatewayFixture).Assembly.Location));
         while (!File.Exists(Path.Combine(dir.FullName, "stubs/servers/gateway-devices.json")))
             dir = dir.Parent;
         return Path.Combine(dir.FullName, "stubs/servers/gateway-devices.json");
