@@ -17,5 +17,11 @@ public enum FadeRateEnum : int
     UseFadeTime = 101,
 
     [Description("Use Load Fade Rate")]
-    UseLoadFadeRate = 255
+    UseLoadFadeRate = 255,
+
+    /// <summary>
+    /// Kept for a fade rate byte that matches no other member (a plain rate).
+    /// </summary>
+    [Description("Default")]
+    Default = -1
 };

@@ -9,6 +9,10 @@ namespace GARRIVAN.DeviceTypes
     {
         [Description("Immediate")] Immediate = 0,
         [Description("Use Ramp Rate")] UseRampRate = 1,
-        [Description("Use Load Fade Rate")] UseLoadFadeRate = 255
+        [Description("Use Load Fade Rate")] UseLoadFadeRate = 255,
+        /// <summary>
+        /// Kept for a ramp rate byte that matches no other member (a plain rate).
+        /// </summary>
+        [Description("Default")] Default = -1
     }
 }

@@ -13,7 +13,7 @@ namespace GARRIVAN.Irb
         /// <param name="bits">BitArray to convert to bytes</param>
         /// <param name="length">length of the resulting byte array</param>
         /// <returns>A byte array of the BitArray</returns>
-        public static List<byte> ToArray(BitArray bits, int length)
+        public static List<byte> ToArray(this BitArray bits, int length)
         {
             // CopyTo packs bit 0 of the BitArray into the lowest bit of byte 0; length must be at
             // least ceil(bits.Length / 8) or CopyTo throws, and extra bytes stay zero.

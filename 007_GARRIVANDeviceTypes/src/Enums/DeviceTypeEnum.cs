@@ -308,6 +308,10 @@ namespace GARRIVAN.DeviceTypes.Enums
         [Description("Alert UC")] AlertUC = 0x40B5,
         #endregion Domain core (issue 9)
 
+        #region Commissioning processes (issue 10)
+        [Description("Group Scanner")] GroupScanner = 0x40F0,
+        #endregion Commissioning processes (issue 10)
+
         #endregion Axon Products
 
     }

@@ -108,7 +108,10 @@ namespace GARRIVAN.DeviceTypes
         Relay = 0,
 
         [Description("Dimmed (0-10v)")]
-        Dimming = 1
+        Dimming = 1,
+
+        [Description("Fluorescent")]
+        Fluorescent = 2
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using GARRIVAN.DeviceTypes;
 using GARRIVAN.Domain.Components.DeviceComponents;
 using GARRIVAN.Irb;
-using GARRIVAN.Diagnostics;
 using Logging;
 using System;
 using System.Linq;
@@ -41,7 +40,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 btnType = message.Payload[9];
             } else
             {
-                button.EventPriority = PriorityLevelEnum._8;
+                button.EventPriority = PriorityLevelEnum.Level_08_Override;
             }
 
             button.ProcessButtonTypeInput(btnType, command: 1);

@@ -51,7 +51,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             if (!await connection.SendWaitForAck(builder.ToMessage(), token))
             {
                 Logger.Log(LogType.Error, ProgressMessage.FailedSending(IrbSFC.ButtonDescription, device),
-                    caller: "Execute");
+                    callerName: "Execute");
                 return false;
             }
 

@@ -39,7 +39,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 
             // Construction fails for LMLS-500 so an unsupported calibration request never reaches
             // the bus.
-            if (device.DeviceType == GARRIVAN.DeviceTypes.Enums.DeviceTypeEnum.Lmls500)
+            if (device.DeviceType == GARRIVAN.DeviceTypes.Enums.DeviceTypeEnum.LMLS_500)
             {
                 throw new ArgumentException("LMLS-500 does not support autocalibration.");
             }

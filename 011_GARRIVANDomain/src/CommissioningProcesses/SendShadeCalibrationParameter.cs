@@ -44,7 +44,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             builder.Payload.AddRange(IrbArray.ToBytes((UInt16)mca.LowerLimitTicks));//The down limit of the shade
             builder.Payload.Add(Convert.ToByte(mca.SoftLanding));//It indicates if the soft landing mode is On or Off: - 0: Off-1: On
             // Every device type other than MCA140 gets the MCA173 gear ratio.
-            if (mca.Device.DeviceType == DeviceTypes.DeviceType.MCA140)
+            if ((int)mca.Device.DeviceType == (int)DeviceTypes.DeviceType.MCA140)
             {
                 builder.Payload.Add(MCA.MCA140GearRatio); //Gear Ratio for the MCA140
             }
