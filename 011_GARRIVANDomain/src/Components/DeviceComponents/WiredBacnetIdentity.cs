@@ -10,7 +10,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents;
 /// <summary>
 /// The BACnet identity of a wired device (description, location, serial number, device instance), kept in its Device row.
 /// </summary>
-public class WiredBacnetIdentity : DeviceComponent, IBacnetDeviceIdentity, INotifyPropertyChanged
+public class WiredBacnetIdentity : DeviceComponent, IBacnetDeviceIdentity, IIrbDeviceIdentity, INotifyPropertyChanged
 {
     internal readonly DeviceRow deviceRow;
 
