@@ -149,8 +149,9 @@ public class Device
         }
         if (DeviceType.IsWireless())
         {
+            // The wireless bridge also sits on the wired bus, where its serial number reaches it.
             if (DeviceType == DeviceTypeEnum.LMBR_600 || DeviceType == DeviceTypeEnum.LMBR_650)
-                list.Add(new SixLoWPANBridge(project));
+                list.AddRange(new IDeviceComponent[] { new SixLoWPANBridge(project), new WiredBacnetIdentity(project, deviceRow) });
         }
         else
         {

@@ -42,7 +42,18 @@ public class DaylightingZone : DeviceComponent, INotifyPropertyChanged
         set => SetLoadTable(value, (l, on) => { if (on) l.DLCircuitBKey = zoneRow.Key; else if (!l.IsDLCircuitBKeyNull() && l.DLCircuitBKey == zoneRow.Key) l.SetDLCircuitBKeyNull(); });
     }
 
-    private System.Collections.Generic.IEnumerable<LoadsRow> DeviceLoads => ((GARRIVAN.Domain.Repository.DLMdb)zoneRow.Table.DataSet).Loads.Where(l => l.RowState != System.Data.DataRowState.Deleted && l.DeviceKey == zoneRow.DeviceKey && l.LoadId >= 1 && l.LoadId <= 64);
+    /// <summary>
+    /// The loads of the controllers in the sensor's room (a daylighting device has no loads of its own).
+    /// </summary>
+    private System.Collections.Generic.IEnumerable<LoadsRow> DeviceLoads
+    {
+        get
+        {
+            var db = (GARRIVAN.Domain.Repository.DLMdb)zoneRow.Table.DataSet;
+            var roomKey = db.Device.FindByKey(zoneRow.DeviceKey)?.RoomKey;
+            return db.Loads.Where(l => l.RowState != System.Data.DataRowState.Deleted && db.Device.FindByKey(l.DeviceKey)?.RoomKey == roomKey && l.LoadId >= 1 && l.LoadId <= 64);
+        }
+    }
 
     private System.Collections.BitArray GetLoadTable(Func<LoadsRow, bool> onCircuit)
     {
