@@ -135,9 +135,13 @@ public class GatewayState
                 case ("GET", "multi_lmbr/is_primary"):
                     return Ok((string)Multi["primary_id"] == queryId);
                 case ("GET", "multi_lmbr/is_child"):
-                    return Ok(Multi["children"].Values<string>().Contains(queryId));
+                    // A child of this gateway, or this gateway itself once set to another's child.
+                    return Ok(Multi["children"].Values<string>().Contains(queryId) || queryId == (string)gateway["id"] && (string)Multi["primary_id"] != queryId);
                 case ("POST", "multi_lmbr/children"):
                     ((JArray)Multi["children"]).Add(r.Json()["child_id"]);
+                    // The primary keeps the child's PAN beside its own.
+                    if (r.Json()["pan"] is JObject childPan && (string)childPan["profile_name"] is string childPanName)
+                        pans[childPanName] = childPan;
                     return Ok(Multi);
                 case ("DELETE", "multi_lmbr/children"):
                     Multi["children"] = new JArray();

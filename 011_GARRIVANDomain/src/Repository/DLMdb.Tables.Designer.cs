@@ -6103,6 +6103,8 @@ partial class DLMdb
             Constraints.Add(new UniqueConstraint("FoldersKey1", new DataColumn[] { columnID }, true));
             columnID.AllowDBNull = false;
             columnID.Unique = true;
+            columnID.AutoIncrement = true;
+            columnID.AutoIncrementSeed = 1;
         }
 
         public FoldersRow NewFoldersRow()

@@ -1,0 +1,129 @@
+using GARRIVAN.Domain;
+using GARRIVAN.Domain.CommissioningProcesses;
+using GARRIVAN.Domain.CommissioningProcesses.Wireless;
+using GARRIVAN.Domain.Components.NetworkDeviceComponents;
+using GARRIVAN.LMBRAPI;
+using GARRIVAN.Tests.Gateway;
+using StandInServers;
+using Xunit;
+
+namespace GARRIVAN.Tests.Processes;
+
+// The gateway processes run through LmbrApiConsumer to the stand-in gateway; each test starts its own.
+public class GatewayProcessTests
+{
+    sealed class Lines : IProgress<string>
+    {
+        public readonly List<string> All = new();
+        public void Report(string value) => All.Add(value);
+    }
+
+    static Project NewProject() => new(Domain.DLMdbTests.NewProject(out _));
+
+    [Fact]
+    public async Task ScenesGoToTheGatewayAndComeBack()
+    {
+        using var gateway = new GatewayFixture();
+        var api = gateway.Consumer();
+        var progress = new Lines();
+        var project = NewProject();
+        var lobby = project.RootFolder.AddWirelessScene(new Scene { link_id = 20, name = "Lobby on", active = 1 });
+        project.RootFolder.AddWirelessScene(new Scene { link_id = 21, name = "Lobby off" });
+
+        Assert.True(await new SendScenes(project, api).Execute(progress, default));
+        var remote = (await api.GetScenes()).data.ToList();
+        Assert.Equal(new[] { "Lobby off", "Lobby on" }, remote.Select(s => s.name).OrderBy(n => n));
+        Assert.Equal(remote.Single(s => s.link_id == 20).id, lobby.ID);
+
+        // One scene renamed locally goes out alone as an update.
+        lobby.Name = "Lobby evening";
+        Assert.True(await new SendScene(lobby, null, api).Execute(progress, default));
+        Assert.Equal("Lobby evening", (await api.GetScenes()).data.Single(s => s.link_id == 20).name);
+
+        // A second project reads them; the location the gateway names is unknown there, so they land in the root folder.
+        await api.PatchScene(new Scene { id = lobby.ID, link_id = 20, name = "Lobby evening", location_id = "loc-9", active = 1 });
+        var other = NewProject();
+        Assert.True(await new ReadScenes(other, api).Execute(progress, default));
+        Assert.Equal(new[] { "Lobby evening", "Lobby off" }, other.GetAllWirelessScenes().Select(s => s.Name).OrderBy(n => n));
+        Assert.All(other.GetAllWirelessScenes(), s => Assert.Equal(other.RootFolder, s.Folder));
+        Assert.Contains("[Lobby evening]: Scene is missing location. Putting scene in root folder.", progress.All);
+
+        // A reserved link id is refused before anything is sent.
+        var reserved = project.RootFolder.AddWirelessScene(new Scene { link_id = 4, name = "Reboot" });
+        Assert.Throws<ArgumentException>(() => new SendScene(reserved, null, api));
+    }
+
+    [Fact]
+    public async Task WirelessHolidaysReplaceTheGatewaysOwn()
+    {
+        using var gateway = new GatewayFixture();
+        var api = gateway.Consumer();
+        var manager = new GARRIVAN.Schedules.Holiday.HolidayManager();
+        var stale = await manager.SendHoliday(api, new GARRIVAN.Schedules.Holiday.Holiday(-1, "Old picnic", GARRIVAN.Schedules.Enums.HolidayEnum.CustomDate, GARRIVAN.Schedules.Enums.OrdinalEnum.NonOrdinal, 1, 6, 0, true));
+        var project = NewProject();
+        void Add(string name, byte type, byte day, int month, int? id)
+        {
+            var row = project.Db.WirelessHoliday.NewWirelessHolidayRow();
+            row.Name = name;
+            row.Type = type;
+            row.Day = day;
+            row.Month = month;
+            if (id != null) row.ID = id.Value;
+            project.Db.WirelessHoliday.Rows.Add(row);
+        }
+        Add("Founders Day", 253, 14, 3, null);
+        Add("Independence Day", 5, 0, 7, 5);
+
+        Assert.True(await new SendWirelessHolidays(project, api).Execute(new Lines(), default));
+        var custom = (await manager.GetCustomHolidays(api)).ToList();
+        Assert.Equal("Founders Day", custom.Single().Name);
+        Assert.Equal(custom.Single().ID, project.WirelessHolidays.First().ID);
+        Assert.DoesNotContain(custom, h => h.ID == stale.ID);
+        var defaults = (await manager.GetDefaultHolidays(api)).ToList();
+        Assert.Equal(new[] { 5 }, defaults.Where(h => h.IsEnabled).Select(h => h.ID));
+    }
+
+    [Fact]
+    public async Task BridgeJoinsAndLeavesAMultiNetwork()
+    {
+        using var primaryGateway = new GatewayFixture();
+        var childFile = Path.GetTempFileName();
+        File.WriteAllText(childFile, "{ \"id\": \"LMBR-0043\", \"mac\": \"00:12:4B:00:00:00:00:43\", \"version\": \"4.1.0\", \"devices\": [] }");
+        var childServer = GatewayServer.Start(0, childFile);
+        try
+        {
+            var primary = primaryGateway.Consumer();
+            var child = new LmbrApiConsumer($"127.0.0.1:{childServer.Port}", primaryGateway.Certificates);
+            await child.SendPanParameters(new WebApiPan { profile_name = "LMBR-0043", channel = 15, pan_id = 0x43, netkey = "00112233445566778899AABBCCDDEEFF" });
+            var db = Domain.DLMdbTests.NewProject(out _);
+            SixLoWPAN Network(string lmbrId)
+            {
+                var row = db.Network.NewNetworkRow();
+                row.Name = row.LMBRID = lmbrId;
+                db.Network.Rows.Add(row);
+                return (SixLoWPAN)Activator.CreateInstance(typeof(SixLoWPAN), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { row }, null);
+            }
+            var childNetwork = Network("LMBR-0043");
+            var primaryNetwork = Network("LMBR-0042");
+            var progress = new Lines();
+
+            // Not a child yet: removal finds nothing to do.
+            Assert.False(await new RemoveLMBRFromMultiNetwork(childNetwork, child, primary).Execute(progress, default));
+
+            Assert.True(await new RejoinMultiNetwork(childNetwork, primaryNetwork, true, new List<Device>(), child, primary).Execute(progress, default));
+            Assert.True(await primary.GetIsChild("LMBR-0043"));
+            Assert.True(await child.GetIsChild("LMBR-0043"));
+            Assert.Equal(15, (await primary.GetAllPans())["LMBR-0043"].channel);
+
+            Assert.True(await new RemoveLMBRFromMultiNetwork(childNetwork, child, primary).Execute(progress, default));
+            Assert.False(await primary.GetIsChild("LMBR-0043"));
+            Assert.False(await child.GetIsChild("LMBR-0043"));
+            Assert.False((await primary.GetAllPans()).ContainsKey("LMBR-0043"));
+        }
+        finally
+        {
+            childServer.Stop();
+            File.Delete(childFile);
+        }
+    }
+}
