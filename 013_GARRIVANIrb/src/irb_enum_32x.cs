@@ -141,18 +141,21 @@ namespace GARRIVAN.Irb
         [Description("Wireless Action Tables via Irb. Part 2")] IrbWirelessActionTablePart2 = 158,
 
         // Sub-functions the domain processes use that have no other name here (issue 9)
-        SwitchLEDNightLight = 109,
-        ReadButtonLoadTableEntry = 146,
-        WriteButtonLoadTableEntry = 147,
-        ReadButtonLoadTableParam = 148,
-        WriteButtonEventParamItem = 149,
         GROUP_SWITCHMODE = 150,
         WirelessParams = 154,
-        DaylightingEventParams600 = 165,
-        MCAWriteSoftLimittingWithPNSSetting = 166,
-        MCAReadSoftLimittingWithPNSSetting = 167,
         SltbBacnetTransfer = 205,
         IdentifyDevice = 206,
+
+        // Other spellings the processes use (issue 10): IrbParserFactory hands each of these
+        // replies to the same parser as the code named here.
+        [Description("Switch parameters")] SwitchLEDNightLight = SwitchParams,
+        [Description("Wall Switch Sensor Load Table")] ReadButtonLoadTableEntry = LoadTableWallSwitchSensor,
+        [Description("Wall Switch Sensor Load Table")] WriteButtonLoadTableEntry = LoadTableWallSwitchSensor,
+        [Description("Button parameters")] ReadButtonLoadTableParam = ButtonParams,
+        [Description("Button Event Parameters")] WriteButtonEventParamItem = ButtonEvents,
+        [Description("Daylighting Event Parameters")] DaylightingEventParams600 = DaylightingEventParams,
+        [Description("Shade Calibration Parameter")] MCAWriteSoftLimittingWithPNSSetting = ShadeCalibrationParameter,
+        [Description("Shade Calibration Parameter")] MCAReadSoftLimittingWithPNSSetting = ShadeCalibrationParameter,
     }
 
     /// <summary>

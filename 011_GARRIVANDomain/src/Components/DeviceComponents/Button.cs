@@ -11,7 +11,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents;
 /// <summary>
 /// A switch button over its Button row: mode, type per profile and the loads it drives.
 /// </summary>
-public class Button : DeviceComponent, INotifyPropertyChanged
+public partial class Button : DeviceComponent, INotifyPropertyChanged
 {
     internal readonly ButtonRow buttonRow;
     private byte? buttonLEDLevel;
@@ -78,9 +78,10 @@ public class Button : DeviceComponent, INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Sets the button type of the profile from the type byte the device reports.
+    /// Sets the button type of the profile (<paramref name="command"/>, as ParseButtonParams names
+    /// it) from the type byte the device reports.
     /// </summary>
-    public void ProcessButtonTypeInput(byte buttonType, byte profileId) => SetButtonType((ButtonTypeEnum)buttonType, profileId);
+    public void ProcessButtonTypeInput(byte buttonType, byte command) => SetButtonType((ButtonTypeEnum)buttonType, command);
 
     public Group GetGroup(byte profileId)
     {
