@@ -74,17 +74,17 @@ namespace GARRIVAN.Diagnostics.Command
             /// </summary>
             private static Dictionary<CommandEnum, Type> commandTable = new Dictionary<CommandEnum, Type>()
             {
-                    {CommandEnum.Command_ConnectionStrength, typeof(ConnectionStrengthCommand) },
-                    {CommandEnum.Command_DeviceHistory, typeof(HistoryDataCommand) },
-                    {CommandEnum.Command_DevicePing, typeof(PingCommand) },
-                    {CommandEnum.Command_AllDevices, typeof(AllDevicesCommand) },
-                    {CommandEnum.Command_DeviceHops, typeof(HopsCommand) },
-                    {CommandEnum.Command_BatteryLevel, typeof(BatteryLevelCommand) },
-                    {CommandEnum.Command_LastKnownBatteryLevel, typeof(LastKnownBatteryLevelCommand) },
-                    {CommandEnum.Command_Table, typeof(TableListCommand) },
-                    {CommandEnum.Command_DeviceDictionary, typeof(DeviceDictionaryCommand) },
-                    {CommandEnum.Command_Save, typeof(SaveCommand) },
-                    {CommandEnum.Command_PtP, typeof(PtPTableCommand) },
+                    {CommandEnum.ConnectionStrength, typeof(ConnectionStrengthCommand) },
+                    {CommandEnum.HistoricalData, typeof(HistoryDataCommand) },
+                    {CommandEnum.Ping, typeof(PingCommand) },
+                    {CommandEnum.AllDevices, typeof(AllDevicesCommand) },
+                    {CommandEnum.Hops, typeof(HopsCommand) },
+                    {CommandEnum.BatteryLevel, typeof(BatteryLevelCommand) },
+                    {CommandEnum.LastKnownBatteryLevel, typeof(LastKnownBatteryLevelCommand) },
+                    {CommandEnum.TableList, typeof(TableListCommand) },
+                    {CommandEnum.DeviceDictionary, typeof(DeviceDictionaryCommand) },
+                    {CommandEnum.Save, typeof(SaveCommand) },
+                    {CommandEnum.PtPTable, typeof(PtPTableCommand) },
             };
         }
     }

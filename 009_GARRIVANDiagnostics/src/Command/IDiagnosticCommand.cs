@@ -1,5 +1,6 @@
 using GARRIVAN.Diagnostics.Result;
 using GARRIVAN.LMBRAPI;
+using System.ComponentModel;
 using System.Reflection;
 
 namespace GARRIVAN.Diagnostics.Command
@@ -21,6 +22,8 @@ namespace GARRIVAN.Diagnostics.Command
     {
         /// <summary>
         /// Device commands need a deviceID, and gateway-wide commands ignore it or accept null.
+        /// Each call returns the result rows for one device; on failure it may throw
+        /// CommandRequestException carrying the rows built so far.
         /// </summary>
         public Task<List<IResult>> Execute(LmbrApiConsumer consumer, string? deviceID, CancellationToken token = default);
     }
@@ -61,5 +64,58 @@ namespace GARRIVAN.Diagnostics.Command
 
         public List<IResult> CommandResults { get { return _results; } }
         public Exception OriginalException { get { return _originalException; } }
+    }
+
+    /// <summary>
+    /// Backed by byte, so at most 256 members; Description supplies the display text.
+    /// </summary>
+    public enum CommandEnum : byte
+    {
+        /// <summary>
+        /// Marked false, so it is not treated as a per-device command.
+        /// </summary>
+        [Description("All Devices")]
+        [DeviceCommand(false)]
+        AllDevices,
+        [Description("Connection Strength")]
+        [DeviceCommand(true)]
+        ConnectionStrength,
+        [Description("Historical Data")]
+        [DeviceCommand(true)]
+        HistoricalData,
+        [Description("Ping")]
+        [DeviceCommand(true)]
+        Ping,
+        /// <summary>
+        /// Also marked false, like AllDevices.
+        /// </summary>
+        [Description("Hops")]
+        [DeviceCommand(false)]
+        Hops,
+        [Description("Battery Level")]
+        [DeviceCommand(true)]
+        BatteryLevel,
+        [Description("Last Known Battery Level")]
+        [DeviceCommand(true)]
+        LastKnownBatteryLevel,
+        [Description("Table List Response")]
+        [DeviceCommand(true)]
+        TableList,
+        [Description("Device Dictionary")]
+        [DeviceCommand(true)]
+        DeviceDictionary,
+        [Description("Save")]
+        [DeviceCommand(true)]
+        Save,
+        [Description("PtP table")]
+        [DeviceCommand(true)]
+        PtPTable 
+    }
+    enum SourceEnum
+    {
+        [Description("Local")]
+        Local,
+        [Description("Cloud")]
+        Cloud
     }
 }

@@ -1,3 +1,4 @@
+using GARRIVAN.LMBRAPI;
 using System.Reflection;
 
 namespace GARRIVAN.Diagnostics.Result
@@ -12,6 +13,11 @@ namespace GARRIVAN.Diagnostics.Result
         /// of one run having the same columns.
         /// </summary>
         public ResultProperty[] GetProperties();
+
+        /// <summary>
+        /// Each result's columns are keyed by the device serial number.
+        /// </summary>
+        string SerialNumber { get; }
     }
 
     public class ResultProperty

@@ -14,8 +14,6 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using GARRIVAN.LMBRAPI.Query;
 using System.Net;
-using GARRIVAN.Diagnostics.Database;
-using GARRIVAN.Diagnostics.Util;
 using System.Net.Sockets;
 
 namespace GARRIVAN.DiagnosticsUI.View
@@ -558,6 +556,16 @@ namespace GARRIVAN.DiagnosticsUI.View
                 return;
             }
             OnTargetAdded(e);
+        }
+
+        public void DiagnosticsHubView_TargetRemoved(TargetChangedArgs e)
+        {
+            if (!IsValidIPAddress(e.IPAddress, AddressFamily.InterNetwork))
+            {
+                RefreshBindings(diagnosticsPresenterBindingSource);
+                return;
+            }
+            OnTargetRemoved(e);
         }
         #endregion Target
 

@@ -31,6 +31,7 @@ namespace GARRIVAN.DiagnosticsUI.View
             this.btnSet = new DevExpress.XtraEditors.SimpleButton();
             this.deviceListGroup = new DevExpress.XtraEditors.GroupControl();
             this.btnPopulate = new DevExpress.XtraEditors.SimpleButton();
+            this.btnRemoveTarget = new DevExpress.XtraEditors.SimpleButton();
             this.inclusionGroup = new DevExpress.XtraEditors.GroupControl();
             ((System.ComponentModel.ISupportInitialize)(this.includedDevicesListBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.excludedDevicesListBox)).BeginInit();
@@ -179,6 +180,7 @@ namespace GARRIVAN.DiagnosticsUI.View
             // deviceListGroup
             // 
             this.deviceListGroup.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.deviceListGroup.Controls.Add(this.btnRemoveTarget);
             this.deviceListGroup.Controls.Add(this.btnPopulate);
             this.deviceListGroup.Controls.Add(this.btnSet);
             this.deviceListGroup.Controls.Add(this.btnClearDevices);
@@ -203,6 +205,16 @@ namespace GARRIVAN.DiagnosticsUI.View
             this.btnPopulate.TabIndex = 23;
             this.btnPopulate.Text = "Populate Devices";
             this.btnPopulate.Click += new System.EventHandler(this.btnPopulate_Click);
+            // 
+            // btnRemoveTarget
+            // 
+            this.btnRemoveTarget.Location = new System.Drawing.Point(528, 6);
+            this.btnRemoveTarget.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.btnRemoveTarget.Name = "btnRemoveTarget";
+            this.btnRemoveTarget.Size = new System.Drawing.Size(97, 23);
+            this.btnRemoveTarget.TabIndex = 24;
+            this.btnRemoveTarget.Text = "Remove";
+            this.btnRemoveTarget.Click += new System.EventHandler(this.btnRemoveTarget_Click);
             // 
             // inclusionGroup
             // 
@@ -261,5 +273,6 @@ namespace GARRIVAN.DiagnosticsUI.View
         private DevExpress.XtraEditors.GroupControl deviceListGroup;
         private DevExpress.XtraEditors.GroupControl inclusionGroup;
         private DevExpress.XtraEditors.SimpleButton btnPopulate;
+        private DevExpress.XtraEditors.SimpleButton btnRemoveTarget;
     }
 }

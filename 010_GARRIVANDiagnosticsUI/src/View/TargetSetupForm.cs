@@ -106,6 +106,11 @@ namespace GARRIVAN.DiagnosticsUI.View
             routerIPEdit.Text = "";
         }
 
+        private void btnRemoveTarget_Click(object sender, EventArgs e)
+        {
+            _parent.DiagnosticsHubView_TargetRemoved(new TargetChangedArgs(routerIPEdit.EditValue as string));
+        }
+
         private void btnPopulate_Click(object sender, EventArgs e)
         {
             _parent.DiagnosticsHubView_PopulateDevices();
