@@ -16,7 +16,7 @@ namespace GARRIVAN.Diagnostics.Command
             {
                 // The arguments are in the opposite order from BatteryLevelCommand's GetDeviceData
                 // call.
-                dd = await consumer.GetDeviceData(deviceID, 1, token: token).ConfigureAwait(false);
+                dd = await consumer.GetDeviceData(deviceID, 1, cancellationToken: token).ConfigureAwait(false);
                 attempts--;
             }
             if (dd?.data != null)
