@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using GARRIVAN.Diagnostics.Command;
 using GARRIVAN.DiagnosticsUI.Presenter;
 using GARRIVAN.DiagnosticsUI.View;
+using StandInServers;
 using Xunit;
 
 namespace GARRIVAN.Tests.Diagnostics;
@@ -13,6 +14,32 @@ namespace GARRIVAN.Tests.Diagnostics;
 /// </summary>
 public class DiagnosticsTests : IDisposable
 {
+    private const string A = "fd00::212:4b00:a1b2:c3d4", B = "fd00::212:4b00:e0f:1011", Offline = "fd00::212:4b00:dead:beef";
+
+    /// <summary>The stand-in gateway with two devices that answer and one that does not.</summary>
+    public sealed class Gateway : IDisposable
+    {
+        public GatewayServer Server { get; }
+
+        public Gateway()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, $@"{{ ""id"": ""LMBR-0042"", ""devices"": [
+  {{ ""id"": ""{A}"", ""part_type"": ""LMRC-212"", ""sw_version"": ""10.70"", ""hw_version"": ""2"", ""rssi"": -55.5,
+     ""data"": [ {{ ""index"": ""10"", ""name"": ""Battery"", ""value"": ""2.6"" }}, {{ ""index"": ""23"", ""name"": ""Level"", ""value"": ""100e0"" }} ],
+     ""leaves"": [ {{ ""mac"": ""00:12:4B:00:A1:B2:C3:D4"", ""batt"": ""2.6"" }}, {{ ""mac"": ""00:12:4B:00:0E:0F:10:11"", ""batt"": ""2.8"" }} ],
+     ""table_list"": [ {{ ""index"": ""0"", ""lId"": ""17"" }}, {{ ""index"": ""1"", ""lId"": ""18"" }} ],
+     ""pairs"": [ {{ ""model"": ""LMPS-6000"", ""mac"": ""00.4B.0E0F1011"", ""load"": 1 }} ] }},
+  {{ ""id"": ""{B}"", ""part_type"": ""LMPS-6000"", ""sw_version"": ""2.14"", ""hw_version"": ""1"", ""rssi"": -74, ""via"": ""{A}"",
+     ""data"": [ {{ ""index"": ""10"", ""name"": ""Battery"", ""value"": ""2.8"" }} ] }},
+  {{ ""id"": ""{Offline}"", ""part_type"": ""LMSW-105"", ""offline"": true }} ] }}");
+            Server = GatewayServer.Start(0, file);
+            File.Delete(file);
+        }
+
+        public void Dispose() => Server.Stop();
+    }
+
     private class TestView : DiagnosticsHubView
     {
         public void AddGateway(string address) => OnTargetAdded(new TargetChangedArgs(address));
@@ -21,16 +48,21 @@ public class DiagnosticsTests : IDisposable
 
     private readonly TestView view;
     private readonly DiagnosticsPresenter presenter;
+    private readonly Gateway gateway;
 
     public DiagnosticsTests()
     {
-        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        gateway = new Gateway();
         view = new TestView();
         presenter = new DiagnosticsPresenter(view);
         view.Show();
     }
 
-    public void Dispose() => view.Close();
+    public void Dispose()
+    {
+        view.Close();
+        gateway.Dispose();
+    }
 
     private T Field<T>(string name) => (T)typeof(DiagnosticsHubView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
 
@@ -94,5 +126,48 @@ public class DiagnosticsTests : IDisposable
         view.DiagnosticsHubView_TargetRemoved(new TargetChangedArgs("10.1.2.3"));
         Assert.Equal("Diagnostics - [0 LMBRs]", view.Text);
         Assert.False(presenter.HasTargetIPs);
+    }
+
+    /// <summary>Adds the stand-in gateway, fills the device list from it and leaves the offline device out.</summary>
+    private void AddGatewayAndDevices()
+    {
+        // The window's awaits come back on its own thread, as under Application.Run.
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        view.AddGateway($"127.0.0.1:{gateway.Server.Port}");
+        view.DiagnosticsHubView_PopulateDevices();
+        Pump(() => !view.IsSending);
+        Assert.Equal(new[] { A, B, Offline }, presenter.DeviceIDsToQuery);
+        view.DiagnosticsHubView_DeviceExcluded(new QueryChangedArgs(Offline));
+    }
+
+    private List<string> Send(CommandEnum command)
+    {
+        Field<DevExpress.XtraEditors.LookUpEdit>("commandLookUpEdit").EditValue = command;
+        Field<Button>("btnSend").PerformClick();
+        Pump(() => !view.IsSending);
+        return view.GetSaveData().Select(r => string.Join(";", r.GetProperties().Select(p => $"{p.Name}={p.Value}"))).ToList();
+    }
+
+    [Theory]
+    [InlineData(CommandEnum.AllDevices, "SerialNumber=" + A, "SerialNumber=" + B, "SerialNumber=" + Offline)]
+    [InlineData(CommandEnum.ConnectionStrength, "RSSI=-55.5;ConnectionStrength=3", "RSSI=-74;ConnectionStrength=2")]
+    [InlineData(CommandEnum.Ping, "SerialNumber=" + A + ";Version=10.70;HardwareVersion=2", "SerialNumber=" + B + ";Version=2.14;HardwareVersion=1")]
+    [InlineData(CommandEnum.Hops, "SerialNumber=" + A + ";Name=;NetworkID=LMBR-0042;Hops=1", "SerialNumber=" + B + ";Name=;NetworkID=LMBR-0042;Hops=2", "SerialNumber=" + Offline)]
+    [InlineData(CommandEnum.BatteryLevel, "SerialNumber=" + A + ";BatteryLevel=50 %", "SerialNumber=" + B + ";BatteryLevel=75 %")]
+    [InlineData(CommandEnum.LastKnownBatteryLevel, "SerialNumber=00:12:4B:00:0E:0F:10:11;BatteryLevel=75 %", "SerialNumber=" + B + ";BatteryLevel=Unable to read")]
+    [InlineData(CommandEnum.TableList, "SerialNumber=" + A + ";Errors=0;Actions=2", "SerialNumber=" + B + ";Errors=0;Actions=0")]
+    [InlineData(CommandEnum.DeviceDictionary, "SerialNumber=" + A + ";Count=2", "SerialNumber=" + B + ";Count=1")]
+    [InlineData(CommandEnum.Save, "SerialNumber=" + A + ";Message=OK", "SerialNumber=" + B + ";Message=OK")]
+    [InlineData(CommandEnum.PtPTable, "SerialNumber=" + A + ";Count=1;LoadData=[0E0F1011 : 1] ", "SerialNumber=" + B + ";Count=0;LoadData=")]
+    [InlineData(CommandEnum.HistoricalData, "Message=Button 3 Pressed", "Message=Power Lost", "Message=Motion Detected", "Message=Low Signal Strength")]
+    public void EachCommandFillsTheGridFromTheGateway(CommandEnum command, params string[] expected)
+    {
+        AddGatewayAndDevices();
+        var rows = Send(command);
+        Assert.Equal(command == CommandEnum.HistoricalData ? 8 : expected.Length, rows.Count);
+        for (int i = 0; i < expected.Length; i++)
+            foreach (var cell in expected[i].Split(';'))
+                Assert.Contains(cell, rows[i].Split(';'));
+        Assert.StartsWith("Send Complete. Success: ", Field<Control>("messageLabel").Text);
     }
 }

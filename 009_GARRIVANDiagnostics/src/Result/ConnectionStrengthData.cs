@@ -40,8 +40,8 @@ namespace GARRIVAN.Diagnostics.Result
         public int GetConnectionStrengthValue()
         {
             // Maps RSSI onto twice its offset from -100. For example, -55 gives 2*45 = 90. A
-            // non-numeric, non-error text may throw from the parse.
-            return IsErrorResult ? 0 : 2 * (((int)_rssi.TryParseExponentialNotation()) + 100);
+            // non-numeric, non-error text may throw from the conversion.
+            return IsErrorResult ? 0 : 2 * (Convert.ToInt32(_rssi.TryParseExponentialNotation()) + 100);
         }
 
         public bool IsErrorResult { get { return _rssi.Contains("ERROR"); } }
