@@ -170,4 +170,32 @@ public class DiagnosticsTests : IDisposable
                 Assert.Contains(cell, rows[i].Split(';'));
         Assert.StartsWith("Send Complete. Success: ", Field<Control>("messageLabel").Text);
     }
+
+    [Fact]
+    public void ADeviceThatDoesNotAnswerShowsItsErrorRowAndCounts()
+    {
+        AddGatewayAndDevices();
+        view.DiagnosticsHubView_DeviceIncluded(new QueryChangedArgs(Offline));
+        var rows = Send(CommandEnum.DeviceDictionary);
+        Assert.Equal("SerialNumber=" + Offline + ";Count=Failed to Respond", rows[2]);
+        Assert.Equal("Send Complete. Success: 2 of 3  Error: 1 of 3", Field<Control>("messageLabel").Text);
+    }
+
+    [Fact]
+    public void SaveWritesTheGridAsCsvAndTxt()
+    {
+        AddGatewayAndDevices();
+        Send(CommandEnum.Ping);
+        var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(folder);
+        view.SaveAs(folder, "results", "csv");
+        view.SaveAs(folder, "results", "txt");
+        view.SaveAs(folder, "results", "pdf");
+        var csv = File.ReadAllLines(folder + "results.csv");
+        Assert.Equal(new[] { "Name,SerialNumber,Version,HardwareVersion,ResponseTime," }, csv.Take(1));
+        Assert.StartsWith("LMRC-212," + A + ",10.70,2,", csv[1]);
+        Assert.StartsWith("LMPS-6000\t" + B + "\t2.14\t1\t", File.ReadAllLines(folder + "results.txt")[2]);
+        Assert.Equal(2, Directory.GetFiles(folder).Length);
+        Directory.Delete(folder, true);
+    }
 }
