@@ -478,11 +478,11 @@ namespace GARRIVAN.DiagnosticsUI.View
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         //extract filetype info from filepath
-                        var filepath = saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.LastIndexOf('\\') + 1);
-                        var filename = saveFileDialog.FileName.Substring(saveFileDialog.FileName.LastIndexOf('\\') + 1).Split('.')[0];
+                        var filepath = saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                        var filename = saveFileDialog.FileName.Substring(saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1).Split('.')[0];
                         // With no dot in the name, Split returns one piece, so filetype equals
                         // filename.
-                        var filetype = saveFileDialog.FileName.Substring(saveFileDialog.FileName.LastIndexOf('\\') + 1).Split('.').Last();
+                        var filetype = saveFileDialog.FileName.Substring(saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1).Split('.').Last();
                         OnSave(new SaveArgs(filepath, filename, filetype));
                     }
                 }
