@@ -17,7 +17,7 @@ public class DiagnosticsTests : IDisposable
     private const string A = "fd00::212:4b00:a1b2:c3d4", B = "fd00::212:4b00:e0f:1011", Offline = "fd00::212:4b00:dead:beef";
 
     /// <summary>The stand-in gateway with two devices that answer and one that does not.</summary>
-    public sealed class Gateway : IDisposable
+    private sealed class Gateway : IDisposable
     {
         public GatewayServer Server { get; }
 
