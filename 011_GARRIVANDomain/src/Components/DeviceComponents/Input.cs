@@ -2,10 +2,9 @@ using System;
 using System.Linq;
 using GARRIVAN.DeviceFirmware;
 using GARRIVAN.DeviceTypes;
-using GARRIVAN.Domain.Repository.DLMdb;
+using static GARRIVAN.Domain.Repository.DLMdb;
 using System.ComponentModel;
 using GARRIVAN.Schedules;
-using GARRIVAN.Domain.Helpers;
 
 namespace GARRIVAN.Domain.Components.DeviceComponents
 {
