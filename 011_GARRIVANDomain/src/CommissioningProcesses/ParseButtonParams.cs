@@ -1,6 +1,7 @@
 using GARRIVAN.DeviceTypes;
 using GARRIVAN.Domain.Components.DeviceComponents;
 using GARRIVAN.Irb;
+using GARRIVAN.Diagnostics;
 using Logging;
 using System;
 using System.Linq;
