@@ -317,6 +317,10 @@ namespace GARRIVAN.DeviceTypes.Enums
         [Description("Remote Single Channel RC")] RemoteSingleChannelRC = 0x40E5,
         #endregion SoO report (issue 11)
 
+        #region Commissioning processes (issue 10)
+        [Description("Group Scanner")] GroupScanner = 0x40F0,
+        #endregion Commissioning processes (issue 10)
+
         #endregion Axon Products
 
     }

@@ -41,7 +41,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 btnType = message.Payload[9];
             } else
             {
-                button.EventPriority = PriorityLevelEnum._8;
+                button.EventPriority = PriorityLevelEnum.Level_08_Override;
             }
 
             button.ProcessButtonTypeInput(btnType, command: 1);
