@@ -130,7 +130,7 @@ public class Device
             foreach (var zoneRow in daylightingRow.GetDaylightingZoneRows())
                 list.Add(DeviceType == DeviceTypeEnum.LMLS_500 ? new DaylightingLMLS500Zone(project, zoneRow) : new DaylightingZone(project, zoneRow));
         }
-        list.AddRange(deviceRow.GetBridgeRows().Select(b => new WiredBridge(project, b)));
+        list.AddRange(deviceRow.GetBridgeRows().Select(b => new Bridge(project, b)));
         var sensorType = DeviceType.GetSensorType();
         foreach (var sensorRow in deviceRow.GetSensorRows())
         {

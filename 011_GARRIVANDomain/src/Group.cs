@@ -14,5 +14,5 @@ public class Group
         this.groupRow = groupRow;
     }
 
-    public int Id => groupRow.Id;
+    public ushort Id => groupRow.Id;
 }

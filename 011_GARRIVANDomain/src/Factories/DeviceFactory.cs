@@ -73,6 +73,11 @@ public class DeviceFactory
                 daylightingRow.DeviceKey = deviceRow.Key;
                 db.Daylighting.AddDaylightingRow(daylightingRow);
                 break;
+            case DeviceClassEnum.BasModule:
+                var bridgeRow = db.Bridge.NewBridgeRow();
+                bridgeRow.DeviceKey = deviceRow.Key;
+                db.Bridge.Rows.Add(bridgeRow);
+                break;
         }
 
         return new Device(project, deviceRow);

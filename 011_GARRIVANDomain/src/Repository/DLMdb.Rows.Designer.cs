@@ -300,6 +300,27 @@ partial class DLMdb
             return (LoadBankRow[])GetChildRows(Table.ChildRelations["Device_LoadBank"]);
         }
 
+        public AstroRow[] GetAstroRows()
+        {
+            if (Table.ChildRelations["FK_Device_Astro"] == null)
+                return new AstroRow[0];
+            return (AstroRow[])GetChildRows(Table.ChildRelations["FK_Device_Astro"]);
+        }
+
+        public OccupyRow[] GetOccupyRows()
+        {
+            if (Table.ChildRelations["FK_Device_Occupy"] == null)
+                return new OccupyRow[0];
+            return (OccupyRow[])GetChildRows(Table.ChildRelations["FK_Device_Occupy"]);
+        }
+
+        public ButtonEventRow[] GetButtonEventRows()
+        {
+            if (Table.ChildRelations["FK_Device_ButtonEvent"] == null)
+                return new ButtonEventRow[0];
+            return (ButtonEventRow[])GetChildRows(Table.ChildRelations["FK_Device_ButtonEvent"]);
+        }
+
         public BridgeRow BridgeRow
         {
             get => (BridgeRow)GetParentRow(Table.ParentRelations["Bridge_Device"]);
@@ -2897,6 +2918,12 @@ partial class DLMdb
             this[tableAstro.SceneKeyColumn] = Convert.DBNull;
         }
 
+        public byte Slot
+        {
+            get => this[tableAstro.SlotColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Slot' in table 'Astro' is DBNull.", null);
+            set => this[tableAstro.SlotColumn] = value;
+        }
+
         public DeviceRow DeviceRow
         {
             get => (DeviceRow)GetParentRow(Table.ParentRelations["FK_Device_Astro"]);
@@ -3485,6 +3512,54 @@ partial class DLMdb
         public void SetSceneKeyNull()
         {
             this[tableButtonEvent.SceneKeyColumn] = Convert.DBNull;
+        }
+
+        public byte Slot
+        {
+            get => this[tableButtonEvent.SlotColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Slot' in table 'ButtonEvent' is DBNull.", null);
+            set => this[tableButtonEvent.SlotColumn] = value;
+        }
+
+        public byte Input
+        {
+            get => this[tableButtonEvent.InputColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Input' in table 'ButtonEvent' is DBNull.", null);
+            set => this[tableButtonEvent.InputColumn] = value;
+        }
+
+        public byte OnActLevel
+        {
+            get => this[tableButtonEvent.OnActLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OnActLevel' in table 'ButtonEvent' is DBNull.", null);
+            set => this[tableButtonEvent.OnActLevelColumn] = value;
+        }
+
+        public byte OffActLevel
+        {
+            get => this[tableButtonEvent.OffActLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OffActLevel' in table 'ButtonEvent' is DBNull.", null);
+            set => this[tableButtonEvent.OffActLevelColumn] = value;
+        }
+
+        public byte OnAction
+        {
+            get => this[tableButtonEvent.OnActionColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OnAction' in table 'ButtonEvent' is DBNull.", null);
+            set => this[tableButtonEvent.OnActionColumn] = value;
+        }
+
+        public byte OffAction
+        {
+            get => this[tableButtonEvent.OffActionColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OffAction' in table 'ButtonEvent' is DBNull.", null);
+            set => this[tableButtonEvent.OffActionColumn] = value;
+        }
+
+        public byte ActiveDays
+        {
+            get => this[tableButtonEvent.ActiveDaysColumn] is byte v ? v : throw new StrongTypingException("The value for column 'ActiveDays' in table 'ButtonEvent' is DBNull.", null);
+            set => this[tableButtonEvent.ActiveDaysColumn] = value;
+        }
+
+        public byte Priority
+        {
+            get => this[tableButtonEvent.PriorityColumn] is byte v ? v : throw new StrongTypingException("The value for column 'Priority' in table 'ButtonEvent' is DBNull.", null);
+            set => this[tableButtonEvent.PriorityColumn] = value;
         }
 
         public DeviceRow DeviceRow

@@ -3972,6 +3972,7 @@ partial class DLMdb
         private DataColumn columnDeviceKey;
         private DataColumn columnGroupKey;
         private DataColumn columnSceneKey;
+        private DataColumn columnSlot;
 
         public AstroDataTable()
         {
@@ -4000,6 +4001,8 @@ partial class DLMdb
 
         public DataColumn SceneKeyColumn => columnSceneKey;
 
+        public DataColumn SlotColumn => columnSlot;
+
         public int Count => Rows.Count;
 
         public AstroRow this[int index] => (AstroRow)Rows[index];
@@ -4021,6 +4024,7 @@ partial class DLMdb
             columnDeviceKey = Columns["DeviceKey"];
             columnGroupKey = Columns["GroupKey"];
             columnSceneKey = Columns["SceneKey"];
+            columnSlot = Columns["Slot"];
         }
 
         private void InitClass()
@@ -4031,6 +4035,9 @@ partial class DLMdb
             Columns.Add(columnGroupKey);
             columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnSceneKey);
+            columnSlot = new DataColumn("Slot", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnSlot);
+            columnSlot.DefaultValue = (byte)0;
         }
 
         public AstroRow NewAstroRow()
@@ -4606,6 +4613,14 @@ partial class DLMdb
         private DataColumn columnButtonKey;
         private DataColumn columnGroupKey;
         private DataColumn columnSceneKey;
+        private DataColumn columnSlot;
+        private DataColumn columnInput;
+        private DataColumn columnOnActLevel;
+        private DataColumn columnOffActLevel;
+        private DataColumn columnOnAction;
+        private DataColumn columnOffAction;
+        private DataColumn columnActiveDays;
+        private DataColumn columnPriority;
 
         public ButtonEventDataTable()
         {
@@ -4636,6 +4651,22 @@ partial class DLMdb
 
         public DataColumn SceneKeyColumn => columnSceneKey;
 
+        public DataColumn SlotColumn => columnSlot;
+
+        public DataColumn InputColumn => columnInput;
+
+        public DataColumn OnActLevelColumn => columnOnActLevel;
+
+        public DataColumn OffActLevelColumn => columnOffActLevel;
+
+        public DataColumn OnActionColumn => columnOnAction;
+
+        public DataColumn OffActionColumn => columnOffAction;
+
+        public DataColumn ActiveDaysColumn => columnActiveDays;
+
+        public DataColumn PriorityColumn => columnPriority;
+
         public int Count => Rows.Count;
 
         public ButtonEventRow this[int index] => (ButtonEventRow)Rows[index];
@@ -4658,6 +4689,14 @@ partial class DLMdb
             columnButtonKey = Columns["ButtonKey"];
             columnGroupKey = Columns["GroupKey"];
             columnSceneKey = Columns["SceneKey"];
+            columnSlot = Columns["Slot"];
+            columnInput = Columns["Input"];
+            columnOnActLevel = Columns["OnActLevel"];
+            columnOffActLevel = Columns["OffActLevel"];
+            columnOnAction = Columns["OnAction"];
+            columnOffAction = Columns["OffAction"];
+            columnActiveDays = Columns["ActiveDays"];
+            columnPriority = Columns["Priority"];
         }
 
         private void InitClass()
@@ -4670,6 +4709,30 @@ partial class DLMdb
             Columns.Add(columnGroupKey);
             columnSceneKey = new DataColumn("SceneKey", typeof(int), null, MappingType.Element);
             Columns.Add(columnSceneKey);
+            columnSlot = new DataColumn("Slot", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnSlot);
+            columnSlot.DefaultValue = (byte)0;
+            columnInput = new DataColumn("Input", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnInput);
+            columnInput.DefaultValue = (byte)0;
+            columnOnActLevel = new DataColumn("OnActLevel", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOnActLevel);
+            columnOnActLevel.DefaultValue = (byte)0;
+            columnOffActLevel = new DataColumn("OffActLevel", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOffActLevel);
+            columnOffActLevel.DefaultValue = (byte)0;
+            columnOnAction = new DataColumn("OnAction", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOnAction);
+            columnOnAction.DefaultValue = (byte)0;
+            columnOffAction = new DataColumn("OffAction", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnOffAction);
+            columnOffAction.DefaultValue = (byte)0;
+            columnActiveDays = new DataColumn("ActiveDays", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnActiveDays);
+            columnActiveDays.DefaultValue = (byte)0;
+            columnPriority = new DataColumn("Priority", typeof(byte), null, MappingType.Element);
+            Columns.Add(columnPriority);
+            columnPriority.DefaultValue = (byte)0;
         }
 
         public ButtonEventRow NewButtonEventRow()

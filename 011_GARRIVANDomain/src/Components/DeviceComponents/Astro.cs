@@ -13,4 +13,6 @@ public class Astro
     {
         this.astroRow = astroRow;
     }
+
+    public byte Slot => astroRow.Slot;
 }

@@ -12,10 +12,6 @@ namespace GARRIVAN.Domain.Components.DeviceComponents;
 /// </summary>
 public class SixLoWPANLoad : Load
 {
-    private byte _activeLevel;
-    private byte _lNZLevel;
-    private OperatingModeEnum _currentOperatingMode;
-    private DateTime _lastStatusReadTimestamp;
     private double _dLHDaylightOnReading;
     private double _dLHDaylightOffReading;
     private double _dLHUserLightsOn;
@@ -25,11 +21,6 @@ public class SixLoWPANLoad : Load
     {
     }
 
-    /// <summary>
-    /// The levels the load holds at each of its 17 priorities, as last read from the device.
-    /// </summary>
-    public byte[] PriorityLevels { get; set; } = new byte[17];
-
     public int DLHResponsiveness
     {
         get => loadRow.DLHResponsiveness;
@@ -37,17 +28,6 @@ public class SixLoWPANLoad : Load
         {
             if (DLHResponsiveness == value) return;
             loadRow.DLHResponsiveness = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public bool IsOutputInverted
-    {
-        get => loadRow.IsOutputInverted;
-        set
-        {
-            if (IsOutputInverted == value) return;
-            loadRow.IsOutputInverted = value;
             NotifyPropertyChanged();
         }
     }
@@ -74,61 +54,6 @@ public class SixLoWPANLoad : Load
         }
     }
 
-    public byte BurnInTime
-    {
-        get => loadRow.BurnInTime;
-        set
-        {
-            if (BurnInTime == value) return;
-            loadRow.BurnInTime = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public LoadTypeEnum LoadType
-    {
-        get => loadRow.LoadType;
-        set
-        {
-            if (LoadType == value) return;
-            loadRow.LoadType = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public bool IsOutOfService
-    {
-        get => loadRow.IsOutOfService;
-        set
-        {
-            if (IsOutOfService == value) return;
-            loadRow.IsOutOfService = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public byte CalibrationLowLimit
-    {
-        get => loadRow.CalibrationLowLimit;
-        set
-        {
-            if (CalibrationLowLimit == value) return;
-            loadRow.CalibrationLowLimit = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public byte CalibrationHighLimit
-    {
-        get => loadRow.CalibrationHighLimit;
-        set
-        {
-            if (CalibrationHighLimit == value) return;
-            loadRow.CalibrationHighLimit = value;
-            NotifyPropertyChanged();
-        }
-    }
-
     public byte RelayContactPulseSeconds
     {
         get => loadRow.RelayContactPulseSeconds;
@@ -147,50 +72,6 @@ public class SixLoWPANLoad : Load
         {
             if (ShedMode == value) return;
             loadRow.ShedMode = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public byte ActiveLevel
-    {
-        get => _activeLevel;
-        set
-        {
-            if (Equals(_activeLevel, value)) return;
-            _activeLevel = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public byte LNZLevel
-    {
-        get => _lNZLevel;
-        set
-        {
-            if (Equals(_lNZLevel, value)) return;
-            _lNZLevel = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public OperatingModeEnum CurrentOperatingMode
-    {
-        get => _currentOperatingMode;
-        set
-        {
-            if (Equals(_currentOperatingMode, value)) return;
-            _currentOperatingMode = value;
-            NotifyPropertyChanged();
-        }
-    }
-
-    public DateTime LastStatusReadTimestamp
-    {
-        get => _lastStatusReadTimestamp;
-        set
-        {
-            if (Equals(_lastStatusReadTimestamp, value)) return;
-            _lastStatusReadTimestamp = value;
             NotifyPropertyChanged();
         }
     }
