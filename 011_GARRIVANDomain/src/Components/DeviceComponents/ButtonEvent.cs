@@ -40,7 +40,7 @@ public class ButtonEvent
     public byte Input
     {
         get => buttonEventRow.Input;
-        internal set => buttonEventRow.Input = value;
+        set => buttonEventRow.Input = value;
     }
 
     /// <summary>
