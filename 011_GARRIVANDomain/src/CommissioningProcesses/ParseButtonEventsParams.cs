@@ -45,9 +45,9 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 			byte slotIndex = message.Payload[1];
 			byte input = message.Payload[2];
 			byte days = message.Payload[6];
-			// This group number starts at offset 7 and overlaps the priority byte, while the value
-			// actually stored is read from offset 8. It serves only as the empty-slot test below.
-			ushort groupNumber = IrbArray.BytesToUShort(message, 7);
+			// The group or scene number (offset 8, after the priority byte); it serves only as the
+			// empty-slot test below.
+			ushort groupNumber = IrbArray.BytesToUShort(message, 8);
 
 			// remove empty button events
 			if (input == 0 || input > ButtonEvent.MaxDeviceInput || days == 0 || groupNumber == 0 || groupNumber == ushort.MaxValue)
