@@ -152,6 +152,7 @@ public class Device
             // The wireless bridge also sits on the wired bus, where its serial number reaches it.
             if (DeviceType == DeviceTypeEnum.LMBR_600 || DeviceType == DeviceTypeEnum.LMBR_650)
                 list.AddRange(new IDeviceComponent[] { new SixLoWPANBridge(project), new WiredBacnetIdentity(project, deviceRow) });
+            list.AddRange(deviceRow.GetWirelessRows().Select(w => new WirelessIdentity(project, w)));
         }
         else
         {

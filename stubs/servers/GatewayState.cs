@@ -149,6 +149,13 @@ public class GatewayState
                 case ("POST", "multi_lmbr/primary"):
                 case ("POST", "multi_lmbr/set_to_child"):
                     Multi["primary_id"] = r.Json()["id"] ?? r.Json()["master_id"];
+                    if (route == "multi_lmbr/set_to_child")
+                        foreach (var d in devices)
+                        {
+                            d["id"] = Readdress((string)d["id"], (string)Multi["primary_id"]);
+                            if (d["via"] != null)
+                                d["via"] = Readdress((string)d["via"], (string)Multi["primary_id"]);
+                        }
                     return Ok(new JObject { ["netkey"] = pans.Values.FirstOrDefault()?["netkey"] });
                 case ("POST", "multi_lmbr/undo_set_to_child"):
                     Multi["primary_id"] = gateway["id"];
@@ -189,6 +196,16 @@ public class GatewayState
         var mac = System.Net.IPAddress.Parse(ipv6).GetAddressBytes().Skip(8).ToArray();
         mac[0] ^= 0x02;
         return string.Join(".", mac);
+    }
+
+    /// <summary>A device of a gateway that joins another's network keeps its interface id (the end
+    /// of its address, its MAC) and takes that network's prefix, which the stand-in makes from the
+    /// primary's id: fd00:HHHH::/64.</summary>
+    private static string Readdress(string ipv6, string primaryId)
+    {
+        var hash = (ushort)primaryId.Aggregate(0, (h, c) => h * 31 + c);
+        var prefix = new byte[] { 0xfd, 0, (byte)(hash >> 8), (byte)hash, 0, 0, 0, 0 };
+        return new System.Net.IPAddress(prefix.Concat(System.Net.IPAddress.Parse(ipv6).GetAddressBytes().Skip(8)).ToArray()).ToString();
     }
 
     private static JToken Remove(JToken item)

@@ -1,6 +1,7 @@
 using GARRIVAN.Domain;
 using GARRIVAN.Domain.CommissioningProcesses;
 using GARRIVAN.Domain.CommissioningProcesses.Wireless;
+using GARRIVAN.Domain.Components.DeviceComponents;
 using GARRIVAN.Domain.Components.NetworkDeviceComponents;
 using GARRIVAN.LMBRAPI;
 using GARRIVAN.Tests.Gateway;
@@ -88,14 +89,29 @@ public class GatewayProcessTests
     {
         using var primaryGateway = new GatewayFixture();
         var childFile = Path.GetTempFileName();
-        File.WriteAllText(childFile, "{ \"id\": \"LMBR-0043\", \"mac\": \"00:12:4B:00:00:00:00:43\", \"version\": \"4.1.0\", \"devices\": [] }");
+        var switches = new[] { "fd43::212:4b00:43:1", "fd43::212:4b00:43:2" };
+        File.WriteAllText(childFile, "{ \"id\": \"LMBR-0043\", \"mac\": \"00:12:4B:00:00:00:00:43\", \"version\": \"4.1.0\", \"devices\": ["
+            + string.Join(",", switches.Select(ip => $"{{ \"id\": \"{ip}\", \"name\": \"Switch\", \"part_type\": \"W-LMSW-605\" }}")) + "] }");
         var childServer = GatewayServer.Start(0, childFile);
         try
         {
             var primary = primaryGateway.Consumer();
             var child = new LmbrApiConsumer($"127.0.0.1:{childServer.Port}", primaryGateway.Certificates);
             await child.SendPanParameters(new WebApiPan { profile_name = "LMBR-0043", channel = 15, pan_id = 0x43, netkey = "00112233445566778899AABBCCDDEEFF" });
-            var db = Domain.DLMdbTests.NewProject(out _);
+            var db = Domain.DLMdbTests.NewProject(out var room);
+            var project = new Project(db);
+            Device Wireless(string ipv6)
+            {
+                var deviceRow = db.Device.NewDeviceRow();
+                deviceRow.RoomRow = room;
+                deviceRow.DeviceType = GARRIVAN.DeviceTypes.Enums.DeviceTypeEnum.W_LMSW_605;
+                db.Device.AddDeviceRow(deviceRow);
+                var row = db.Wireless.NewWirelessRow();
+                row.DeviceRow = deviceRow;
+                row.IPv6Address = ipv6;
+                db.Wireless.Rows.Add(row);
+                return new Device(project, deviceRow);
+            }
             SixLoWPAN Network(string lmbrId)
             {
                 var row = db.Network.NewNetworkRow();
@@ -110,7 +126,13 @@ public class GatewayProcessTests
             // Not a child yet: removal finds nothing to do.
             Assert.False(await new RemoveLMBRFromMultiNetwork(childNetwork, child, primary).Execute(progress, default));
 
-            Assert.True(await new RejoinMultiNetwork(childNetwork, primaryNetwork, true, new List<Device>(), child, primary).Execute(progress, default));
+            // The child's two switches take the primary network's prefix; their rows follow by MAC.
+            var devices = switches.Select(Wireless).ToList();
+            Assert.True(await new RejoinMultiNetwork(childNetwork, primaryNetwork, true, devices, child, primary).Execute(progress, default));
+            var rejoined = (await child.GetAllDevices()).Select(d => d.id).ToList();
+            Assert.Equal(rejoined, devices.Select(d => ((IWirelessDeviceIdentity)d.Identity).IPv6Address));
+            Assert.Equal(switches.Select(ip => ip.ConvertIPv6ToCloudMAC()), rejoined.Select(ip => ip.ConvertIPv6ToCloudMAC()));
+            Assert.DoesNotContain(rejoined, ip => ip.StartsWith("fd43:"));
             Assert.True(await primary.GetIsChild("LMBR-0043"));
             Assert.True(await child.GetIsChild("LMBR-0043"));
             Assert.Equal(15, (await primary.GetAllPans())["LMBR-0043"].channel);

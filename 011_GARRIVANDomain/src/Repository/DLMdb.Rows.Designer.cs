@@ -272,6 +272,13 @@ partial class DLMdb
             return (BridgeRow[])GetChildRows(Table.ChildRelations["FK_Device_Bridge"]);
         }
 
+        public WirelessRow[] GetWirelessRows()
+        {
+            if (Table.ChildRelations["FK_Device_Wireless"] == null)
+                return new WirelessRow[0];
+            return (WirelessRow[])GetChildRows(Table.ChildRelations["FK_Device_Wireless"]);
+        }
+
         public ClockRow[] GetClockRows()
         {
             if (Table.ChildRelations["Device_Clock"] == null)
