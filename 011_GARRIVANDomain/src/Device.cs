@@ -42,6 +42,12 @@ public class Device
         set => deviceRow.HardwareVersion = value?.ToString();
     }
 
+    public byte InterfaceVersion
+    {
+        get => deviceRow.InterfaceVersion;
+        set => deviceRow.InterfaceVersion = value;
+    }
+
     public string DateCode
     {
         get => deviceRow.DateCode;
@@ -139,6 +145,15 @@ public class Device
                         list.Add(new UltraSonicSensor(project, modeRow));
                 }
             }
+        }
+        if (DeviceType.IsWireless())
+        {
+            if (DeviceType == DeviceTypeEnum.LMBR_600 || DeviceType == DeviceTypeEnum.LMBR_650)
+                list.Add(new SixLoWPANBridge(project));
+        }
+        else
+        {
+            list.Add(new WiredBacnetIdentity(project, deviceRow));
         }
         if (deviceClass == DeviceClassEnum.OccupancySensor)
             list.Add(new OccupancySensor(project));

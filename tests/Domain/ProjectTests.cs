@@ -16,7 +16,7 @@ public class ProjectTests
     private static Room NewRoom(out DLMdb db, out Project project)
     {
         db = DLMdbTests.NewProject(out var roomRow);
-        db.Room.RemoveRoomRow(roomRow);
+        db.Room.Rows.Remove(roomRow);
         project = new Project(db);
         return project.AddRoom(db.Area[0], "Office");
     }
@@ -35,6 +35,7 @@ public class ProjectTests
         Assert.Equal(new[] { DeviceTypeEnum.LMRC_211, DeviceTypeEnum.LMSW_105, DeviceTypeEnum.LMDC_100 }, types);
         var rc = reopened.GetAllDevices().First();
         Assert.Single(rc.GetComponents<Controller>());
+        Assert.IsType<WiredBacnetIdentity>(rc.Identity);
         Assert.Equal(DeviceTypeEnum.LMRC_211.GetControllerLoadCount(), rc.GetComponents<WiredLoad>().Count());
         Assert.True(reopened.GetAllDevices().ElementAt(1).HasComponent<Switch>());
         var sensor = reopened.GetAllDevices().Last();
