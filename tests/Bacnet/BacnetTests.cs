@@ -55,7 +55,6 @@ public class BacnetTests
     {
         using var device = BacnetStandInDevice.Start(4003);
         device.IrbDevices.UnionWith([0x00A1B2C3u, 0x00A1B2C4u]);
-        device.BootloadReplies[0x42] = [0x0D, 0x01];
         using var connection = Connect(device);
         var irb = new BACnetIrbConnection(connection);
 
@@ -72,11 +71,13 @@ public class BacnetTests
         Assert.Equal([0x00A1B2C3u, 0x00A1B2C4u], all.Select(m => m.SourceSerialNo.Id).OrderBy(id => id));
         Assert.Equal(new List<byte> { (byte)IrbSFC.SwitchParams }, all.Single(m => m.SourceSerialNo.Id == 0x00A1B2C4u).Payload);
 
+        // A boot load request puts the device into its bootloader, which answers a set address with 0x0D.
+        Assert.NotSame(IrbMessage.NullMessage, await irb.SendBootloadRequest(new IrbMessageBuilder(0x00A1B2C3u, IrbFunctionCodeEnum.BootLoad).ToMessage()));
         var boot = IrbMessageBuilder.CreateBootLoaderMsg();
-        boot.Payload.AddRange([0x42, 0x00]);
+        boot.Payload.AddRange([0x41, 0x00, 0x01, 0x00]);
         var bootReply = await irb.SendBootloadRequest(boot.ToMessage(), IrbMessage.SendBootloaderAddressRequestCheck);
         Assert.True(bootReply.IsBootLoader);
-        Assert.Equal(new List<byte> { 0x0D, 0x01 }, bootReply.Payload);
+        Assert.Equal(new List<byte> { 0x0D }, bootReply.Payload);
 
         // A serial number nobody on the bus has: no answer, the timeout path.
         var nobody = new IrbMessageBuilder(0x00DEAD00u, IrbFunctionCodeEnum.SystemGet, IrbSFC.SwitchParams).ToMessage();

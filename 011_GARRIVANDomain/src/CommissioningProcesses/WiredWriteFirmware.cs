@@ -274,27 +274,26 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 			int retryCount = 0;
 
 			bool result = true;
-			// Addresses are inclusive, so the span is end minus current plus one. The loop stops
-			// once eight consecutive page writes have failed, because a success resets the retry
-			// count.
-			while ((endAddress - currentAddress + 1) > 0 && retryCount < BL_MSG_RETRIES)
+			// Addresses are inclusive, so the range is done once the current address passes the
+			// end address. The loop stops once eight consecutive page writes have failed, because
+			// a success resets the retry count.
+			while (retryCount < BL_MSG_RETRIES)
 			{
 
-				// When the current address reaches the end address, the range counts as done and
-				// progress reports 100. The byte at the end address itself is not written by this
-				// loop.
-				if (endAddress == currentAddress)
+				// When the current address passes the end address, the range counts as done and
+				// progress reports 100.
+				if (endAddress + 1 == currentAddress)
 				{
 					progress?.Report($"Progress, {deviceID}, 100");
 					return result;
 				}
 
 				// One page is written per pass. For example, with a page size of 128 and current
-				// address 256, the page ends at 384, or at the end address if that is smaller.
+				// address 256, the page ends at 384, or just past the end address if that is smaller.
 				var currentPageEnd = currentAddress + pageSize;
-				if (currentPageEnd > endAddress)
+				if (currentPageEnd > endAddress + 1)
 				{
-					currentPageEnd = endAddress;
+					currentPageEnd = endAddress + 1;
 				}
 
 				var process = new WiredWritePage(deviceID, data, blockSize, currentAddress, currentPageEnd, currentAddress, bootVersion, bootLoadTime, memory, connection, bSilenceTraffic, sourceSerialNumber);
