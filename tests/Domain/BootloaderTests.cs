@@ -76,4 +76,44 @@ public class BootloaderTests : IDisposable
         Assert.Null(device.InBootloader);
         Assert.False(device.Silenced);
     }
+
+    [Fact]
+    public async Task FirmwareFailsOnADeviceThatNeverEntersItsBootloaderOrHasAnUnknownVersion()
+    {
+        var definition = Definition();
+        byte[] image = definition.GetHexFlashData();
+        var (device, irb) = Start(4102, new BacnetStandInDevice.Bootloader(1024, 64, 64));
+        var old = new BacnetStandInDevice.Bootloader(1024, 64, 64) { Version = 15 };
+        var (oldDevice, oldIrb) = Start(4103, old);
+        using var _ = device;
+        using var __ = oldDevice;
+        Log log = new(), oldLog = new();
+
+        var results = await Task.WhenAll(
+            new WiredWriteFirmware(new SerialNumber(Serial + 1), definition, image, irb, doDelay: false).Execute(log, default),
+            new WiredWriteFirmware(new SerialNumber(Serial), definition, image, oldIrb, doDelay: false).Execute(oldLog, default));
+
+        Assert.Equal(new[] { false, false }, results);
+        Assert.Contains($"[{new SerialNumber(Serial + 1)}]: Device did not enter bootloader mode...", log);
+        Assert.Null(device.InBootloader);
+        Assert.Contains($"[{new SerialNumber(Serial)}]: Invalid bootloader version 15", oldLog);
+        Assert.All(old.Flash, b => Assert.Equal(0xFF, b));
+        Assert.False(device.Silenced || oldDevice.Silenced); // both ends lift the silence
+    }
+
+    [Fact]
+    public async Task WritesAndVerifiesEepromOnBootloader16()
+    {
+        var bootloader = new BacnetStandInDevice.Bootloader(1024, 128, 64) { Version = 16 };
+        var (device, irb) = Start(4104, bootloader);
+        using var _ = device;
+        var id = new SerialNumber(Serial);
+        byte[] data = Bytes(100, 5);
+
+        Assert.True(await new WiredInitializeProcessor(id, irb, doDelay: false).Execute(null, default));
+        Assert.True(await new WiredWriteEEPROM(id, data, 16, 64, 0, irb).Execute(null, default));
+        Assert.Equal(data, bootloader.Eeprom.Take(100));
+        Assert.True(await new WiredRestartProcessor(id, irb).Execute(null, default));
+        Assert.Null(device.InBootloader);
+    }
 }
