@@ -15,6 +15,7 @@ public class BootloaderTests : IDisposable
 {
     const uint Serial = 0x00C0FFEEu;
     readonly string dir = Path.Combine(Path.GetTempPath(), "boottest-" + Guid.NewGuid().ToString("N"));
+    readonly List<IDisposable> started = new();
 
     class Log : List<string>, IProgress<string>
     {
@@ -23,7 +24,11 @@ public class BootloaderTests : IDisposable
 
     public BootloaderTests() => Directory.CreateDirectory(dir);
 
-    public void Dispose() => Directory.Delete(dir, true);
+    public void Dispose()
+    {
+        started.ForEach(d => d.Dispose());
+        Directory.Delete(dir, true);
+    }
 
     static string Record(int address, byte[] data)
     {
@@ -48,12 +53,14 @@ public class BootloaderTests : IDisposable
         return DeviceVersionManifest.refreshInstance(dir, false).GetLatestDefinition(1, DeviceTypeEnum.LMSW_101);
     }
 
-    static (BacnetStandInDevice, BACnetIrbConnection) Start(uint instance, BacnetStandInDevice.Bootloader bootloader)
+    (BacnetStandInDevice, BACnetIrbConnection) Start(uint instance, BacnetStandInDevice.Bootloader bootloader)
     {
         var device = BacnetStandInDevice.Start(instance);
         device.IrbDevices.Add(Serial);
         device.Bootloaders[Serial] = bootloader;
-        return (device, new BACnetIrbConnection(new BacnetConnection(new BacnetIrbClient("127.0.0.1", device.Port, 2000, 2), instance)));
+        var connection = new BacnetConnection(new BacnetIrbClient("127.0.0.1", device.Port, 2000, 2), instance);
+        started.AddRange([connection, device]);
+        return (device, new BACnetIrbConnection(connection));
     }
 
     [Fact]
@@ -64,7 +71,6 @@ public class BootloaderTests : IDisposable
         var bootloader = new BacnetStandInDevice.Bootloader(1024, 64, 64);
         Bytes(64, 9).CopyTo(bootloader.Flash, 0x200); // an older image left a page the new one leaves blank
         var (device, irb) = Start(4101, bootloader);
-        using var _ = device;
         var log = new Log();
 
         Assert.True(await new WiredWriteFirmware(new SerialNumber(Serial), definition, image, irb, doDelay: false).Execute(log, default));
@@ -85,8 +91,6 @@ public class BootloaderTests : IDisposable
         var (device, irb) = Start(4102, new BacnetStandInDevice.Bootloader(1024, 64, 64));
         var old = new BacnetStandInDevice.Bootloader(1024, 64, 64) { Version = 15 };
         var (oldDevice, oldIrb) = Start(4103, old);
-        using var _ = device;
-        using var __ = oldDevice;
         Log log = new(), oldLog = new();
 
         var results = await Task.WhenAll(
@@ -106,7 +110,6 @@ public class BootloaderTests : IDisposable
     {
         var bootloader = new BacnetStandInDevice.Bootloader(1024, 128, 64) { Version = 16 };
         var (device, irb) = Start(4104, bootloader);
-        using var _ = device;
         var id = new SerialNumber(Serial);
         byte[] data = Bytes(100, 5);
 
