@@ -198,7 +198,7 @@ partial class DLMdb
             var row = NewLoadBankRow();
             row.DeviceKey = parentDeviceRowByDevice_LoadBank.Key;
             row.Index = Index;
-            row.BankType = BankType;
+            row.BankType = (BankTypeEnum)BankType;
             row.Phase = Phase;
             Rows.Add(row);
             return row;
@@ -295,6 +295,27 @@ partial class DLMdb
         {
             get => (EventTypeEnum)EventTypeInt;
             set => EventTypeInt = (int)value;
+        }
+    }
+
+    public partial class DaylightingRow
+    {
+        /// <summary>
+        /// Null in the row stands for false: the component stores false as null.
+        /// </summary>
+        public bool CanSceneDisable
+        {
+            get => !IsNull(tableDaylighting.CanSceneDisableColumn) && (bool)this[tableDaylighting.CanSceneDisableColumn];
+            set => this[tableDaylighting.CanSceneDisableColumn] = value;
+        }
+
+        /// <summary>
+        /// Null in the row stands for true: the component stores true as null.
+        /// </summary>
+        public bool IsFollowAfterHours
+        {
+            get => IsNull(tableDaylighting.IsFollowAfterHoursColumn) || (bool)this[tableDaylighting.IsFollowAfterHoursColumn];
+            set => this[tableDaylighting.IsFollowAfterHoursColumn] = value;
         }
     }
 
