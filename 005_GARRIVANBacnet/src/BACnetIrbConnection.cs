@@ -145,7 +145,12 @@ public class BACnetIrbConnection : IIrbConnection
 
                 if (IrbMessage.SendRequestMultipleCheck(msgToSend, irbMessage))
                 {
-                    responses.Add(irbMessage);
+                    // Without a synchronization context, replies are reported on pool threads at
+                    // the same time, so the list is shared between them.
+                    lock (responses)
+                    {
+                        responses.Add(irbMessage);
+                    }
                     progress?.Report(irbMessage);
 
                     // -1 means no expected count: collection runs until requestMultipleTimeout or
