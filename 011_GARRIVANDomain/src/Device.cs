@@ -130,7 +130,7 @@ public class Device
             foreach (var zoneRow in daylightingRow.GetDaylightingZoneRows())
                 list.Add(DeviceType == DeviceTypeEnum.LMLS_500 ? new DaylightingLMLS500Zone(project, zoneRow) : new DaylightingZone(project, zoneRow));
         }
-        list.AddRange(deviceRow.GetBridgeRows().Select(b => new WiredBridge(project, b)));
+        list.AddRange(deviceRow.GetBridgeRows().Select(b => new Bridge(project, b)));
         var sensorType = DeviceType.GetSensorType();
         foreach (var sensorRow in deviceRow.GetSensorRows())
         {
@@ -152,6 +152,7 @@ public class Device
             // The wireless bridge also sits on the wired bus, where its serial number reaches it.
             if (DeviceType == DeviceTypeEnum.LMBR_600 || DeviceType == DeviceTypeEnum.LMBR_650)
                 list.AddRange(new IDeviceComponent[] { new SixLoWPANBridge(project), new WiredBacnetIdentity(project, deviceRow) });
+            list.AddRange(deviceRow.GetWirelessRows().Select(w => new WirelessIdentity(project, w)));
         }
         else
         {
