@@ -42,6 +42,15 @@ public class Room
     public bool IsPartitionSupportEnabled => roomRow.IsPartitionSupportEnabled;
 
     /// <summary>
+    /// The name of the template room type the room was made from, or null.
+    /// </summary>
+    public string RoomType
+    {
+        get => roomRow.RoomType;
+        set => roomRow.RoomType = value;
+    }
+
+    /// <summary>
     /// The devices directly in the room; their children are reached through <see cref="ChildDevices"/> components.
     /// </summary>
     public IEnumerable<Device> ChildDevices => childDevices;
@@ -83,6 +92,8 @@ public class Room
             childDevices.Add(device);
         return device;
     }
+
+    public Device AddDevice(DeviceTypeEnum deviceType, bool forceCreate) => AddDevice(deviceType, null, null, null, forceCreate);
 
     public void RemoveDevice(Device device, bool deleteRow = true)
     {

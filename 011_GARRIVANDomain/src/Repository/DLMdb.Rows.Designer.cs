@@ -91,6 +91,12 @@ partial class DLMdb
             this[tableRoom.NameColumn] = Convert.DBNull;
         }
 
+        public string RoomType
+        {
+            get => IsNull(tableRoom.RoomTypeColumn) ? null : (string)this[tableRoom.RoomTypeColumn];
+            set => this[tableRoom.RoomTypeColumn] = value;
+        }
+
         public bool IsPartitionSupportEnabled
         {
             get => this[tableRoom.IsPartitionSupportEnabledColumn] is bool v ? v : throw new StrongTypingException("The value for column 'IsPartitionSupportEnabled' in table 'Room' is DBNull.", null);

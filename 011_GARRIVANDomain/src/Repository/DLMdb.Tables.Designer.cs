@@ -332,6 +332,7 @@ partial class DLMdb
         private DataColumn columnIsAfterHoursEnabled;
         private DataColumn columnName;
         private DataColumn columnIsPartitionSupportEnabled;
+        private DataColumn columnRoomType;
 
         public RoomDataTable()
         {
@@ -365,6 +366,8 @@ partial class DLMdb
         public DataColumn NameColumn => columnName;
 
         public DataColumn IsPartitionSupportEnabledColumn => columnIsPartitionSupportEnabled;
+
+        public DataColumn RoomTypeColumn => columnRoomType;
 
         public int Count => Rows.Count;
 
@@ -400,6 +403,7 @@ partial class DLMdb
             columnIsAfterHoursEnabled = Columns["IsAfterHoursEnabled"];
             columnName = Columns["Name"];
             columnIsPartitionSupportEnabled = Columns["IsPartitionSupportEnabled"];
+            columnRoomType = Columns["RoomType"];
         }
 
         private void InitClass()
@@ -416,6 +420,8 @@ partial class DLMdb
             Columns.Add(columnName);
             columnIsPartitionSupportEnabled = new DataColumn("IsPartitionSupportEnabled", typeof(bool), null, MappingType.Element);
             Columns.Add(columnIsPartitionSupportEnabled);
+            columnRoomType = new DataColumn("RoomType", typeof(string), null, MappingType.Element);
+            Columns.Add(columnRoomType);
             Constraints.Add(new UniqueConstraint("RoomKey1", new DataColumn[] { columnKey }, true));
             columnKey.AllowDBNull = false;
             columnKey.Unique = true;
