@@ -79,6 +79,22 @@ public class DeviceTypeRulesTests
         Assert.Equal(5ul, definition.Fade);
         Assert.Equal("modified", row.saved);
         Assert.Equal("Switch 1", definition.Name);
+
+        var motionRow = new Row { var_1 = 0x00C8_00FF_1234_5678 };
+        var motion = (MotionIrbFunctionalDefinition)new MotionIrbFunctionalDefinition().SetFunctionRow(motionRow);
+        motion.LevelOverride = motion.SourceMode = motion.SceneOverride = motion.CommandOverride = 1;
+        Assert.Equal(0x1EC8_00FF_1234_5678ul, motionRow.var_1); // each flag sets only its own bit
+
+        var scene = (SceneIrbFunctionalDefinition)new SceneIrbFunctionalDefinition().SetFunctionRow(new Row());
+        foreach (var mode in new[] { SceneModeEnum.SceneOff, SceneModeEnum.Recall_Off })
+        {
+            scene.Level = mode;
+            Assert.Equal(mode, scene.Level);
+        }
+
+        var priority = new PriorityDim().SetFunctionRow(new Row());
+        priority.SetDefaultValues();
+        Assert.EndsWith("Priority: 8 Manual Override", priority.ToDescription());
     }
 
     [Fact]

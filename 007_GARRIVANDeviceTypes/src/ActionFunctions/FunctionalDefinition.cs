@@ -106,9 +106,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
             set
             {
-                // This mask clears bits 0-57 and keeps only 58-63, so setting this flag also wipes
-                // the MAC, load mask, level and bit 56.
-                row.var_1 = row.var_1 & 0xfc00000000000000 | (value & 0x0000000000000001) << 57;
+                row.var_1 = row.var_1 & 0xfdffffffffffffff | (value & 0x0000000000000001) << 57;
 
                 row.saved = row.RowModifiedSavedValue;
             }
@@ -125,8 +123,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
             set
             {
-                // This mask keeps only bits 59-63, so it also clears every lower field.
-                row.var_1 = row.var_1 & (UInt64)0xf800000000000000 | ((value & 1) << 58);
+                row.var_1 = row.var_1 & (UInt64)0xfbffffffffffffff | ((value & 1) << 58);
 
                 row.saved = row.RowModifiedSavedValue;
             }
@@ -143,8 +140,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
             set
             {
-                // This mask keeps only bits 60-63, so it also clears every lower field.
-                row.var_1 = row.var_1 & 0xf000000000000000 | ((value & 0x0000000000000001) << 59);
+                row.var_1 = row.var_1 & 0xf7ffffffffffffff | ((value & 0x0000000000000001) << 59);
 
                 row.saved = row.RowModifiedSavedValue;
             }
@@ -161,8 +157,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
             set
             {
-                // This mask keeps only bits 61-63, so it also clears every lower field.
-                row.var_1 = row.var_1 & 0xe000000000000000 | ((value & 0x0000000000000001) << 60);
+                row.var_1 = row.var_1 & 0xefffffffffffffff | ((value & 0x0000000000000001) << 60);
 
                 row.saved = row.RowModifiedSavedValue;
             }
@@ -170,8 +165,6 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
         public override void SetDefaultValues()
         {
-            // The order matters: each flag setter below clears all lower bits, so the earlier
-            // zeros stay correct only because they are zero.
             IrbMacAddress = 0;
             IrbLoadMask = 0;
             Level = 0;
@@ -733,7 +726,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
         {
             return $"Target Level: {TargetLevel}, " +
                    $"Fade Time: {FadeTime}, " +
-                   $"Priority: {(IsPriorityOverride ? ((PriorityLevelEnum)(byte)Priority).ToDescription() : "Override")}";
+                   $"Priority: {(IsPriorityOverride ? "Override" : ((PriorityLevelEnum)(byte)Priority).ToDescription())}";
         }
     }
 

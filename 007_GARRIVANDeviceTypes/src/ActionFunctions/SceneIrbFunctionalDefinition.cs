@@ -111,10 +111,7 @@ public class SceneIrbFunctionalDefinition : FunctionalDefinition
 
             switch (value)
             {
-                // The set and get mappings are not symmetric. Setting SceneOff stores bits that
-                // read back as Recall_Off, and setting Recall_Off stores bits that read back as
-                // SceneOff.
-                case SceneModeEnum.SceneOff:
+                case SceneModeEnum.Recall_Off:
                     recall = 1;
                     recallScene = 1;
                     break;
@@ -122,7 +119,7 @@ public class SceneIrbFunctionalDefinition : FunctionalDefinition
                     recall = 1;
                     recallScene = 0;
                     break;
-                case SceneModeEnum.Recall_Off:
+                case SceneModeEnum.SceneOff:
                     recall = 0;
                     recallScene = 0;
                     break;
