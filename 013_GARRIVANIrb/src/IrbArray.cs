@@ -167,18 +167,14 @@ namespace GARRIVAN.Irb
 
         public static ulong BytesToULong(byte[] buffer, int startingIndex, int length)
         {
-            // Always reads eight bytes, whatever length is passed, so the buffer needs eight bytes
-            // from startingIndex.
-            if (buffer.Length < (startingIndex + 8))
+            if (buffer.Length < (startingIndex + length))
             {
                 throw new ArgumentException("Starting index is outside the range of the given buffer");
             }
 
             ulong nTotal = 0;            
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < length; i++)
             {
-                // The shift is taken from length while the loop count is fixed at 8; with the
-                // default length of 8 the shifts are 56 down to 0.
                 int shift = (length - i - 1);
                 nTotal |= ((ulong)buffer[i + startingIndex] << (shift * 8));
             }

@@ -90,6 +90,7 @@ public class IrbReplyMatchingTests
     {
         Assert.Equal(new byte[] { 0x12, 0x34 }, IrbArray.ToBytes((ushort)0x1234));
         Assert.Equal(0x010203u, IrbArray.BytesToUInt(new byte[] { 1, 2, 3 }, 0, 3));
+        Assert.Equal(0x010203040506ul, IrbArray.BytesToULong(new byte[] { 1, 2, 3, 4, 5, 6 }, 0, 6));
         Assert.Throws<ArgumentException>(() => IrbArray.BytesToUShort(new byte[] { 1 }, 0));
 
         var builder = new IrbMessageBuilder(0x1u, 0x2u, IrbFunctionCodeEnum.SystemSet, IrbSFC.ButtonDescription);
