@@ -18,7 +18,7 @@ namespace GARRIVAN.Security
         /// </summary>
         public const string URL_NAMESPACE = "6ba7b811-9dad-11d1-80b4-00c04fd430c8";
         public const string ISO_OID_NAMESPACE = "6ba7b812-9dad-11d1-80b4-00c04fd430c8";
-        public const string X_500_DN_NAMESPACE = "6ba7b810-9dad-11d1-80b4-00c04fd430c8";
+        public const string X_500_DN_NAMESPACE = "6ba7b814-9dad-11d1-80b4-00c04fd430c8";
         public const string NULL_NAMESPACE = "00000000-0000-0000-0000-000000000000";
 
         /// <summary>

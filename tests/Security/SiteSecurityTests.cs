@@ -82,6 +82,7 @@ public class SiteSecurityTests
     {
         // RFC 4122 appendix example: version 3 UUID of "www.example.com" in the DNS namespace
         Assert.Equal("5df41881-3aed-3515-88a7-2f4a814cf09e", GARRIVAN.Security.Guid.NewV3(GARRIVAN.Security.Guid.DNS_NAMESPACE, "www.example.com"));
+        Assert.Equal("f548095f-12d9-3ced-abf5-a62db12ad312", GARRIVAN.Security.Guid.NewV3(GARRIVAN.Security.Guid.X_500_DN_NAMESPACE, "cn=Lobby"));
         Assert.Equal(GARRIVAN.Security.Guid.NewDeviceUUID("s", "00:11"), GARRIVAN.Security.Guid.NewDeviceUUID("s", "00:11"));
         Assert.NotEqual(GARRIVAN.Security.Guid.NewNetworkUUID("s", 1), GARRIVAN.Security.Guid.NewNetworkUUID("s", 2));
     }
