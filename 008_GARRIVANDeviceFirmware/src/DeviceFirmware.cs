@@ -218,7 +218,7 @@ namespace GARRIVAN.DeviceFirmware
 
             if (fwNode == null) return null;
 
-            return new ProcessorDefinition(fwNode, rootDirectory, typeID, hwVersion);
+            return new ProcessorDefinition(fwNode, rootDirectory, typeID, byte.Parse(fwNode.ParentNode.Attributes["Hardware"].Value));
         }
 
 		
@@ -347,7 +347,7 @@ namespace GARRIVAN.DeviceFirmware
             XmlDocument doc = xmlImportedDevManifest != null ? xmlImportedDevManifest : xmlDefaultDevManifest;
             foreach (XmlNode fwNode in doc.SelectNodes($"/DeviceVersionManifest/Device[@TypeID='{(int)deviceType}']"))
             {
-                if (fwNode.SelectSingleNode("Firmware/Flash").InnerText != fileName) continue;
+                if (fwNode.SelectSingleNode("Firmware[last()]/Flash").InnerText != fileName) continue;
                 
                 var skuText = fwNode.Attributes["Hardware"]?.Value ?? "0";
                 list.Add(new Version(int.Parse(skuText), 0));
@@ -815,6 +815,7 @@ namespace GARRIVAN.DeviceFirmware
                     MemoryStream memoryStream = new MemoryStream();
                     crypto.CopyTo(memoryStream);
                     crypto.Close();
+                    memoryStream.Position = 0;
                     return new StreamReader(memoryStream);
                 }
             }

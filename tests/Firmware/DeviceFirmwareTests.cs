@@ -57,6 +57,7 @@ public class DeviceFirmwareTests : IDisposable
             Assert.Equal(new Version(2, 5), manifest.GetLatestDefinition(0, DeviceTypeEnum.LMSW_101).Version); // 0: highest hardware
             Assert.Equal(Path.Combine(defaultDir, "rc.hex"), manifest.GetLatestDefinition(1, DeviceTypeEnum.LMRC_101).FlashFilename); // production fallback
             Assert.Null(manifest.GetLatestDefinition(1, DeviceTypeEnum.LMSW_102));
+            Assert.Equal(new[] { new Version(1, 0) }, manifest.GetHardwareVersionsForDeviceFile(DeviceTypeEnum.LMSW_101, "b.hex")); // the latest entry's file
 
             Assert.True(manifest.UpdateDeviceDefinition(DeviceTypeEnum.LMSW_102.GetDeviceClass(), DeviceTypeEnum.LMSW_102, 1, 4, 1, "new.hex"));
             var added = DeviceVersionManifest.refreshInstance().GetLatestDefinition(1, DeviceTypeEnum.LMSW_102);
@@ -109,6 +110,13 @@ public class DeviceFirmwareTests : IDisposable
         using (var reader = FirmwareManagerLocal.GetStream(stored))
             reader.BaseStream.CopyTo(read);
         Assert.Equal(firmware, read.ToArray());
+        var legacy = Path.Combine(defaultDir, "old.bin.enc"); // the placeholder legacy key and IV
+        using (var des = System.Security.Cryptography.TripleDES.Create())
+            File.WriteAllBytes(legacy, des.CreateEncryptor(Enumerable.Range(1, 24).Select(i => (byte)i).ToArray(), Enumerable.Range(1, 8).Select(i => (byte)i).ToArray()).TransformFinalBlock(firmware, 0, firmware.Length));
+        read.SetLength(0);
+        using (var reader = FirmwareManagerLocal.GetStream(legacy, cryptoStream: false))
+            reader.BaseStream.CopyTo(read);
+        Assert.Equal(firmware, read.ToArray());
 
         File.WriteAllText(Path.Combine(defaultDir, "notes.txt"), "x");
         Assert.Equal("Invalid firmware path", Assert.Throws<Exception>(() => FirmwareManagerLocal.GetStream(Path.Combine(defaultDir, "notes.txt"))).Message);
@@ -131,10 +139,12 @@ public class DeviceFirmwareTests : IDisposable
         File.WriteAllBytes(Path.Combine(defaultDir, "signed.bin"), Signed(new byte[] { 1, 2, 3 }));
         WriteManifest(defaultDir, DeviceVersionManifest.MANIFEST_FILE,
             Device(DeviceTypeEnum.METERPULSE, 1, "<Firmware Interface='1' Feature='0'><Flash>plain.bin</Flash></Firmware>"),
-            Device(DeviceTypeEnum.METERPULSE, 2, "<Firmware Interface='1' Feature='0'><Flash>signed.bin</Flash></Firmware>"));
+            Device(DeviceTypeEnum.METERPULSE, 2, "<Firmware Interface='1' Feature='0'><Flash>signed.bin</Flash></Firmware>"),
+            Device(DeviceTypeEnum.DALLAVIK100, 7, "<Firmware Interface='1' Feature='0'><Flash>plain.bin</Flash></Firmware>"));
         var manifest = DeviceVersionManifest.refreshInstance();
 
         Assert.Throws<UnsignedFirmwareException>(() => manifest.GetLatestDefinition(1, DeviceTypeEnum.METERPULSE));
         Assert.Throws<UnsignedFirmwareException>(() => manifest.GetLatestDefinition(2, DeviceTypeEnum.METERPULSE));
+        Assert.Throws<UnsignedFirmwareException>(() => manifest.GetLatestDefinition(0, DeviceTypeEnum.DALLAVIK100)); // 0: the hardware 7 entry, signed only
     }
 }
