@@ -150,7 +150,7 @@ namespace GARRIVAN.Schedules
 				event_name = scheduledEvent.ParentScheduleID ?? "",
 				time = hourStr + ":" + minuteStr,
 				offset = scheduledEvent.Offset,
-				days = (byte)scheduledEvent.ActiveDays,
+				days = (int)scheduledEvent.ActiveDays,
 				custom_cron = scheduledEvent.DoRetriggers ? "0" : "1",
 				custom_cron_string = "",
 				enable = "1",

@@ -25,16 +25,18 @@ public class ScheduleTests : IClassFixture<GatewayFixture>
         {
             new(5, "Independence Day", HolidayEnum.IndependenceDay, OrdinalEnum.NonOrdinal, 0, 7, 0, true),
             new(101, "Leap day", HolidayEnum.CustomDate, OrdinalEnum.NonOrdinal, 29, 2, 9999, true),
+            new(102, "Founders day", HolidayEnum.SingleOccurrence, OrdinalEnum.NonOrdinal, 3, 3, 2027, true),
         };
         var range = (new DateTime(2026, 1, 1), new DateTime(2028, 12, 31));
-        Assert.Equal(new[] { new DateTime(2026, 7, 4), new DateTime(2027, 7, 4), new DateTime(2028, 2, 29), new DateTime(2028, 7, 4) },
+        Assert.Equal(new[] { new DateTime(2026, 7, 4), new DateTime(2027, 3, 3), new DateTime(2027, 7, 4), new DateTime(2028, 2, 29), new DateTime(2028, 7, 4) },
             HolidayOccurrenceGenerator.GenerateRangeHolidays(range.Item1, range.Item2, holidays).OrderBy(d => d));
         HolidayOccurrenceGenerator.UseObservedDates = true;
         try
         {
-            // 4 July 2026 is a Saturday, 2027 a Sunday.
-            Assert.Equal(new[] { new DateTime(2026, 7, 3), new DateTime(2027, 7, 5) },
-                HolidayOccurrenceGenerator.GenerateRangeHolidays(new DateTime(2026, 1, 1), new DateTime(2027, 12, 31), holidays.Take(1).ToList()));
+            // 4 July 2026 is a Saturday, 2027 a Sunday; 1 January 2028 a Saturday.
+            holidays[1] = new(1, "New Year's Day", HolidayEnum.NewYears, OrdinalEnum.NonOrdinal, 0, 1, 0, true);
+            Assert.Equal(new[] { new DateTime(2026, 1, 1), new DateTime(2026, 7, 3), new DateTime(2027, 1, 1), new DateTime(2027, 7, 5), new DateTime(2027, 12, 31) },
+                HolidayOccurrenceGenerator.GenerateRangeHolidays(new DateTime(2026, 1, 1), new DateTime(2027, 12, 31), holidays.Take(2).ToList()).OrderBy(d => d));
         }
         finally
         {
@@ -73,7 +75,7 @@ public class ScheduleTests : IClassFixture<GatewayFixture>
     {
         var api = gateway.Consumer();
         var scheduler = new Scheduler();
-        var days = ActiveDays.Monday | ActiveDays.Friday;
+        var days = ActiveDays.Monday | ActiveDays.FridayEven;
 
         // The gateway has none of these ids yet: each edit is refused and the event added.
         var clock = new Schedule(new ScheduledEvent("7", "7:8", "loc-1", true, "Office-on", 17, days, true, 7, 5),

@@ -69,13 +69,13 @@ namespace GARRIVAN.Schedules.Holiday
         /// <returns></returns>
         public static List<DateTime> GenerateRangeHolidays(DateTime start, DateTime end, List<Holiday> holidays)
         {
-            // Each year from start.Year to end.Year is included, so a range from 2023-12-30 to
-            // 2024-01-02 checks both 2023 and 2024.
+            // Each year from the one before start.Year to the one after end.Year is checked, as an
+            // observed date can cross a year end (1 January 2028 is observed on 2027-12-31).
             List<int> years = new();
             List<DateTime> events = new();
 
             // Get a list of the years in the date range
-            for (int i = start.Year; i <= end.Year; ++i)
+            for (int i = start.Year - 1; i <= end.Year + 1; ++i)
                 years.Add(i);
 
             // For each year in the range, check each holiday
@@ -87,8 +87,8 @@ namespace GARRIVAN.Schedules.Holiday
                     // and end.Date, so both ends are inclusive by whole day.
                     DateTime date = GenerateOccurrence(h, y).Date;
 
-                    // If this holiday falls in the range, add it
-                    if (date >= start.Date && date <= end.Date)
+                    // If this holiday falls in the range, add it; a one-time holiday only for its own year
+                    if (date >= start.Date && date <= end.Date && (h.HolidayType != HolidayEnum.SingleOccurrence || y == h.Year))
                         events.Add(date);
                 }
             }
