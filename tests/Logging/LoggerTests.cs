@@ -9,27 +9,12 @@ public class LoggerTests
     public void ConfiguredLoggerWritesErrorAndDebugFiles()
     {
         var root = Path.Combine(Path.GetTempPath(), "garrivan-logs-" + Guid.NewGuid().ToString("N"));
-        var errorDir = Path.Combine(root, "Error");
-        var debugDir = Path.Combine(root, "Debug");
+        var errorDir = Path.Combine(root, "GARRIVAN", "Logs", "Error");
+        var debugDir = Path.Combine(root, "GARRIVAN", "Logs", "Debug");
         var day = DateTime.Now.ToString("yyyyMMdd");
-        // the caller's log4net configuration: errors to one folder, everything to the other
-        var config = Path.Combine(root, "log4net.config");
-        Directory.CreateDirectory(root);
-        File.WriteAllText(config, $@"<log4net>
-  <appender name=""error"" type=""log4net.Appender.FileAppender"">
-    <file value=""{errorDir}/{day}.log"" />
-    <threshold value=""ERROR"" />
-    <layout type=""log4net.Layout.PatternLayout"">
-      <converter><name value=""separator"" /><type value=""Logging.LogSeparatorPatternConverter, GARRIVAN"" /></converter>
-      <conversionPattern value=""%level %logger %message%newline%separator%newline"" />
-    </layout>
-  </appender>
-  <appender name=""debug"" type=""log4net.Appender.FileAppender"">
-    <file value=""{debugDir}/{day}.log"" />
-    <layout type=""log4net.Layout.PatternLayout""><conversionPattern value=""%level %message%newline"" /></layout>
-  </appender>
-  <root><level value=""ALL"" /><appender-ref ref=""error"" /><appender-ref ref=""debug"" /></root>
-</log4net>");
+        // the configuration shipped next to the program, its local application data folder (Mono reads XDG_DATA_HOME) in a temporary directory
+        var config = Path.Combine(Path.GetDirectoryName(typeof(Logger).Assembly.Location), "log4net.config");
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", root);
         Directory.CreateDirectory(errorDir);
         for (int i = 1; i <= 12; i++)
         {
@@ -40,6 +25,7 @@ public class LoggerTests
         Logger.Log(LogType.Warning, "a warning\r\nwith a forged line");
         Log.Error("it failed", new InvalidOperationException("boom"));
         Logger.Shutdown();
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
 
         var errors = File.ReadAllText(Path.Combine(errorDir, day + ".log"));
         Assert.Contains("ERROR Error it failed", errors);
@@ -47,7 +33,7 @@ public class LoggerTests
         Assert.Contains("-----", errors);
         Assert.DoesNotContain("warning", errors);
         var debug = File.ReadAllText(Path.Combine(debugDir, day + ".log"));
-        Assert.Contains("WARN a warning__with a forged line", debug);
+        Assert.Contains("WARN ConfiguredLoggerWritesErrorAndDebugFiles a warning__with a forged line", debug);
         // only the ten newest dated logs are kept, today's among them
         Assert.Equal(10, Directory.GetFiles(errorDir, "*.log").Length);
         Assert.Throws<ArgumentException>(() => Logger.Configure("Tests", "1.0", " ", errorDir, debugDir, ""));
