@@ -124,10 +124,16 @@ namespace GARRIVAN.RalbeNix
         #region User
         public async Task<CloudResponse> Login(string email, string password)
         {
+            string sessionEmail = CloudAuthScheme.CurrentUserEmail, sessionPassword = CloudAuthScheme.CurrentUserPassword;
             CloudAuthScheme.CurrentUserEmail = email;
             CloudAuthScheme.CurrentUserPassword = password;
             CloudResponse response = await Read<LoginCloudResponse>(await scheme.Login(client, GetUri("user/login")));
             StartSession(response);
+            if (!(response is LoginCloudResponse))
+            {
+                CloudAuthScheme.CurrentUserEmail = sessionEmail;
+                CloudAuthScheme.CurrentUserPassword = sessionPassword;
+            }
             return response;
         }
 
@@ -153,11 +159,12 @@ namespace GARRIVAN.RalbeNix
         /// </summary>
         public async Task<CloudResponse> Refresh(string username, string refreshToken)
         {
-            string sessionToken = CloudAuthScheme.JWTToken;
+            string sessionToken = CloudAuthScheme.JWTToken, sessionUser = CloudAuthScheme.CurrentUserName;
             CloudAuthScheme.CurrentUserName = username;
             CloudAuthScheme.JWTToken = refreshToken;
             CloudResponse response = await Read<RefreshCloudResponse>(await new CloudAuthScheme().Refresh(client, GetUri("user/refresh")));
             CloudAuthScheme.JWTToken = response is RefreshCloudResponse refreshed ? refreshed.token : sessionToken;
+            CloudAuthScheme.CurrentUserName = response is RefreshCloudResponse ? username : sessionUser;
             return response;
         }
 

@@ -1,8 +1,9 @@
 // Cloud services stand-in: accounts and sign-in (register, log in, refresh a token, forget and
-// reset a password). Kept in memory; not the real sign-in service.
+// reset a password, update the user's own fields). Kept in memory; not the real sign-in service.
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
 
 namespace StandInServers;
 
@@ -11,6 +12,8 @@ public partial class CloudServer
     private sealed class Account
     {
         public string Email, Password, FirstName, LastName, Company, MobilePhone, PreferEmail, ResetCode;
+        public List<string> Devices = new();   // the devices whose certificates this user had signed
+        public Dictionary<string, string> RecoveryCodes = new();   // device -> site recovery code not yet verified
     }
 
     private readonly Dictionary<string, Account> accounts = new(StringComparer.OrdinalIgnoreCase);
@@ -30,6 +33,7 @@ public partial class CloudServer
         Route("POST", "user/forgotpassword", false, ForgotPassword);
         Route("POST", "user/resetpassword", false, ResetPassword);
         Route("GET", "user", true, (r, m) => UserInfo(accounts[r.User]));
+        Route("POST", "user/update", true, UpdateUser);
     }
 
     private Dictionary<string, string> Permissions(string email) =>
@@ -78,14 +82,19 @@ public partial class CloudServer
     private Response ForgotPassword(Request r, Match m)
     {
         if (!accounts.TryGetValue(r.Form["email"] ?? "", out var account)) return Fail(404, "No account with this e-mail.");
+        SentCodes[account.Email] = account.ResetCode = NewCode();
+        return Ok($"A reset code was sent to {account.Email}.");
+    }
+
+    /// <summary>A random six-digit code, as mailed for a password reset or a site recovery.</summary>
+    private static string NewCode()
+    {
         using (var rng = RandomNumberGenerator.Create())
         {
             var bytes = new byte[4];
             rng.GetBytes(bytes);
-            account.ResetCode = (BitConverter.ToUInt32(bytes, 0) % 1000000).ToString("D6");
+            return (BitConverter.ToUInt32(bytes, 0) % 1000000).ToString("D6");
         }
-        SentCodes[account.Email] = account.ResetCode;
-        return Ok($"A reset code was sent to {account.Email}.");
     }
 
     private Response ResetPassword(Request r, Match m)
@@ -103,4 +112,19 @@ public partial class CloudServer
         userName = a.Email, firstname = a.FirstName, lastname = a.LastName, company = a.Company, mobilePhone = a.MobilePhone,
         preferEmail = bool.TryParse(a.PreferEmail, out var prefer) && prefer, email = a.Email, userType = "user", permissions = Permissions(a.Email),
     });
+
+    private static readonly string[] userFields = ["FirstName", "LastName", "Company", "MobilePhone", "PreferEmail"];
+
+    /// <summary>Each update sets (or, with operation "delete", clears) one of the user's fields, named as UserInfo names it.</summary>
+    private Response UpdateUser(Request r, Match m)
+    {
+        JArray updates = Updates(r);
+        foreach (JObject u in updates)
+        {
+            string field = userFields.FirstOrDefault(f => f.Equals((string)u["element"], StringComparison.OrdinalIgnoreCase));
+            if (field == null) return Fail(400, $"The user has no field {u["element"]} to update.");
+            typeof(Account).GetField(field).SetValue(accounts[r.User], (string)u["operation"] == "delete" ? null : (string)u["value"]);
+        }
+        return Ok($"{updates.Count} update(s) applied.");
+    }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the maker's cloud services (sign-in, sites, users, firmware lists, templates,
-// certificate signing, the v2 site sync, GraphQL groups and the utility site registry). Not the
+// certificate signing, site recovery, the v2 site sync, GraphQL groups and the utility site registry). Not the
 // real service: a small HTTP server on 127.0.0.1 that keeps everything in memory. Tokens are JWTs
 // signed with a secret it makes at start; certificates come from a CA it makes at start.
 using System.Collections.Concurrent;
@@ -54,6 +54,7 @@ public partial class CloudServer : IDisposable
         AddAccountRoutes();
         AddSiteRoutes();
         AddServiceRoutes();
+        AddSecurityRoutes();
         AddSyncRoutes();
         AddHorizonRoutes();
         listener = new TcpListener(IPAddress.Loopback, port);

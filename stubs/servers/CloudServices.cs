@@ -1,5 +1,6 @@
 // Cloud services stand-in: certificate signing (from a CA made at start), templates (shared and
-// per user) and firmware listings and downloads. Kept in memory; not the real services.
+// per user), firmware listings, metadata and downloads, and device parameter files. Kept in memory;
+// not the real services.
 using System.Text;
 using System.Text.RegularExpressions;
 using Org.BouncyCastle.Asn1.X509;
@@ -27,18 +28,27 @@ public partial class CloudServer
 
     private sealed class Firmware
     {
-        public string Device, Version, Branch;
+        public string Device, Version, Branch, ClassId, TypeId, FlashAddress;
         public byte Hardware;
         public byte[] Image;
         public string File => $"{Device}_{Version}.bin";
     }
 
     private readonly List<Firmware> firmware = new();
+    private readonly Dictionary<string, string> parameterFiles = new(StringComparer.OrdinalIgnoreCase);
 
-    /// <summary>Adds a firmware image to the store, on the release branch or on "alpha", "beta" or "dev".</summary>
-    public void AddFirmware(string device, byte hardwareVersion, string version, string branch = "release", byte[] image = null)
+    /// <summary>Adds a firmware image to the store, on the release branch or on "alpha", "beta" or "dev", with its metadata.</summary>
+    public void AddFirmware(string device, byte hardwareVersion, string version, string branch = "release", byte[] image = null,
+        string classId = null, string typeId = null, string flashAddress = null)
     {
-        lock (sync) firmware.Add(new Firmware { Device = device, Hardware = hardwareVersion, Version = version, Branch = branch, Image = image ?? [] });
+        lock (sync) firmware.Add(new Firmware { Device = device, Hardware = hardwareVersion, Version = version, Branch = branch, Image = image ?? [],
+            ClassId = classId, TypeId = typeId, FlashAddress = flashAddress });
+    }
+
+    /// <summary>Adds a device parameter file under its name: JSON of the form {"dictionaries": [...]}.</summary>
+    public void AddParameterFile(string name, string json)
+    {
+        lock (sync) parameterFiles[name] = json;
     }
 
     private void AddServiceRoutes()
@@ -55,6 +65,12 @@ public partial class CloudServer
         Route("GET", "firmware/other/(alpha|beta|dev)", false, (r, m) => Json(firmware.Where(f => f.Branch == m.Groups[1].Value)
             .GroupBy(f => f.Device).Select(d => new { device = d.Key, files = d.Select(f => f.File) })));
         Route("GET", "firmware/download/([^/]+)/([0-9]+)/([^/]+)", false, DownloadFirmware);
+        Route("GET", "firmware/meta/([^/]+)/([0-9]+)/([^/]+)", false, (r, m) => FindImage(m) is Firmware f
+            ? Json(new { Model213 = f.Device, ClassID = f.ClassId, TypeID = f.TypeId, Hardware = f.Hardware.ToString(), f.FlashAddress, f.Version })
+            : Fail(404, "No such firmware image."));
+        Route("GET", "deviceinfo", false, (r, m) => Json(parameterFiles.Keys));
+        Route("GET", "deviceinfo/([^/]+)", false, (r, m) => parameterFiles.TryGetValue(m.Groups[1].Value, out var json)
+            ? new Response { Body = Encoding.UTF8.GetBytes(json) } : Fail(404, $"No parameter file {m.Groups[1].Value}."));
     }
 
     #region Certificates
@@ -99,7 +115,10 @@ public partial class CloudServer
         return generator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", caKey.Private));
     }
 
-    /// <summary>Signs a PEM certificate request whose own signature holds; the PEM certificate is the message.</summary>
+    /// <summary>
+    /// Signs a PEM certificate request whose own signature holds; the PEM certificate is the message. The
+    /// subject's CN is then one of the user's registered devices.
+    /// </summary>
     private Response SignCertificate(Request r, Match m)
     {
         object read = null;
@@ -107,7 +126,10 @@ public partial class CloudServer
         catch (IOException) { }
         if (read is not Pkcs10CertificationRequest csr || !csr.Verify()) return Fail(400, "Not a valid certificate request.");
         var writer = new StringWriter();
-        new PemWriter(writer).WriteObject(Issue(csr.GetCertificationRequestInfo().Subject, csr.GetPublicKey(), new BasicConstraints(false)));
+        X509Name subject = csr.GetCertificationRequestInfo().Subject;
+        new PemWriter(writer).WriteObject(Issue(subject, csr.GetPublicKey(), new BasicConstraints(false)));
+        string device = subject.GetValueList(X509Name.CN).Cast<string>().FirstOrDefault() ?? subject.ToString();
+        if (!accounts[r.User].Devices.Contains(device)) accounts[r.User].Devices.Add(device);
         return Json(new { result = "success", message = writer.ToString() });
     }
     #endregion
@@ -163,11 +185,16 @@ public partial class CloudServer
         });
 
     /// <summary>The last part is a release version, or an internal branch name for its newest image.</summary>
-    private Response DownloadFirmware(Request r, Match m)
+    private Firmware FindImage(Match m)
     {
         string file = m.Groups[3].Value;
-        Firmware image = firmware.Where(f => f.Device == m.Groups[1].Value && f.Hardware.ToString() == m.Groups[2].Value
+        return firmware.Where(f => f.Device == m.Groups[1].Value && f.Hardware.ToString() == m.Groups[2].Value
             && (f.Branch == "release" ? f.Version == file : f.Branch == file)).OrderBy(VersionOf).LastOrDefault();
+    }
+
+    private Response DownloadFirmware(Request r, Match m)
+    {
+        Firmware image = FindImage(m);
         if (image == null) return Fail(404, "No such firmware image.");
         var response = new Response { ContentType = "application/octet-stream", Body = image.Image };
         response.Headers["Content-Disposition"] = $"attachment; filename=\"{image.File}\"";

@@ -57,11 +57,14 @@ public class CloudTests(CloudFixture cloud)
 
         var login = Assert.IsType<LoginRefreshCloudResponse>(await api.LoginRefresh(email, "pw1"));
         Assert.True(api.IsTokenValid(login.token) && new CloudAuthScheme().IsTokenValid());
-        Assert.IsType<ErrorCloudResponse>(await api.Refresh(email, login.token));   // an access token is no refresh token
-        Assert.Equal(login.token, CloudAuthScheme.JWTToken);
+        Assert.IsType<ErrorCloudResponse>(await api.Refresh("other@example.com", login.refreshtoken));   // not that user's refresh token
+        Assert.Equal((login.token, email), (CloudAuthScheme.JWTToken, CloudAuthScheme.CurrentUserName));
         var refreshed = Assert.IsType<RefreshCloudResponse>(await api.Refresh(email, login.refreshtoken));
         Assert.Equal(refreshed.token, CloudAuthScheme.JWTToken);
         Assert.Equal("Ann Lee", Assert.IsType<UserInfoCloudResponse>(await api.UserInformation()).fullName);
+        Assert.IsType<UpdateCloudResponse>(await api.UpdateUser([new CloudUpdate { operation = "update", element = "lastname", value = "Park" }]));
+        Assert.IsType<UpdateCloudResponse>(await api.UpdateUser("{\"updates\":[{\"operation\":\"update\",\"element\":\"firstname\",\"value\":\"Bo\"}]}"));
+        Assert.Equal("Bo Park", Assert.IsType<UserInfoCloudResponse>(await api.UserInformation()).fullName);
 
         Assert.IsType<ForgotPasswordCloudResponse>(await api.ForgotPassword(email));
         Assert.IsType<ErrorCloudResponse>(await api.ResetPassword(email, "nocode", "pw2"));
@@ -70,6 +73,9 @@ public class CloudTests(CloudFixture cloud)
         Assert.IsType<ErrorCloudResponse>(await api.UserInformation());
         Assert.IsType<ErrorCloudResponse>(await api.Login(email, "pw1"));
         Assert.Equal(email, Assert.IsType<LoginCloudResponse>(await api.Login(email, "pw2")).username);
+        string token = CloudAuthScheme.JWTToken;
+        Assert.IsType<ErrorCloudResponse>(await api.Login(email, "pw1"));   // a refused sign-in changes nothing of the session
+        Assert.Equal((token, email, "pw2"), (CloudAuthScheme.JWTToken, CloudAuthScheme.CurrentUserEmail, CloudAuthScheme.CurrentUserPassword));
         Assert.False(api.IsTokenValid("not a token"));
     }
 
@@ -79,7 +85,7 @@ public class CloudTests(CloudFixture cloud)
         var (other, otherEmail) = await SignUp();
         var (api, email) = await SignUp();
         Assert.IsType<ErrorCloudResponse>(await api.CreateSite(new CreateSiteContent()));
-        var site = Assert.IsType<CreateSiteCloudResponse>(await api.CreateSite(new CreateSiteContent("Office", "Floor 2", city: "Bend")));
+        var site = Assert.IsType<CreateSiteCloudResponse>(await api.CreateSite(new CreateSiteContent("Office", "Floor 2", city: "Bend") { Latitude = "44.058", Longitude = "-121.315" }));
 
         var update = new SiteUpdateContent();
         update.updates.Add(new CloudUpdate { operation = "update", element = "notes", value = "rewired" });
@@ -97,13 +103,17 @@ public class CloudTests(CloudFixture cloud)
         var siteUsers = (await api.GetAuthorizedUsersBySite(site.siteid)).Cast<GetAuthorizedUsersBySiteCloudResponse>();
         Assert.Equal([$"{email}:owner", $"{otherEmail}:user"], siteUsers.Select(u => $"{u.username}:{u.level}"));
         Assert.IsType<ErrorCloudResponse>((await api.GetAuthorizedUsersBySite("nosite")).Single());
+
+        var near = (await api.GetSitesByGPSLocation("5", "44.1", "-121.3")).Cast<SiteLocationCloudResponse>().Single();   // 3 miles off
+        Assert.Equal(("Office", "Bend", site.siteid), (near.siteName, near.city, near.siteID));
+        Assert.Empty(await api.GetSitesByGPSLocation("5", "44.2", "-121.3"));   // 10 miles off
     }
 
     [Fact]
     public async Task FirmwareBranchesAreListedAsTheyAreParsed()
     {
         cloud.Server.AddFirmware("FW-A", 2, "1.9.0");
-        cloud.Server.AddFirmware("FW-A", 2, "1.10.0");
+        cloud.Server.AddFirmware("FW-A", 2, "1.10.0", classId: "3", typeId: "17", flashAddress: "1F000");
         cloud.Server.AddFirmware("FW-A", 2, "2.0.1", "alpha");
         var api = new CloudAPIConsumer();
 
@@ -114,12 +124,21 @@ public class CloudTests(CloudFixture cloud)
         var alpha = Assert.IsType<SingleFirmwareResponse<List<string>>>(await api.GetDeviceLatestFirmwareVersion("FW-A"));
         Assert.Equal(["2.0.1"], alpha.hardware.Single().firmware);
         Assert.IsType<ErrorCloudResponse>(await api.GetDeviceLatestFirmwareVersion("FW-B"));
+
+        api.SetFirmwareBranch(FirmwareBranch.Release);
+        var meta = await api.GetSpecificFirmwareMeta("FW-A", "2", "1.10.0");
+        Assert.Equal(("FW-A", "3", "17", "2", "1F000", "1.10.0"), (meta.Model213, meta.ClassID, meta.TypeID, meta.Hardware, meta.FlashAddress, meta.Version));
+        Assert.Null(await api.GetSpecificFirmwareMeta("FW-A", "2", "1.11.0"));
+        cloud.Server.AddParameterFile("FW-A params", "{\"dictionaries\":[{\"id\":\"7\",\"units\":\"%\",\"range\":{\"min\":\"0\",\"max\":\"100\"}}]}");
+        Assert.Contains("FW-A params", Assert.IsType<DeviceInfoListCloudResponse>(await api.GetDeviceParameterFileList()).DeviceInfoList);
+        var parameter = Assert.IsType<DeviceParameterCloudResponse>(await api.GetDeviceParameterFile("FW-A params")).dictionaries.Single();
+        Assert.Equal(("7", "%", "100"), (parameter.Id, parameter.Units, parameter.Range.Max));
     }
 
     [Fact]
     public async Task CertificateRequestIsSignedByTheCloudCA()
     {
-        await SignUp();
+        var (api, email) = await SignUp();
         var keys = new RsaKeyPairGenerator();
         keys.Init(new KeyGenerationParameters(new SecureRandom(), 1024));
         AsymmetricCipherKeyPair pair = keys.GenerateKeyPair();
@@ -132,6 +151,22 @@ public class CloudTests(CloudFixture cloud)
         cert.Verify(cloud.Server.CaCertificate.GetPublicKey());
         Assert.Equal("CN=device-1", cert.SubjectDN.ToString());
         Assert.Equal(string.Empty, await new DALLAVIKCertSigner().SignRequest("not a request"));
+        Assert.Equal(["device-1"], Assert.IsType<UserDevicesCloudResponse>(await api.GetRegisteredDevices()).devices);
+
+        Assert.IsType<GenericCloudResponse>(await api.AskForSiteRecoveryVerificationCode("device-1"));
+        string code = cloud.Server.SentRecoveryCodes[email];
+        Assert.IsType<ErrorCloudResponse>(await api.VerifyCode("device-1", code == "000000" ? "000001" : "000000"));
+        Assert.IsType<GenericCloudResponse>(await api.VerifyCode("device-1", code));
+        Assert.IsType<ErrorCloudResponse>(await api.VerifyCode("device-1", code));   // a code is verified once
+        var site = Assert.IsType<CreateSiteCloudResponse>(await api.CreateSite(new CreateSiteContent("Lab", "") { DeviceId = "device-1" }));
+        Assert.Equal([site.siteid], Assert.IsType<RecoverClipCloudResponse>(await api.GenerateClip("device-1")).clip.Keys);
+
+        cloud.Server.SetRolePermissions("owner", new() { ["editSite"] = true });
+        var roles = Assert.IsType<UserRolePermissionsCloudResponse>(await api.GetLatestPermissions());
+        Assert.True(roles.permissions["owner"]["editSite"]);
+        cloud.Server.SetRolePermissions("user", new() { ["editSite"] = false });
+        Assert.Equal("outdated", Assert.IsType<GenericCloudResponse>(await api.CheckForLatestPermissions(int.Parse(roles.message))).result);
+        Assert.Equal("success", Assert.IsType<GenericCloudResponse>(await api.CheckForLatestPermissions(int.Parse(roles.message) + 1)).result);
     }
 
     [Fact]
