@@ -428,7 +428,7 @@ public static class Constants
             {LMCP8Relay, "8 on/off Relay"},
             {LMCP2410v_12, "12 0-10v on/off, 12 on/off Relay"},
             { LMCP2410v_24, "24 0-10v on/off" },
-            {LMCP24Relay, "24 0-10v on/off Relay"},
+            {LMCP24Relay, "24 on/off Relay"},
             {LMCP4810v_12, "12 0-10v on/off, 36 on/off Relay"},
             { LMCP4810v_24, "24 0-10v on/off, 24 on/off Relay" },
             {LMCP4810v_36, "36 0-10v on/off, 12 on/off Relay"},

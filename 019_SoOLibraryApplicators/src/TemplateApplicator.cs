@@ -23,7 +23,7 @@ namespace SoOLibrary.Applicators
 
 		public bool IsCompliant(Template template, Room room)
 		{
-			List<Device> devices = room.ChildDevices.ToList();
+			List<Device> devices = room.GetAllDevices().ToList();
 			// The domain shares its assembly with other parts (the SoO report has its own Device
 			// and Room), so names are matched among the domain's types only.
 			Type[] classTypes = Assembly.GetAssembly(typeof(Project)).GetTypes().Where(x => x.Namespace?.StartsWith(typeof(Project).Namespace) == true).ToArray();
@@ -70,7 +70,7 @@ namespace SoOLibrary.Applicators
             Type[] classTypes = Assembly.GetAssembly(typeof(Project)).GetTypes().Where(x => x.Namespace?.StartsWith(typeof(Project).Namespace) == true).ToArray();
             // Taken after the default devices are added so their settings receive the defaults
             // too.
-            List<Device> devices = room.ChildDevices.ToList();
+            List<Device> devices = room.GetAllDevices().ToList();
             foreach (Operation op in roomType.Operations)
             {
                 foreach (Parameter param in op.Parameters)

@@ -77,19 +77,19 @@ public class DiagnosticsTests : IDisposable
         Assert.True(done());
     }
 
-    /// <summary>Runs the action and closes the message box it shows; returns the box's caption.</summary>
-    private static string MessageShownBy(Action action)
+    /// <summary>Runs the action and closes the message box it shows (or answers the box); returns the box's caption.</summary>
+    private static string MessageShownBy(Action action, string title = "Address Error", Action<Form> answer = null)
     {
         string caption = null;
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Address Error");
+            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
             if (box != null)
             {
                 caption = box.Text;
                 timer.Stop();
-                box.Close();
+                (answer ?? (f => f.Close()))(box);
             }
         };
         timer.Start();
@@ -196,6 +196,15 @@ public class DiagnosticsTests : IDisposable
         Assert.StartsWith("LMRC-212," + A + ",10.70,2,", csv[1]);
         Assert.StartsWith("LMPS-6000\t" + B + "\t2.14\t1\t", File.ReadAllLines(folder + "results.txt")[2]);
         Assert.Equal(2, Directory.GetFiles(folder).Length);
+
+        // The save button's dialog: only the last dot starts the extension.
+        MessageShownBy(() => Field<Button>("btnSave").PerformClick(), "Save Results", form =>
+        {
+            var dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            ((Control)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = folder + "site.v2.csv";
+            ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+        });
+        Assert.True(File.Exists(folder + "site.v2.csv"));
         Directory.Delete(folder, true);
     }
 }

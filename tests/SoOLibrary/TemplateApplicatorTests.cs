@@ -54,5 +54,13 @@ public class TemplateApplicatorTests
         Assert.True(applicator.IsCompliant(template, room));
         room.RemoveDevice(room.ChildDevices.Last());
         Assert.False(applicator.IsCompliant(template, room));
+
+        // A switch under a panel counts, takes the settings and is checked like the others.
+        var nested = room.AddDevice(DeviceTypeEnum.LMCP08, false).GetComponents<ChildDevices>().Single().AddDevice(room, DeviceTypeEnum.LMSW_105);
+        applicator.ApplyTemplate(template, room);
+        Assert.Equal(2, nested.InterfaceVersion);
+        Assert.True(applicator.IsCompliant(template, room));
+        nested.InterfaceVersion = 1;
+        Assert.False(applicator.IsCompliant(template, room));
     }
 }

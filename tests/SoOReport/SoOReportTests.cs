@@ -1,5 +1,6 @@
 using System.Linq;
 using CADImport;
+using GARRIVAN.DeviceTypes;
 using GARRIVAN.DeviceTypes.Enums;
 using GARRIVAN.Domain;
 using GARRIVAN.Domain.Components.DeviceComponents;
@@ -18,22 +19,38 @@ public class SoOReportTests
     // their own), two switches and a touchscreen the report has no drawing for (left out): the
     // sensors take the controller's three ports, so the first switch needs the wall socket the
     // report splices in, and the second hangs off the first.
-    private static Room EmptyRoom()
+    private static Room EmptyRoom(out GARRIVAN.Domain.Repository.DLMdb db)
     {
-        var db = DLMdbTests.NewProject(out var roomRow);
+        db = DLMdbTests.NewProject(out var roomRow);
         db.Room.Rows.Remove(roomRow);
         return new Project(db).AddRoom(db.Area[0], "Office 101");
     }
 
     internal static Room NewRoom()
     {
-        var room = EmptyRoom();
+        var room = EmptyRoom(out _);
         var controller = room.AddDevice(DeviceTypeEnum.LMRC_212, V1, V1, null, false);
         controller.GetComponents<Controller>().Single().Circuit = "C-12";
         controller.GetComponents<Load>().First().Description = "Downlights";
         controller.GetComponents<Load>().Last().Description = "Wall wash";
         foreach (var type in new[] { DeviceTypeEnum.LMGS_150, DeviceTypeEnum.LMSW_101, DeviceTypeEnum.LMPX_100, DeviceTypeEnum.LMPX_100, DeviceTypeEnum.LMPX_100, DeviceTypeEnum.LMSW_102 })
             room.AddDevice(type, V1, V1, null, false);
+        return room;
+    }
+
+    // Panels with devices under them: a relay-only LMCP24, an LMCP8 with a dimmed bank and an
+    // LMCP12, which has no label.
+    internal static Room PanelRoom()
+    {
+        var room = EmptyRoom(out var db);
+        var panel = room.AddDevice(DeviceTypeEnum.LMCP24, V1, V1, null, false).GetComponents<ChildDevices>().Single();
+        foreach (var type in new[] { DeviceTypeEnum.LMSW_101, DeviceTypeEnum.LMSW_102, DeviceTypeEnum.LMDC_100 })
+            panel.AddDevice(room, type);
+        var lmcp8 = room.AddDevice(DeviceTypeEnum.LMCP08, V1, V1, null, false);
+        db.LoadBank.AddLoadBankRow(db.Device.Last(), 0, (int)BankTypeEnum.Dimming, 0);
+        lmcp8.RefreshComponents();
+        lmcp8.GetComponents<ChildDevices>().Single().AddDevice(room, DeviceTypeEnum.LMSW_101);
+        room.AddDevice(DeviceTypeEnum.LMCP12, V1, V1, null, false);
         return room;
     }
 
@@ -59,22 +76,22 @@ public class SoOReportTests
         Assert.Equal("Office 101", Field(soORoom, "Name"));
         Assert.Equal("LMRC-212 RJ45(LMPX-100 RJ45, LMPX-100 RJ45, LMRJ-S8 RJ45(LMPX-100 RJ45, LMSW-101 RJ45(LMSW-102 RJ45)))", Tree(Field(soORoom, "Root")));
 
-        // Devices under a panel make a tree of their own below an undrawn root; none of them is lost.
-        var room = EmptyRoom();
-        var panel = room.AddDevice(DeviceTypeEnum.LMCP24, V1, V1, null, false).GetComponents<ChildDevices>().Single();
-        foreach (var type in new[] { DeviceTypeEnum.LMSW_101, DeviceTypeEnum.LMSW_102, DeviceTypeEnum.LMDC_100 })
-            panel.AddDevice(room, type);
-        Assert.Equal("(LMCP24-PANEL RJ45(LMDC-100 RJ45, LMSW-101 RJ45(LMSW-102 RJ45)))", Tree(Field(SoORoom(room), "Root")));
+        // Devices under a panel make a tree of their own below an undrawn root; none of them is
+        // lost, and each panel's root is labelled by its banks.
+        var root = Field(SoORoom(PanelRoom()), "Root");
+        Assert.Equal("(LMCP24-PANEL RJ45(LMDC-100 RJ45, LMSW-101 RJ45(LMSW-102 RJ45)), LMCP8-PANEL RJ45(LMSW-101 RJ45), LMCP12-PANEL RJ45)", Tree(root));
+        var labels = ((System.Collections.IEnumerable)Field(root, "nodes")).Cast<object>().Select(n => Field(n, "device")).Select(d => d.GetType().GetProperty("LMCPDimBanks").GetValue(d));
+        Assert.Equal(new[] { "LMCP24Relay", "LMCP810v", null }, labels);
     }
 
     // Runs where the program's drawings are: in a domain based on the test's output folder.
     public class ReportRunner : System.MarshalByRefObject
     {
-        public string[] Run()
+        public string[] Run(bool panels)
         {
             var image = new SoOReportGeneratorService().GenerateReport(new SoOReportRoom
             {
-                RoomInstance = NewRoom(),
+                RoomInstance = panels ? PanelRoom() : NewRoom(),
                 Name = "Office 101",
                 RoomDescription = "Open office, two zones",
                 TitleLine1 = "Site A",
@@ -92,6 +109,8 @@ public class SoOReportTests
                 string.Join("|", diagram.OfType<CADInsert>().Select(i => System.IO.Path.GetFileNameWithoutExtension(i.Block.Name.Replace('\\', '/')))),
                 string.Join("|", diagram.OfType<CADText>().Select(t => t.Text)),
                 diagram.OfType<CADLine>().Count().ToString(),
+                // The middle of the drawn diagram across the 600-wide area from x = 250.
+                (inserts.Last().Point.X + (diagram.Min(e => e.Box.left) + diagram.Max(e => e.Box.right)) / 2 * inserts.Last().Scale.X).ToString("0.###"),
             };
         }
     }
@@ -103,7 +122,8 @@ public class SoOReportTests
         var domain = System.AppDomain.CreateDomain("report", null, setup);
         try
         {
-            var result = ((ReportRunner)domain.CreateInstanceAndUnwrap(typeof(ReportRunner).Assembly.FullName, typeof(ReportRunner).FullName)).Run();
+            var runner = (ReportRunner)domain.CreateInstanceAndUnwrap(typeof(ReportRunner).Assembly.FullName, typeof(ReportRunner).FullName);
+            var result = runner.Run(false);
 
             Assert.Equal("Blank Template 11 X 17.dwg", result[0]);
             Assert.Equal("Brightway|Site A|", result[1]);
@@ -111,6 +131,12 @@ public class SoOReportTests
             Assert.Equal("LMRC-212 RJ45|LMPX-100 RJ45|LMPX-100 RJ45|LMRJ-S8 RJ45|LMPX-100 RJ45|LMSW-101 RJ45|LMSW-102 RJ45", result[3]);
             Assert.Equal("Downlights|Wall wash|C-12", result[4]);
             Assert.True(int.Parse(result[5]) >= 6 * 2);
+
+            // Panel labels are written beside them, and a diagram whose left edge is off zero is
+            // still centred.
+            result = runner.Run(true);
+            Assert.Equal("24 on/off Relay|8 0-10v on/off", result[4]);
+            Assert.Equal("550", result[6]);
         }
         finally
         {

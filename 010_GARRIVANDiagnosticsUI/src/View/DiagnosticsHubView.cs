@@ -479,7 +479,7 @@ namespace GARRIVAN.DiagnosticsUI.View
                     {
                         //extract filetype info from filepath
                         var filepath = saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
-                        var filename = saveFileDialog.FileName.Substring(saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1).Split('.')[0];
+                        var filename = Path.GetFileNameWithoutExtension(saveFileDialog.FileName);
                         // With no dot in the name, Split returns one piece, so filetype equals
                         // filename.
                         var filetype = saveFileDialog.FileName.Substring(saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1).Split('.').Last();

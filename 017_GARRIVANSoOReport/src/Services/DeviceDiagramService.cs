@@ -74,7 +74,7 @@ namespace GARRIVAN.SoOReport.Services
             // start position, then offsets by half the unused space on each axis to centre the
             // scaled block.
             newPoint = new DPoint(
-                newPoint.X - (deviceDiagramBlock.Entities.Min(x => x.Box.left) - Math.Abs(600d - blockHeighth * scale) / 2),
+                newPoint.X - (deviceDiagramBlock.Entities.Min(x => x.Box.left) * scale - Math.Abs(600d - blockHeighth * scale) / 2),
                 newPoint.Y + (deviceDiagramBlock.Entities.Max(x => x.Box.top) - Math.Abs(470d - blockWidth * scale) / 2),
                 0);
 

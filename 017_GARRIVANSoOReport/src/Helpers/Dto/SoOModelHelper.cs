@@ -172,6 +172,9 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
 
                 soODevice = new SoODevice(type, rootLoads, rootCircuit, devTree.DeviceType.GetDeviceClass(), devTree.DeviceType, rootFile);
 
+                if (soODevice.DeviceType.IsPanel() && soODevice.DeviceType != DeviceTypeEnum.RemoteMultiChannelRC)
+                    soODevice.LMCPDimBanks = GetLMCPLabelOffset(soODevice.DeviceType, devTree.GetComponents<LoadBank>().Where(bank => bank.BankType == BankTypeEnum.Dimming).Count());
+
                 var soORoomSubTree = new SoORoom(new SoONode(soODevice, null), room.Name);
 
                 foreach (var device in subSortedDevices)
@@ -211,7 +214,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         /// <summary>
         /// Builds the panel label from the type and the dimming bank count. For example an LMCP24
         /// with 2 dimming banks gives "LMCP2410v_24" (2 × 12), and one with 0 banks gives
-        /// "LMCP24Relay". An LMCP8 only tells dimming from relay, and other panels get "marlow".
+        /// "LMCP24Relay". An LMCP8 only tells dimming from relay, and other panels get no label (null).
         /// </summary>
         private string GetLMCPLabelOffset(DeviceTypeEnum deviceType, int dimBanks)
         {
@@ -228,7 +231,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                     label = "LMCP48" + (dimBanks > 0 ? "10v_" + (dimBanks * 12) : "Relay");
                     break;
                 default:
-                    label = "marlow";
+                    label = null;
                     break;
             }
 
