@@ -84,7 +84,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 // The device reports current in steps of 100 mA, so a payload byte of 15 becomes
                 // 1500 mA.
                 controller.RawMilliAmps = (ushort)(message.Payload[2] * 100);
-                device.Room.ActiveProfileId = (byte)(message.Payload[3] + 1); // profile id from IRB is 0-based, system uses 1-based for consistency with DTM
+                device.Room.ActiveProfileId = (byte)(message.Payload[6] + 1); // profile id from IRB is 0-based, system uses 1-based for consistency with DTM
             }
             if (message.PayloadLength > 7)
             {

@@ -38,9 +38,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             // Four 0xFF bytes fill offsets 0 to 3 ahead of the settings.
             builder.Payload.AddRange(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF });
             builder.Payload.Add(IrbMessage.Bool2Byte(daylighting.IsHoldOff));
-            // Control mode is sent as a flag, nonzero for any non-default mode, so distinct
-            // non-default modes are not distinguished on write.
-            builder.Payload.Add(IrbMessage.Bool2Byte(daylighting.ControlMode != default(ControlModeEnum)));
+            builder.Payload.Add((byte)daylighting.ControlMode);
             builder.Payload.Add(IrbMessage.Bool2Byte(daylighting.IsOverrideAllowed));
             // Timeout and zone count are written as single raw bytes, matching the parser's byte
             // reads.
