@@ -84,25 +84,28 @@ public class BootloaderTests : IDisposable
     }
 
     [Fact]
-    public async Task FirmwareFailsOnADeviceThatNeverEntersItsBootloaderOrHasAnUnknownVersion()
+    public async Task FirmwareFailsOnADeviceThatNeverEntersItsBootloaderHasAnUnknownVersionOrTooSmallAnEeprom()
     {
         var definition = Definition();
         byte[] image = definition.GetHexFlashData();
         var (device, irb) = Start(4102, new BacnetStandInDevice.Bootloader(1024, 64, 64));
         var old = new BacnetStandInDevice.Bootloader(1024, 64, 64) { Version = 15 };
         var (oldDevice, oldIrb) = Start(4103, old);
-        Log log = new(), oldLog = new();
+        var (smallDevice, smallIrb) = Start(4105, new BacnetStandInDevice.Bootloader(1024, 16, 64)); // EEPROM too small for the data
+        Log log = new(), oldLog = new(), smallLog = new();
 
         var results = await Task.WhenAll(
             new WiredWriteFirmware(new SerialNumber(Serial + 1), definition, image, irb, doDelay: false).Execute(log, default),
-            new WiredWriteFirmware(new SerialNumber(Serial), definition, image, oldIrb, doDelay: false).Execute(oldLog, default));
+            new WiredWriteFirmware(new SerialNumber(Serial), definition, image, oldIrb, doDelay: false).Execute(oldLog, default),
+            new WiredWriteFirmware(new SerialNumber(Serial), definition, image, smallIrb, doDelay: false).Execute(smallLog, default));
 
-        Assert.Equal(new[] { false, false }, results);
+        Assert.Equal(new[] { false, false, false }, results);
+        Assert.Contains($"[{new SerialNumber(Serial)}]: Failed writing EEPROM.", smallLog);
         Assert.Contains($"[{new SerialNumber(Serial + 1)}]: Device did not enter bootloader mode...", log);
         Assert.Null(device.InBootloader);
         Assert.Contains($"[{new SerialNumber(Serial)}]: Invalid bootloader version 15", oldLog);
         Assert.All(old.Flash, b => Assert.Equal(0xFF, b));
-        Assert.False(device.Silenced || oldDevice.Silenced); // both ends lift the silence
+        Assert.False(device.Silenced || oldDevice.Silenced || smallDevice.Silenced); // every end lifts the silence
     }
 
     [Fact]
@@ -111,11 +114,12 @@ public class BootloaderTests : IDisposable
         var bootloader = new BacnetStandInDevice.Bootloader(1024, 128, 64) { Version = 16 };
         var (device, irb) = Start(4104, bootloader);
         var id = new SerialNumber(Serial);
-        byte[] data = Bytes(100, 5);
+        byte[] data = Bytes(97, 5);
+        data[96] = 0x45; // the last page's last chunk is this byte alone: sent twice, it would read as 'E' (exit)
 
         Assert.True(await new WiredInitializeProcessor(id, irb, doDelay: false).Execute(null, default));
         Assert.True(await new WiredWriteEEPROM(id, data, 16, 64, 0, irb).Execute(null, default));
-        Assert.Equal(data, bootloader.Eeprom.Take(100));
+        Assert.Equal(data, bootloader.Eeprom.Take(97));
         Assert.True(await new WiredRestartProcessor(id, irb).Execute(null, default));
         Assert.Null(device.InBootloader);
     }

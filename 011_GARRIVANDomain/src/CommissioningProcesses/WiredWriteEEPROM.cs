@@ -169,8 +169,6 @@ public class WiredWriteEEPROM : ICommissioningProcess
                 }
                 irbMessages.Add(msgBldr.ToMessage());
             }
-            // The final chunk is added a second time, so it is sent twice.
-            irbMessages.Add(msgBldr.ToMessage());
             // Waits up to 5 seconds and keeps only a response that meets the expected-length
             // condition.
             var bootLoadResponse = (await connection.SendBootloadRequestMultiple(irbMessages, 5000, condition, token, null))

@@ -221,9 +221,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 				if (!result)
 				{
 					progress?.Report($"[{deviceID}]: Failed writing EEPROM.");
-					// A failed EEPROM write returns without sending the bootloader exit that the
-					// other failure paths send.
-					return false;
+					return await ExitFirmwareUpdate(result, progress, token);
 				}
 			}
 
