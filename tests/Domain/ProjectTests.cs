@@ -69,6 +69,20 @@ public class ProjectTests
         controller.LineVoltage = 120;
         Assert.True(db.Controller[0].IsNull("LineVoltage"));
         Assert.Equal(new[] { "IsActive", "LineVoltage", "LineVoltage" }, changed);
+
+        // A CCT fade rate leaves fade-time mode; unset photocell and occupancy values read as their defaults.
+        var cct = room.AddDevice(DeviceTypeEnum.LMLM_101, V1, V1, null, false).GetComponents<CCTOperatingModeData>().First();
+        cct.CCTFadeRate = 101;
+        cct.CCTFadeRate = 40;
+        Assert.Equal((40, false), (cct.CCTFadeRate, cct.UseCCTFadeTime));
+        var photocell = room.AddDevice(DeviceTypeEnum.LMIO_301, V1, V1, null, false).GetComponents<Photocell>().Single();
+        photocell.MinimumTimeUpdate = 9;
+        photocell.MinimumCOVUpdateX10 = 100;
+        Assert.Equal((9, 100), (photocell.MinimumTimeUpdate, photocell.MinimumCOVUpdateX10));
+        var bridge = room.AddDevice(DeviceTypeEnum.LMBC_300, V1, V1, null, false).GetComponents<IBridge>().Single();
+        var occupancy = bridge.AddOccupancyGroup();
+        occupancy.OccupiedActionLevel = 80;
+        Assert.Equal(80, occupancy.OccupiedActionLevel);
     }
 
     [Fact]

@@ -1804,7 +1804,7 @@ partial class DLMdb
 
         public ushort MinimumCOVUpdateX10
         {
-            get => this[tableDaylighting.MinimumCOVUpdateX10Column] is ushort v ? v : throw new StrongTypingException("The value for column 'MinimumCOVUpdateX10' in table 'Daylighting' is DBNull.", null);
+            get => this[tableDaylighting.MinimumCOVUpdateX10Column] is ushort v ? v : (ushort)100;
             set => this[tableDaylighting.MinimumCOVUpdateX10Column] = value;
         }
 
@@ -1820,7 +1820,7 @@ partial class DLMdb
 
         public byte MinimumTimeUpdate
         {
-            get => this[tableDaylighting.MinimumTimeUpdateColumn] is byte v ? v : throw new StrongTypingException("The value for column 'MinimumTimeUpdate' in table 'Daylighting' is DBNull.", null);
+            get => this[tableDaylighting.MinimumTimeUpdateColumn] is byte v ? v : (byte)30;
             set => this[tableDaylighting.MinimumTimeUpdateColumn] = value;
         }
 
@@ -3205,7 +3205,7 @@ partial class DLMdb
 
         public byte OccuActLevel
         {
-            get => this[tableOccupy.OccuActLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'OccuActLevel' in table 'Occupy' is DBNull.", null);
+            get => this[tableOccupy.OccuActLevelColumn] is byte v ? v : (byte)0;
             set => this[tableOccupy.OccuActLevelColumn] = value;
         }
 

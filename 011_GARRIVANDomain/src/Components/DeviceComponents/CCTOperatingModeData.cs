@@ -70,11 +70,11 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
                     return;
                 }
 
-                // Rates 0 to 100 are stored and clear UseFadeTime to null; 101 stores no rate and
+                // Rates 0 to 100 are stored and clear UseCCTFadeTime; 101 stores no rate and
                 // switches to fade-time mode instead; anything above 101 falls back to 50.
                 if (value < 101)
                 {
-                    this.loadOperatingModeRow.SetUseFadeTimeNull();
+                    this.loadOperatingModeRow.UseCCTFadeTime = false;
                     this.loadOperatingModeRow.CCTFadeRate = value;
                 }
                 else if (101 == value)
