@@ -36,6 +36,11 @@ public class Folder
         row.ID = lmbrScene.id;
         row.LinkID = lmbrScene.link_id;
         row.Name = lmbrScene.name;
+        row.Active = lmbrScene.active;
+        row.Hidden = lmbrScene.hidden;
+        row.Description = lmbrScene.description;
+        row.DisplayIndex = lmbrScene.display_index;
+        row.BacnetEnabled = lmbrScene.bacnet_enabled;
         row.FoldersRow = foldersRow;
         db.WirelessScene.AddWirelessSceneRow(row);
         return new WirelessScene(row);
@@ -57,4 +62,8 @@ public class Folder
     public override bool Equals(object obj) => obj is Folder other && other.foldersRow == foldersRow;
 
     public override int GetHashCode() => foldersRow.GetHashCode();
+
+    public static bool operator ==(Folder left, Folder right) => left?.foldersRow == right?.foldersRow;
+
+    public static bool operator !=(Folder left, Folder right) => !(left == right);
 }

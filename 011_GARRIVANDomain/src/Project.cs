@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using GARRIVAN.Domain.Components.NetworkDeviceComponents;
 using GARRIVAN.Domain.Repository;
 using static GARRIVAN.Domain.Repository.DLMdb;
 
@@ -92,6 +93,22 @@ public class Project
         group = new Group(groupRow);
         networkGroups.Add(group);
         return group;
+    }
+
+    /// <summary>
+    /// The wireless network of the gateway with the given id, over its Network row; created, named
+    /// after the gateway, when the project has none yet.
+    /// </summary>
+    public SixLoWPAN AddWirelessNetwork(string lmbrId)
+    {
+        var row = Db.Network.FirstOrDefault(n => n.RowState != System.Data.DataRowState.Deleted && n.LMBRID == lmbrId);
+        if (row == null)
+        {
+            row = Db.Network.NewNetworkRow();
+            row.Name = row.LMBRID = lmbrId;
+            Db.Network.Rows.Add(row);
+        }
+        return new SixLoWPAN(row);
     }
 
     /// <summary>

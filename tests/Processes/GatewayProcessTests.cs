@@ -2,7 +2,6 @@ using GARRIVAN.Domain;
 using GARRIVAN.Domain.CommissioningProcesses;
 using GARRIVAN.Domain.CommissioningProcesses.Wireless;
 using GARRIVAN.Domain.Components.DeviceComponents;
-using GARRIVAN.Domain.Components.NetworkDeviceComponents;
 using GARRIVAN.LMBRAPI;
 using GARRIVAN.Tests.Gateway;
 using StandInServers;
@@ -42,12 +41,19 @@ public class GatewayProcessTests
         Assert.Equal("Lobby evening", (await api.GetScenes()).data.Single(s => s.link_id == 20).name);
 
         // A second project reads them; the location the gateway names is unknown there, so they land in the root folder.
-        await api.PatchScene(new Scene { id = lobby.ID, link_id = 20, name = "Lobby evening", location_id = "loc-9", active = 1 });
+        await api.PatchScene(new Scene { id = lobby.ID, link_id = 20, name = "Lobby evening", location_id = "loc-9", active = 1, hidden = 1, display_index = 2 });
         var other = NewProject();
         Assert.True(await new ReadScenes(other, api).Execute(progress, default));
         Assert.Equal(new[] { "Lobby evening", "Lobby off" }, other.GetAllWirelessScenes().Select(s => s.Name).OrderBy(n => n));
         Assert.All(other.GetAllWirelessScenes(), s => Assert.Equal(other.RootFolder, s.Folder));
         Assert.Contains("[Lobby evening]: Scene is missing location. Putting scene in root folder.", progress.All);
+        var read = other.GetAllWirelessScenes().ToList();
+        Assert.Equal((1, 2), (read.Single(s => s.LinkID == 20).Hidden, read.Single(s => s.LinkID == 20).DisplayIndex));
+
+        // Read again, the scenes stay where they are, in the same rows.
+        Assert.True(await new ReadScenes(other, api).Execute(progress, default));
+        Assert.Equal(read, other.GetAllWirelessScenes());
+        Assert.DoesNotContain(progress.All, p => p.Contains("Moving to folder"));
 
         // A reserved link id is refused before anything is sent.
         var reserved = project.RootFolder.AddWirelessScene(new Scene { link_id = 4, name = "Reboot" });
@@ -98,29 +104,17 @@ public class GatewayProcessTests
             var primary = primaryGateway.Consumer();
             var child = new LmbrApiConsumer($"127.0.0.1:{childServer.Port}", primaryGateway.Certificates);
             await child.SendPanParameters(new WebApiPan { profile_name = "LMBR-0043", channel = 15, pan_id = 0x43, netkey = "00112233445566778899AABBCCDDEEFF" });
-            var db = Domain.DLMdbTests.NewProject(out var room);
+            var db = Domain.DLMdbTests.NewProject(out _);
             var project = new Project(db);
+            var room = new Area(project, db.Area[0]).AddRoom("Lobby");
             Device Wireless(string ipv6)
             {
-                var deviceRow = db.Device.NewDeviceRow();
-                deviceRow.RoomRow = room;
-                deviceRow.DeviceType = GARRIVAN.DeviceTypes.Enums.DeviceTypeEnum.W_LMSW_605;
-                db.Device.AddDeviceRow(deviceRow);
-                var row = db.Wireless.NewWirelessRow();
-                row.DeviceRow = deviceRow;
-                row.IPv6Address = ipv6;
-                db.Wireless.Rows.Add(row);
-                return new Device(project, deviceRow);
+                var device = room.AddDevice(GARRIVAN.DeviceTypes.Enums.DeviceTypeEnum.W_LMSW_605, false);
+                ((IWirelessDeviceIdentity)device.Identity).IPv6Address = ipv6;
+                return device;
             }
-            SixLoWPAN Network(string lmbrId)
-            {
-                var row = db.Network.NewNetworkRow();
-                row.Name = row.LMBRID = lmbrId;
-                db.Network.Rows.Add(row);
-                return (SixLoWPAN)Activator.CreateInstance(typeof(SixLoWPAN), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { row }, null);
-            }
-            var childNetwork = Network("LMBR-0043");
-            var primaryNetwork = Network("LMBR-0042");
+            var childNetwork = project.AddWirelessNetwork("LMBR-0043");
+            var primaryNetwork = project.AddWirelessNetwork("LMBR-0042");
             var progress = new Lines();
 
             // Not a child yet: removal finds nothing to do.

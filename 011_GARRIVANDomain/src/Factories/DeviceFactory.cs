@@ -41,14 +41,28 @@ public class DeviceFactory
             var controllerRow = db.Controller.NewControllerRow();
             controllerRow.DeviceKey = deviceRow.Key;
             db.Controller.AddControllerRow(controllerRow);
+            if (deviceType.IsMCADevice())
+            {
+                var mcaRow = db.MCA.NewMCARow();
+                mcaRow.DeviceKey = deviceRow.Key;
+                db.MCA.Rows.Add(mcaRow);
+            }
             for (byte id = 1; id <= loadCount; id++)
             {
                 var loadRow = db.Loads.NewLoadsRow();
                 loadRow.DeviceKey = deviceRow.Key;
                 loadRow.LoadId = id;
+                loadRow.ChannelID = (byte)(id - 1); // the controller's tables number its channels from 0
                 db.Loads.AddLoadsRow(loadRow);
                 db.LoadOperatingMode.AddLoadOperatingModeRow(db.NewLoadOperatingModeRow(loadRow, OperatingModeEnum.NormalHours));
             }
+        }
+
+        if (deviceType.IsWireless())
+        {
+            var wirelessRow = db.Wireless.NewWirelessRow();
+            wirelessRow.DeviceKey = deviceRow.Key;
+            db.Wireless.Rows.Add(wirelessRow);
         }
 
         switch (deviceType.GetDeviceClass())

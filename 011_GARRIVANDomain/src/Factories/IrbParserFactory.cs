@@ -88,7 +88,7 @@ namespace GARRIVAN.Domain.Factories
                     return new ParseAnalogPhotocellParameters(target);
                 case IrbSFC.AstroParams:
                     return new ParseAstroParams(target);
-                case IrbSFC.SensorParams:
+                case IrbSFC.BasicParams:
                     return new ParseBasicParams(target);
                 case IrbSFC.ButtonDescription:
                     return new ParseButtonDescription(target);

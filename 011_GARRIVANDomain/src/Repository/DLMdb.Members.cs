@@ -37,7 +37,8 @@ partial class DLMdb
     }
 
     /// <summary>
-    /// The profile with the given id in the room; it is created when the room has none yet.
+    /// The profile with the given id in the room; it is created, with its scenes 1 to 16 (those the
+    /// controllers' scene tables hold), when the room has none yet.
     /// </summary>
     public ProfileRow GetProfileRow(RoomRow room, byte profileId)
     {
@@ -49,6 +50,13 @@ partial class DLMdb
         profile.RoomRow = room;
         profile.Id = profileId;
         Profile.AddProfileRow(profile);
+        for (byte sceneId = 1; sceneId <= 16; sceneId++)
+        {
+            var scene = Scene.NewSceneRow();
+            scene.ProfileKey = profile.Key;
+            scene.Id = sceneId;
+            Scene.Rows.Add(scene);
+        }
         return profile;
     }
 
