@@ -82,7 +82,8 @@ public class ProjectTests
         var bridge = room.AddDevice(DeviceTypeEnum.LMBC_300, V1, V1, null, false).GetComponents<IBridge>().Single();
         var occupancy = bridge.AddOccupancyGroup();
         occupancy.OccupiedActionLevel = 80;
-        Assert.Equal(80, occupancy.OccupiedActionLevel);
+        occupancy.VacantActionLevel = 10;
+        Assert.Equal((80, 10), (occupancy.OccupiedActionLevel, occupancy.VacantActionLevel));
     }
 
     [Fact]

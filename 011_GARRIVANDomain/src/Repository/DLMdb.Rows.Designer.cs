@@ -3216,7 +3216,7 @@ partial class DLMdb
 
         public byte VacantActLevel
         {
-            get => this[tableOccupy.VacantActLevelColumn] is byte v ? v : throw new StrongTypingException("The value for column 'VacantActLevel' in table 'Occupy' is DBNull.", null);
+            get => this[tableOccupy.VacantActLevelColumn] is byte v ? v : (byte)0;
             set => this[tableOccupy.VacantActLevelColumn] = value;
         }
 
