@@ -262,12 +262,17 @@ public class BacnetIrbClient : IDisposable
         });
         byte[] reply = null;
         using ManualResetEventSlim answered = new();
-        SimpleAckHandler simpleAck = (s, a, t, sv, id, d, o, l) => { if (id == invokeId && a.Equals(adr)) { reply = new byte[0]; answered.Set(); } };
-        OnSimpleAck += simpleAck;
+        // Only this request's own ack answers it, never a late IRB reply from adr; its error, reject
+        // or abort comes through the result.
+        void Ack(BacnetIrbClient s, BacnetAddress a, BacnetPduTypes t, BacnetConfirmedServices sv, byte id, byte[] b, int o, int l)
+        {
+            if (id == invokeId && sv == service && a.Equals(adr)) { reply = new ArraySegment<byte>(b, o, l).ToArray(); answered.Set(); }
+        }
+        OnSimpleAck += Ack;
+        OnComplexAck += Ack;
         try
         {
-            using BacnetAsyncMultipleResult result = new(this, adr, invokeId, request.buffer, request.offset - Transport.HeaderLength, false, timeout,
-                progress: new Reply(r => { reply = r; answered.Set(); }));
+            using BacnetAsyncMultipleResult result = new(this, adr, invokeId, request.buffer, request.offset - Transport.HeaderLength, false, timeout);
             for (int attempt = 0; attempt < Math.Max(1, Retries) && reply == null && result.Error == null; attempt++)
             {
                 result.Resend();
@@ -280,7 +285,8 @@ public class BacnetIrbClient : IDisposable
         }
         finally
         {
-            OnSimpleAck -= simpleAck;
+            OnSimpleAck -= Ack;
+            OnComplexAck -= Ack;
         }
     }
 

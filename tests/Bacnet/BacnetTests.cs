@@ -71,6 +71,14 @@ public class BacnetTests
         Assert.Equal([0x00A1B2C3u, 0x00A1B2C4u], all.Select(m => m.SourceSerialNo.Id).OrderBy(id => id));
         Assert.Equal(new List<byte> { (byte)IrbSFC.SwitchParams }, all.Single(m => m.SourceSerialNo.Id == 0x00A1B2C4u).Payload);
 
+        // A read right after a multiple request that stopped at its first reply takes its own
+        // answer, not the late replies of the other devices.
+        device.IrbDevices.UnionWith([0x00B00001u, 0x00B00002u, 0x00B00003u, 0x00B00004u]);
+        device.IrbAnswerGap = TimeSpan.FromMilliseconds(50);
+        device[BacnetPropertyId.PROP_LOCATION] = [new BacnetValue(BACNET_APPLICATION_TAG_CHARACTER_STRING, "Room 12")];
+        await irb.SendRequestMultiple(new IrbMessageBuilder(SerialNumber.Broadcast.Id, IrbFunctionCodeEnum.SystemGet, IrbSFC.SwitchParams).ToMessage(), 3000, expectedResponseCount: 1);
+        Assert.Equal("Room 12", (await connection.ReadProperty(OBJECT_DEVICE, BacnetPropertyId.PROP_LOCATION)).Single().Value);
+
         // A boot load request puts the device into its bootloader, which answers a set address with 0x0D.
         Assert.NotSame(IrbMessage.NullMessage, await irb.SendBootloadRequest(new IrbMessageBuilder(0x00A1B2C3u, IrbFunctionCodeEnum.BootLoad).ToMessage()));
         var boot = IrbMessageBuilder.CreateBootLoaderMsg();
