@@ -258,12 +258,22 @@ namespace GARRIVAN.LMBRAPI
     /// </summary>
     public async Task<Stream> SendFirmwareUpdate(string filePath, IProgress<int> progress, CancellationToken cancellationToken)
     {
-      if (handler is BCHttpClientHandler bcHandler)
+      var bcHandler = handler as BCHttpClientHandler;
+      if (bcHandler != null)
         bcHandler.UploadProgress = progress;
       var content = new ByteArrayContent(File.ReadAllBytes(filePath));
       content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
       content.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("attachment") { FileName = Path.GetFileName(filePath) };
-      return await GetStream(HttpMethod.Post, Api("firmware"), content, cancellationToken).ConfigureAwait(false);
+      try
+      {
+        return await GetStream(HttpMethod.Post, Api("firmware"), content, cancellationToken).ConfigureAwait(false);
+      }
+      finally
+      {
+        // The progress belongs to this upload only.
+        if (bcHandler != null)
+          bcHandler.UploadProgress = null;
+      }
     }
 
     public Task<Stream> GetLMBRLogsArchive(CancellationToken cancellationToken = default) => GetStream(HttpMethod.Get, Api("logs/archive"), null, cancellationToken);

@@ -61,7 +61,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(30)))
         {
             // The locations are the last read of a pass; the wait before the next pass is cut short.
-            var progress = new Reporter(e =>
+            var progress = new Reporter<EventArgs>(e =>
             {
                 if ((e as MessageEventArgs)?.Message == "Reading device locations...") cts.CancelAfter(3000);
             });
@@ -73,7 +73,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
 
         using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(30)))
         {
-            var verification = new DeviceVerificationProcess(consumers, devices).Commission(cts.Token, new Reporter(e =>
+            var verification = new DeviceVerificationProcess(consumers, devices).Commission(cts.Token, new Reporter<EventArgs>(e =>
             {
                 lock (messages)
                     messages.Add((e as MessageEventArgs)?.Message);
@@ -99,10 +99,20 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         await socket.SendAsync(new ArraySegment<byte>(Encoding.UTF8.GetBytes(subscribe)), WebSocketMessageType.Text, true, default);
         Assert.Contains("data_dictionary", await Receive(socket));
 
+        // A firmware upload's progress hears of that upload only, not of the calls after it.
+        var percents = new List<int>();
+        var firmware = Path.GetTempFileName();
+        File.WriteAllBytes(firmware, new byte[40000]);
+        using (var log = new StreamReader(await api.SendFirmwareUpdate(firmware, new Reporter<int>(percents.Add), default)))
+            Assert.Contains("40000", await log.ReadToEndAsync());
+        File.Delete(firmware);
+        Assert.Equal(new[] { 40, 81, 100 }, percents);
+
         await api.SetData(new ParameterEntry { Index = "23", Value = "40e0" }, Controller);
         var ev = JObject.Parse(await Receive(socket));
         Assert.Equal("data_dictionary", (string)ev["type"]);
         Assert.Equal("40e0", (string)ev["data"]["entries"][0]["value"]);
+        Assert.Equal(3, percents.Count);
         socket.Dispose();
     }
 
@@ -132,8 +142,8 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         Assert.Equal(3, loop[0].CountHops(loop));
     }
 
-    private class Reporter(Action<EventArgs> report) : IProgress<EventArgs>
+    private class Reporter<T>(Action<T> report) : IProgress<T>
     {
-        public void Report(EventArgs value) => report(value);
+        public void Report(T value) => report(value);
     }
 }
