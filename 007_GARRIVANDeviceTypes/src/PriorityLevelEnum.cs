@@ -31,8 +31,6 @@ namespace GARRIVAN.DeviceTypes
         [Description("14 Unused")] Level_14 = 0x0E,
         [Description("15 Unused")] Level_15 = 0x0F,
         [Description("16 Unused")] Level_16 = 0x10,
-        [Description("Lowest level number")] Lowest = Level_01_ManualLifeSafety,
-        [Description("Highest level number")] Highest = Level_16,
 
     }
 }

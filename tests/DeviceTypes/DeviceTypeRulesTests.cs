@@ -45,6 +45,7 @@ public class DeviceTypeRulesTests
         Assert.Equal("", ((DeviceTypeEnum)0x7777).ToDescription());
         Assert.Equal(DeviceTypeEnum.LMPD_102, DeviceTypeEnum.Unknown.FromDescription("LMPD-102"));
         Assert.Equal(DeviceTypeEnum.Unknown, DeviceTypeEnum.Unknown.FromDescription("no such"));
+        Assert.Equal(("1 Manual Life Safety", "16 Unused"), (PriorityLevelEnum.Level_01_ManualLifeSafety.ToDescription(), PriorityLevelEnum.Level_16.ToDescription()));
 
         var json = JsonConvert.SerializeObject(new Holder { Type = DeviceTypeEnum.W_LMSW_605 });
         Assert.Equal("{\"Type\":\"LMSW-605\"}", json);

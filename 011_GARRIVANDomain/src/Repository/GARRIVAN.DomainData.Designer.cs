@@ -365,7 +365,7 @@ namespace GARRIVAN.Domain.Repository {
                 }
                 set
                 {
-                    if((value<DeviceTypes.PriorityLevelEnum.Lowest)||(value>DeviceTypes.PriorityLevelEnum.Highest)) this.Pri = 255;
+                    if((value<DeviceTypes.PriorityLevelEnum.Level_01_ManualLifeSafety)||(value>DeviceTypes.PriorityLevelEnum.Level_16)) this.Pri = 255;
                     else this.Pri = (byte)value;
                 }
             }
