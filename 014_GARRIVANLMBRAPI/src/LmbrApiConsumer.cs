@@ -258,12 +258,12 @@ namespace GARRIVAN.LMBRAPI
     /// </summary>
     public async Task<Stream> SendFirmwareUpdate(string filePath, IProgress<int> progress, CancellationToken cancellationToken)
     {
-      var bcHandler = handler as BCHttpClientHandler;
-      if (bcHandler != null)
-        bcHandler.UploadProgress = progress;
       var content = new ByteArrayContent(File.ReadAllBytes(filePath));
       content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/octet-stream");
       content.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("attachment") { FileName = Path.GetFileName(filePath) };
+      var bcHandler = handler as BCHttpClientHandler;
+      if (bcHandler != null)
+        bcHandler.UploadProgress = progress;
       try
       {
         return await GetStream(HttpMethod.Post, Api("firmware"), content, cancellationToken).ConfigureAwait(false);
