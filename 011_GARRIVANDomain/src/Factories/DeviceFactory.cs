@@ -86,6 +86,19 @@ public class DeviceFactory
                 var daylightingRow = db.Daylighting.NewDaylightingRow();
                 daylightingRow.DeviceKey = deviceRow.Key;
                 db.Daylighting.AddDaylightingRow(daylightingRow);
+                if (deviceType == DeviceTypeEnum.LMLS_600)
+                {
+                    var lmls600Row = db.LMLS600.NewLMLS600Row();
+                    lmls600Row.DeviceKey = deviceRow.Key;
+                    db.LMLS600.Rows.Add(lmls600Row);
+                }
+                if (deviceType == DeviceTypeEnum.LMLS_500 || deviceType == DeviceTypeEnum.LMLS_600)
+                {
+                    var zoneRow = db.DaylightingZone.NewDaylightingZoneRow();
+                    zoneRow.DeviceKey = deviceRow.Key;
+                    zoneRow.ZoneId = 1; // zone ids are 1-based; the processes send ZoneId - 1
+                    db.DaylightingZone.Rows.Add(zoneRow);
+                }
                 break;
             case DeviceClassEnum.BasModule:
                 var bridgeRow = db.Bridge.NewBridgeRow();
