@@ -245,7 +245,7 @@ namespace Logging
         }
 
         /// <summary>
-        /// On close, queued events are sent if online; otherwise they are appended to pending.log.
+        /// On close, queued events are sent if online; otherwise they stay in pending.log, which already holds them.
         /// </summary>
         protected override void OnClose()
         {
@@ -259,10 +259,7 @@ namespace Logging
                 {
                     try
                     {
-                        while (_logStore.Count != 0)
-                        {
-                            AppendToFile(_logStore.Dequeue());
-                        }
+                        _logStore.Clear();
                     }
                     catch (Exception e)
                     {
