@@ -131,7 +131,11 @@ namespace Logging
                     message.Clear();
                     message.Append(separator);
                     message.Append(NewLine);
-                    currLength = 0;
+                    currLength = log.Length;
+                    message.Append(log);
+                    message.Append(NewLine);
+                    message.Append(separator);
+                    message.Append(NewLine);
                 }
             }
 
