@@ -106,21 +106,27 @@ namespace GARRIVAN.ADRServiceAPI
         /// <returns></returns>
         public async Task<HttpResponseMessage> AppendSite(SiteInfo siteInfo)
         {
-            // The JSON is built by string interpolation, so property values are inserted unescaped
-            // and null properties become empty strings.
+            // The JSON is built by string interpolation; property values are escaped before
+            // insertion and null properties become empty strings.
             var content = new StringContent(
-                $"{{\"venId\":\"{siteInfo.VenID}\"," + $"\"site\":" +
-                $"{{\"dallavikSiteId\":\"{siteInfo.SiteID}\"," +
-                $"\"siteType\":\"{siteInfo.SiteType}\"," +
-                $"\"macAddress\": \"{siteInfo.MacAddress}\"," +
-                $"\"ipAddress\": \"{siteInfo.IpAddress}\"," +
-                $"\"sfProjectId\": \"{siteInfo.SalesForceID}\"}}" +
+                $"{{\"venId\":\"{JsonEscape(siteInfo.VenID)}\"," + $"\"site\":" +
+                $"{{\"dallavikSiteId\":\"{JsonEscape(siteInfo.SiteID)}\"," +
+                $"\"siteType\":\"{JsonEscape(siteInfo.SiteType)}\"," +
+                $"\"macAddress\": \"{JsonEscape(siteInfo.MacAddress)}\"," +
+                $"\"ipAddress\": \"{JsonEscape(siteInfo.IpAddress)}\"," +
+                $"\"sfProjectId\": \"{JsonEscape(siteInfo.SalesForceID)}\"}}" +
                 $"}}");
             content.Headers.ContentType =
                 new MediaTypeHeaderValue("application/json");
 
             return await Client.PostAsync($"{BaseUrl}/api/v1/dlmadr/appendsite",
                 content);
+        }
+
+        private static string JsonEscape(string? value)
+        {
+            string quoted = JsonConvert.ToString(value ?? string.Empty);
+            return quoted.Substring(1, quoted.Length - 2);
         }
 
         /// <summary>
