@@ -18,9 +18,12 @@ namespace GARRIVAN.RalbeNix
         protected override WebRequest GetWebRequest(Uri uri)
         {
             WebRequest w = base.GetWebRequest(uri);
-            // Timeout is in milliseconds; the default 0 would make every request time out at once.
-            w.Timeout = Timeout;
-            ((HttpWebRequest)w).ReadWriteTimeout = this.Timeout;
+            // Timeout is in milliseconds; while it is unset (0) the request keeps its own defaults.
+            if (Timeout != 0)
+            {
+                w.Timeout = Timeout;
+                ((HttpWebRequest)w).ReadWriteTimeout = this.Timeout;
+            }
             // The cast throws for non-HTTP URIs, such as file or ftp.
             return w;
         }
