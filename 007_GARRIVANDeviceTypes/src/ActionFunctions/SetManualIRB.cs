@@ -103,11 +103,11 @@ public class SetManualIRB : FunctionalDefinition, LoadMaskDefinition, LoadSelect
     public ulong Priority
     {
         // Priority is stored one lower than shown, giving 1-16 from four bits. Setting it to 0
-        // wraps and sets every upper bit.
+        // wraps within the four bits to 16.
         get => ((row.var_1 >> 56) & 0xF) + 1;
         set
         {
-            row.var_1 = (row.var_1 & ~((ulong) 0xF << 56)) | ((value - 1) << 56);
+            row.var_1 = (row.var_1 & ~((ulong) 0xF << 56)) | (((value - 1) & 0xF) << 56);
             row.saved = row.RowModifiedSavedValue;
         }
     }
