@@ -20,9 +20,12 @@ namespace GARRIVAN.DeviceTypes
         {
             string value = (string)reader.Value;
 
-            // existingValue must be a non-null enum of the target type; its type picks the lookup,
+            // existingValue, or the default of the target enum type when it is absent, picks the lookup,
             // and it is returned when no description matches.
-            return ((Enum)existingValue).FromDescription(value);
+            Enum current = existingValue != null
+                ? (Enum)existingValue
+                : (Enum)Activator.CreateInstance(Nullable.GetUnderlyingType(objectType) ?? objectType);
+            return current.FromDescription(value);
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
