@@ -23,7 +23,8 @@ namespace GARRIVAN.Diagnostics.Command
             sw.Start();
             try
             {
-                pingResponse = (await consumer.GetSWInfo(deviceID, token).ConfigureAwait(false)).data;
+                pingResponse = (await consumer.GetSWInfo(deviceID, token).ConfigureAwait(false)).data
+                    ?? throw new InvalidOperationException("Software info response contained no data.");
             }
             catch (Exception ex)
             {
