@@ -21,7 +21,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 
         public bool Parse(IrbMessage message, IProgress<string>? progress)
         {
-            if (message == IrbMessage.NullMessage || message.PayloadLength < 3)
+            if (message == IrbMessage.NullMessage || message.PayloadLength < 4)
             {
                 return false;
             }
@@ -36,6 +36,10 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             // The end index is the bank start plus the count; for example, start 4 and count 4
             // covers zero-based profiles 4 to 7.
             var loopsAs = offset + message.Payload[3];
+            if (message.PayloadLength < 4 + message.Payload[3] * 2)
+            {
+                return false;
+            }
             for (byte profileId = offset; profileId < loopsAs; profileId++)
             {
                 // profile indexes are 0 based here
