@@ -20,8 +20,8 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 
         public bool Parse(IrbMessage message, IProgress<string>? progress)
         {
-            // Only 12 bytes are checked, but index 4 holds a count that can need more bytes; a
-            // count of 4 reads up to index 12.
+            // At least 12 bytes are needed, and index 4 holds a count that can need more bytes; a
+            // count of 4 reads up to index 12, so the full length is checked once the count is read.
             if (message == IrbMessage.NullMessage || message.PayloadLength < 12)
             {
                 return false;
@@ -32,6 +32,10 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             // scenes 5 to 8.
             var startSceneId = (byte)(message.Payload[3] + 1); // 0 based here
             var number = message.Payload[4];
+            if (message.PayloadLength < 5 + number * 2)
+            {
+                return false;
+            }
 
             var incomingProfileId = (byte)(message.Payload[2] + 1); // 0 based here
             // This throws if the room has no profile with the echoed id.
