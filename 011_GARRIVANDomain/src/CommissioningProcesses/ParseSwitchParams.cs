@@ -15,7 +15,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 
         public bool Parse(IrbMessage message, IProgress<string> progress)
         {
-            // The length check covers only indices 0-3, yet byte 4 is also read when byte 3 is 1.
+            // The length check covers only indices 0-3; byte 4 is read only when it is present.
             if (message == IrbMessage.NullMessage || message.PayloadLength < 4)
             {
                 return false;
@@ -27,7 +27,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             switchComponent.IsOffLEDLit = message.Payload[2] != 0;
             switchComponent.IsFollowKeyLock = message.Payload[3] != 0;
             // Local lock requires both the follow-key-lock byte and byte 4 to be exactly 1.
-            switchComponent.IsLocalLockEnabled = message.Payload[3] == 1 && message.Payload[4] == 1;
+            switchComponent.IsLocalLockEnabled = message.Payload[3] == 1 && message.PayloadLength > 4 && message.Payload[4] == 1;
 
             return true;
         }
