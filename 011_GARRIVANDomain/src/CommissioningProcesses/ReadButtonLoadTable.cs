@@ -114,9 +114,9 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 			byte profileId = (byte)(message.Payload[2] + 1);
 			if (profileId > MaxProfileId) return false;
 
-			// The button type is checked in profile 1 whatever profile the message is for, so a
-			// group button is parsed as a group for every profile.
-			if (button.GetButtonType(1) == ButtonTypeEnum.GroupButton)
+			// The button type is checked in the profile the message is for, so a group button is
+			// parsed as a group only in the profiles where it is one.
+			if (button.GetButtonType(profileId) == ButtonTypeEnum.GroupButton)
 			{
 				// For group buttons the load bytes hold a 2-byte group id at offset 3 instead of a
 				// bitmap.
