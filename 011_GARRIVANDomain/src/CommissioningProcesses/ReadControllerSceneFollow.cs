@@ -56,7 +56,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 
                 // Any missing or short reply stops the whole read, so the profiles already parsed
                 // in earlier banks stay updated while later banks are not touched.
-                if (response == IrbMessage.NullMessage || response.PayloadLength < 3)
+                if (response == IrbMessage.NullMessage || response.PayloadLength < 4)
                 {
                     return false;
                 }
