@@ -46,22 +46,24 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 
                 // A remote scene is an orphan only if its UUID was deleted locally and no local
                 // scene still uses it. Remote scenes with a reserved link id are always removed.
-                var orphanedRemoteScenes = remoteScenes.Where(e => (project.Db.DeletedUUIDs.Any(d => d.UUID == e.id) && !project.GetAllWirelessScenes().Any(x => x.ID == e.id)) || WirelessScene.IsReservedLinkId(e.link_id));
+                var orphanedRemoteScenes = remoteScenes.Where(e => (project.Db.DeletedUUIDs.Any(d => d.UUID == e.id) && !project.GetAllWirelessScenes().Any(x => x.ID == e.id)) || WirelessScene.IsReservedLinkId(e.link_id)).ToList();
+                var deletedRemoteScenes = new List<Scene>();
                 foreach (var scene in orphanedRemoteScenes)
                 {
                     var deleteSceneProcess = new DeleteScene(scene, consumer);
                     if (!await deleteSceneProcess.Execute(progress, token)) subprocessFailed = true;
+                    else deletedRemoteScenes.Add(scene);
                 }
+                var remainingRemoteScenes = remoteScenes.Where(r => !deletedRemoteScenes.Contains(r)).ToList();
 
                 var localScenes = project.GetAllWirelessScenes().Where(scene => !scene.IsReservedScene);
                 // Contains depends on Scene equality, so local scenes whose content matches a
                 // remote scene are skipped.
-                var localScenesNeedToBeSent = localScenes.Where(x => !remoteScenes.Contains(x.Scene));
+                var localScenesNeedToBeSent = localScenes.Where(x => !remainingRemoteScenes.Contains(x.Scene));
                 foreach (var wirelessScene in localScenesNeedToBeSent)
                 {
-                    // The list given to each SendScene is the state read before the deletions
-                    // above, so a scene already deleted here may still be matched.
-                    if (!await new SendScene(wirelessScene, remoteScenes.ToList(), consumer).Execute(progress, token)) subprocessFailed = true;
+                    // The list given to each SendScene excludes the scenes deleted above.
+                    if (!await new SendScene(wirelessScene, remainingRemoteScenes.ToList(), consumer).Execute(progress, token)) subprocessFailed = true;
                 }
                 return !subprocessFailed;
             }
