@@ -190,9 +190,9 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             if (loadComponent.Device.FirmwareVersion >= new Version(10, 69))
             {
                 // Blank or whitespace-only descriptions are sent as "--" since the device uses
-                // that for empty. Convert.ToString turns a null Description into an empty string,
+                // that for empty. A null Description is treated as blank,
                 // so null also becomes "--".
-                data[472] = Convert.ToString(loadComponent.Description).Trim().Length == 0 ? "--" : loadComponent.Description;
+                data[472] = string.IsNullOrWhiteSpace(loadComponent.Description) ? "--" : loadComponent.Description;
             }
 
             return data;
