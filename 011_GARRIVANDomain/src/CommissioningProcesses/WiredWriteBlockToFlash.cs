@@ -175,7 +175,7 @@ public class WiredWriteBlockToFlash : ICommissioningProcess
 
             if (bootVersion >= 17)
             {
-                if (checksum == responseChecksum)
+                if (bootLoadResponse != IrbMessage.NullMessage && checksum == responseChecksum)
                 {
                     return true;
                 }
