@@ -71,11 +71,10 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
 
             this.childDevices.Add(device);
 
-            // Only the direct children of the moved device get the new room; deeper descendants
-            // keep their room row.
+            // All descendants of the moved device get the new room.
             if (device.GetComponents<ChildDevices>().Any())
             {
-                foreach (var subDevice in device.GetComponents<ChildDevices>().First().ChildrenDevices)
+                foreach (var subDevice in device.GetComponents<ChildDevices>().First().GetAllDevices())
                 {
                     subDevice.deviceRow.RoomRow = parent.Room.roomRow;
                 }
