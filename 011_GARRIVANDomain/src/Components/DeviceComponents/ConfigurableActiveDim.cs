@@ -8,15 +8,15 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
     /// <summary>
     /// Exposes the active-dim flag of a single button row.
     /// </summary>
-    public class ConfigurableActiveDim : DeviceComponent
+    public class ConfigurableActiveDim : DeviceComponent, INotifyPropertyChanged
     {
         DLMdb.ButtonRow buttonRow;
 
         #region Events
 
         /// <summary>
-        /// The class raises PropertyChanged without declaring INotifyPropertyChanged, so binding
-        /// through that interface will not see it.
+        /// The class raises PropertyChanged through INotifyPropertyChanged, so binding
+        /// through that interface sees it.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
         protected virtual void NotifyPropertyChanged([CallerMemberName] string propertyName = null) =>
