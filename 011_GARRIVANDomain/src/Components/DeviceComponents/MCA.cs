@@ -286,8 +286,8 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
             }
             else if (position == 4)
             {
-                // Level 4 has no lower floor here. If level 3 is 0, the cast wraps to 255.
-                if (value >= TugPresetLevel3) value = (byte)(TugPresetLevel3 - 1);
+                // Level 4 has no lower floor here. If level 3 is 0, level 4 is held at 0.
+                if (value >= TugPresetLevel3) value = Math.Max(TugPresetLevel3 - 1, 0);
                 SetTugLevel(position, value);
             }
         }
