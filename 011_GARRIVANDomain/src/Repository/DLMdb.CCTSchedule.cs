@@ -243,7 +243,7 @@ namespace GARRIVAN.Domain.Repository
                 if (EventType == EventTypeEnum.Custom)
                 {
                     var prevEvent = ((DLMdb)Table.DataSet).CCTEvent.Where(ev => ev.CCTScheduleRow == this && ev.EventNumber == newCCTEvent.EventNumber - 1).FirstOrDefault();
-                    newCCTEvent.StartTime = prevEvent.EndTime;
+                    newCCTEvent.StartTime = prevEvent != null ? prevEvent.EndTime : DEFAULT_START_CUSTOM;
                     newCCTEvent.StartHour = (byte)newCCTEvent.StartTime.Hour;
                     newCCTEvent.StartMinute = (byte)newCCTEvent.StartTime.Minute;
                     newCCTEvent.StartOffset = 0;
