@@ -64,6 +64,7 @@ namespace GARRIVAN.Domain.Repository {
             }
             catch (System.IO.IOException)
             {
+                throw;
             }
         }
 
