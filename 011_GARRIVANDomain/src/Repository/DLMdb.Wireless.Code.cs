@@ -66,13 +66,15 @@ partial class DLMdb
 
         /// <summary>
         /// A name of four characters or fewer gets the "lmbr-" prefix; longer names are used as the
-        /// host name as given. DiscoveredOnLMBR returns null when the column is null, and Length
-        /// then throws.
+        /// host name as given. DiscoveredOnLMBR returns null when the column is null, and the host
+        /// is then null too.
         /// </summary>
         public string DiscoveredHost
         {
             get
             {
+                if (DiscoveredOnLMBR == null)
+                    return null;
                 if (DiscoveredOnLMBR.Length <= 4)
                     return $"lmbr-{DiscoveredOnLMBR}.local";
                 else
