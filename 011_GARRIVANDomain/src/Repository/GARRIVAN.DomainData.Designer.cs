@@ -348,7 +348,7 @@ namespace GARRIVAN.Domain.Repository {
             {
                 get
                 {
-                    if (this.Act >= 0 && this.Act <= 100) return DeviceTypes.EventActionEnum.Unused;
+                    if (this.Act == 100) return DeviceTypes.EventActionEnum.Unused;
                     return (GARRIVAN.DeviceTypes.EventActionEnum)this.Act;
                 }
                 set
