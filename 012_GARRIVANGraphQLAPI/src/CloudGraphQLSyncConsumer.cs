@@ -60,7 +60,7 @@ namespace GARRIVAN.GraphQLAPI
 
             var result = await SendGraphQLQueryRequest<TagGroups>(request, cancellationToken);
 
-            return result.Group;
+            return result?.Group ?? Enumerable.Empty<CloudGroup>();
         }
 
         private static string? EscapeGraphQLString(string? value)
