@@ -26,9 +26,8 @@ namespace GARRIVAN.LMBRAPI
 
     public override int GetHashCode()
     {
-      // GetHashCode calls GetHashCode on id, name and description, so it throws when any of them
-      // is null. The nullable int fields give 0 when null.
-      return (((((13 * 7 + id.GetHashCode()) * 7 + name.GetHashCode()) * 7 + type.GetHashCode()) * 7 + description.GetHashCode()) * 7 + pan_id.GetHashCode()) * 7 + channel.GetHashCode();
+      // id, name and description give 0 when null, as do the nullable int fields.
+      return (((((13 * 7 + (id?.GetHashCode() ?? 0)) * 7 + (name?.GetHashCode() ?? 0)) * 7 + type.GetHashCode()) * 7 + (description?.GetHashCode() ?? 0)) * 7 + pan_id.GetHashCode()) * 7 + channel.GetHashCode();
     }
   }
 }
