@@ -4,6 +4,7 @@ using System.Text;
 using System.Linq;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
+using System.Net;
 using System.Net.Http;
 using System.Threading;
 using GARRIVAN.DeviceTypes.Enums;
@@ -26,6 +27,8 @@ namespace GARRIVAN.LMBRAPI
     /// Used to construct the Uri for a web request.
     /// </summary>
     internal override Uri GetUri(string uri) => new Uri($@"https://{TargetAddress}{V2_PATH}{SITES_PATH}{Site}{uri}");
+
+    private static string FormValue(object value) => WebUtility.UrlEncode(value?.ToString());
 
     /// <summary>
     /// Gets/sets the url for the website.
@@ -61,17 +64,17 @@ namespace GARRIVAN.LMBRAPI
       LMBResponse<IEnumerable<WebApiScheduledEvent>> response = null;
       try
       {
-        // Field values go into the form body as they are, so the form text depends on each value's
-        // ToString output.
+        // name, event_name and custom_cron_string are URL-encoded; the other values go into the
+        // form body as they are, so the form text depends on each value's ToString output.
         var content = $@"id={ev.id}&" +
-                      $@"name={ev.name}&" +
+                      $@"name={FormValue(ev.name)}&" +
                       $@"linkID={ev.linkID.ToString()}&" +
-                      $@"event_name={ev.event_name}&" +
+                      $@"event_name={FormValue(ev.event_name)}&" +
                       $@"time={ev.time}&" +
                       $@"offset={ev.offset}&" +
                       $@"days={ev.days}&" +
                       $@"custom_cron={ev.custom_cron}&" +
-                      $@"custom_cron_string={ev.custom_cron_string}&" +
+                      $@"custom_cron_string={FormValue(ev.custom_cron_string)}&" +
                       $@"enable={ev.enable}&" +
                       $@"location_id={ev.location_id}";
         response = await PostToLmbr<IEnumerable<WebApiScheduledEvent>>(GetUri($"/schedule"),
@@ -134,8 +137,8 @@ namespace GARRIVAN.LMBRAPI
       // The id is sent here, while the update below puts it only in the path.
       return await PostToLmbr<CloudV2Network>(GetUri($"/networks"),
         new StringContent($"id={network.id}&" +
-                          $"name={network.name}&" +
-                          $"description={network.description}&" +
+                          $"name={FormValue(network.name)}&" +
+                          $"description={FormValue(network.description)}&" +
                           $"type={network.type}&" +
                           $"pan_id={network.pan_id}&" +
                           $"channel={network.channel}",
@@ -153,8 +156,8 @@ namespace GARRIVAN.LMBRAPI
       // PATCH sends every field, so a null field is sent as an empty value rather than being left
       // out.
       return await PatchToLmbr<CloudV2Network>(GetUri($"/networks/{network.id}"),
-              new StringContent($"name={network.name}&" +
-                                $"description={network.description}&" +
+              new StringContent($"name={FormValue(network.name)}&" +
+                                $"description={FormValue(network.description)}&" +
                                 $"type={network.type}&" +
                                 $"pan_id={network.pan_id}&" +
                                 $"channel={network.channel}",
@@ -195,8 +198,8 @@ namespace GARRIVAN.LMBRAPI
                           $"ip_address={device.ip_address}&" +
                           $"type={device.type}&" +
                           $"version={device.version}&" +
-                          $"name={device.name}&" +
-                          $"notes={device.notes}&" +
+                          $"name={FormValue(device.name)}&" +
+                          $"notes={FormValue(device.notes)}&" +
                           $"role={device.role}&" +
                           $"network_id={device.network_id}&" +
                           $"location_id={device.location_id}",
@@ -212,8 +215,8 @@ namespace GARRIVAN.LMBRAPI
                                 $"ip_address={device.ip_address}&" +
                                 $"type={device.type}&" +
                                 $"version={device.version}&" +
-                                $"name={device.name}&" +
-                                $"notes={device.notes}&" +
+                                $"name={FormValue(device.name)}&" +
+                                $"notes={FormValue(device.notes)}&" +
                                 $"role={device.role}&" +
                                 $"network_id={device.network_id}&" +
                                 $"location_id={device.location_id}",
@@ -235,7 +238,7 @@ namespace GARRIVAN.LMBRAPI
       // Null rows are dropped before serializing, so the service gets a JSON array of only
       // non-null rows under the form key "data".
       return await PostToLmbr<IEnumerable<LMBRActionObject>>(GetUri($"/site_table_edit"),
-              new StringContent("data=" + JsonConvert.SerializeObject(rows.Where(x => x != null)),
+              new StringContent("data=" + WebUtility.UrlEncode(JsonConvert.SerializeObject(rows.Where(x => x != null))),
               Encoding.UTF8, "application/x-www-form-urlencoded"), cancellationToken).ConfigureAwait(false);
     }
 
@@ -245,10 +248,9 @@ namespace GARRIVAN.LMBRAPI
     /// <param name="content"></param>
     public override async Task<LMBResponse<IEnumerable<LMBRActionObject>>> PostFunctionTableRows(string content, CancellationToken cancellationToken = default)
     {
-      // The caller must pass text that is already a JSON array, because it is sent after "data="
-      // without any change.
+      // The caller must pass text that is already a JSON array; it is URL-encoded after "data=".
       return await PostToLmbr<IEnumerable<LMBRActionObject>>(GetUri($"/site_table_edit"),
-              new StringContent("data=" + content,
+              new StringContent("data=" + WebUtility.UrlEncode(content),
               Encoding.UTF8, "application/x-www-form-urlencoded"), cancellationToken).ConfigureAwait(false);
     }
 
@@ -261,7 +263,7 @@ namespace GARRIVAN.LMBRAPI
       // The single row is wrapped in a one-element JSON array, because the endpoint takes the same
       // array form as a bulk post.
       return await PostToLmbr<List<LMBRActionObject>>(GetUri($"/site_table_edit"),
-              new StringContent($"data=[{JsonConvert.SerializeObject(row)}]",
+              new StringContent("data=" + WebUtility.UrlEncode("[" + JsonConvert.SerializeObject(row) + "]"),
               Encoding.UTF8, "application/x-www-form-urlencoded"), cancellationToken).ConfigureAwait(false);
     }
 
@@ -273,7 +275,7 @@ namespace GARRIVAN.LMBRAPI
     {
       // First() throws if the service returns no rows, so callers must expect an exception here.
       var response = await PostToLmbr<List<LMBRActionObject>>(GetUri($"/site_table_edit"),
-              new StringContent($"data=[{JsonConvert.SerializeObject(row)}]",
+              new StringContent("data=" + WebUtility.UrlEncode("[" + JsonConvert.SerializeObject(row) + "]"),
               Encoding.UTF8, "application/x-www-form-urlencoded"), cancellationToken).ConfigureAwait(false);
       return new LMBResponse<LMBRActionObject>()
       {
