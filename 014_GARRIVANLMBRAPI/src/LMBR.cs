@@ -479,7 +479,7 @@ namespace GARRIVAN.LMBRAPI
     private async Task ReadDeviceInformation(WebApiDevice device, string networkKey, CancellationToken ct, IProgress<EventArgs> progress)
     {
       // Part Type as unknown is an indication that we have never seen the swinfo.
-      if (device.part_type == "Unknown")
+      if (device.part_type == null || device.part_type == "Unknown")
       {
         // Reading software info.
         if (ct.IsCancellationRequested)
