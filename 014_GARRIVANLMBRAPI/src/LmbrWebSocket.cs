@@ -66,6 +66,7 @@ namespace GARRIVAN.LMBRAPI
 
         private byte[] internalReadBuffer = new byte[16384 + 2];
         private byte[] internalSendBuffer = new byte[16384 + 2];
+        private WebSocketMessageType lastMessageType = WebSocketMessageType.Text;
 
         public LmbrWebSocket(IX509CertProvider certProvider, Func<Task<string>> tokenProvider)
         {
@@ -173,7 +174,17 @@ namespace GARRIVAN.LMBRAPI
             stream.Write(handshakeBytes, 0, handshakeBytes.Length);
 
             //Recieve server response - hopefully is a upgrade to Websocket response
-            int read = await stream.ReadAsync(internalReadBuffer, 0, internalReadBuffer.Length);
+            // Read one byte at a time up to the blank line that ends the headers, so any frame
+            // bytes that follow stay in the stream.
+            int read = 0;
+            while (read < internalReadBuffer.Length &&
+                   (read < 4 || internalReadBuffer[read - 4] != (byte)'\r' || internalReadBuffer[read - 3] != (byte)'\n' ||
+                    internalReadBuffer[read - 2] != (byte)'\r' || internalReadBuffer[read - 1] != (byte)'\n'))
+            {
+                int n = await stream.ReadAsync(internalReadBuffer, read, 1);
+                if (n == 0) break;
+                read += n;
+            }
 
             //Parse http for success or failure
             String response = Encoding.UTF8.GetString(internalReadBuffer, 0, read);
@@ -362,10 +373,12 @@ namespace GARRIVAN.LMBRAPI
             if (opcode == OPCODE_TEXT)
             {
                 messageType = WebSocketMessageType.Text;
+                lastMessageType = messageType;
             }
             else if (opcode == OPCODE_BINARY)
             {
                 messageType = WebSocketMessageType.Binary;
+                lastMessageType = messageType;
             }
             else if(opcode == OPCODE_CLOSE_CONN)
             {
@@ -373,15 +386,28 @@ namespace GARRIVAN.LMBRAPI
             }
             else if (opcode == OPCODE_CONTINUATION)
             {
-                // Continuation, ping and pong frames produce a null result, so callers must handle
-                // null and call again. Their payload bytes are not read here.
-                return null;
+                // A continuation frame carries on the type of the message it belongs to.
+                messageType = lastMessageType;
             } else if (opcode == OPCODE_PING) {
+                // Ping and pong frames produce a null result, so callers must handle null and
+                // call again. Their payload bytes are read here.
                 // A ping is answered with a pong before returning. The pong takes the shared send
                 // lock, so it waits for any send in progress.
-                await SendPongAsync(token);
+                if (payloadLen > (ulong)(internalReadBuffer.Length - index))
+                {
+                    Abort();
+                    throw new IOException("WebSocket frame payload exceeds buffer size");
+                }
+                readExactBytes(internalReadBuffer, index, (int)payloadLen, token);
+                await SendPongAsync(internalReadBuffer, index, (int)payloadLen, token);
                 return null;
             } else if (opcode == OPCODE_PONG) {
+                if (payloadLen > (ulong)(internalReadBuffer.Length - index))
+                {
+                    Abort();
+                    throw new IOException("WebSocket frame payload exceeds buffer size");
+                }
+                readExactBytes(internalReadBuffer, index, (int)payloadLen, token);
                 return null;
             }
 
@@ -419,7 +445,27 @@ namespace GARRIVAN.LMBRAPI
                                                     closeStatus, closeStatusDescription);
             }
 
-            return new WebSocketReceiveResult((int)payloadLen, messageType, true);
+            return new WebSocketReceiveResult((int)payloadLen, messageType, isFinal);
+        }
+
+        private async Task SendPongAsync(byte[] payload, int offset, int count, CancellationToken token)
+        {
+            await semaphoreSlim.WaitAsync();
+            try{
+                if (token.IsCancellationRequested) throw new System.Threading.Tasks.TaskCanceledException();
+                if (state != connected) throw new System.InvalidOperationException("WebSocket not connected");
+                byte[] mask = new byte[4];
+                RandomNumberGenerator.Create().GetBytes(mask);
+                internalSendBuffer[0] = (byte)(FIN | OPCODE_PONG);
+                internalSendBuffer[1] = (byte)(MASKED | count);
+                Array.Copy(mask, 0, internalSendBuffer, 2, mask.Length);
+                for (int j = 0; j < count; ++j)
+                    internalSendBuffer[6 + j] = (byte)(payload[offset + j] ^ mask[j % 4]);
+                stream.Write(internalSendBuffer, 0, 6 + count);
+                stream.Flush();
+            } finally {
+                semaphoreSlim.Release();
+            }
         }
 
         // Loop until we read exact amount requested, blocking if we need to
