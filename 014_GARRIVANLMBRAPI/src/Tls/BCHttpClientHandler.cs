@@ -40,7 +40,7 @@ namespace GARRIVAN.LMBRAPI.Tls
       HttpConnection connection = null;
       bool isComplete = false;
       // Retries with no delay until a response arrives or cancellation is requested. If cancelled
-      // before success, this returns null instead of throwing.
+      // before success, this throws an OperationCanceledException.
       while (!isComplete && !ct.IsCancellationRequested)
       {
         try
@@ -68,6 +68,9 @@ namespace GARRIVAN.LMBRAPI.Tls
           connection?.Dispose();
         }
       }
+
+      if (!isComplete)
+        ct.ThrowIfCancellationRequested();
 
       return response;
     }
