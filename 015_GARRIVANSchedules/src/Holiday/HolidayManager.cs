@@ -110,7 +110,7 @@ public class HolidayManager : IHolidayManager
 			id = h.ID,
 			day = h.Day,
 			month = h.Month,
-			year = h.Year,
+			year = h.HolidayType == HolidayEnum.CustomDate ? 9999 : h.Year,
 			enable = h.IsEnabled ? "1" : "0",
 			ordinal = h.Ordinal != OrdinalEnum.NonOrdinal ? "1" : "0",
 			day_of_week = h.Day,
