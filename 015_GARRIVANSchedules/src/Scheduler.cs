@@ -123,14 +123,19 @@ namespace GARRIVAN.Schedules
 
 		public async Task<Schedule> SendSchedule(ILMBRApi consumer, Schedule schedule, CancellationToken cancellationToken = default)
 		{
-			// The events sent back by the controller are discarded, so the returned schedule keeps
-			// its original event IDs.
+			// The returned schedule holds the events sent back by the controller, with their IDs.
 			var start = await SendEvent(consumer, schedule.StartingEvent, cancellationToken).ConfigureAwait(false);
 
+			ScheduledEvent end = null;
 			if (schedule.EndingEvent != null)
-				await SendEvent(consumer, schedule.EndingEvent, cancellationToken).ConfigureAwait(false);
+				end = await SendEvent(consumer, schedule.EndingEvent, cancellationToken).ConfigureAwait(false);
 
-			return schedule;
+			return new Schedule(start, end)
+			{
+				LocationID = schedule.LocationID,
+				Name = schedule.Name,
+				ScheduleType = schedule.ScheduleType
+			};
 		}
 
 		public async Task<ScheduledEvent> SendEvent(ILMBRApi consumer, ScheduledEvent scheduledEvent, CancellationToken cancellationToken = default)
