@@ -11,8 +11,15 @@ namespace GARRIVAN.Security
 		public static string SanitizePath(string name)
 		{
 			char[] invalidFileNameChars = Path.GetInvalidPathChars();
-			// Removes invalid path characters, trailing dots and "../" sequences in that order.
-			return String.Join("", name.Split(invalidFileNameChars, StringSplitOptions.RemoveEmptyEntries)).TrimEnd('.').Replace("../", "");
+			// Removes invalid path characters, then repeatedly trailing dots and "../" or "..\" sequences until none remain.
+			string result = String.Join("", name.Split(invalidFileNameChars, StringSplitOptions.RemoveEmptyEntries));
+			string previous;
+			do
+			{
+				previous = result;
+				result = result.TrimEnd('.').Replace("../", "").Replace("..\\", "");
+			} while (result != previous);
+			return result;
 		}
 
 		[FilePathCleanser]
