@@ -65,7 +65,7 @@ namespace GARRIVAN.SoOReport.Helpers.Draw
                 double lastRadius = radius;
                 // Looks ahead to the segment after this one, so the end of this segment is trimmed
                 // by the radius of the next corner.
-                if (i + 2 < points.Count() - 1 && Math.Abs(p2.X - points[i + 2].X) < defaultRadius * 2 && p2.Y == points[i + 2].Y)
+                if (i + 2 < points.Count() && Math.Abs(p2.X - points[i + 2].X) < defaultRadius * 2 && p2.Y == points[i + 2].Y)
                 {
                     lastRadius = Math.Abs(p2.X - points[i + 2].X) / 2;
                 }
