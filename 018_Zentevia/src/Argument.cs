@@ -86,6 +86,7 @@ namespace Zentevia
             {
                 // The native destructor runs before the 12-byte block is freed; the same size must
                 // be passed as was allocated.
+                this.m_nativeArgument = null;
                 Module1.oc(nativeArgument);
                 Module1.delete(nativeArgument, 12u);
             }
