@@ -1,3 +1,4 @@
+using log4net.Core;
 using Logging;
 using Xunit;
 
@@ -24,6 +25,17 @@ public class LoggerTests
         Logger.Configure("Tests", "1.0", config, errorDir, debugDir, "-----");
         Logger.Log(LogType.Warning, "a warning\r\nwith a forged line");
         Log.Error("it failed", new InvalidOperationException("boom"));
+        // offline, the cloud appender keeps an event in pending.log once, also after it is closed
+        var cloud = new CoralogixAppender { SubSystemName = "TEST" };
+        cloud.ActivateOptions();
+        cloud.DoAppend(new LoggingEvent(typeof(LoggerTests), null, "Tests", Level.Error, "offline", null));
+        cloud.Close();
+        using (var pending = new BinaryReader(File.OpenRead(debugDir + @"\pending.log")))
+        {
+            pending.ReadInt32();   // one record: severity, then the event as JSON
+            pending.ReadString();
+            Assert.Equal(pending.BaseStream.Length, pending.BaseStream.Position);
+        }
         Logger.Shutdown();
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
 
