@@ -1,3 +1,4 @@
+using System.Reflection;
 using log4net.Core;
 using Logging;
 using Xunit;
@@ -49,5 +50,13 @@ public class LoggerTests
         // only the ten newest dated logs are kept, today's among them
         Assert.Equal(10, Directory.GetFiles(errorDir, "*.log").Length);
         Assert.Throws<ArgumentException>(() => Logger.Configure("Tests", "1.0", " ", errorDir, debugDir, ""));
+    }
+
+    [Fact]
+    public void SlackExcerptsKeepTheEntryThatStartsANewChunk()
+    {
+        var combine = typeof(SlackIssueSender).GetMethod("CombineLogsForSlack", BindingFlags.NonPublic | BindingFlags.Instance);
+        var chunks = (List<string>)combine.Invoke(new SlackIssueSender(), new object[] { new[] { new string('a', 2000), new string('b', 2000) }, 2990, "-----" });
+        Assert.Contains(new string('b', 2000), chunks.Last());
     }
 }
