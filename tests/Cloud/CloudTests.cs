@@ -197,6 +197,9 @@ public class CloudTests(CloudFixture cloud)
 
         Assert.True((await adr.AppendSite(site)).IsSuccessStatusCode);
         Assert.Equal("school", (await adr.GetSite("site-9")).SiteType);
+        site.SiteType = "school \"north\"";
+        Assert.True((await adr.AppendSite(site)).IsSuccessStatusCode);
+        Assert.Equal(site.SiteType, (await adr.GetSite("site-9")).SiteType);
         Assert.Equal("https://utility.example", (await adr.GetUtilities())["U1"]);
         Assert.True(await adr.RemoveUtilityFromSite("site-9"));
         Assert.Null(await adr.GetSite("site-9"));
