@@ -179,6 +179,7 @@ public class DiagnosticsTests : IDisposable
         var rows = Send(CommandEnum.DeviceDictionary);
         Assert.Equal("SerialNumber=" + Offline + ";Count=Failed to Respond", rows[2]);
         Assert.Equal("Send Complete. Success: 2 of 3  Error: 1 of 3", Field<Control>("messageLabel").Text);
+        Assert.Contains("ResponseTime=ERROR", Send(CommandEnum.Ping)[2].Split(';'));
     }
 
     [Fact]
