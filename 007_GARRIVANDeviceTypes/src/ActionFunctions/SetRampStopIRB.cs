@@ -160,9 +160,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 56) & 0xF) + 1; }
             set
             {
-                // A value of 0 underflows to all ones and is shifted past the 4-bit field, so it
-                // is not confined to bits 56-59.
-                row.var_1 = (row.var_1 & ~(0xFUL << (int)56)) | ((value - 1UL) << (int)56);
+                row.var_1 = (row.var_1 & ~(0xFUL << (int)56)) | (((value - 1UL) & 0xFUL) << (int)56);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
