@@ -78,7 +78,7 @@ public class SetManualIRBShading : FunctionalDefinition, LoadMaskDefinition, Loa
         get => ((row.var_1 >> 56) & 0xF) + 1;
         set
         {
-            row.var_1 = (row.var_1 & ~((ulong) 0xF << 56)) | ((value - 1) << 56);
+            row.var_1 = (row.var_1 & ~((ulong) 0xF << 56)) | (((value - 1) & 0xF) << 56);
             row.saved = row.RowModifiedSavedValue;
         }
     }

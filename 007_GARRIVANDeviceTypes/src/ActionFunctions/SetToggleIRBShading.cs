@@ -155,7 +155,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 56) & 0xF) + 1; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0xFUL << (int)56)) | ((value - 1UL) << (int)56);
+                row.var_1 = (row.var_1 & ~(0xFUL << (int)56)) | (((value - 1UL) & 0xFUL) << (int)56);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
