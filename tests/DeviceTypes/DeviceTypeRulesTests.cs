@@ -50,6 +50,8 @@ public class DeviceTypeRulesTests
         var json = JsonConvert.SerializeObject(new Holder { Type = DeviceTypeEnum.W_LMSW_605 });
         Assert.Equal("{\"Type\":\"LMSW-605\"}", json);
         Assert.Equal(DeviceTypeEnum.W_LMSW_605, JsonConvert.DeserializeObject<Holder>(json).Type);
+        // An enum read on its own has no existing value to take the type from.
+        Assert.Equal(GARRIVAN.LMBRAPI.WebSocketEventType.Subscribe, JsonConvert.DeserializeObject<GARRIVAN.LMBRAPI.WebSocketEventType>("\"subscribe\""));
     }
 
     class Row : ActionRowAdapter
@@ -80,6 +82,11 @@ public class DeviceTypeRulesTests
         Assert.Equal(5ul, definition.Fade);
         Assert.Equal("modified", row.saved);
         Assert.Equal("Switch 1", definition.Name);
+
+        // Priority 0 wraps to 16 within its four bits, leaving override, load range and fade rate clear.
+        var wrapRow = new Row();
+        ((SetManualIRB)new SetManualIRB().SetFunctionRow(wrapRow)).Priority = 0;
+        Assert.Equal(0x0F00_0000_0000_0000ul, wrapRow.var_1);
 
         var motionRow = new Row { var_1 = 0x00C8_00FF_1234_5678 };
         var motion = (MotionIrbFunctionalDefinition)new MotionIrbFunctionalDefinition().SetFunctionRow(motionRow);
