@@ -9,7 +9,7 @@ using GARRIVAN.DeviceTypes;
 /// Motion sensor settings backed by a sensor operating mode row, with defaults kept as null
 /// columns.
 /// </summary>
-public class PassiveIRSensor : DeviceComponent, IPirSensor, ISensorOperatingMode
+public class PassiveIRSensor : DeviceComponent, IPirSensor, ISensorOperatingMode, INotifyPropertyChanged
 {
     private SensorOperatingModeRow sensorOperatingModeRow;
 

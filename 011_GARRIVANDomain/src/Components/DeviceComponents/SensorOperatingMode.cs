@@ -9,7 +9,7 @@ using GARRIVAN.DeviceTypes;
 /// Operating mode settings read straight from the row with no null handling; columns are assumed to
 /// hold values.
 /// </summary>
-public class SensorOperatingMode : DeviceComponent, ISensorOperatingMode
+public class SensorOperatingMode : DeviceComponent, ISensorOperatingMode, INotifyPropertyChanged
 {
     public event PropertyChangedEventHandler? PropertyChanged;
     protected virtual void NotifyPropertyChanged([CallerMemberName] string? propertyName = null) => this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));

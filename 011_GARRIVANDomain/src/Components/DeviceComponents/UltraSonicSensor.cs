@@ -13,7 +13,7 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
     /// Every setter returns early on an equal value, so the row is written and PropertyChanged
     /// raised only on a real change.
     /// </summary>
-    public class UltraSonicSensor : DeviceComponent, IUltraSonicSensor, ISensorOperatingMode
+    public class UltraSonicSensor : DeviceComponent, IUltraSonicSensor, ISensorOperatingMode, INotifyPropertyChanged
     {
         SensorOperatingModeRow sensorOperatingModeRow;
 
