@@ -272,15 +272,14 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
             {
                 // Clamped below level 1 first, then above level 3. When the two neighbours are
                 // adjacent (say 50 and 49), the second clamp wins and the value lands on level 1.
-                if (value >= TugPresetLevel1) value = (byte)(TugPresetLevel1 - 1);
+                if (value >= TugPresetLevel1) value = Math.Max(TugPresetLevel1 - 1, 0);
                 if (value <= TugPresetLevel3) value = (byte)(TugPresetLevel3 + 1);
                 SetTugLevel(position, value);
             }
             else if (position == 3)
             {
-                // The byte cast wraps on underflow: if level 2 is 0, the result is 255 before the
-                // next check runs.
-                if (value >= TugPresetLevel2) value = (byte)(TugPresetLevel2 - 1);
+                // If level 2 is 0, the value is held at 0 before the next check runs.
+                if (value >= TugPresetLevel2) value = Math.Max(TugPresetLevel2 - 1, 0);
                 if (value <= TugPresetLevel4) value = (byte)(TugPresetLevel4 + 1);
                 SetTugLevel(position, value);
             }
