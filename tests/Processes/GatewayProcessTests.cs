@@ -58,6 +58,15 @@ public class GatewayProcessTests
         // A reserved link id is refused before anything is sent.
         var reserved = project.RootFolder.AddWirelessScene(new Scene { link_id = 4, name = "Reboot" });
         Assert.Throws<ArgumentException>(() => new SendScene(reserved, null, api));
+
+        // A scene deleted here and replaced by a new one on its link id: the old one goes, the new one is created.
+        var old = (await api.PostScene(new Scene { link_id = 22, name = "Corridor" })).data;
+        var deleted = project.Db.DeletedUUIDs.NewDeletedUUIDsRow();
+        deleted.UUID = old.id;
+        project.Db.DeletedUUIDs.Rows.Add(deleted);
+        var corridor = project.RootFolder.AddWirelessScene(new Scene { link_id = 22, name = "Corridor late" });
+        Assert.True(await new SendScenes(project, api).Execute(progress, default));
+        Assert.Equal(corridor.ID, (await api.GetScenes()).data.Single(s => s.link_id == 22).id);
     }
 
     [Fact]
