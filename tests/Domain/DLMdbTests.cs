@@ -34,6 +34,8 @@ public class DLMdbTests
         db.Device.AddDeviceRow(device);
         var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dlm");
         db.Save(file);
+        // A file that cannot be written is reported, not skipped as if saved.
+        Assert.ThrowsAny<IOException>(() => db.Save(Path.Combine(file + ".missing", "project.dlm")));
         db.Close();
 
         var opened = new DLMdb();
