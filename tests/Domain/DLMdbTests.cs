@@ -46,6 +46,12 @@ public class DLMdbTests
         Assert.Equal(DeviceTypeEnum.LMSW_105, opened.Device[0].DeviceType);
         Assert.Same(opened.Room[0], opened.Device[0].RoomRow);
         Assert.Equal(1, opened.Version.Count);
+
+        // The first event of a new custom CCT schedule starts at the default 08:00.
+        var schedule = opened.CCTSchedule.AddCCTSchedule(opened.Device[0]);
+        schedule.EventType = GARRIVAN.DeviceTypes.EventTypeEnum.Custom;
+        schedule.AddCCTEvent();
+        Assert.Equal(8, schedule.GetCCTEventRows().Single().StartHour);
         opened.Close();
     }
 
