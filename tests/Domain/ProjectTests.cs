@@ -84,6 +84,12 @@ public class ProjectTests
         occupancy.OccupiedActionLevel = 80;
         occupancy.VacantActionLevel = 10;
         Assert.Equal((80, 10), (occupancy.OccupiedActionLevel, occupancy.VacantActionLevel));
+
+        // Tug levels set below unset (0) levels above them stay low instead of wrapping to 255.
+        var mca = room.AddDevice(DeviceTypeEnum.LMSH_MCA140, V1, V1, null, false).GetComponents<MCA>().Single();
+        mca.TugPresetLevel4 = 10;
+        mca.TugPresetLevel3 = 20;
+        Assert.Equal((1, 0), (mca.TugPresetLevel3, mca.TugPresetLevel4));
     }
 
     [Fact]
