@@ -33,8 +33,8 @@ namespace GARRIVAN.LMBRAPI
 
     public override int GetHashCode()
     {
-      // Every field here is a string, so a null in any of them makes GetHashCode throw.
-      return ((((((((13 * 7 + id.GetHashCode()) * 7 + ip_address.GetHashCode()) * 7 + type.GetHashCode()) * 7 + version.GetHashCode()) * 7 + name.GetHashCode()) * 7 + notes.GetHashCode()) * 7 + role.GetHashCode()) * 7 + location_id.GetHashCode()) * 7 + network_id.GetHashCode();
+      // Every field here is a string; a null one gives 0.
+      return ((((((((13 * 7 + (id?.GetHashCode() ?? 0)) * 7 + (ip_address?.GetHashCode() ?? 0)) * 7 + (type?.GetHashCode() ?? 0)) * 7 + (version?.GetHashCode() ?? 0)) * 7 + (name?.GetHashCode() ?? 0)) * 7 + (notes?.GetHashCode() ?? 0)) * 7 + (role?.GetHashCode() ?? 0)) * 7 + (location_id?.GetHashCode() ?? 0)) * 7 + (network_id?.GetHashCode() ?? 0);
     }
   }
 }
