@@ -212,7 +212,7 @@ public class WirelessDeviceCollection : Dictionary<string, List<WebApiDevice>>
                     var current = matches.First();
 
                     // Empty placeholder devices get merged with data from new device struct
-                    if (current.part_type.Contains("Unknown")) 
+                    if (current.part_type == null || current.part_type.Contains("Unknown")) 
                     {
                         current.part_type = device.part_type;
                         current.sw_version = device.sw_version;
