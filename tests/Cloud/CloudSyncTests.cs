@@ -18,6 +18,8 @@ public class CloudSyncTests(CloudFixture cloud)
         Assert.Equal(["n1 already exists."], (await sync.CreateNetwork(network)).errors);
         network.name = "Floor one";
         Assert.Equal(network, (await sync.UpdateCloudV2Network(network)).data);
+        network.description = "east & west";
+        Assert.Equal(network, (await sync.UpdateCloudV2Network(network)).data);
         Assert.Equal(network, (await sync.GetAllNetworks()).Single());
 
         var device = new CloudV2Device { id = "d1", ip_address = "fe80::211:22ff:fe33:4455", type = "LMRC-212", version = "1.2", name = "Desk", notes = "-", role = "node", location_id = "L1", network_id = "n1" };
@@ -37,6 +39,8 @@ public class CloudSyncTests(CloudFixture cloud)
         var row = new LMBRActionObject { id = "001122fffe334455", ip_address = device.ip_address, table_row = 1, link_id = 3, flag = 1, flag_mask = 1, var_1 = "x", address = 5, saved = "1", name = "r1", node_confirmed = 1 };
         await sync.CreateFunctionTableRow(row);
         Assert.Equal(row, (await sync.GetFunctionTableRows(device.ip_address)).data.Single());
+        row.name = "Up & down";
+        Assert.Equal(row, (await sync.EditFunctionTableRow(row)).data);
     }
 
     [Fact]
