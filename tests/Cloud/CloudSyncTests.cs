@@ -31,6 +31,11 @@ public class CloudSyncTests(CloudFixture cloud)
         Assert.Empty(await sync.GetAllCloudV2Devices());
         Assert.Equal("OK", (await sync.DeleteCloudV2Network(network)).meta.status);
         Assert.Equal("ERROR", (await sync.DeleteCloudV2Network(network)).meta.status);
+        // The site keeps no empty field, so these come back with null fields; they hash as well.
+        await sync.CreateNetwork(new CloudV2Network { id = "n2", name = "Floor 2" });
+        await sync.CreateCloudV2Device(new CloudV2Device { id = "d2", name = "Hall" });
+        Assert.Single(new HashSet<CloudV2Network>(await sync.GetAllNetworks()));
+        Assert.Single(new HashSet<CloudV2Device>(await sync.GetAllCloudV2Devices()));
 
         var ev = (await sync.AddScheduledEvent(new WebApiScheduledEvent { name = "Open", linkID = 3, event_name = "3:on", time = "07:00", days = 62, enable = "1", location_id = "L1" })).data;
         Assert.Equal((3, 62, "07:00"), (ev.linkID, ev.days, ev.time));
