@@ -49,6 +49,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         Assert.Equal("ERROR", offline.meta.status);
         Assert.Null((await api.GetSWInfo("fd00::1")).data);
         Assert.False(await api.DeleteHoliday(999));
+        await Assert.ThrowsAnyAsync<OperationCanceledException>(() => api.GetLMBRId(new CancellationToken(true)));
     }
 
     [Fact]
