@@ -72,6 +72,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         Assert.Equal(2, devices["LMBR-0042"].Single(d => d.id == Sensor).hops);
         Assert.Equal("loc-1", devices["LMBR-0042"].Single(d => d.id == Controller).location_id);
 
+        devices["LMBR-0042"].Single(d => d.id == Sensor).part_type = null;   // a gateway that names no part type
         using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(30)))
         {
             var verification = new DeviceVerificationProcess(consumers, devices).Commission(cts.Token, new Reporter<EventArgs>(e =>
@@ -84,6 +85,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         }
         var controller = devices["LMBR-0042"].Single(d => d.id == Controller);
         Assert.Equal(("LMRC-212", -61), (controller.part_type, controller.signal_strength));
+        Assert.Equal("LMPS-6000", devices["LMBR-0042"].Single(d => d.id == Sensor).part_type);
         Assert.Null(devices["LMBR-0042"].Single(d => d.id == Offline).signal_strength);
     }
 
