@@ -141,6 +141,10 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         Assert.Equal("00124b00a1b2c3d4", Controller.ConvertIPv6ToCloudMAC());
         Assert.Equal("B2C3D4", Controller.ConvertIPv6ToDisplayID());
 
+        var merged = new WirelessDeviceCollection { ["L"] = [new WebApiDevice { id = Sensor }] };
+        merged.Merge(new WirelessDeviceCollection { ["L"] = [new WebApiDevice { id = Sensor, part_type = "LMPS-6000" }] });
+        Assert.Equal("LMPS-6000", merged["L"].Single().part_type);
+
         var loop = new List<Route> { new Route { TargetAddress = "a", NextHop = "b" }, new Route { TargetAddress = "b", NextHop = "a" } };
         Assert.Equal(3, loop[0].CountHops(loop));
     }
