@@ -119,6 +119,22 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         socket.Dispose();
     }
 
+    [Fact]
+    public async Task EventSocketReadsEachFrameWhole()
+    {
+        // As the gateway may send them: a pong carrying data, then one text message in two frames.
+        var socket = new LmbrWebSocket(gateway.Certificates, null);
+        typeof(LmbrWebSocket).GetField("stream", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .SetValue(socket, new MemoryStream([0x8A, 2, (byte)'h', (byte)'i', 0x01, 1, (byte)'a', 0x80, 1, (byte)'b']));
+        var buffer = new byte[16];
+        using var cts = new CancellationTokenSource(5000);
+        Assert.Null(await socket.ReceiveAsync(new ArraySegment<byte>(buffer), cts.Token));
+        var first = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), cts.Token);
+        Assert.False(first.EndOfMessage);
+        var last = await socket.ReceiveAsync(new ArraySegment<byte>(buffer, first.Count, 16 - first.Count), cts.Token);
+        Assert.Equal((WebSocketMessageType.Text, true, "ab"), (last.MessageType, last.EndOfMessage, Encoding.UTF8.GetString(buffer, 0, first.Count + last.Count)));
+    }
+
     private static async Task<string> Receive(LmbrWebSocket socket)
     {
         var buffer = new byte[4096];
