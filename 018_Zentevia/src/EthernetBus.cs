@@ -57,6 +57,7 @@ namespace Zentevia
                 if (nativeInterface != null)
                 {
                     // Unregistered by the native destructor before the 16-byte block is freed.
+                    m_nativeInterface = null;
                     Module1.DestroyInterface(nativeInterface);
                     Module1.delete(nativeInterface, 16u);
                 }
