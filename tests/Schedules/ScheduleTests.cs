@@ -68,6 +68,11 @@ public class ScheduleTests : IClassFixture<GatewayFixture>
 
         Assert.True(await manager.DeleteHoliday(api, sent.ID));
         Assert.Empty(await manager.GetCustomHolidays(api));
+
+        // A yearly date, with no year of its own, reads back as yearly.
+        var yearly = await manager.SendHoliday(api, new HolidayEntry(-1, "Picnic", HolidayEnum.CustomDate, OrdinalEnum.NonOrdinal, 1, 6, 0, true));
+        Assert.Equal(HolidayEnum.CustomDate, (await manager.GetCustomHoliday(api, yearly.ID)).HolidayType);
+        Assert.True(await manager.DeleteHoliday(api, yearly.ID));
     }
 
     [Fact]
