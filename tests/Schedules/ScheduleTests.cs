@@ -99,6 +99,9 @@ public class ScheduleTests : IClassFixture<GatewayFixture>
         Assert.Equal(17, (await scheduler.GetEvent(api, 7)).LinkID);
 
         Assert.True(await scheduler.DeleteEvent(api, "9"));
+        // A new schedule comes back with the ids the gateway gave its events.
+        var added = await scheduler.SendSchedule(api, new Schedule(new ScheduledEvent("-1", "", "loc-1", true, "Hall", 20, days, true, 6, 0)));
+        Assert.True(await scheduler.DeleteEvent(api, added.StartingEvent.ScheduledEventID));
         Assert.Equal(new[] { "7", "8" }, (await scheduler.GetAllEvents(api)).Select(e => e.ScheduledEventID));
 
         var astro = (await scheduler.GetAllAstroEventTimes(api)).ToDictionary(a => a.ID, a => a.Time);
