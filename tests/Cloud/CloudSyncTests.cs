@@ -18,6 +18,8 @@ public class CloudSyncTests(CloudFixture cloud)
         Assert.Equal(["n1 already exists."], (await sync.CreateNetwork(network)).errors);
         network.name = "Floor one";
         Assert.Equal(network, (await sync.UpdateCloudV2Network(network)).data);
+        network.description = "east & west";
+        Assert.Equal(network, (await sync.UpdateCloudV2Network(network)).data);
         Assert.Equal(network, (await sync.GetAllNetworks()).Single());
 
         var device = new CloudV2Device { id = "d1", ip_address = "fe80::211:22ff:fe33:4455", type = "LMRC-212", version = "1.2", name = "Desk", notes = "-", role = "node", location_id = "L1", network_id = "n1" };
@@ -29,6 +31,11 @@ public class CloudSyncTests(CloudFixture cloud)
         Assert.Empty(await sync.GetAllCloudV2Devices());
         Assert.Equal("OK", (await sync.DeleteCloudV2Network(network)).meta.status);
         Assert.Equal("ERROR", (await sync.DeleteCloudV2Network(network)).meta.status);
+        // The site keeps no empty field, so these come back with null fields; they hash as well.
+        await sync.CreateNetwork(new CloudV2Network { id = "n2", name = "Floor 2" });
+        await sync.CreateCloudV2Device(new CloudV2Device { id = "d2", name = "Hall" });
+        Assert.Single(new HashSet<CloudV2Network>(await sync.GetAllNetworks()));
+        Assert.Single(new HashSet<CloudV2Device>(await sync.GetAllCloudV2Devices()));
 
         var ev = (await sync.AddScheduledEvent(new WebApiScheduledEvent { name = "Open", linkID = 3, event_name = "3:on", time = "07:00", days = 62, enable = "1", location_id = "L1" })).data;
         Assert.Equal((3, 62, "07:00"), (ev.linkID, ev.days, ev.time));
@@ -37,6 +44,8 @@ public class CloudSyncTests(CloudFixture cloud)
         var row = new LMBRActionObject { id = "001122fffe334455", ip_address = device.ip_address, table_row = 1, link_id = 3, flag = 1, flag_mask = 1, var_1 = "x", address = 5, saved = "1", name = "r1", node_confirmed = 1 };
         await sync.CreateFunctionTableRow(row);
         Assert.Equal(row, (await sync.GetFunctionTableRows(device.ip_address)).data.Single());
+        row.name = "Up & down";
+        Assert.Equal(row, (await sync.EditFunctionTableRow(row)).data);
     }
 
     [Fact]

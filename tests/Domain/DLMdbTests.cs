@@ -34,6 +34,8 @@ public class DLMdbTests
         db.Device.AddDeviceRow(device);
         var file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".dlm");
         db.Save(file);
+        // A file that cannot be written is reported, not skipped as if saved.
+        Assert.ThrowsAny<IOException>(() => db.Save(Path.Combine(file + ".missing", "project.dlm")));
         db.Close();
 
         var opened = new DLMdb();
@@ -44,6 +46,12 @@ public class DLMdbTests
         Assert.Equal(DeviceTypeEnum.LMSW_105, opened.Device[0].DeviceType);
         Assert.Same(opened.Room[0], opened.Device[0].RoomRow);
         Assert.Equal(1, opened.Version.Count);
+
+        // The first event of a new custom CCT schedule starts at the default 08:00.
+        var schedule = opened.CCTSchedule.AddCCTSchedule(opened.Device[0]);
+        schedule.EventType = GARRIVAN.DeviceTypes.EventTypeEnum.Custom;
+        schedule.AddCCTEvent();
+        Assert.Equal(8, schedule.GetCCTEventRows().Single().StartHour);
         opened.Close();
     }
 

@@ -49,6 +49,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         Assert.Equal("ERROR", offline.meta.status);
         Assert.Null((await api.GetSWInfo("fd00::1")).data);
         Assert.False(await api.DeleteHoliday(999));
+        await Assert.ThrowsAnyAsync<OperationCanceledException>(() => api.GetLMBRId(new CancellationToken(true)));
     }
 
     [Fact]
@@ -71,6 +72,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         Assert.Equal(2, devices["LMBR-0042"].Single(d => d.id == Sensor).hops);
         Assert.Equal("loc-1", devices["LMBR-0042"].Single(d => d.id == Controller).location_id);
 
+        devices["LMBR-0042"].Single(d => d.id == Sensor).part_type = null;   // a gateway that names no part type
         using (var cts = new CancellationTokenSource(TimeSpan.FromSeconds(30)))
         {
             var verification = new DeviceVerificationProcess(consumers, devices).Commission(cts.Token, new Reporter<EventArgs>(e =>
@@ -83,6 +85,7 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         }
         var controller = devices["LMBR-0042"].Single(d => d.id == Controller);
         Assert.Equal(("LMRC-212", -61), (controller.part_type, controller.signal_strength));
+        Assert.Equal("LMPS-6000", devices["LMBR-0042"].Single(d => d.id == Sensor).part_type);
         Assert.Null(devices["LMBR-0042"].Single(d => d.id == Offline).signal_strength);
     }
 
@@ -116,6 +119,22 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         socket.Dispose();
     }
 
+    [Fact]
+    public async Task EventSocketReadsEachFrameWhole()
+    {
+        // As the gateway may send them: a pong carrying data, then one text message in two frames.
+        var socket = new LmbrWebSocket(gateway.Certificates, null);
+        typeof(LmbrWebSocket).GetField("stream", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .SetValue(socket, new MemoryStream([0x8A, 2, (byte)'h', (byte)'i', 0x01, 1, (byte)'a', 0x80, 1, (byte)'b']));
+        var buffer = new byte[16];
+        using var cts = new CancellationTokenSource(5000);
+        Assert.Null(await socket.ReceiveAsync(new ArraySegment<byte>(buffer), cts.Token));
+        var first = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), cts.Token);
+        Assert.False(first.EndOfMessage);
+        var last = await socket.ReceiveAsync(new ArraySegment<byte>(buffer, first.Count, 16 - first.Count), cts.Token);
+        Assert.Equal((WebSocketMessageType.Text, true, "ab"), (last.MessageType, last.EndOfMessage, Encoding.UTF8.GetString(buffer, 0, first.Count + last.Count)));
+    }
+
     private static async Task<string> Receive(LmbrWebSocket socket)
     {
         var buffer = new byte[4096];
@@ -137,6 +156,10 @@ public class GatewayApiTests : IClassFixture<GatewayFixture>
         Assert.Equal("00:12:4B:00:A1:B2:C3:D4", Controller.ConvertIPv6ToMAC());
         Assert.Equal("00124b00a1b2c3d4", Controller.ConvertIPv6ToCloudMAC());
         Assert.Equal("B2C3D4", Controller.ConvertIPv6ToDisplayID());
+
+        var merged = new WirelessDeviceCollection { ["L"] = [new WebApiDevice { id = Sensor }] };
+        merged.Merge(new WirelessDeviceCollection { ["L"] = [new WebApiDevice { id = Sensor, part_type = "LMPS-6000" }] });
+        Assert.Equal("LMPS-6000", merged["L"].Single().part_type);
 
         var loop = new List<Route> { new Route { TargetAddress = "a", NextHop = "b" }, new Route { TargetAddress = "b", NextHop = "a" } };
         Assert.Equal(3, loop[0].CountHops(loop));

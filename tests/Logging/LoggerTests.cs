@@ -1,3 +1,5 @@
+using System.Reflection;
+using log4net.Core;
 using Logging;
 using Xunit;
 
@@ -24,6 +26,17 @@ public class LoggerTests
         Logger.Configure("Tests", "1.0", config, errorDir, debugDir, "-----");
         Logger.Log(LogType.Warning, "a warning\r\nwith a forged line");
         Log.Error("it failed", new InvalidOperationException("boom"));
+        // offline, the cloud appender keeps an event in pending.log once, also after it is closed
+        var cloud = new CoralogixAppender { SubSystemName = "TEST" };
+        cloud.ActivateOptions();
+        cloud.DoAppend(new LoggingEvent(typeof(LoggerTests), null, "Tests", Level.Error, "offline", null));
+        cloud.Close();
+        using (var pending = new BinaryReader(File.OpenRead(debugDir + @"\pending.log")))
+        {
+            pending.ReadInt32();   // one record: severity, then the event as JSON
+            pending.ReadString();
+            Assert.Equal(pending.BaseStream.Length, pending.BaseStream.Position);
+        }
         Logger.Shutdown();
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
 
@@ -37,5 +50,13 @@ public class LoggerTests
         // only the ten newest dated logs are kept, today's among them
         Assert.Equal(10, Directory.GetFiles(errorDir, "*.log").Length);
         Assert.Throws<ArgumentException>(() => Logger.Configure("Tests", "1.0", " ", errorDir, debugDir, ""));
+    }
+
+    [Fact]
+    public void SlackExcerptsKeepTheEntryThatStartsANewChunk()
+    {
+        var combine = typeof(SlackIssueSender).GetMethod("CombineLogsForSlack", BindingFlags.NonPublic | BindingFlags.Instance);
+        var chunks = (List<string>)combine.Invoke(new SlackIssueSender(), new object[] { new[] { new string('a', 2000), new string('b', 2000) }, 2990, "-----" });
+        Assert.Contains(new string('b', 2000), chunks.Last());
     }
 }
