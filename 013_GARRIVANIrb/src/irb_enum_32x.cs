@@ -140,13 +140,13 @@ namespace GARRIVAN.Irb
         [Description("Wireless Action Tables via Irb. Part 1")] IrbWirelessActionTablePart1 = 157,
         [Description("Wireless Action Tables via Irb. Part 2")] IrbWirelessActionTablePart2 = 158,
 
-        // Sub-functions the domain processes use that have no other name here (issue 9)
+        // Sub-functions the domain processes use that have no other name here
         GROUP_SWITCHMODE = 150,
         WirelessParams = 154,
         SltbBacnetTransfer = 205,
         IdentifyDevice = 206,
 
-        // Other spellings the processes use (issue 10): IrbParserFactory hands each of these
+        // Other spellings the processes use: IrbParserFactory hands each of these
         // replies to the same parser as the code named here.
         [Description("Switch parameters")] SwitchLEDNightLight = SwitchParams,
         [Description("Wall Switch Sensor Load Table")] ReadButtonLoadTableEntry = LoadTableWallSwitchSensor,

@@ -283,7 +283,7 @@ namespace GARRIVAN.DeviceTypes.Enums
         /// </summary>
         [Description("Generic Device")] Generic = 0x4100,
 
-        #region Domain core (issue 9)
+        #region Domain core
         [Description("LMBR-S06")] LMBRS06 = 0x40A0,
         [Description("LMBR-S08")] LMBRS08 = 0x40A1,
         [Description("LMBR-S09")] LMBRS09 = 0x40A2,
@@ -306,20 +306,20 @@ namespace GARRIVAN.DeviceTypes.Enums
         [Description("Bridge IP")] BridgeIP = 0x40B3,
         [Description("Bridge MS/TP")] BridgeMSTP = 0x40B4,
         [Description("Alert UC")] AlertUC = 0x40B5,
-        #endregion Domain core (issue 9)
+        #endregion Domain core
 
-        #region SoO report (issue 11)
+        #region SoO report
         [Description("LMPBC")] LMPBC = 0x40E0,
         [Description("LMRC-611")] LMRC611 = 0x40E1,
         [Description("LMRC-612")] LMRC612 = 0x40E2,
         [Description("LMSE-12")] LMSE12 = 0x40E3,
         [Description("Remote Multi Channel RC")] RemoteMultiChannelRC = 0x40E4,
         [Description("Remote Single Channel RC")] RemoteSingleChannelRC = 0x40E5,
-        #endregion SoO report (issue 11)
+        #endregion SoO report
 
-        #region Commissioning processes (issue 10)
+        #region Commissioning processes
         [Description("Group Scanner")] GroupScanner = 0x40F0,
-        #endregion Commissioning processes (issue 10)
+        #endregion Commissioning processes
 
         #endregion Axon Products
 
