@@ -50,39 +50,39 @@ namespace GARRIVAN.Irb
         }
 
         public IrbMessageBuilder( uint destSerialNum,
-                            IrbFunctionCodeEnum funtCode)
+                            IrbFunctionCodeEnum functionCode)
             : this(IrbAddressMode.Point,
                    SerialNumber.DALLAVIK,
                    new SerialNumber(destSerialNum),
-                   funtCode)
+                   functionCode)
         {
             
         }
         
         public IrbMessageBuilder(uint srcSerialNumber,
                             uint destSerialNum,
-                            IrbFunctionCodeEnum funtCode)
+                            IrbFunctionCodeEnum functionCode)
             : this(IrbAddressMode.Point,
                    new SerialNumber(srcSerialNumber),
                    new SerialNumber(destSerialNum),
-                   funtCode)
+                   functionCode)
 
         {
         }
         
         public IrbMessageBuilder( uint destSerialNum,
-                            IrbFunctionCodeEnum funtCode,
+                            IrbFunctionCodeEnum functionCode,
                             IrbSFC sfc )
-            :this(0xFFFF1111u,destSerialNum,funtCode,sfc)
+            :this(0xFFFF1111u,destSerialNum,functionCode,sfc)
         {
         }
         
         
         public IrbMessageBuilder(   uint srcSerialNum, 
                                     uint destSerialNum,
-                                    IrbFunctionCodeEnum funtCode,
+                                    IrbFunctionCodeEnum functionCode,
                                     IrbSFC sfc)
-            : this(srcSerialNum,destSerialNum,funtCode)
+            : this(srcSerialNum,destSerialNum,functionCode)
         {
             this.SubFunctionCode = sfc;
             // The sub-function code goes into the payload as byte 0, matching how the buffer
