@@ -73,7 +73,7 @@ namespace GARRIVAN.Irb
         public IrbMessageBuilder( uint destSerialNum,
                             IrbFunctionCodeEnum functionCode,
                             IrbSFC sfc )
-            :this(0xFFFF1111u,destSerialNum,functionCode,sfc)
+            :this(SerialNumber.DALLAVIK.Id,destSerialNum,functionCode,sfc)
         {
         }
         
