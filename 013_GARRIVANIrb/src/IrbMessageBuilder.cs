@@ -97,8 +97,7 @@ namespace GARRIVAN.Irb
                 // Skips byte 0, the sub-function code added by the constructor, and shows the rest
                 // as spaced hex.
                 var v = this.Payload.Skip(1).ToArray();
-                string output = BitConverter.ToString(v).Replace("-", " ");
-                return output;
+                return BitConverter.ToString(v).Replace("-", " ");
             }
         }
 
