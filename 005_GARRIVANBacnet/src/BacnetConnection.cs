@@ -139,16 +139,14 @@ public class BacnetConnection : IBacnetConnection
         // Cancel is checked after address lookup, since lookup can take up to 15 s. On cancel it
         // returns null rather than throwing.
         if (cancellationToken.IsCancellationRequested) return null;
-        var result = await client.SendUPTAsync(adr, service, buffer, timeout, cancellationToken, waitForResponse, request, condition);
-        return result;
+        return await client.SendUPTAsync(adr, service, buffer, timeout, cancellationToken, waitForResponse, request, condition);
     }
     public async Task<bool> SendMultipleUPT(ServiceNumber service, byte[] buffer, int timeout, CancellationToken cancellationToken,
         IProgress<byte[]> progress, Func<IrbMessage, IrbMessage, bool>? condition = null)
     {
         BacnetAddress adr = await GetAddress(deviceInstance, cancellationToken);
         if (cancellationToken.IsCancellationRequested) return false;
-        var result = await client.SendMultipleUPTAsync(adr, service, buffer, timeout, cancellationToken, condition, progress);
-        return result;
+        return await client.SendMultipleUPTAsync(adr, service, buffer, timeout, cancellationToken, condition, progress);
     }
 
     public async Task<bool> ReinitializeRequest(BacnetReinitializedStates state, string password, CancellationToken cancellationToken = default, int timeout = TIMEOUT)
