@@ -244,12 +244,12 @@ public class BACnetIrbConnection : IIrbConnection
                 byte[] frameToSend = new byte[stringSize];
                 int[] indices = new int[currentFrame.Count];
                 int indexIndex = 0, frameIndexCounter = 0;
-                foreach (var freq in currentFrame)
+                foreach (var messageBytes in currentFrame)
                 {
                     // indices records where each message starts inside frameToSend.
                     indices[indexIndex++] = frameIndexCounter;
-                    for (int i = 0; i < freq.Length; ++i)
-                        frameToSend[frameIndexCounter++] = freq[i];
+                    for (int i = 0; i < messageBytes.Length; ++i)
+                        frameToSend[frameIndexCounter++] = messageBytes[i];
                 }
 
                 // Only the last frame is sent with the response handler and the caller's timeout,
