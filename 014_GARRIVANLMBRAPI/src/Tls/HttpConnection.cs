@@ -63,8 +63,7 @@ namespace GARRIVAN.LMBRAPI.Tls
         }
         stream.Flush();
 
-        var response = ReadResponse(request);
-        return response;
+        return ReadResponse(request);
       }
     }
 
