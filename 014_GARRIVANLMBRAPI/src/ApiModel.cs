@@ -341,13 +341,11 @@ public class WebApiLeafDeviceInfo
     /// </summary>
     public DataDictionary ToDataDictionary()
     {
-        var retVal = new DataDictionary()
+        return new DataDictionary()
         {
             new ParameterEntry() { Index = "0", Name = "RSSI", Value = this.rssi, Unit = "dBm" },
             new ParameterEntry() { Index = "10", Name = "Battery", Value = this.batt, Unit = "V" },
         };
-
-        return retVal;
     }
 }
 
