@@ -188,9 +188,9 @@ namespace GARRIVAN.LMBRAPI
         Task<bool> FactoryResetDevice(string deviceID, CancellationToken cancellationToken = default);
         Task<bool> ClearDeviceParameters(string deviceID, CancellationToken cancellationToken = default);
         Task<LMBResponse<List<WebApiSceneCategory>>> GetAllSceneCategories(CancellationToken cancellationToken = default);
-        Task<LMBResponse<WebApiSceneCategory>> CreateNewSceneCategory(WebApiSceneCategory location, CancellationToken cancellationToken = default);
-        Task<LMBResponse<WebApiSceneCategory>> UpdateSceneCategory(WebApiSceneCategory location, CancellationToken cancellationToken = default);
-        Task<LMBResponse<object>> DeleteSceneCategory(WebApiSceneCategory location, CancellationToken cancellationToken = default);
+        Task<LMBResponse<WebApiSceneCategory>> CreateNewSceneCategory(WebApiSceneCategory sceneCategory, CancellationToken cancellationToken = default);
+        Task<LMBResponse<WebApiSceneCategory>> UpdateSceneCategory(WebApiSceneCategory sceneCategory, CancellationToken cancellationToken = default);
+        Task<LMBResponse<object>> DeleteSceneCategory(WebApiSceneCategory sceneCategory, CancellationToken cancellationToken = default);
         Task<List<string>> GetDeviceRetransmissionList(CancellationToken cancellationToken = default);
         Task<bool> AddDeviceToDeviceRetransmissionList(string deviceID, CancellationToken cancellationToken = default);
         Task<bool> RemoveDeviceFromDeviceRetransmissionList(string deviceID, CancellationToken cancellationToken = default);

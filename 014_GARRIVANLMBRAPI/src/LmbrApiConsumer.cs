@@ -332,11 +332,11 @@ namespace GARRIVAN.LMBRAPI
 
     public Task<LMBResponse<List<WebApiSceneCategory>>> GetAllSceneCategories(CancellationToken cancellationToken = default) => GetFromLmbr<List<WebApiSceneCategory>>(Api("scene_categories"), cancellationToken);
 
-    public Task<LMBResponse<WebApiSceneCategory>> CreateNewSceneCategory(WebApiSceneCategory location, CancellationToken cancellationToken = default) => PostToLmbr<WebApiSceneCategory>(Api("scene_categories"), FormEncoder.Form(location), cancellationToken);
+    public Task<LMBResponse<WebApiSceneCategory>> CreateNewSceneCategory(WebApiSceneCategory sceneCategory, CancellationToken cancellationToken = default) => PostToLmbr<WebApiSceneCategory>(Api("scene_categories"), FormEncoder.Form(sceneCategory), cancellationToken);
 
-    public Task<LMBResponse<WebApiSceneCategory>> UpdateSceneCategory(WebApiSceneCategory location, CancellationToken cancellationToken = default) => PatchToLmbr<WebApiSceneCategory>(Api($"scene_categories/{E(location.id)}"), FormEncoder.Form(location), cancellationToken);
+    public Task<LMBResponse<WebApiSceneCategory>> UpdateSceneCategory(WebApiSceneCategory sceneCategory, CancellationToken cancellationToken = default) => PatchToLmbr<WebApiSceneCategory>(Api($"scene_categories/{E(sceneCategory.id)}"), FormEncoder.Form(sceneCategory), cancellationToken);
 
-    public Task<LMBResponse<object>> DeleteSceneCategory(WebApiSceneCategory location, CancellationToken cancellationToken = default) => DeleteFromLmbr<object>(Api($"scene_categories/{E(location.id)}"), cancellationToken);
+    public Task<LMBResponse<object>> DeleteSceneCategory(WebApiSceneCategory sceneCategory, CancellationToken cancellationToken = default) => DeleteFromLmbr<object>(Api($"scene_categories/{E(sceneCategory.id)}"), cancellationToken);
 
     public Task<LMBResponse<IEnumerable<Scene>>> GetScenes(CancellationToken cancellationToken = default) => GetFromLmbr<IEnumerable<Scene>>(Api("scenes"), cancellationToken);
 
