@@ -419,9 +419,9 @@ namespace GARRIVAN.LMBRAPI
             }
 
             // Read bytes and copy into buffer
-            int tmp = index;
+            int payloadStart = index;
             index += readExactBytes(internalReadBuffer, index, (int)payloadLen, token);
-            Array.Copy(internalReadBuffer, tmp, buffer.Array, buffer.Offset, (int)payloadLen);
+            Array.Copy(internalReadBuffer, payloadStart, buffer.Array, buffer.Offset, (int)payloadLen);
 
             // Close connection if socket closed
             if (messageType == WebSocketMessageType.Close)
@@ -431,12 +431,12 @@ namespace GARRIVAN.LMBRAPI
                 {
                     // The first two payload bytes of a close frame are the status code, most
                     // significant first. Bytes 0x03 0xE8 give 1000, a normal closure.
-                    closeStatus = (WebSocketCloseStatus)((internalReadBuffer[tmp] << 8) | internalReadBuffer[tmp + 1]);
+                    closeStatus = (WebSocketCloseStatus)((internalReadBuffer[payloadStart] << 8) | internalReadBuffer[payloadStart + 1]);
                 }
                 if (payloadLen > 2)
                 {
                     // Any bytes after the code are the UTF-8 reason text.
-                    closeStatusDescription = Encoding.UTF8.GetString(internalReadBuffer, tmp+2, (int)payloadLen-2);
+                    closeStatusDescription = Encoding.UTF8.GetString(internalReadBuffer, payloadStart+2, (int)payloadLen-2);
                 }
                 // After a close frame is received the socket is disposed, so the state ends as
                 // disposed rather than closeReceived.
