@@ -262,11 +262,11 @@ namespace GARRIVAN.LMBRAPI
                 //Mask payload and copy into buffer
                 for (int j = 0; j < buffer.Count; ++j)
                 {
-                    byte key = buffer.Array[j+buffer.Offset];
+                    byte payloadByte = buffer.Array[j+buffer.Offset];
                     // Each payload byte is XORed with one of four mask bytes in turn, so byte 5
                     // uses mask[1].
-                    key = (byte)(key ^ mask[j % 4]);
-                    internalSendBuffer[i++] = key;
+                    payloadByte = (byte)(payloadByte ^ mask[j % 4]);
+                    internalSendBuffer[i++] = payloadByte;
                 }
 
                 // Cancellation is checked again just before writing, because a frame is either
