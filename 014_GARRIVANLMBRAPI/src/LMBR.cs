@@ -254,21 +254,21 @@ namespace GARRIVAN.LMBRAPI
       }
 
       // Builds a temporary dictionary which will map the device's MAC to its hops count on the route table.
-      Dictionary<string, int> hopSinkCount = new Dictionary<string, int>();
+      Dictionary<string, int> hopsByMac = new Dictionary<string, int>();
       foreach (var route in allRoutes)
       {
         string MAC = StingExtensions.ConvertIPv6ToCloudMAC(route.TargetAddress);
         // If a MAC appears in more than one route, the last route wins.
-        hopSinkCount[MAC] = route.CountHops(allRoutes);
+        hopsByMac[MAC] = route.CountHops(allRoutes);
       }
 
       // Indexing by lmbrID expects the collection to already hold this LMBR's network, and the
       // catch in GetHops handles the case where it does not.
       foreach (WebApiDevice device in devicesByNetwork[lmbrID])
       {
-        if (hopSinkCount.ContainsKey(device.MacAddress))
+        if (hopsByMac.ContainsKey(device.MacAddress))
         {
-          device.hops = hopSinkCount[device.MacAddress];
+          device.hops = hopsByMac[device.MacAddress];
         }
         else
         {
