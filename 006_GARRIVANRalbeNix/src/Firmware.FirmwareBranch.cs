@@ -99,7 +99,7 @@ namespace GARRIVAN.RalbeNix
                 var response = new SingleFirmwareResponse<List<string>>();
                 // Throws if an entry lacks "device" or "files".
                 response.device = obj["device"].Value<string>();
-                IEnumerable<string> tmp = obj["files"].ToObject<List<string>>().Select(x =>
+                IEnumerable<string> versions = obj["files"].ToObject<List<string>>().Select(x =>
                 {
                     // Takes the first x.y.z run; "fw_2.10.3_b.bin" yields "2.10.3", and a name
                     // with none becomes "0.0.0".
@@ -111,7 +111,7 @@ namespace GARRIVAN.RalbeNix
                 });
 
                 // Names carry no hardware version, so every version is placed under hardware 1.
-                response.hardware = new List<HardwareResponse<List<string>>>() { new HardwareResponse<List<string>>() { hardwareVersion = 1, firmware = tmp.ToList() } };
+                response.hardware = new List<HardwareResponse<List<string>>>() { new HardwareResponse<List<string>>() { hardwareVersion = 1, firmware = versions.ToList() } };
 
                 firmwareList.Add(response);
             }
