@@ -121,8 +121,7 @@ namespace GARRIVAN.RalbeNix
 
                     // DeserializeXmlNode needs a single root property in the JSON, otherwise it
                     // throws.
-                    var dlmdb = JsonConvert.DeserializeXmlNode(configData.ToString());
-                    dlmdbXml = dlmdb;
+                    dlmdbXml = JsonConvert.DeserializeXmlNode(configData.ToString());
                 }
 
                 return dlmdbXml;
