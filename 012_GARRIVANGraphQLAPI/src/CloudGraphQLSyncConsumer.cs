@@ -30,12 +30,10 @@ namespace GARRIVAN.GraphQLAPI
 
         public async Task<TagGroupUpdateResponse> UpdateGroup(CloudGroup group, CancellationToken cancellationToken)
         {
-            var modelUpdate = new CloudGroupUpdate(group);
-
             var request = new GraphQLRequest
             {
                 Query = "mutation ($group: GroupUpdateInput!){ updateGroup (input: $group) { id name description devices siteID } }",
-                Variables = new { group = modelUpdate }
+                Variables = new { group = new CloudGroupUpdate(group) }
             };
 
             return await SendGraphQLMutationRequest<TagGroupUpdateResponse>(request, cancellationToken);
