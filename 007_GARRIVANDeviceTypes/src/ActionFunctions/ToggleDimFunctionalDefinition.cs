@@ -25,7 +25,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             {
                 // Values are masked to 6 bits; for example, 64 is stored as 0, so out-of-range
                 // input wraps instead of touching other bits.
-                row.var_1 = (row.var_1 & ~(0x3FUL << (int)8)) | ((value & 0x3F) << (int)8);
+                row.var_1 = (row.var_1 & ~(0x3FUL << 8)) | ((value & 0x3F) << 8);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
