@@ -35,7 +35,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             {
                 // Only the lowest bit of value fits the field; any higher set bit is shifted past
                 // bit 63 or lands on bit 62 and alters UseFadeRate.
-                row.var_1 = (row.var_1 & ~(0x1UL << (int)61)) | (value << (int)61);
+                row.var_1 = (row.var_1 & ~(0x1UL << 61)) | (value << 61);
                 row.saved = row.RowModifiedSavedValue;
                 // The stored mask is relative to the chosen range, so after a range change the old
                 // bits would point at different load IDs; the selection is cleared first.
@@ -147,7 +147,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return (row.var_1 >> 48) & 0xFF; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0xFFUL << (int)48)) | (value << (int)48);
+                row.var_1 = (row.var_1 & ~(0xFFUL << 48)) | (value << 48);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -160,7 +160,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 56) & 0xF) + 1; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0xFUL << (int)56)) | (((value - 1UL) & 0xFUL) << (int)56);
+                row.var_1 = (row.var_1 & ~(0xFUL << 56)) | (((value - 1UL) & 0xFUL) << 56);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -172,7 +172,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 60) & 0x1) == 0x1; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0x1UL << (int)60)) | ((value ? 0x1UL : 0UL) << (int)60);
+                row.var_1 = (row.var_1 & ~(0x1UL << 60)) | ((value ? 0x1UL : 0UL) << 60);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -189,8 +189,8 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             // Level, Fade and UseFadeRate have no setters, so their fixed values are written into
             // the row directly.
             row.var_1 = (row.var_1 & ~(0xFFUL << 0)) | (Level << 0);
-            row.var_1 = (row.var_1 & ~(0xFFUL << (int)8)) | (Fade << (int)8);
-            row.var_1 = (row.var_1 & ~(0x1UL << (int)62)) | ((UseFadeRate ? 1UL : 0UL) << (int)62);
+            row.var_1 = (row.var_1 & ~(0xFFUL << 8)) | (Fade << 8);
+            row.var_1 = (row.var_1 & ~(0x1UL << 62)) | ((UseFadeRate ? 1UL : 0UL) << 62);
         }
 
 
