@@ -30,7 +30,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             {
                 // Only the lowest bit of value fits the field; any higher set bit is shifted past
                 // bit 63 or lands on bit 62 and alters UseFadeRate.
-                row.var_1 = (row.var_1 & ~(0x1UL << (int)61)) | (value << (int)61);
+                row.var_1 = (row.var_1 & ~(0x1UL << 61)) | (value << 61);
                 row.saved = row.RowModifiedSavedValue;
                 // The stored mask is relative to the chosen range, so the selection is cleared
                 // when the range changes.
@@ -49,7 +49,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             {
                 // Value is not masked, so anything above 255 spills into the load-mask bits
                 // starting at bit 16.
-                row.var_1 = (row.var_1 & ~(0xFFUL << (int)8)) | (value << (int)8);
+                row.var_1 = (row.var_1 & ~(0xFFUL << 8)) | (value << 8);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -124,7 +124,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 62) & 0x1) == 0x1; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0x1UL << (int)62)) | ((value ? 0x1UL : 0UL) << (int)62);
+                row.var_1 = (row.var_1 & ~(0x1UL << 62)) | ((value ? 0x1UL : 0UL) << 62);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -228,7 +228,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return (row.var_1 >> 48) & 0xFF; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0xFFUL << (int)48)) | (value << (int)48);
+                row.var_1 = (row.var_1 & ~(0xFFUL << 48)) | (value << 48);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -241,7 +241,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 56) & 0xF) + 1; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0xFUL << (int)56)) | (((value - 1UL) & 0xFUL) << (int)56);
+                row.var_1 = (row.var_1 & ~(0xFUL << 56)) | (((value - 1UL) & 0xFUL) << 56);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -253,7 +253,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 60) & 0x1) == 0x1; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0x1UL << (int)60)) | ((value ? 0x1UL : 0UL) << (int)60);
+                row.var_1 = (row.var_1 & ~(0x1UL << 60)) | ((value ? 0x1UL : 0UL) << 60);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
