@@ -31,7 +31,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             {
                 // Only the lowest bit of value fits the field; any higher set bit is shifted past
                 // bit 63 or lands on bit 62 and alters UseFadeRate.
-                row.var_1 = (row.var_1 & ~(0x1UL << (int)61)) | (value << (int)61);
+                row.var_1 = (row.var_1 & ~(0x1UL << 61)) | (value << 61);
                 row.saved = row.RowModifiedSavedValue;
                 // The mask is relative to the range, so the selection is cleared on a change.
                 SetSelectedLoads(new List<byte>());
@@ -69,7 +69,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             set
             {
                 // Value is not masked, so anything above 255 spills into the load-mask bits.
-                row.var_1 = (row.var_1 & ~(0xFFUL << (int)8)) | (value << (int)8);
+                row.var_1 = (row.var_1 & ~(0xFFUL << 8)) | (value << 8);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -84,7 +84,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 62) & 0x1) == 0x1; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0x1UL << (int)62)) | ((value ? 0x1UL : 0UL) << (int)62);
+                row.var_1 = (row.var_1 & ~(0x1UL << 62)) | ((value ? 0x1UL : 0UL) << 62);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
@@ -155,7 +155,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
             get { return ((row.var_1 >> 56) & 0xF) + 1; }
             set
             {
-                row.var_1 = (row.var_1 & ~(0xFUL << (int)56)) | (((value - 1UL) & 0xFUL) << (int)56);
+                row.var_1 = (row.var_1 & ~(0xFUL << 56)) | (((value - 1UL) & 0xFUL) << 56);
                 row.saved = row.RowModifiedSavedValue;
             }
         }
