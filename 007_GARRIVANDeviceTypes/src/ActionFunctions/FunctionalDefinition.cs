@@ -51,7 +51,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
             set
             {
-                row.var_1 = (row.var_1 & (UInt64)0xffff0000ffffffff) | (value << 32);
+                row.var_1 = (row.var_1 & 0xffff0000ffffffff) | (value << 32);
 
                 row.saved = row.RowModifiedSavedValue;
             }
@@ -123,7 +123,7 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
             set
             {
-                row.var_1 = row.var_1 & (UInt64)0xfbffffffffffffff | ((value & 1) << 58);
+                row.var_1 = row.var_1 & 0xfbffffffffffffff | ((value & 1) << 58);
 
                 row.saved = row.RowModifiedSavedValue;
             }
