@@ -80,11 +80,11 @@ public class RoomModeIrbFunctionalDefinition : FunctionalDefinition, LoadMaskDef
             this.row.saved = this.row.RowModifiedSavedValue;
             // The old selection is cleared because its bits were relative to the previous 16-load
             // range.
-            this.SetSelectedLoads((IEnumerable<byte>) new List<byte>());
+            this.SetSelectedLoads(new List<byte>());
             EventHandler? mask_changed = this.HighLoadMaskChanged;
             if (mask_changed == null)
                 return;
-            mask_changed((object) this, new EventArgs());
+            mask_changed(this, new EventArgs());
         }
     }
 
@@ -105,7 +105,7 @@ public class RoomModeIrbFunctionalDefinition : FunctionalDefinition, LoadMaskDef
             }
         }
 
-        return (IEnumerable<byte>) selectedLoads;
+        return selectedLoads;
     }
 
     public void SetSelectedLoads(IEnumerable<byte> selectedLoads)
