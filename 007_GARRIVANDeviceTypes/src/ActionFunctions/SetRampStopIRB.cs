@@ -87,12 +87,12 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
             if (loadsInCommand != 0)
             {
-                for (int mask = 0; mask < 32; mask++)
+                for (int bit = 0; bit < 32; bit++)
                 {
-                    var sMask = loadsInCommand >> mask;
+                    var sMask = loadsInCommand >> bit;
                     // In the upper range, bit 0 maps to load 32; for example, bit 5 with
                     // HighLoadMask 1 gives load 37.
-                    int loadId = mask + (32 * (int)HighLoadMask);
+                    int loadId = bit + (32 * (int)HighLoadMask);
                     // True only when bit 0 of the shifted value is set.
                     if ((sMask | 0x1) == sMask)
                     {

@@ -98,10 +98,10 @@ namespace GARRIVAN.DeviceTypes.ActionFunctions
 
             if (loadsInCommand != 0)
             {
-                for (int mask = 0; mask < 32; mask++)
+                for (int bit = 0; bit < 32; bit++)
                 {
-                    var sMask = loadsInCommand >> mask;
-                    int loadId = mask + (32 * (int)HighLoadMask);
+                    var sMask = loadsInCommand >> bit;
+                    int loadId = bit + (32 * (int)HighLoadMask);
                     if ((sMask | 0x1) == sMask)
                     {
                         loads.Add((byte)loadId);
