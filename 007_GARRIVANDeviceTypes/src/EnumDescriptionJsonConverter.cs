@@ -32,7 +32,7 @@ namespace GARRIVAN.DeviceTypes
         {
             Enum description = (Enum)value;
 
-            writer.WriteValue(((Enum)description).ToDescription());
+            writer.WriteValue(description.ToDescription());
         }
     }
 }
