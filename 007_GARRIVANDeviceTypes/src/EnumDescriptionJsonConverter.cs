@@ -30,9 +30,7 @@ namespace GARRIVAN.DeviceTypes
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            Enum description = (Enum)value;
-
-            writer.WriteValue(description.ToDescription());
+            writer.WriteValue(((Enum)value).ToDescription());
         }
     }
 }
