@@ -155,44 +155,44 @@ namespace Zentevia
         {
             // All five native pointers are read before the counter is incremented; a null Argument
             // throws here, before any number is used.
-            leaf.Argument* nativeArgument = argument5.NativeArgument();
-            leaf.Argument* nativeArgument2 = argument4.NativeArgument();
+            leaf.Argument* nativeArgument5 = argument5.NativeArgument();
+            leaf.Argument* nativeArgument4 = argument4.NativeArgument();
             leaf.Argument* nativeArgument3 = argument3.NativeArgument();
-            leaf.Argument* nativeArgument4 = argument2.NativeArgument();
-            leaf.Argument* nativeArgument5 = argument1.NativeArgument();
+            leaf.Argument* nativeArgument2 = argument2.NativeArgument();
+            leaf.Argument* nativeArgument1 = argument1.NativeArgument();
             // Each command takes the next value of the shared counter; the increment is not
             // atomic, so concurrent senders may share a number.
             int num = ++Module1.gv->m_counter;
             // Arguments go in caller order and the list ends with a trailing 0, e.g. two arguments
             // become (arg1, arg2, 0).
-            return Module1.ob(Module1.gv, target, num, iface, method, nativeArgument5, nativeArgument4, nativeArgument3, nativeArgument2, nativeArgument, 0);
+            return Module1.ob(Module1.gv, target, num, iface, method, nativeArgument1, nativeArgument2, nativeArgument3, nativeArgument4, nativeArgument5, 0);
         }
 
         public unsafe static int SendCommand(uint target, uint iface, uint method, Argument argument1, Argument argument2, Argument argument3, Argument argument4)
         {
-            leaf.Argument* nativeArgument = argument4.NativeArgument();
-            leaf.Argument* nativeArgument2 = argument3.NativeArgument();
-            leaf.Argument* nativeArgument3 = argument2.NativeArgument();
-            leaf.Argument* nativeArgument4 = argument1.NativeArgument();
+            leaf.Argument* nativeArgument4 = argument4.NativeArgument();
+            leaf.Argument* nativeArgument3 = argument3.NativeArgument();
+            leaf.Argument* nativeArgument2 = argument2.NativeArgument();
+            leaf.Argument* nativeArgument1 = argument1.NativeArgument();
             int num = ++Module1.gv->m_counter;
-            return Module1.ob(Module1.gv, target, num, iface, method, nativeArgument4, nativeArgument3, nativeArgument2, nativeArgument, 0);
+            return Module1.ob(Module1.gv, target, num, iface, method, nativeArgument1, nativeArgument2, nativeArgument3, nativeArgument4, 0);
         }
 
         public unsafe static int SendCommand(uint target, uint iface, uint method, Argument argument1, Argument argument2, Argument argument3)
         {
-            leaf.Argument* nativeArgument = argument3.NativeArgument();
+            leaf.Argument* nativeArgument3 = argument3.NativeArgument();
             leaf.Argument* nativeArgument2 = argument2.NativeArgument();
-            leaf.Argument* nativeArgument3 = argument1.NativeArgument();
+            leaf.Argument* nativeArgument1 = argument1.NativeArgument();
             int num = ++Module1.gv->m_counter;
-            return Module1.ob(Module1.gv, target, num, iface, method, nativeArgument3, nativeArgument2, nativeArgument, 0);
+            return Module1.ob(Module1.gv, target, num, iface, method, nativeArgument1, nativeArgument2, nativeArgument3, 0);
         }
 
         public unsafe static int SendCommand(uint target, uint iface, uint method, Argument argument1, Argument argument2)
         {
-            leaf.Argument* nativeArgument = argument2.NativeArgument();
-            leaf.Argument* nativeArgument2 = argument1.NativeArgument();
+            leaf.Argument* nativeArgument2 = argument2.NativeArgument();
+            leaf.Argument* nativeArgument1 = argument1.NativeArgument();
             int num = ++Module1.gv->m_counter;
-            return Module1.ob(Module1.gv, target, num, iface, method, nativeArgument2, nativeArgument, 0);
+            return Module1.ob(Module1.gv, target, num, iface, method, nativeArgument1, nativeArgument2, 0);
         }
 
         public unsafe static int SendCommand(uint target, uint iface, uint method, Argument argument)
