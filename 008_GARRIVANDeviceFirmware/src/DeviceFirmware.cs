@@ -430,8 +430,7 @@ namespace GARRIVAN.DeviceFirmware
                 node = fwNode.SelectSingleNode("FlashAddress");
                 if (node != null)
                 {
-                    string strFlashSize = (node.InnerXml);
-                    EndAddr = UInt32.Parse(strFlashSize, System.Globalization.NumberStyles.HexNumber);
+                    EndAddr = UInt32.Parse(node.InnerXml, System.Globalization.NumberStyles.HexNumber);
                 }
 
                 node = fwNode.SelectSingleNode("PartDescription");
