@@ -547,13 +547,13 @@ namespace GARRIVAN.DeviceFirmware
 
         public byte[] GetBinData(string binFileName)
         {
-            Stream streamReader;
+            Stream binStream;
             try
             {
-                streamReader = GetStream(binFileName).BaseStream;
-                if (Security.FirmwareVerification.IsSignedImage(streamReader))
+                binStream = GetStream(binFileName).BaseStream;
+                if (Security.FirmwareVerification.IsSignedImage(binStream))
                 {
-                    streamReader = Security.FirmwareVerification.StripVerificationInfo(streamReader);
+                    binStream = Security.FirmwareVerification.StripVerificationInfo(binStream);
                 }
 
                 byte[] outputData = null;
@@ -561,13 +561,13 @@ namespace GARRIVAN.DeviceFirmware
                 {
                     byte[] buffer = new byte[512];
                     var read = 0;
-                    while ((read = streamReader.Read(buffer, 0, buffer.Length)) > 0)
+                    while ((read = binStream.Read(buffer, 0, buffer.Length)) > 0)
                     {
                         ms.Write(buffer, 0, read);
                     }
                     outputData = ms.ToArray();
                 }
-                streamReader.Close();
+                binStream.Close();
                 return outputData;
             }
             catch (System.Exception e)
