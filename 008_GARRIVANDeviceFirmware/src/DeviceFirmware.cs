@@ -745,7 +745,6 @@ namespace GARRIVAN.DeviceFirmware
                 using (FileStream fs = new FileStream(Path.Combine(DeviceVersionManifest.DefaultFirmwareDirectory, newFilename), FileMode.Create, FileAccess.Write))
                 {
 
-                    var data = encrypted.ToArray();
                     fs.Write(encrypted.ToArray(), 0, (int)encrypted.Length);
                     fs.Flush();
                 }
@@ -761,7 +760,6 @@ namespace GARRIVAN.DeviceFirmware
                 using (FileStream fs = new FileStream(Path.Combine(DeviceVersionManifest.DefaultFirmwareDirectory, filename), FileMode.OpenOrCreate, FileAccess.Write))
                 {
 
-                    var data = memoryStream.ToArray();
                     fs.Write(memoryStream.ToArray(), 0, (int)memoryStream.Length);
                     fs.Flush();
                 }
