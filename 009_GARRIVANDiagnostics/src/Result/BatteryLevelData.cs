@@ -89,8 +89,8 @@ namespace GARRIVAN.Diagnostics.Result
         {
             if (voltage < minBattery)
                 voltage = minBattery;
-            else if (voltage > 3.0)
-                voltage = 3.0;
+            else if (voltage > maxBattery)
+                voltage = maxBattery;
 
             return (int)Math.Round((((voltage - minBattery) * 100) / (maxBattery - minBattery)));
         }
