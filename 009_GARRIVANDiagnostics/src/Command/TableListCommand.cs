@@ -21,9 +21,7 @@ namespace GARRIVAN.Diagnostics.Command
 
             // Columns are the number of tables returned and the number of errors, e.g. "4" and
             // "0".
-            TableListData tlData = new TableListData(deviceID, $"{res.data.Count()}", $"{res.errors.Count()}");
-
-            result.Add(tlData);
+            result.Add(new TableListData(deviceID, $"{res.data.Count()}", $"{res.errors.Count()}"));
             return result;
         }
     }
