@@ -14,7 +14,7 @@ namespace GARRIVAN.Schedules
 			var res = (await consumer.GetScheduledEvent(scheduledEventID, cancellationToken).ConfigureAwait(false)).data;
 			// The controller's event_name field carries the parent schedule ID, and custom_cron
 			// "0" means retriggers are on.
-			ScheduledEvent SEvent = res != null ? new ScheduledEvent(res.id, res.event_name, res.location_id, res.IsStartEvent)
+			return res != null ? new ScheduledEvent(res.id, res.event_name, res.location_id, res.IsStartEvent)
 			{
 				Name = res.name,
 				LinkID = res.linkID,
@@ -24,7 +24,6 @@ namespace GARRIVAN.Schedules
 				Minute = int.Parse(res.time.Split(':')[1]),
 				Offset = res.offset
 			} : null;
-			return SEvent;
 		}
 
 		public async Task<IEnumerable<Schedule>> GetAllSchedules(
