@@ -55,7 +55,7 @@ namespace GARRIVAN.Schedules
 		private static int GetDayIndex(ActiveDays day)
 		{
 			// Any value other than a single weekday maps to int.MinValue.
-			var val = day switch
+			return day switch
 			{
 				ActiveDays.Sunday => 0,
 				ActiveDays.Monday => 1,
@@ -66,7 +66,6 @@ namespace GARRIVAN.Schedules
 				ActiveDays.Saturday => 6,
 				_ => (int.MinValue)
 			};
-			return val;
 		}
 
 		/// <summary>
