@@ -6,9 +6,9 @@ namespace GARRIVAN.Schedules
     /// </summary>
     public interface IScheduler
     {
-        Task<ScheduledEvent> GetEvent(GARRIVAN.LMBRAPI.ILMBRApi consumer, int scheduleID, CancellationToken cancellationToken = default);
+        Task<ScheduledEvent> GetEvent(GARRIVAN.LMBRAPI.ILMBRApi consumer, int scheduledEventID, CancellationToken cancellationToken = default);
         Task<IEnumerable<ScheduledEvent>> GetAllEvents(GARRIVAN.LMBRAPI.ILMBRApi consumer, CancellationToken cancellationToken = default);
-        Task<bool> DeleteEvent(GARRIVAN.LMBRAPI.ILMBRApi consumer, string scheduleID, CancellationToken cancellationToken = default);
+        Task<bool> DeleteEvent(GARRIVAN.LMBRAPI.ILMBRApi consumer, string scheduledEventID, CancellationToken cancellationToken = default);
         Task<List<ScheduledEvent>> SendEvents(GARRIVAN.LMBRAPI.ILMBRApi consumer, IEnumerable<ScheduledEvent> events, CancellationToken cancellationToken = default);
         Task<ScheduledEvent> SendEvent(GARRIVAN.LMBRAPI.ILMBRApi consumer, ScheduledEvent scheduledEvent, CancellationToken cancellationToken = default);
 

@@ -99,11 +99,11 @@ namespace GARRIVAN.Schedules
 		/// <summary>
 		/// Only the ID is filled in; the controller needs nothing else to remove the event.
 		/// </summary>
-		public async Task<bool> DeleteEvent(ILMBRApi consumer, string scheduleID, CancellationToken cancellationToken = default)
+		public async Task<bool> DeleteEvent(ILMBRApi consumer, string scheduledEventID, CancellationToken cancellationToken = default)
 		{
 			var webApiEvent = new WebApiScheduledEvent()
 			{
-				id = scheduleID
+				id = scheduledEventID
 			};
 
 			return await consumer.RemoveScheduledEvent(webApiEvent, cancellationToken).ConfigureAwait(false);
