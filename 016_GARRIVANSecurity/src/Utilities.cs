@@ -10,9 +10,9 @@ namespace GARRIVAN.Security
 		[FilePathCleanser]
 		public static string SanitizePath(string name)
 		{
-			char[] invalidFileNameChars = Path.GetInvalidPathChars();
+			char[] invalidPathChars = Path.GetInvalidPathChars();
 			// Removes invalid path characters, then repeatedly trailing dots and "../" or "..\" sequences until none remain.
-			string result = String.Join("", name.Split(invalidFileNameChars, StringSplitOptions.RemoveEmptyEntries));
+			string result = String.Join("", name.Split(invalidPathChars, StringSplitOptions.RemoveEmptyEntries));
 			string previous;
 			do
 			{
