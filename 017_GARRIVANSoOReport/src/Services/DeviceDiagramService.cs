@@ -63,19 +63,19 @@ namespace GARRIVAN.SoOReport.Services
             double blockWidth = deviceDiagramBlock.Entities.Max(x => x.Box.top) - deviceDiagramBlock.Entities.Min(x => x.Box.bottom);
             double blockHeighth = deviceDiagramBlock.Entities.Max(x => x.Box.right) - deviceDiagramBlock.Entities.Min(x => x.Box.left);
 
-            double k1 = blockWidth / 470d;
-            double k2 = blockHeighth / 600d;
+            double k1 = blockWidth / Constants.MaxDeviceDiagramHeight;
+            double k2 = blockHeighth / Constants.MaxDeviceDiagramWidth;
             // Fits the diagram into a 470 by 600 area using the tighter of the two ratios.
             // Example: a 940-wide by 600-high block gives k1 = 2 and k2 = 1, so scale = 470 / 940
             // = 0.5.
-            scale = k1 > k2 ? 470d / blockWidth : 600d / blockHeighth;
+            scale = k1 > k2 ? Constants.MaxDeviceDiagramHeight / blockWidth : Constants.MaxDeviceDiagramWidth / blockHeighth;
 
             // Shifts the insert point so the block's minimum left and maximum top land on the
             // start position, then offsets by half the unused space on each axis to centre the
             // scaled block.
             newPoint = new DPoint(
-                newPoint.X - (deviceDiagramBlock.Entities.Min(x => x.Box.left) * scale - Math.Abs(600d - blockHeighth * scale) / 2),
-                newPoint.Y + (deviceDiagramBlock.Entities.Max(x => x.Box.top) - Math.Abs(470d - blockWidth * scale) / 2),
+                newPoint.X - (deviceDiagramBlock.Entities.Min(x => x.Box.left) * scale - Math.Abs(Constants.MaxDeviceDiagramWidth - blockHeighth * scale) / 2),
+                newPoint.Y + (deviceDiagramBlock.Entities.Max(x => x.Box.top) - Math.Abs(Constants.MaxDeviceDiagramHeight - blockWidth * scale) / 2),
                 0);
 
             return newPoint;
