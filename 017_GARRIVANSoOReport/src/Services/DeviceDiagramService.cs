@@ -389,7 +389,7 @@ namespace GARRIVAN.SoOReport.Services
 
             points.Add(parentOutputSocket);
 
-            linesHelper.DrawFilletLinesInBlock(points, 5);
+            linesHelper.DrawFilletLinesInBlock(points, Constants.ArcRadius);
         }
 
         private DPoint GetStartPoint(Node node, int branchIndex)
