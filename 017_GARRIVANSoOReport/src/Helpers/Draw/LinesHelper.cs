@@ -32,7 +32,7 @@ namespace GARRIVAN.SoOReport.Helpers.Draw
         /// </summary>
         public void DrawFilletLinesInBlock(
             List<DPoint> points,
-            double defaultRadius = 5,
+            double defaultRadius = Constants.ArcRadius,
             Color? color = null)
         {
             Color defaultLineColor = color ?? Constants.Common.DefaultLineColor;
