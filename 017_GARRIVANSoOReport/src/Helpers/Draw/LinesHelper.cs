@@ -35,7 +35,7 @@ namespace GARRIVAN.SoOReport.Helpers.Draw
             double defaultRadius = Constants.ArcRadius,
             Color? color = null)
         {
-            Color defaultLineColor = color ?? Constants.Common.DefaultLineColor;
+            Color lineColor = color ?? Constants.Common.DefaultLineColor;
             // double.MaxValue marks a coordinate as not yet known. An arc is drawn only after both
             // coordinates of its center have been filled in.
             DPoint lastArcCenter = new DPoint(double.MaxValue, double.MaxValue, 0);
@@ -129,7 +129,7 @@ namespace GARRIVAN.SoOReport.Helpers.Draw
                         currentDirection,
                         defaultLayer,
                         cableWeight,
-                        defaultLineColor);
+                        lineColor);
                 }
 
                 lastDirection = currentDirection;
@@ -137,7 +137,7 @@ namespace GARRIVAN.SoOReport.Helpers.Draw
                 // the next segment begins with nothing set.
                 lastArcCenter = lastArcFirstPoint;
                 lastArcFirstPoint = new DPoint(double.MaxValue, double.MaxValue, 0);
-                AddLineToBlock(p1, p2, defaultLayer, cableWeight, defaultLineColor);
+                AddLineToBlock(p1, p2, defaultLayer, cableWeight, lineColor);
             }
         }
 
