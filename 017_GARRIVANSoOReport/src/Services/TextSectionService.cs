@@ -56,9 +56,9 @@ namespace GARRIVAN.SoOReport.Services
             {
                 cadImageDrawingHelper.AddMultilineTextToBlock(
                     room.RoomDescription,
-                    new DPoint(prevItemBox.TopLeft.X, prevItemBox.BottomRight.Y - 4, 0),
+                    new DPoint(prevItemBox.TopLeft.X, prevItemBox.BottomRight.Y - Constants.LineHeightForCadMText, 0),
                     5,
-                    200,
+                    Constants.TextLineMaxWidth,
                     style,
                     cadImage.Converter.LayerByName("Default"),
                     System.Drawing.Color.Black);
@@ -80,9 +80,9 @@ namespace GARRIVAN.SoOReport.Services
                 {
                     cadImageDrawingHelper.AddMultilineTextToBlock(
                         item,
-                        new DPoint(prevItemBox.TopLeft.X, prevItemBox.BottomRight.Y - 4, 0),
+                        new DPoint(prevItemBox.TopLeft.X, prevItemBox.BottomRight.Y - Constants.LineHeightForCadMText, 0),
                         5,
-                        200,
+                        Constants.TextLineMaxWidth,
                         style,
                         cadImage.Converter.LayerByName("Default"),
                         System.Drawing.Color.Black);
@@ -105,9 +105,9 @@ namespace GARRIVAN.SoOReport.Services
                 {
                     cadImageDrawingHelper.AddMultilineTextToBlock(
                         item,
-                        new DPoint(prevItemBox.TopLeft.X, prevItemBox.BottomRight.Y - 4, 0),
+                        new DPoint(prevItemBox.TopLeft.X, prevItemBox.BottomRight.Y - Constants.LineHeightForCadMText, 0),
                         5,
-                        200,
+                        Constants.TextLineMaxWidth,
                         style,
                         cadImage.Converter.LayerByName("Default"),
                         System.Drawing.Color.Black);
