@@ -34,7 +34,7 @@ namespace GARRIVAN.SoOReport.Services
 			// Any entity inserted between the two calls would misplace TitleLine2.
 			var basePosition = cadImage.CurrentLayout.Entities.Last().Box;
 			// TitleLine2 is left-aligned with line 1 and set 8 units below its bottom edge.
-			drawingHelper.AddTextLine(room.TitleLine2, new DPoint(basePosition.TopLeft.X, basePosition.BottomRight.Y - 8, 0), 6, 0, style, cadImage.Converter.LayerByName("Default"), FontStyle.Regular, Color.Blue);
+			drawingHelper.AddTextLine(room.TitleLine2, new DPoint(basePosition.TopLeft.X, basePosition.BottomRight.Y - Constants.LineHeightForCadText, 0), 6, 0, style, cadImage.Converter.LayerByName("Default"), FontStyle.Regular, Color.Blue);
 			// Fixed "None" scale field at x=710; the drawing number and date follow at x=742 and
 			// x=800 on the same baseline.
 			drawingHelper.AddTextLine("None", new DPoint(710, 7, 0), 6, 0, style, cadImage.Converter.LayerByName("Default"), FontStyle.Regular, Color.Blue);
