@@ -331,17 +331,17 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                 case DeviceClassEnum.Daylighting:
                 case DeviceClassEnum.WallMountedSensor:
                     {
-                        PlaceNodeInRoom(soODevice, openPorts, OccupancyParentPreference);
+                        PlaceNodeInRoom(soODevice, openPorts, DaylightingParentPreference);
                         break;
                     }
                 case DeviceClassEnum.OccupancySensor:
                     {
-                        PlaceNodeInRoom(soODevice, openPorts, SwitchParentPreference);
+                        PlaceNodeInRoom(soODevice, openPorts, OccupancyParentPreference);
                         break;
                     }
                 default:
                     {
-                        PlaceNodeInRoom(soODevice, openPorts, DaylightingParentPreference);
+                        PlaceNodeInRoom(soODevice, openPorts, SwitchParentPreference);
                         break;
                     }
             }
@@ -415,7 +415,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         /// <summary>
         /// Daylight and junction devices prefer daylight sensors or panels, then controllers.
         /// </summary>
-        private Int32 OccupancyParentPreference(SoODevice device)
+        private Int32 DaylightingParentPreference(SoODevice device)
         {
             switch (device.DeviceClass)
             {
@@ -438,7 +438,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         /// <summary>
         /// Occupancy devices prefer occupancy or junction parents, then controllers.
         /// </summary>
-        private Int32 SwitchParentPreference(SoODevice device)
+        private Int32 OccupancyParentPreference(SoODevice device)
         {
             switch (device.DeviceClass)
             {
@@ -461,7 +461,7 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
         /// <summary>
         /// Devices of any other class prefer DO parents, then daylight sensors or panels.
         /// </summary>
-        private Int32 DaylightingParentPreference(SoODevice device)
+        private Int32 SwitchParentPreference(SoODevice device)
         {
             switch (device.DeviceClass)
             {
