@@ -347,12 +347,12 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
             }
         }
 
-        private void PlaceNodeInRoom(SoODevice soODevice, List<SoONode> openPorts, Func<SoODevice, Int32> moduleType)
+        private void PlaceNodeInRoom(SoODevice soODevice, List<SoONode> openPorts, Func<SoODevice, Int32> parentPreference)
         {
             // Lowest preference wins, then the shallowest port, then the parent with the most RJ45
             // sockets. First() throws if there are no open ports, so the caller must make sure at
             // least one exists.
-            var node = openPorts.OrderBy(x => moduleType(x.device))
+            var node = openPorts.OrderBy(x => parentPreference(x.device))
                 .ThenBy(x => x.Depth())
                 .ThenByDescending(x => Constants.Devices.deviceRJ45Sockets[x.device.Name].Length - 1).First();
             node.nodes.Add(new SoONode(soODevice, node));
