@@ -37,14 +37,14 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
 
         private SoORoom GenerateClassicSoORoomInstance(Domain.Room room)
         {
-            var deviceRooms = room.ChildDevices.Where(device => Constants.Devices.deviceFile.ContainsKey(device.DeviceType));
+            var devicesWithDrawings = room.ChildDevices.Where(device => Constants.Devices.deviceFile.ContainsKey(device.DeviceType));
 
-            var wirelessDevices = deviceRooms.Where(d => Constants.Devices.WirelessDevices.Contains(d.DeviceType)).ToList();
+            var wirelessDevices = devicesWithDrawings.Where(d => Constants.Devices.WirelessDevices.Contains(d.DeviceType)).ToList();
 
             // Devices are placed in ascending DevicePlacementOrder, so parents such as panels and
             // controllers come before the sensors that hang off them. Within one order the device
             // with more RJ45 sockets comes first.
-            var sortedDevices = deviceRooms.Where(device => !Constants.Devices.WirelessDevices.Contains(device.DeviceType))
+            var sortedDevices = devicesWithDrawings.Where(device => !Constants.Devices.WirelessDevices.Contains(device.DeviceType))
                                            .OrderBy(device => DevicePlacementOrder(device))
                                            .ThenByDescending(device => Constants.Devices.deviceRJ45Sockets[Constants.Devices.deviceFile[device.DeviceType]].Length - 1);
 
@@ -107,11 +107,11 @@ namespace GARRIVAN.SoOReport.Helpers.Dto
                 isZombieDevice = true
             }, room.Name);
 
-            var deviceRooms = room.ChildDevices.Where(device => Constants.Devices.deviceFile.ContainsKey(device.DeviceType));
+            var devicesWithDrawings = room.ChildDevices.Where(device => Constants.Devices.deviceFile.ContainsKey(device.DeviceType));
 
-            var wirelessDevices = deviceRooms.Where(d => Constants.Devices.WirelessDevices.Contains(d.DeviceType)).ToList();
+            var wirelessDevices = devicesWithDrawings.Where(d => Constants.Devices.WirelessDevices.Contains(d.DeviceType)).ToList();
             // Only devices that carry a ChildDevices component start their own tree.
-            var devicesWithControllers = deviceRooms.Where(x => x.GetComponents<ChildDevices>().Any());
+            var devicesWithControllers = devicesWithDrawings.Where(x => x.GetComponents<ChildDevices>().Any());
 
             var root = devicesWithControllers.First();
 
