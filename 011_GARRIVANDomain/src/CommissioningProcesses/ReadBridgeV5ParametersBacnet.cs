@@ -169,13 +169,12 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             }
 
             // Refresh time (13008)
-            ReadBacnetParameter writeRefresh = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE,
+            ReadBacnetParameter readRefreshMinutes = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE,
                 BacnetPropertyId.PROP_REFRESH_MINUTES, connection);
-            // Although named writeRefresh, this performs a read. The value must fit in a byte (0
-            // to 255) or it is ignored.
-            if (await writeRefresh.Execute(progress, token))
+            // The value must fit in a byte (0 to 255) or it is ignored.
+            if (await readRefreshMinutes.Execute(progress, token))
             {
-                string result = writeRefresh.BacnetValues.First().Value.ToString();
+                string result = readRefreshMinutes.BacnetValues.First().Value.ToString();
                 if (byte.TryParse(result,out byte i))
                     bridge.RefreshMinutes = i;
             }
