@@ -180,10 +180,10 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             }
 
             // Area (13009)
-            ReadBacnetParameter writeArea = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.PROP_SQUARE_FOOTAGE, connection);
-            if (await writeArea.Execute(progress, token))
+            ReadBacnetParameter readSquareFootage = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.PROP_SQUARE_FOOTAGE, connection);
+            if (await readSquareFootage.Execute(progress, token))
             {
-                string result = writeArea.BacnetValues.First().Value.ToString();
+                string result = readSquareFootage.BacnetValues.First().Value.ToString();
                 // Area must fit in a ushort (0 to 65535), otherwise the value is ignored.
                 if (ushort.TryParse(result, out ushort i))
                     bridge.SquareFootage = i;
