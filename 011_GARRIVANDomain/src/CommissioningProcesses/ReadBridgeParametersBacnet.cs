@@ -77,21 +77,21 @@ namespace GARRIVAN.Domain.CommissioningProcesses
       readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.LOCATION, connection);
       if (await readBacnetParameter.Execute(progress, token))
         identity.Location = readBacnetParameter.BacnetValues.First().Value.ToString();
-      // The serial number and the network settings below sit in numbered properties that have no
-      // named constant here. A value that fails to parse leaves the stored field unchanged.
-      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, (BacnetPropertyId) 8600, connection);
+      // The serial number and the network settings below are proprietary properties. A value that
+      // fails to parse leaves the stored field unchanged.
+      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.PROP_SERIAL_NUMBER, connection);
       if (await readBacnetParameter.Execute(progress, token) && uint.TryParse(readBacnetParameter.BacnetValues.First().Value.ToString(), out uint result))
         identity.SerialNumber = result;
-      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, (BacnetPropertyId) 13001, connection);
+      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.PROP_DEVICE_INSTANCE, connection);
       if (await readBacnetParameter.Execute(progress, token) && int.TryParse(readBacnetParameter.BacnetValues.First().Value.ToString(), out int deviceInstance))
         identity.DeviceInstance = deviceInstance;
-      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, (BacnetPropertyId) 13007, connection);
+      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.PROP_MAC_ADDRESS, connection);
       if (await readBacnetParameter.Execute(progress, token) && byte.TryParse(readBacnetParameter.BacnetValues.First().Value.ToString(), out byte result1))
         bridge.ActualMACAddress = result1;
-      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, (BacnetPropertyId) 13004, connection);
+      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.PROP_NET_MAC_ADDRESS, connection);
       if (await readBacnetParameter.Execute(progress, token) && byte.TryParse(readBacnetParameter.BacnetValues.First().Value.ToString(), out byte result2))
         bridge.NetMACAddress = result2;
-      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, (BacnetPropertyId) 13005, connection);
+      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.PROP_NET_BAUD_RATE, connection);
       if (await readBacnetParameter.Execute(progress, token) && byte.TryParse(readBacnetParameter.BacnetValues.First().Value.ToString(), out byte result3))
       {
         // A cast from byte to an enum never throws, so any byte value, including one with no named
@@ -104,7 +104,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
         {
         }
       }
-      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, (BacnetPropertyId) 13006, connection);
+      readBacnetParameter = new ReadBacnetParameter(device, BacnetObjectTypes.OBJECT_DEVICE, BacnetPropertyId.PROP_NET_MAX_PRIMARIES, connection);
       if (await readBacnetParameter.Execute(progress, token) && byte.TryParse(readBacnetParameter.BacnetValues.First().Value.ToString(), out byte result4))
         bridge.NetMaxPrimaries = result4;
       return true;
