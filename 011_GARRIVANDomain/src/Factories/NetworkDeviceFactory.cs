@@ -122,8 +122,8 @@ namespace GARRIVAN.Domain.Factories
                     // Routers and wireless transceivers get one child network marked as a router
                     // network. That network takes the next network ID and PAN channel from the
                     // project.
-                    DLMdb.RouterRow networkRow = db?.Router.AddRouterRow(0, "C0A80500BAC0", 0, null, null, null, "BASRT-B", false, 0, networkDeviceRow, parentNetworkEnclosureRow, parentNetworkSwitchRow, parentSegmanRow, null);
-                    this.CreateChildNetwork(networkRow);
+                    DLMdb.RouterRow routerRow = db?.Router.AddRouterRow(0, "C0A80500BAC0", 0, null, null, null, "BASRT-B", false, 0, networkDeviceRow, parentNetworkEnclosureRow, parentNetworkSwitchRow, parentSegmanRow, null);
+                    this.CreateChildNetwork(routerRow);
                     break;
 
                 case DeviceTypeEnum.Wireless_Transceiver:
