@@ -128,8 +128,8 @@ namespace GARRIVAN.Domain.Factories
 
                 case DeviceTypeEnum.Wireless_Transceiver:
                 case DeviceTypeEnum.Wireless_Transceiver_PoE:
-                    DLMdb.RouterRow wirelessRouerRow = db?.Router.AddRouterRow(0, "C0A80500BAC0", 0, null, null, null, deviceType.ToDescription(), false, 0, networkDeviceRow, parentNetworkEnclosureRow, parentNetworkSwitchRow, parentSegmanRow, null);
-                    this.CreateChildNetwork(wirelessRouerRow);
+                    DLMdb.RouterRow wirelessRouterRow = db?.Router.AddRouterRow(0, "C0A80500BAC0", 0, null, null, null, deviceType.ToDescription(), false, 0, networkDeviceRow, parentNetworkEnclosureRow, parentNetworkSwitchRow, parentSegmanRow, null);
+                    this.CreateChildNetwork(wirelessRouterRow);
                     break;
 
                 case DeviceTypeEnum.VirtualRouter:
