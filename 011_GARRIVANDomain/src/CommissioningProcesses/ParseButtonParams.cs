@@ -44,7 +44,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 button.EventPriority = PriorityLevelEnum.Level_08_Override;
             }
 
-            button.ProcessButtonTypeInput(btnType, command: 1);
+            button.ProcessButtonTypeInput(btnType, profileId: 1);
 
             button.FadeRate = message.Payload[3];
             // The raw rate is always kept. The mode is set only when the byte matches a defined

@@ -78,10 +78,10 @@ public partial class Button : DeviceComponent, INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Sets the button type of the profile (<paramref name="command"/>, as ParseButtonParams names
-    /// it) from the type byte the device reports.
+    /// Sets the button type of the profile (<paramref name="profileId"/>) from the type byte the
+    /// device reports.
     /// </summary>
-    public void ProcessButtonTypeInput(byte buttonType, byte command) => SetButtonType((ButtonTypeEnum)buttonType, command);
+    public void ProcessButtonTypeInput(byte buttonType, byte profileId) => SetButtonType((ButtonTypeEnum)buttonType, profileId);
 
     public Group GetGroup(byte profileId)
     {
