@@ -196,8 +196,8 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 				{
 					progress?.Report(string.Format("[{0}]: MD5 checksum did not match...", deviceID));
 					// On a mismatch, a file-check pass runs and the MD5 is compared once more.
-					var checkFileResult = new WiredCheckFileWrite(deviceID, writeData, pageSize, bootVersion, bootLoadTime, connection, bSilenceTraffic, 0xFFFF1111u);
-					result = await checkFileResult.Execute(progress, token).ConfigureAwait(false);
+					var checkFileProcess = new WiredCheckFileWrite(deviceID, writeData, pageSize, bootVersion, bootLoadTime, connection, bSilenceTraffic, 0xFFFF1111u);
+					result = await checkFileProcess.Execute(progress, token).ConfigureAwait(false);
 					if (result)
 					{
 						result = await IsValidMD5Checksum(progress, CancellationToken.None).ConfigureAwait(false);
