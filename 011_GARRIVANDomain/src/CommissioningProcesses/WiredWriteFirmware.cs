@@ -335,7 +335,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 					currentAddress = process.CurrentAddress;
 					// This is the percentage of the end address already covered. For example, with
 					// end 1000 and current 500, it gives (1000 - 501) * 100 / 1000 = 49.
-					progress?.Report(string.Format("Progress, {0}, {1}", deviceID, ((((uint)endAddress) - (endAddress - currentAddress + 1)) * 100) / endAddress));
+					progress?.Report(string.Format("Progress, {0}, {1}", deviceID, ((endAddress - (endAddress - currentAddress + 1)) * 100) / endAddress));
 					retryCount = 0;
 				}
 
