@@ -93,7 +93,7 @@ public class WiredWriteBlockToFlash : ICommissioningProcess
             IrbMessageBuilder msgBldr = IrbMessageBuilder.CreateBootLoaderMsg();
             // Header message: 0x42, block length high byte then low byte, then the memory type.
             // Lengths above 65535 lose their upper bits here.
-            msgBldr.Payload.Add(0x42);
+            msgBldr.Payload.Add((byte)EepromBootLoadCmdEnum.BlockLoad);
             msgBldr.Payload.Add((byte)((block.Length >> 8) & 0x00ff));
             msgBldr.Payload.Add((byte)((block.Length) & 0x00ff));
             msgBldr.Payload.Add((byte)memory);
