@@ -146,11 +146,11 @@ public class WiredWriteEEPROM : ICommissioningProcess
             // through the response or the checksum.
             await new WiredSetAddress(deviceID, addressObject.CurrAddr, connection).Execute(null, token).ConfigureAwait(false);
             IrbMessageBuilder msgBldr = IrbMessageBuilder.CreateBootLoaderMsg();
-            msgBldr.Payload.Add(0x42);
+            msgBldr.Payload.Add((byte)EepromBootLoadCmdEnum.BlockLoad);
             msgBldr.Payload.Add((byte)((byteCount >> 8) & 0x00ff));
             msgBldr.Payload.Add((byte)((byteCount) & 0x00ff));
             // Header is 0x42, the byte count high then low, then 0x45 to select EEPROM.
-            msgBldr.Payload.Add(0x45);//'E' write eeprom
+            msgBldr.Payload.Add((byte)MemoryEnum.EEProm);//'E' write eeprom
             irbMessages.Add(msgBldr.ToMessage());
             // Fills messages with up to 32 bytes each, advancing CurrAddr, so that on success the
             // caller continues at the next page.
