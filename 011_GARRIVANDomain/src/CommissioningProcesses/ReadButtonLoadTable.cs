@@ -227,7 +227,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 					builder.Payload.Add(0x00);
 				}
 			}
-			else if ((int)type == 0xff || type == ButtonTypeEnum.MomentaryRamp)
+			else if (type == ButtonTypeEnum.Load || type == ButtonTypeEnum.MomentaryRamp)
 			{
 				// Load and Ramp Load Table
 				builder.Payload.AddRange(button.GetLoadTable(profileID).ToArray(8));
@@ -404,12 +404,12 @@ namespace GARRIVAN.Domain.CommissioningProcesses
 					builder.Payload.Add(0x00);
 				}
 			}
-			else if ((int)type == 0xff || type == ButtonTypeEnum.MomentaryRamp || type == ButtonTypeEnum.Virtual)
+			else if (type == ButtonTypeEnum.Load || type == ButtonTypeEnum.MomentaryRamp || type == ButtonTypeEnum.Virtual)
 			{
 				// Load and Ramp Load Table
 				builder.Payload.AddRange(button.GetLoadTable(profileID).ToArray(8));
 			}
-			else if ((int)type == 0xF0)
+			else if (type == ButtonTypeEnum.SceneCycle)
 			{
 				// On firmware below 6.33 the table bytes are left out while the destination byte
 				// is still added, so the message carries 8 fewer bytes.
