@@ -81,11 +81,11 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                             // This loop polls with no delay and no retry cap until each device's
                             // cloud MAC, derived from its stored IPv6 address, is listed. It ends
                             // only on a match or when cancellation makes GetAllDevices throw.
-                            while (!devicesFromPrimary.Any(dd => dd.MacAddress == ((device.Identity as Components.DeviceComponents.IWirelessDeviceIdentity).IPv6Address as string).ConvertIPv6ToCloudMAC()))
+                            while (!devicesFromPrimary.Any(dd => dd.MacAddress == (device.Identity as Components.DeviceComponents.IWirelessDeviceIdentity).IPv6Address.ConvertIPv6ToCloudMAC()))
                             {
                                 devicesFromPrimary = await consumer.GetAllDevices(token).ConfigureAwait(false);
                             }
-                            (device.Identity as Components.DeviceComponents.IWirelessDeviceIdentity).IPv6Address = devicesFromPrimary.First(dd => dd.MacAddress == ((device.Identity as Components.DeviceComponents.IWirelessDeviceIdentity).IPv6Address as string).ConvertIPv6ToCloudMAC()).id;
+                            (device.Identity as Components.DeviceComponents.IWirelessDeviceIdentity).IPv6Address = devicesFromPrimary.First(dd => dd.MacAddress == (device.Identity as Components.DeviceComponents.IWirelessDeviceIdentity).IPv6Address.ConvertIPv6ToCloudMAC()).id;
                         }
                     }
                 }
