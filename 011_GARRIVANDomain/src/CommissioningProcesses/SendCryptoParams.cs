@@ -86,7 +86,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             }
 
             // change our security status to be reporting through Enlighted, or at least pretending to be now.
-            ((SixLoWPANBridge)device.GetComponents<SixLoWPANBridge>().First()).SecuredToSite = SixLoWPANBridgeSecurityState.Secured;
+            device.GetComponents<SixLoWPANBridge>().First().SecuredToSite = SixLoWPANBridgeSecurityState.Secured;
 
             return true;
         }
