@@ -70,7 +70,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
         public async Task<bool> Execute(IProgress<string>? progress, CancellationToken token)
         {
             // Send the three messages we need to write this thing.
-            if (!await SendAckA(progress, token))
+            if (!await SendAccessKeyPartA(progress, token))
             {
                 return false;
             }
@@ -110,7 +110,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             return await connection.SendWaitForAck(sendMessage.ToMessage(), token);
         }
 
-        private async Task<bool> SendAckA(IProgress<string>? progress, CancellationToken token)
+        private async Task<bool> SendAccessKeyPartA(IProgress<string>? progress, CancellationToken token)
         {
             if (token.IsCancellationRequested)
             {
