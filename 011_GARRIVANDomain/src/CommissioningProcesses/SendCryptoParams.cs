@@ -75,7 +75,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
                 return false;
             }
 
-            if (!await SendAckB(progress, token))
+            if (!await SendAccessKeyPartB(progress, token))
             {
                 return false;
             }
@@ -128,7 +128,7 @@ namespace GARRIVAN.Domain.CommissioningProcesses
             return await connection.SendWaitForAck(sendMessage.ToMessage(), token);
         }
 
-        private async Task<bool> SendAckB(IProgress<string>? progress, CancellationToken token)
+        private async Task<bool> SendAccessKeyPartB(IProgress<string>? progress, CancellationToken token)
         {
             if (token.IsCancellationRequested)
             {
