@@ -209,13 +209,13 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
         /// is fixed at 2. For example, week 2 and month 3 give 0x23.
         /// </summary>
         public byte StartDayOrdinal => (byte)(((DSTEnabled == false) ? 0x2 : ((DSTIsAuto == false) ? 0x2 : BegWeek)) << 4
-                                                               | (byte)(BegMonth));
+                                                               | BegMonth);
         /// <summary>
         /// 32 marks DST as disabled. In manual mode the literal day is sent; in auto mode it is 31
         /// + day-of-week, which keeps the result above any real day of the month.
         /// </summary>
-        public byte StartDayOfMonth => (byte)((DSTEnabled == false) ? (byte)((byte)32) : (byte)
-                                                             ((DSTIsAuto == false) ? (byte)BegDay : (31 + (byte)BegDayOfWk)));
+        public byte StartDayOfMonth => ((DSTEnabled == false) ? (byte)32 : (byte)
+                                                             ((DSTIsAuto == false) ? BegDay : (31 + BegDayOfWk)));
 
         public byte EndMonth
         {
@@ -270,9 +270,9 @@ namespace GARRIVAN.Domain.Components.DeviceComponents
         /// 11 give 0x1B.
         /// </summary>
         public byte EndDayOrdinal => (byte)(((DSTEnabled == false) ? 0x1 : ((DSTIsAuto == false) ? 0x1 : EndWeek)) << 4
-                                                             | (byte)EndMonth);
-        public byte EndDayOfMonth => (byte)((DSTEnabled == false) ? (byte)((byte)32) : (byte)
-                                                           ((DSTIsAuto == false) ? (byte)EndDay : (31 + (byte)EndDayOfWk)));
+                                                             | EndMonth);
+        public byte EndDayOfMonth => ((DSTEnabled == false) ? (byte)32 : (byte)
+                                                           ((DSTIsAuto == false) ? EndDay : (31 + EndDayOfWk)));
 
         #endregion
 
