@@ -114,7 +114,7 @@ public class Project
     /// <summary>
     /// One more than the highest network id in use.
     /// </summary>
-    public ushort NextAvailableNetworkID => (ushort)(Db.Network.Where(n => !n.IsNetworkIDNull()).Select(n => (int)n.NetworkID).DefaultIfEmpty(0).Max() + 1);
+    public ushort NextAvailableNetworkID => (ushort)(Db.Network.Where(n => !n.IsNetworkIDNull()).Select(n => n.NetworkID).DefaultIfEmpty(0).Max() + 1);
 
     /// <summary>
     /// The lowest PAN channel (11 to 26) no router network uses yet; 11 when all are taken.
