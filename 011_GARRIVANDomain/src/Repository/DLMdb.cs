@@ -830,7 +830,7 @@ namespace GARRIVAN.Domain.Repository
                             b =>
                             {
                                 return b.NetworkDeviceRow != null
-                                    && (int)b.NetworkDeviceRow.ParentDeviceType == (int)DeviceType.BACNET_ROUTER
+                                    && b.NetworkDeviceRow.ParentDeviceType == (int)DeviceType.BACNET_ROUTER
                                     && b.BridgeHarnessRow.NetworkDeviceRow == this.NetworkDeviceRow;
                             })
                         .OrderBy(b => b.NetworkPosition);
