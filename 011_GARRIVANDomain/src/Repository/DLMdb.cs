@@ -825,7 +825,7 @@ namespace GARRIVAN.Domain.Repository
             {
                 get
                 {
-                    var firstBridgePosition = ((DLMdb)(this.Table.DataSet)).Bridge
+                    var bridgesByPosition = ((DLMdb)(this.Table.DataSet)).Bridge
                         .Where(
                             b =>
                             {
@@ -835,9 +835,9 @@ namespace GARRIVAN.Domain.Repository
                             })
                         .OrderBy(b => b.NetworkPosition);
 
-                    if (firstBridgePosition.Count() > 0)
+                    if (bridgesByPosition.Count() > 0)
                     {
-                        return firstBridgePosition.First().NetworkPosition;
+                        return bridgesByPosition.First().NetworkPosition;
                     }
 
                     return int.MaxValue;
