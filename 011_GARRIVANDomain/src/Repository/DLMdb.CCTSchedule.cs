@@ -491,16 +491,16 @@ namespace GARRIVAN.Domain.Repository
                     return null;
                 }
 
-                var cf = GetCCTSchedule(device);
-                if (cf == null)
+                var schedule = GetCCTSchedule(device);
+                if (schedule == null)
                 {
                     var dataSet = (DLMdb)device.Table.DataSet;
-                    cf = dataSet.CCTSchedule.NewCCTScheduleRow();
-                    dataSet.CCTSchedule.AddCCTScheduleRow(cf);
-                    cf.EventType = EventTypeEnum.Astro;
-                    cf.DeviceRow = device;
+                    schedule = dataSet.CCTSchedule.NewCCTScheduleRow();
+                    dataSet.CCTSchedule.AddCCTScheduleRow(schedule);
+                    schedule.EventType = EventTypeEnum.Astro;
+                    schedule.DeviceRow = device;
                 }
-                return cf;
+                return schedule;
             }
 
             [DebuggerNonUserCode]
