@@ -267,7 +267,7 @@ namespace GARRIVAN.Domain.Repository
                     newCCTEvent.EndOffset = 0;
                     newCCTEvent.CCTLevelType = CCTLevelTypeEnum.Kelvin;
                     newCCTEvent.TargetCCT = CCTEventDataTable.DEFAULT_CCT;
-                    newCCTEvent.TargetDLM = 100;
+                    newCCTEvent.TargetDLM = CCTEventDataTable.DEFAULT_DLM;
                 }
                 else return;
 
