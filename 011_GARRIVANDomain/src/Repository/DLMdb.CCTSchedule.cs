@@ -277,26 +277,24 @@ namespace GARRIVAN.Domain.Repository
 
             public bool IsRowDefaultCustom(CCTEventRow row, int index)
             {
-                var isDefaultRow = 
+                return
                     index < 5 && index >= 0 && 
                     row != null && 
                     row.Description == DefaultDescription && 
                     row.StartHour == CustomDefaultStartTimes[index].Hour && row.StartMinute == CustomDefaultStartTimes[index].Minute && row.StartOffset == CustomDefaultOffset &&
                     row.EndHour == CustomDefaultEndTimes[index].Hour && row.EndMinute == CustomDefaultEndTimes[index].Minute && row.EndOffset == CustomDefaultOffset &&
                     row.CCTLevelType == (CCTLevelTypeEnum)CustomDefaultCCTLevelType && row.TargetCCT == CustomDefaultKelvinLevel[index] && row.TargetDLM == CustomDefaultDLMLevel;
-                return isDefaultRow;
             }
 
             public bool IsRowDefaultAstro(CCTEventRow row, int index)
             {
-                var isDefaultRow =
+                return
                     index < 6 && index >= 0 &&
                     row != null &&
                     row.Description == DefaultDescription &&
                     row.StartHour == (byte)AstroDefaultStartHours[index] && row.StartMinute == AstroDefaultMinute && row.StartOffset == AstroDefaultStartOffset[index] &&
                     row.EndHour == (byte)AstroDefaultEndHours[index] && row.EndMinute == AstroDefaultMinute && row.EndOffset == AstroDefaultEndOffset[index] &&
                     row.CCTLevelType == (CCTLevelTypeEnum)AstroDefaultCCTLevelType && row.TargetCCT == AstroDefaultKelvinLevel[index] && row.TargetDLM == AstroDefaultDLMLevel[index];
-                return isDefaultRow;
             }
 
             public void RemoveAllEvents()
