@@ -144,14 +144,14 @@ namespace GARRIVAN.Domain.Repository {
                 var dataset = (DLMdb)button.Table.DataSet;
                 dataset.InputProfile.Where(p => p.ProfileRow == null).Delete();
 
-                var loads = dataset.InputProfile
+                var buttonInputProfileRows = dataset.InputProfile
                         .Where(
                               bp => bp.ButtonRow != null &&
                               bp.ButtonRow.Key == button.Key &&
                               bp.ProfileRow.Id == profileId
                         );
 
-                var type = (from bp in loads
+                var type = (from bp in buttonInputProfileRows
                             select bp).FirstOrDefault();
 
                 // Create on the fly if not found
