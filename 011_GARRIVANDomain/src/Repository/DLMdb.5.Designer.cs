@@ -151,16 +151,16 @@ namespace GARRIVAN.Domain.Repository {
                               bp.ProfileRow.Id == profileId
                         );
 
-                var type = (from bp in buttonInputProfileRows
+                var inputProfileRow = (from bp in buttonInputProfileRows
                             select bp).FirstOrDefault();
 
                 // Create on the fly if not found
-                if (type == null) {
+                if (inputProfileRow == null) {
                     var defaultButtonType = DefaultButtonType(button.SwitchRow.DeviceRow.DeviceType, button.InputId);
-                    type = dataset.InputProfile.AddInputProfileRow(button, dataset.GetProfileRow(button.SwitchRow.DeviceRow.RoomRow, profileId), (int)defaultButtonType);
+                    inputProfileRow = dataset.InputProfile.AddInputProfileRow(button, dataset.GetProfileRow(button.SwitchRow.DeviceRow.RoomRow, profileId), (int)defaultButtonType);
                 }
 
-                return type.InputType;
+                return inputProfileRow.InputType;
             }
 
             public bool SetButtonType(byte profileId, GARRIVAN.DeviceTypes.ButtonTypeEnum inputType) {
