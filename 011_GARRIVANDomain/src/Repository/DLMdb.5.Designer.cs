@@ -386,13 +386,13 @@ namespace GARRIVAN.Domain.Repository {
             public void SetGroup(byte profileId, GroupRow newGroup) {
                 var ds = (DLMdb)tableButton.DataSet;
 
-                var gbrc = ds.GroupButton.Where(gb => gb.ProfileRow?.Id == profileId && gb.ButtonRow == this).FirstOrDefault();
+                var groupButtonRow = ds.GroupButton.Where(gb => gb.ProfileRow?.Id == profileId && gb.ButtonRow == this).FirstOrDefault();
 
-                if (gbrc != null) {
+                if (groupButtonRow != null) {
                     if (newGroup != null)
-                        gbrc.GroupKey = newGroup.Key;
+                        groupButtonRow.GroupKey = newGroup.Key;
                     else {
-                        gbrc.Delete();
+                        groupButtonRow.Delete();
                         ds.GroupButton.AcceptChanges();
                     }
                 } else if (newGroup != null)
