@@ -169,8 +169,7 @@ namespace GARRIVAN.Domain.Repository {
 
         bool IsFormatV4(string filename)
         {
-            System.Xml.Linq.XElement el = System.Xml.Linq.XElement.Load(filename);
-            return el.Name.LocalName == "DLMdb";
+            return System.Xml.Linq.XElement.Load(filename).Name.LocalName == "DLMdb";
         }
 
         /// <summary>
@@ -630,8 +629,7 @@ namespace GARRIVAN.Domain.Repository {
 
         public GARRIVAN.Domain.Repository.DLMdb.GroupButtonRow GetGroupButton(GARRIVAN.Domain.Repository.DLMdb.ButtonRow btnRow, GARRIVAN.Domain.Repository.DLMdb.ProfileRow profile)
         {
-            var groupButtonTable = this.GroupButton.Where(gb => gb.ButtonKey == btnRow.Key && gb.ProfileKey == profile.Key);
-            return groupButtonTable.FirstOrDefault();
+            return this.GroupButton.Where(gb => gb.ButtonKey == btnRow.Key && gb.ProfileKey == profile.Key).FirstOrDefault();
         }
 
         /// <summary>
@@ -688,9 +686,7 @@ namespace GARRIVAN.Domain.Repository {
         /// <returns></returns>
         public GARRIVAN.Domain.Repository.DLMdb.SwitchRow GetSwitch(GARRIVAN.Domain.Repository.DLMdb.DeviceRow device)
         {
-            var switchTable = this.Switch.Where(s => s.DeviceKey == device.Key);
-
-            return switchTable.FirstOrDefault();
+            return this.Switch.Where(s => s.DeviceKey == device.Key).FirstOrDefault();
         }
 
         /// <summary>
@@ -699,8 +695,7 @@ namespace GARRIVAN.Domain.Repository {
         /// <returns></returns>
         public List<GARRIVAN.Domain.Repository.DLMdb.InputLoadRow> GetButtonLoadList(GARRIVAN.Domain.Repository.DLMdb.ProfileRow activeProfile, GARRIVAN.Domain.Repository.DLMdb.ButtonRow button)
         {
-            var buttonLoadTable = this.InputLoad.Where(il => il.ProfileRow == activeProfile && il.ButtonRow == button);
-            return buttonLoadTable.ToList();
+            return this.InputLoad.Where(il => il.ProfileRow == activeProfile && il.ButtonRow == button).ToList();
         }
         /// <summary>
         /// Gets the router row belonging to the passed-in deviceInstance.
@@ -709,8 +704,7 @@ namespace GARRIVAN.Domain.Repository {
         /// <returns></returns>
         public GARRIVAN.Domain.Repository.DLMdb.RouterRow GetRouterRow(int deviceInstance)
         {
-            var rTable = this.Router.Where(r => r.NetDeviceId == deviceInstance);
-            return rTable.FirstOrDefault();
+            return this.Router.Where(r => r.NetDeviceId == deviceInstance).FirstOrDefault();
         }
     }
 }
