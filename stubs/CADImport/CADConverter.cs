@@ -1,4 +1,4 @@
-// Plain stand-in for the converter of the CAD library part 017 draws with (CADImport, a CAD system;
+// Plain stand-in for the converter of the CAD library part GARRIVAN.SoOReport draws with (CADImport, a CAD system;
 // not served here): the sections of a drawing (layers, layouts, blocks, styles), kept in memory in
 // the order entities were added, and the loading of entities (see CADEntity.cs).
 namespace CADImport

@@ -1,4 +1,4 @@
-// Plain stand-in for the entities of the CAD library part 017 draws with (CADImport, a CAD system;
+// Plain stand-in for the entities of the CAD library part GARRIVAN.SoOReport draws with (CADImport, a CAD system;
 // not served here). Entities are kept in memory with their boxes; nothing is rendered. A converter
 // "loads" an entity by working out its box from its own data (a text from its height and length,
 // an insert from its block's entities, scaled and moved to its point, an external reference from

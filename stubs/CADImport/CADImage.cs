@@ -1,7 +1,7 @@
-// Plain stand-in for the drawing class of the CAD library part 017 draws with (CADImport, a CAD
+// Plain stand-in for the drawing class of the CAD library part GARRIVAN.SoOReport draws with (CADImport, a CAD
 // system; not served here). A drawing keeps its sections and layouts in memory (see
 // CADConverter.cs); nothing is rendered. LoadFromFile reads the stand-in's own plain text form,
-// which the placeholder drawings in 017_GARRIVANSoOReport/CAD Drawings/SoO are written in: one
+// which the placeholder drawings in src/GARRIVAN.SoOReport/CAD Drawings/SoO are written in: one
 // entity a line, "LINE x1 y1 x2 y2"; "@n" before it puts the line at entity index n, and the
 // indices skipped hold zero-length lines at 0,0 (art the placeholder does not draw); "#" starts a
 // comment. File names may use either path separator, as on Windows.

@@ -1,5 +1,5 @@
-// Plain stand-in for the point and box types of the CAD library part 017 draws with (CADImport, a
-// CAD system; not served here). DPoint is a value type, as part 017 uses it: changing a copy leaves
+// Plain stand-in for the point and box types of the CAD library part GARRIVAN.SoOReport draws with (CADImport, a
+// CAD system; not served here). DPoint is a value type, as part GARRIVAN.SoOReport uses it: changing a copy leaves
 // the original as it was. Boxes have Y upwards, so top is the larger Y.
 namespace CADImport
 {

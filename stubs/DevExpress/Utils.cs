@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (not served here): DefaultBoolean, the look-and-feel switch and the
-// FlyoutPanel the forms of part 010 use, on plain Windows Forms controls.
+// FlyoutPanel the forms of part GARRIVAN.DiagnosticsUI use, on plain Windows Forms controls.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress editors (not served here): the forms, buttons, labels, text, look-up
-// and list editors the forms of part 010 use, each on the plain Windows Forms control it resembles,
+// and list editors the forms of part GARRIVAN.DiagnosticsUI use, each on the plain Windows Forms control it resembles,
 // with the members those forms call.
 using System.Collections;
 using System.ComponentModel;

@@ -1,11 +1,11 @@
-// Plain stand-in for the functions of the native bus library behind part 018 (not in the tree, not
+// Plain stand-in for the functions of the native bus library behind part Zentevia (not in the tree, not
 // served here). It keeps everything in memory: argument contents, the bus's connection (recorded,
 // no socket is opened), the command counter and last error, the commands and alerts sent, and the
 // interfaces registered with their command handlers. A command or alert goes to the interface
 // registered in this process under its interface number, whatever the target address (the target
 // is recorded with it); the handler's return value and error come back to the sender.
-// The two-letter names are the ones part 018 calls; the plainly named members serve the members
-// part 018 lacked (ToByteArray, DestroyNativeInterface, the handler's registration) and let the
+// The two-letter names are the ones part Zentevia calls; the plainly named members serve the members
+// part Zentevia lacked (ToByteArray, DestroyNativeInterface, the handler's registration) and let the
 // native side make byte and argument arrays.
 using System.Runtime.InteropServices;
 

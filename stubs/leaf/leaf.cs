@@ -1,6 +1,6 @@
-// Plain stand-in for the structs of the native bus library behind part 018 (not in the tree, not
+// Plain stand-in for the structs of the native bus library behind part Zentevia (not in the tree, not
 // served here): the argument block, the global bus state, the bus interface and the argument list.
-// Only the fields part 018 reads or writes, sized to the blocks it allocates (12 and 16 bytes).
+// Only the fields part Zentevia reads or writes, sized to the blocks it allocates (12 and 16 bytes).
 // The functions over them are in Module1.cs.
 using System.Runtime.InteropServices;
 
