@@ -306,31 +306,8 @@ namespace GARRIVAN.LMBRAPI
             }
         }
 
-        async public Task SendPongAsync(CancellationToken token)
-        {
-            await semaphoreSlim.WaitAsync();
-            try{
-                if (token.IsCancellationRequested) throw new System.Threading.Tasks.TaskCanceledException();
-                if (state != connected) throw new System.InvalidOperationException("WebSocket not connected");
-
-                int i = 2;
-                internalSendBuffer[0] = FIN;
-                internalSendBuffer[0] |= OPCODE_PONG;
-                internalSendBuffer[1] |= 0;
-                // Same layout as the ping frame: six bytes, no payload.
-                internalSendBuffer[1] = MASKED;
-                byte[] mask = new byte[4];
-                RandomNumberGenerator.Create().GetBytes(mask);
-                Array.Copy(mask, 0, internalSendBuffer, i, mask.Length);
-                i = i + 4;
-
-                if (token.IsCancellationRequested) throw new System.Threading.Tasks.TaskCanceledException();
-                stream.Write(internalSendBuffer, 0, i);
-                stream.Flush();
-            } finally {
-                semaphoreSlim.Release();
-            }
-        }
+        // Same layout as the ping frame: six bytes, no payload.
+        public Task SendPongAsync(CancellationToken token) => SendPongAsync(Array.Empty<byte>(), 0, 0, token);
 
         public override async Task<WebSocketReceiveResult> ReceiveAsync(ArraySegment<byte> buffer, CancellationToken token)
         {
@@ -388,7 +365,7 @@ namespace GARRIVAN.LMBRAPI
             {
                 // A continuation frame carries on the type of the message it belongs to.
                 messageType = lastMessageType;
-            } else if (opcode == OPCODE_PING) {
+            } else if (opcode == OPCODE_PING || opcode == OPCODE_PONG) {
                 // Ping and pong frames produce a null result, so callers must handle null and
                 // call again. Their payload bytes are read here.
                 // A ping is answered with a pong before returning. The pong takes the shared send
@@ -399,15 +376,8 @@ namespace GARRIVAN.LMBRAPI
                     throw new IOException("WebSocket frame payload exceeds buffer size");
                 }
                 readExactBytes(internalReadBuffer, index, (int)payloadLen, token);
-                await SendPongAsync(internalReadBuffer, index, (int)payloadLen, token);
-                return null;
-            } else if (opcode == OPCODE_PONG) {
-                if (payloadLen > (ulong)(internalReadBuffer.Length - index))
-                {
-                    Abort();
-                    throw new IOException("WebSocket frame payload exceeds buffer size");
-                }
-                readExactBytes(internalReadBuffer, index, (int)payloadLen, token);
+                if (opcode == OPCODE_PING)
+                    await SendPongAsync(internalReadBuffer, index, (int)payloadLen, token);
                 return null;
             }
 
@@ -461,6 +431,7 @@ namespace GARRIVAN.LMBRAPI
                 Array.Copy(mask, 0, internalSendBuffer, 2, mask.Length);
                 for (int j = 0; j < count; ++j)
                     internalSendBuffer[6 + j] = (byte)(payload[offset + j] ^ mask[j % 4]);
+                if (token.IsCancellationRequested) throw new System.Threading.Tasks.TaskCanceledException();
                 stream.Write(internalSendBuffer, 0, 6 + count);
                 stream.Flush();
             } finally {
